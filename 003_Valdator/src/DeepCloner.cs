@@ -1,0 +1,28 @@
+using Valdator.Ixdevik;
+
+using ProtoBuf;
+
+/// <summary>
+/// Deep-copies model objects by running a protobuf-net serialise and deserialise round trip.
+/// </summary>
+public sealed class DeepCloner : CloneBase
+{
+    #region Methods
+
+    //------------------------------------------------------------
+    public T DeepClone<T>(T source)
+    {
+        #region Method ctBlock
+
+        InteropScope.Instance.CancelGroup();
+        // Any type passed in must be contract-serialisable by protobuf-net, or the round trip
+        // fails.
+        T clone = (T)(Serializer.DeepClone<T>((T)(source), (object)(null)));
+        InteropScope.Instance.EndGroup();
+        return (T)(clone);;
+
+        #endregion
+    }
+
+    #endregion
+}

@@ -1,0 +1,56 @@
+using Valdator.Drawing;
+using Valdator.Math;
+using Valdator.Ixdevik.Model;
+
+[TargetTypeAttribute2(typeof(Garagepoort))]
+internal sealed class GaragepoortRenderer : ElementHolder<Garagepoort>
+{
+    public override void RenderElement(int layer, IDrawingContext context, Color color, bool selected, bool highlighted, RenderOptions options, IRenderPalette palette)
+    {
+        float length = 100f;
+        Vector2D start = GetElement().P1 + (GetElement().P2 - GetElement().P1).NormalizedClone * length;
+        Vector2D end = GetElement().P2 + (GetElement().P1 - GetElement().P2).NormalizedClone * length;
+        Vector2D startMiddle = GetElement().P1 + (GetElement().P2 - GetElement().P1).NormalizedClone * length / 2f;
+        Vector2D endMiddle = GetElement().P2 + (GetElement().P1 - GetElement().P2).NormalizedClone * length / 2f;
+
+        if (layer == 25)
+        {
+            float halfWidth = GetElement().Breedte / 2f;
+            Vector2D offset = Vector2D.FromMagnitudeAndRotation(halfWidth, (GetElement().P2 - GetElement().P1).Rotation + 1.5707964f);
+            Vector2D swing = Vector2D.FromMagnitudeAndRotation(offset.Magnitude + 40f, offset.Rotation);
+            if (GetElement().Gespiegeld == JaNee.Ja)
+            {
+                swing = -swing;
+            }
+
+            Vector2D startLeft = start + offset;
+            Vector2D startRight = start - offset;
+            Vector2D startSwing = startMiddle + swing;
+            Vector2D endLeft = end + offset;
+            Vector2D endRight = end - offset;
+            Vector2D endSwing = endMiddle + swing;
+
+            IStyleProvider dashStyle = palette.DashPaintForSegment(options.GetFillColor().GetValueOrDefault(color), GetElement());
+            IStyleProvider shadowStyle = palette.ShadowPaint(options.GetFillColor().GetValueOrDefault(color));
+            IStyleProvider arrowStyle = palette.NullablePaintForArrow(options.GetShadowColor(), GetElement());
+            context.DrawEllipse(arrowStyle, start, end);
+            context.DrawEllipse(shadowStyle, startSwing, endSwing);
+            context.DrawEllipse(dashStyle, startLeft, startRight);
+            context.DrawEllipse(dashStyle, endLeft, endRight);
+        }
+
+        if (layer == 10)
+        {
+            IStyleProvider lineStyle = palette.LinePaintForSegment(options.GetFillColor().GetValueOrDefault(color), GetElement());
+            context.DrawEllipse(lineStyle, GetElement().P1, start);
+            context.DrawEllipse(lineStyle, GetElement().P2, end);
+        }
+
+        if (layer == 20)
+        {
+            IStyleProvider strokeStyle = palette.StrokePaintForSegment(options.GetStrokeColor(), GetElement());
+            context.DrawEllipse(strokeStyle, GetElement().P1, start);
+            context.DrawEllipse(strokeStyle, GetElement().P2, end);
+        }
+    }
+}

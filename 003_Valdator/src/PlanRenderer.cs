@@ -1,0 +1,191 @@
+using System.Collections.Generic;
+using Valdator.Math;
+using Valdator.Ixdevik.Model;
+
+/// <summary>
+/// Draws one plan page in a fixed order: paper frame, optional grids, title-block lines, placed
+/// elements, then the selection and snap overlays, so each layer paints over the previous one.
+/// </summary>
+public sealed class PlanRenderer
+{
+    public void Render(
+        IDrawingContext ctx,
+        LayoutSnapshot grondplan,
+        IDocumentContext documentViewModel,
+        IRenderPalette palette)
+    {
+        // Every later stroke and offset is in unscaled plan units, because the context is scaled
+        // once here. That is why pen widths and marker sizes are later divided by the same scale.
+        var rs = grondplan.GetAnchor().RenderScale;
+        ctx.Scale(rs, rs);
+        var paperRect = new Rectangle2D(0f, 0f, grondplan.GetWidth(), grondplan.GetHeight());
+
+        using (var paperOutline = palette.AltOutline())
+        {
+            ctx.DrawRectangle(paperOutline, paperRect);
+        }
+
+        // Two grid passes run, each with its own spacing and pen. A zero or negative spacing would
+        // never advance x or y, so these loops rely on positive offsets.
+        if (grondplan.GetIsHighlighted())
+        {
+            var gridPen1 = palette.GridPaint(grondplan.GetAnchor().RenderScale);
+            var gridPen2 = palette.PaintForSize(grondplan.GetAnchor().RenderScale);
+
+            for (float x = 0; x <= paperRect.Right; x += grondplan.GetOffsetX())
+            {
+                ctx.DrawEllipse(gridPen1, x, 0f, x, paperRect.Bottom);
+            }
+
+            for (float y = 0; y <= paperRect.Bottom; y += grondplan.GetOffsetX())
+            {
+                ctx.DrawEllipse(gridPen1, 0f, y, paperRect.Right, y);
+            }
+
+            for (float x = 0; x <= paperRect.Right; x += grondplan.GetOffsetY())
+            {
+                ctx.DrawEllipse(gridPen2, x, 0f, x, paperRect.Bottom);
+            }
+
+            for (float y = 0; y <= paperRect.Bottom; y += grondplan.GetOffsetY())
+            {
+                ctx.DrawEllipse(gridPen2, 0f, y, paperRect.Right, y);
+            }
+        }
+
+        // Title-block divisions are fixed positions divided by the page's rotation value. With a
+        // value of 2, the first divider lands at 282.386 / 2 = 141.193.
+        var pen = palette.PaintForLevel(grondplan.GetAnchor().RenderScale);
+        using (var brush = palette.BaseOutline())
+        using (var text = palette.CreateCaptionSized(ctx, grondplan.GetAnchor().RenderScale))
+        {
+            TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905844), text, brush, 282.386f / grondplan.GetRotation(), grondplan.GetAnchor().ToWorldSpace(0f, 0f).Y);
+            TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905839), text, brush, 405.576f / grondplan.GetRotation(), grondplan.GetAnchor().ToWorldSpace(0f, 0f).Y);
+
+            // The extra three captions and their lines are drawn only in the locked state,
+            // extending the block from two cells to five.
+            if (grondplan.GetIsLocked())
+            {
+                TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905818), text, brush, 579.566f / grondplan.GetRotation(), grondplan.GetAnchor().ToWorldSpace(0f, 0f).Y);
+                TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905813), text, brush, 826.454f / grondplan.GetRotation(), grondplan.GetAnchor().ToWorldSpace(0f, 0f).Y);
+                TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905808), text, brush, 1174.434f / grondplan.GetRotation(), grondplan.GetAnchor().ToWorldSpace(0f, 0f).Y);
+            }
+
+            ctx.DrawEllipse(pen, 0f, 168.51799f / grondplan.GetRotation(), 282.386f / grondplan.GetRotation(), 168.51799f / grondplan.GetRotation());
+            ctx.DrawEllipse(pen, 0f, 255.38599f / grondplan.GetRotation(), 405.576f / grondplan.GetRotation(), 255.38599f / grondplan.GetRotation());
+            ctx.DrawEllipse(pen, 282.386f / grondplan.GetRotation(), 0f, 282.386f / grondplan.GetRotation(), 168.51799f / grondplan.GetRotation());
+            ctx.DrawEllipse(pen, 405.576f / grondplan.GetRotation(), 0f, 405.576f / grondplan.GetRotation(), 255.38599f / grondplan.GetRotation());
+            if (grondplan.GetIsLocked())
+            {
+                ctx.DrawEllipse(pen, 0f, 378.576f / grondplan.GetRotation(), 579.566f / grondplan.GetRotation(), 378.576f / grondplan.GetRotation());
+                ctx.DrawEllipse(pen, 0f, 552.56604f / grondplan.GetRotation(), 826.454f / grondplan.GetRotation(), 552.56604f / grondplan.GetRotation());
+                ctx.DrawEllipse(pen, 0f, 799.45404f / grondplan.GetRotation(), 1174.434f / grondplan.GetRotation(), 799.45404f / grondplan.GetRotation());
+                ctx.DrawEllipse(pen, 579.566f / grondplan.GetRotation(), 0f, 579.566f / grondplan.GetRotation(), 378.576f / grondplan.GetRotation());
+                ctx.DrawEllipse(pen, 826.454f / grondplan.GetRotation(), 0f, 826.454f / grondplan.GetRotation(), 552.56604f / grondplan.GetRotation());
+                ctx.DrawEllipse(pen, 1174.434f / grondplan.GetRotation(), 0f, 1174.434f / grondplan.GetRotation(), 799.45404f / grondplan.GetRotation());
+            }
+            // These two strokes trace the top and left paper edges over the title-block lines.
+            ctx.DrawEllipse(pen, 0f, 0f, grondplan.GetWidth(), 0f);
+            ctx.DrawEllipse(pen, 0f, 0f, 0f, grondplan.GetHeight());
+        }
+
+        IEnumerable<GrondplanNode>? grondplanNodes = null;
+        List<Node>? rootNodes = null;
+
+        // Without a document, both node collections stay null and are passed to the element
+        // renderer as null.
+        if (documentViewModel.Document != null)
+        {
+            grondplanNodes = documentViewModel.IterateAllGrondplanNodesOnCurrentPageIncludingCurrent;
+            rootNodes = new List<Node>(documentViewModel.Document.RootNodes);
+            // The pending loose node is added to a copy of the root list, so it is drawn without
+            // changing the document's own collection.
+            if (documentViewModel.LooseNodeToAdd != null)
+            {
+                rootNodes.Add(documentViewModel.LooseNodeToAdd);
+            }
+        }
+        if (documentViewModel.Grondplan != null)
+        {
+            var renderContext = new RenderOptions();
+            if (documentViewModel.CurrentPage != null)
+            {
+                renderContext.SetLineWidth(grondplan.GetRotation());
+                renderContext.SetSize(documentViewModel.CurrentPage.CalculateScaleNodeToWorld());
+                renderContext.SetSpacing(documentViewModel.CurrentPage.KringLetterTekstGrootte);
+            }
+            // While elements are being added, the render options are switched to the selected
+            // state with warm/neutral colours.
+            if (documentViewModel.Mode == SnapMode2.AddGrondplanElements)
+            {
+                renderContext.SetSelected(true);
+                renderContext.SetSecondaryColor(IRenderPalette.NeutralFill);
+                renderContext.SetPrimaryColor(IRenderPalette.WarmHighlight);
+            }
+            renderContext.SetIdentifier(documentViewModel.CurrentLooseNodeHighlightId);
+            renderContext.SetScale(rs);
+
+            var sldRenderer = new TrapRenderer();
+            sldRenderer.RenderGrondplan(
+                ctx,
+                1f,
+                documentViewModel.IterateAllElementsOnCurrentPageIncludingCurrent,
+                grondplanNodes,
+                rootNodes, documentViewModel.IterateAllDesignablesOnCurrentPage,
+                documentViewModel.CurrentPage is { SymbolenBeletteren: true },
+                documentViewModel.CurrentPage is { SymbolenNummeren: true },
+                false,
+                renderContext,
+                palette);
+        }
+
+        if (documentViewModel.SelectionArea != null)
+        {
+            var dx = System.Math.Min(documentViewModel.SelectionArea.P1.X, documentViewModel.SelectionArea.P2.X);
+            var dy = System.Math.Min(documentViewModel.SelectionArea.P1.Y, documentViewModel.SelectionArea.P2.Y);
+            // Width and height are clamped to at least one screen pixel, since 1 / scale is one
+            // pixel in plan units, so a zero-size drag still shows. The corner is the minimum of
+            // both points, so dragging in any direction works.
+            var width = System.Math.Max(1f / grondplan.GetAnchor().RenderScale, System.Math.Abs(documentViewModel.SelectionArea.Width));
+            var height = System.Math.Max(1f / grondplan.GetAnchor().RenderScale, System.Math.Abs(documentViewModel.SelectionArea.Height));
+            using var pen1 = palette.BrushForWidth(grondplan.GetAnchor().RenderScale);
+            using var pen2 = palette.BrushForSize(grondplan.GetAnchor().RenderScale);
+
+            ctx.CopyArea(pen1, pen2, dx, dy, width, height);
+        }
+
+        // Both the drag position and the origin must be set. The rectangle runs from position to
+        // origin and can have negative extents, and the dot marks the origin with a 6-pixel
+        // radius.
+        if (grondplan.GetPosition().HasValue && grondplan.GetOrigin().HasValue)
+        {
+            var size = 6f / grondplan.GetAnchor().RenderScale;
+            using var pen1 = palette.BrushForWidth(grondplan.GetAnchor().RenderScale);
+            using var pen2 = palette.BrushForSize(grondplan.GetAnchor().RenderScale);
+            using var pen3 = palette.MarkerBrush(grondplan.GetAnchor().RenderScale);
+
+            ctx.CopyArea(pen1, pen2,
+                grondplan.GetPosition()!.Value.X, grondplan.GetPosition()!.Value.Y,
+                grondplan.GetOrigin()!.Value.X - grondplan.GetPosition()!.Value.X, grondplan.GetOrigin()!.Value.Y - grondplan.GetPosition()!.Value.Y);
+
+            ctx.FillEllipse(pen3, grondplan.GetOrigin()!.Value.X - size, grondplan.GetOrigin()!.Value.Y - size, 2f * size, 2f * size);
+        }
+
+        if (grondplan.GetConnector() != null && grondplan.GetTarget().HasValue)
+        {
+            IMatrix icon1 = grondplan.GetConnector();
+
+            // The icon's longer side is fitted to 48 screen pixels. For example, a 24x12 icon
+            // gives 2 pixels per cell, so 48x24 pixels. It is drawn 16 pixels right of and below
+            // the cursor.
+            float snapConnectionPointMin = 48f / System.Math.Max(icon1.GetRowCount(), icon1.GetColumnCount());
+            float snapConnectionPointWidth = icon1.GetRowCount() * snapConnectionPointMin / rs;
+            float snapConnectionPointHeight = icon1.GetColumnCount() * snapConnectionPointMin / rs;
+
+            float snapConnectionPointMinForWall0 = 16f / rs;
+            var cursorPosition = grondplan.GetTarget()!.Value;
+
+            ctx.DrawBitmap(icon1, cursorPosition.X + snapConnectionPointMinForWall0, cursorPosition.Y + snapConnectionPointMinForWall0, snapConnectionPointWidth, snapConnectionPointHeight);
+        }
+    }
+}

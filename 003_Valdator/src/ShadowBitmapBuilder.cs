@@ -1,0 +1,110 @@
+using Valdator.Drawing;
+using Valdator.Math;
+
+/// <summary>
+/// Turns a region of a source image into a single-colour shadow whose opacity follows pixel
+/// brightness.
+/// </summary>
+public sealed class ShadowBitmapBuilder
+{
+    private readonly SourceImage _source;
+    private readonly Rectangle2D _bounds;
+    private readonly double _center;
+    private readonly double _windowSize;
+    private readonly Color _color;
+
+    private SourceImage? _result;
+    private IBrushFactory _brushFactory;
+
+    public SourceImage SourceImage() => _source;
+    public Rectangle2D Bounds() => _bounds;
+    public double Center() => _center;
+    public double Falloff() => _windowSize;
+
+    public Color Tint() => _color;
+
+    public SourceImage BuildBitmap()
+    {
+        // The built bitmap is cached; later calls return the same instance.
+        if (_result != null) return _result;
+
+        var result = _brushFactory.CreateBitmapSized((int)_bounds.Width, (int)_bounds.Height);
+        for (var x = 0; x < _bounds.Width; x++)
+        {
+            for (var y = 0; y < _bounds.Height; y++)
+            {
+                var pixel = _source.GetCell((int)_bounds.Left + x, (int)_bounds.Top + y);
+                // Weighted luminance of the pixel, on a 0 to 255 scale.
+                var g = 0.33 * pixel.RedChannel + 0.50 * pixel.GreenChannel + 0.16 * pixel.BlueChannel;
+
+                // Alpha is scaled by 4, so a pixel at alpha 64 or more is limited only by its
+                // brightness; fainter pixels fade the shadow out.
+                var t = Math.Min(Windowing(g), pixel.AlphaChannel / 255.0 * 4);
+                var newPixelColor = new Color(
+                    (byte)(_color.AlphaChannel * t),
+                    _color.RedChannel,
+                    _color.GreenChannel,
+                    _color.BlueChannel,
+                    null
+                );
+                result.SetCell(x, y, newPixelColor);
+            }
+        }
+
+        // Results above 500 in either dimension are scaled down to fit 500 with aspect kept, e.g.
+        // 1000 by 400 becomes 500 by 200.
+        if (result.GetRowCount() <= 500 && result.GetColumnCount() <= 500)
+        {
+            _result = result;
+        }
+        else
+        {
+            float factorW = 500 / (float)(result.GetRowCount());
+            float factorH = 500 / (float)(result.GetColumnCount());
+            float factor = Math.Min(factorW, factorH);
+            SourceImage resultBitmap = _brushFactory.CreateBitmapSized((int)((result.GetRowCount() * factor) + 0.5f), (int)((result.GetColumnCount() * factor) + 0.5f));
+            ((IDrawingContext)_brushFactory.ReadMatrix(resultBitmap)).DrawBitmap(result, 0, 0, resultBitmap.GetRowCount(), resultBitmap.GetColumnCount());
+            // The full-size intermediate bitmap is released once copied into the smaller one.
+            result.Dispose();
+            _result = resultBitmap;
+        }
+
+        return _result;
+    }
+
+    /// <summary>
+    /// Brightness up to half a window below the centre gives full shadow, above half a window gives
+    /// none, with a sine ramp in between.
+    /// </summary>
+    private double Windowing(double g)
+    {
+        if (g <= _center - _windowSize / 2) return 1;
+        if (g > _center + _windowSize / 2) return 0;
+        return 0.5 + 0.5 * Math.Sin((double)((_center - g) * Math.PI / (double)_windowSize));
+    }
+
+    private double Clamp(double v)
+    {
+        double result = Math.Max(0, v);
+        result = Math.Min(255, result);
+        return result;
+    }
+
+    private Rectangle2D CropToSourceSize(Rectangle2D bounds)
+    {
+        // A zero rectangle means the whole source image.
+        if (Rectangle2D.IsZero(bounds)) return new Rectangle2D(0, 0, _source.GetRowCount(), _source.GetColumnCount());
+
+        float left = Math.Max(0, bounds.Left);
+        left = Math.Min((float)(_source.GetRowCount() - 1), left);
+        float top = Math.Max(0, bounds.Top);
+        top = Math.Min((float)(_source.GetColumnCount() - 1), top);
+        // Width and height are at least 1 and never extend past the source edge.
+        float width = Math.Max(1, bounds.Width);
+        width = Math.Min(_source.GetRowCount() - left, width);
+        float height = Math.Max(1, bounds.Height);
+        height = Math.Min(_source.GetColumnCount() - top, height);
+
+        return new Rectangle2D(left, top, width, height);
+    }
+}

@@ -1,0 +1,50 @@
+using System.IO;
+using Valdator.Drawing;
+using Valdator.Math;
+using Valdator.Ixdevik.Model;
+using log4net;
+
+internal class SvgRenderer<T> : EmbeddedFileRenderer<T> where T : SvgBaseNode<T>, new()
+{
+    public SvgRenderer()
+    {
+    }
+    
+    /// <summary>
+    /// One logger per closed generic type, since it is taken from the declaring type.
+    /// </summary>
+    private static readonly ILog Logger = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
+
+    /// <summary>
+    /// Reads the embedded vector data and draws it scaled into the rectangle, logging read and draw
+    /// time separately.
+    /// </summary>
+    private static void DrawSvgOnDeviceContextInWorkerThread(IDrawingContext dc, IModelFactory repository, byte[] data, Rectangle2D rectangle2D, int viewWidth, int viewHeight, Color? color)
+    {
+        var sw = System.Diagnostics.Stopwatch.StartNew();
+        var stream = new MemoryStream(data, writable: false);
+        try
+        {
+            DrawableBase reader = repository.ReadDrawable(stream);
+            Logger.Debug($"xsvg read time: {sw.ElapsedMilliseconds} ms");
+
+            try
+            {
+                Size2D viewDimensions = new Size2D(viewWidth, viewHeight);
+                var sw2 = System.Diagnostics.Stopwatch.StartNew();
+                ((IDrawingSurface)reader).DrawSizedBox(dc, rectangle2D, viewDimensions, color);
+                Logger.Debug($"xsvg to image conversion time: {sw2.ElapsedMilliseconds} ms");
+            }
+            finally
+            {
+                // The surface is cleared even when drawing throws; the stream is disposed after
+                // that in the outer finally.
+                reader.ClearSurface();
+            }
+        }
+        finally
+        {
+            stream.Dispose();
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using Valdator.Ixdevik.Export.EasyPanel;
+using Valdator.Ixdevik.Model;
+
+internal sealed class TimeClockComponentFactory : NodeComponentMapper
+{
+    public override Valdator.Ixdevik.Export.EasyPanel.BaseComponent GetSecondaryExportComponent(Node entity)
+    {
+        Relais relais = entity as Relais;
+        // Only time-switch relays get a secondary export component. Every other node yields null.
+        if (relais == null || relais.Type != RelaisType.Tijdschakelaar)
+            return null;
+        return new TimeClock();
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+
+namespace Valdator.Ixdevik.Cloud.Dto
+{
+    /// <summary>
+    /// Device and licence details posted when asking for news.
+    /// </summary>
+    public class User
+    {
+        public string Fingerprint { get; set; }
+        public string LicenseReference { get; set; }
+        public DateTime LicenseExpiryDate { get; set; }
+        public string NamedUser { get; set; }
+        public string Language { get; set; }
+        public string Application { get; set; }
+        public string ApplicationVersion { get; set; }
+        public string PartnerId { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Linq;
+using Valdator.Ixdevik.Model;
+
+namespace Valdator.Ixdevik.Converters
+{
+    /// <summary>
+    /// Suggests the standard values defined for this property.
+    /// </summary>
+    public class UitschakelcurveStringConverter : StringConverterWithMaxStringLength
+    {
+        public UitschakelcurveStringConverter() : base(
+           StandardValues.UitschakelcurveStandardValues.PropertyEditorValues.ToList())
+        {
+        }
+    }
+}

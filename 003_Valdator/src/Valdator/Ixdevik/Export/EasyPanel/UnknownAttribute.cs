@@ -1,0 +1,44 @@
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Xml.Serialization;
+
+namespace Valdator.Ixdevik.Export.EasyPanel
+{
+    [GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [XmlTypeAttribute(Namespace = "http://app.easypanel.be")]
+    public class UnknownAttribute
+    {
+
+        private string keyField;
+
+        private string valueField;
+
+        public string Key
+        {
+            get
+            {
+                return this.keyField;
+            }
+            set
+            {
+                this.keyField = value;
+            }
+        }
+
+        public string Value
+        {
+            get
+            {
+                return this.valueField;
+            }
+            set
+            {
+                this.valueField = value;
+            }
+        }
+    }
+
+}

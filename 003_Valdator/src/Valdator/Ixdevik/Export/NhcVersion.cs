@@ -1,0 +1,11 @@
+namespace Valdator.Ixdevik.Export
+{
+    /// <summary>
+    /// Which Nhc version to export.
+    /// </summary>
+    internal enum NhcVersion
+    {
+        Nhc1,
+        Nhc2
+    }
+}

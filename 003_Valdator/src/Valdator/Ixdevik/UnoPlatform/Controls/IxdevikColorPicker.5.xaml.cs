@@ -1,0 +1,51 @@
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Data;
+
+namespace Valdator.Ixdevik.UnoPlatform.Controls;
+
+public sealed partial class IxdevikColorPicker : UserControl
+{
+	// Template of the color swatch buttons: a border that takes its colors from the button
+	// and shows the highlight border color while hovered or pressed.
+	private static ControlTemplate CreateSwatchTemplate()
+	{
+		return new ControlTemplate(() =>
+		{
+			var swatchBorder = new Border { Name = "SwatchBorder" };
+			// Fill and border follow the hosting button through TemplatedParent bindings.
+			swatchBorder.SetBinding(Border.BackgroundProperty, new Binding { Path = new PropertyPath("Background"), RelativeSource = new RelativeSource { Mode = RelativeSourceMode.TemplatedParent } });
+			swatchBorder.SetBinding(Border.BorderBrushProperty, new Binding { Path = new PropertyPath("BorderBrush"), RelativeSource = new RelativeSource { Mode = RelativeSourceMode.TemplatedParent } });
+			swatchBorder.SetBinding(Border.BorderThicknessProperty, new Binding { Path = new PropertyPath("BorderThickness"), RelativeSource = new RelativeSource { Mode = RelativeSourceMode.TemplatedParent } });
+
+			var commonStates = new VisualStateGroup { Name = "CommonStates" };
+			commonStates.States.Add(new VisualState { Name = "Normal" });
+			commonStates.States.Add(CreateHighlightState("PointerOver", swatchBorder));
+			commonStates.States.Add(CreateHighlightState("Pressed", swatchBorder));
+			commonStates.States.Add(new VisualState { Name = "Disabled" });
+			// The groups go on the template root because the button's visual state changes look
+			// for them there; the state names must match the ones the button requests.
+			VisualStateManager.GetVisualStateGroups(swatchBorder).Add(commonStates);
+
+			return swatchBorder;
+		});
+	}
+
+	/// <summary>
+	/// Called once per template instance, so each setter targets that instance's own border object
+	/// rather than a name lookup.
+	/// </summary>
+	private static VisualState CreateHighlightState(string name, Border swatchBorder)
+	{
+		var state = new VisualState { Name = name };
+		object highlight = null;
+		// The resource is read when the template is instantiated, not when the state is entered.
+		Application.Current?.Resources.TryGetValue("PressedBorderColor", out highlight);
+		state.Setters.Add(new Setter
+		{
+			Target = new TargetPropertyPath(swatchBorder, new PropertyPath("BorderBrush")),
+			Value = highlight
+		});
+		return state;
+	}
+}

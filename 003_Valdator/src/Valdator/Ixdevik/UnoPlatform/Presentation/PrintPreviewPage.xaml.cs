@@ -1,0 +1,25 @@
+using Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget;
+using Valdator.Ixdevik.ViewModels.BindingInterfaces;
+using Uno.Extensions.Navigation;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Data;
+
+namespace Valdator.Ixdevik.UnoPlatform.Presentation;
+
+public sealed partial class PrintPreviewPage : IForceBindingsUpdate
+{
+    public PrintPreviewPage()
+    {
+        InitializeComponent();
+        DataContextChanged += OnDataContextChanged;
+        Unloaded += OnUnloaded;
+        // Size and load changes refit only while auto-fit is still on.
+        SizeChanged += (_, _) => TryFitPage();
+        Loaded += (_, _) => TryFitPage();
+        PreviewRenderTarget.WheelNavigationRequested += OnWheelNavigationRequested;
+        // The scale callback is what turns auto-fit off after a user zoom and redraws at the new
+        // scale.
+        PreviewRenderTarget.RegisterPropertyChangedCallback(RenderCanvas.RenderScaleProperty, (_, _) => OnRenderScaleChanged());
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.CompilerServices;
+using Uno.UI.DataBinding;
+using Windows.UI;
+
+namespace Valdator.Ixdevik.UnoPlatform
+{
+	/// <summary>
+	/// Holds only the base automation peer properties for RepeaterAutomationPeer.
+	/// </summary>
+	internal static class RepeaterMetadata
+	{
+		[global::System.Diagnostics.CodeAnalysis.UnconditionalSuppressMessage("Trimming", "IL2026")]
+		[global::System.Diagnostics.CodeAnalysis.UnconditionalSuppressMessage("Trimming", "IL2111")]
+		internal static IBindableType Build() => Build(parent: null);
+
+		[global::System.Diagnostics.CodeAnalysis.UnconditionalSuppressMessage("Trimming", "IL2026", Justification = "`typeof(Exception)` emits IL2026 because of `Exception.TargetSite`, which is not used.")]
+		[global::System.Diagnostics.CodeAnalysis.UnconditionalSuppressMessage("Trimming", "IL2111", Justification = "`typeof(Type)` emits IL2111 because of `Type.TypeInitializer`, which is not used.")]
+		internal static IBindableType Build(BindableType parent)
+		{
+			// Reuses the caller's entry when one is passed, so the base and derived metadata end
+			// up on one object.
+			var type = parent ?? new BindableType(7, typeof(Microsoft.UI.Xaml.Automation.Peers.RepeaterAutomationPeer));
+
+			// This is the only source of properties for this peer.
+			FrameworkElementAutomationPeerBindableBuilder.Build(type);
+
+			return type;
+		}
+	}
+}

@@ -1,0 +1,18 @@
+using Windows.Foundation;
+using Windows.UI;
+namespace Valdator.Ixdevik.UnoPlatform.Util
+{
+	public static class ColorConverter
+	{
+		public static Color ToWindowsColor(this Valdator.Drawing.Color c)
+		{
+			return Color.FromArgb(c.AlphaChannel, c.RedChannel, c.GreenChannel, c.BlueChannel);
+		}
+
+		public static Valdator.Drawing.Color FromWindowsColor(this Windows.UI.Color c)
+		{
+			// The fifth constructor argument is passed as null.
+			return new Valdator.Drawing.Color(c.A, c.R, c.G, c.B, null);
+		}
+	}
+}

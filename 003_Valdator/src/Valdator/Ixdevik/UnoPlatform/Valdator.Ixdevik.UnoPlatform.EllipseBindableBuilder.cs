@@ -1,0 +1,62 @@
+using System;
+using System.Diagnostics.CodeAnalysis;
+using System.Xml.Serialization;
+using Microsoft.Extensions.Logging;
+using Uno.Foundation.Logging;
+using Microsoft.UI.Xaml;
+using Microsoft.UI.Xaml.Markup;
+using Microsoft.UI.Xaml.Media;
+using Microsoft.UI.Xaml.Media.Animation;
+using Microsoft.UI.Xaml.Navigation;
+using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Controls.Primitives;
+using Microsoft.UI.Xaml.Shapes;
+using Microsoft.UI.Input;
+using Microsoft.UI.Xaml.Input;
+using Point = Windows.Foundation.Point;
+using Size = Windows.Foundation.Size;
+using Rect = Windows.Foundation.Rect;
+using Windows.UI.Popups;
+using Microsoft.UI.Windowing;
+using Uno.Extensions;
+using Uno.UI;
+using Uno.UI.Xaml;
+using Uno.UI.Xaml.Controls;
+using Uno.UI.Runtime.Skia;
+using Uno;
+using Uno.UI.DataBinding;
+
+
+namespace Valdator.Ixdevik.UnoPlatform
+{
+	/* Microsoft.UI.Xaml.Shapes.Ellipse */
+	internal static class EllipseBindableBuilder
+	{
+		[UnconditionalSuppressMessage("Trimming", "IL2026", Justification = "`typeof(Exception)` emits IL2026 because of `Exception.TargetSite`, which is not used.")]
+		[UnconditionalSuppressMessage("Trimming", "IL2111", Justification = "`typeof(Type)` emits IL2111 because of `Type.TypeInitializer`, which is not used.")]
+		internal static global::Uno.UI.DataBinding.IBindableType Build() => Build(null);
+
+		[UnconditionalSuppressMessage("Trimming", "IL2026", Justification = "`typeof(Exception)` emits IL2026 because of `Exception.TargetSite`, which is not used.")]
+		[UnconditionalSuppressMessage("Trimming", "IL2111", Justification = "`typeof(Type)` emits IL2111 because of `Type.TypeInitializer`, which is not used.")]
+		internal static global::Uno.UI.DataBinding.IBindableType Build(global::Uno.UI.DataBinding.BindableType parent)
+		{
+			// The number passed with the type is kept as given. When a subclass builder supplies
+			// its own parent, that object is reused, so every level of the hierarchy writes into
+			// one shared BindableType.
+			var that = parent ?? new global::Uno.UI.DataBinding.BindableType(119, typeof(global::Microsoft.UI.Xaml.Shapes.Ellipse));
+			// Base members are registered first, so an Ellipse binding resolves Fill, Stroke and
+			// the other Shape properties.
+			global::Valdator.Ixdevik.UnoPlatform.ShapeBindableBuilder.Build(that);
+			// The activator is added only when this builder owns the BindableType. When it is
+			// called on behalf of a subclass, the subclass's own constructor must stay the one
+			// that creates instances.
+			if(parent == default)
+			{
+				that.AddActivator(CreateInstance);
+			}
+			return that;
+		}
+
+		private static object CreateInstance() => new global::Microsoft.UI.Xaml.Shapes.Ellipse();
+	}
+}

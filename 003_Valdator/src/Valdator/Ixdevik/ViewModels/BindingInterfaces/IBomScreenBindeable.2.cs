@@ -1,0 +1,6 @@
+namespace Valdator.Ixdevik.ViewModels.BindingInterfaces
+{
+    public interface IBomScreenBindeable
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Valdator.Ixdevik.ViewModels.BindingInterfaces;
+using Valdator.Model.Collections;
+using System.ComponentModel;
+using System.Security.Principal;
+
+public interface IDocumentDetailScreenBindeable : INotifyPropertyChanged {
+  string GebruikerDisplayText { get; }
+  string Taal { get; set; }
+  LanguageOption2[] LanguageOptions { get; }
+}

@@ -1,0 +1,83 @@
+#nullable enable
+using System;
+using System.Globalization;
+using Valdator.Drawing;
+using Valdator.Math;
+using Valdator.Ixdevik.Model;
+
+[TargetTypeAttribute2(typeof(Beveiligingscontact))]
+internal sealed class SecurityContactRenderer : NodeElement<Beveiligingscontact>
+{
+    public SecurityContactRenderer() : base() { }
+
+    public override void RenderNode(IDrawingContext pictogram, Color activationColor, DrawMode renderMode, Boolean forceReset, Single? labelSize, GrondplanNodeAdresPlaatsing? adresPlaatsing, RenderOptions transformation, IRenderPalette drawer)
+    {
+        TextStyle label = drawer.BodyShape(pictogram, forceReset);
+        IStyleProvider pictogramDrawer = drawer.FillPaint(activationColor);
+        IStyleProvider cijferlijns = drawer.LinePaint(activationColor);
+        Brush2 pencil = drawer.PencilBrush(activationColor);
+        TextAlignment alignment = TextAlignment.Center;
+        switch (this.GetNode().Type)
+        {
+            case BeveiligingscontactType.Schootcontact:
+                this.RenderBerekende(pictogram, renderMode, cijferlijns, 0.0f);
+                pictogram.DrawRectangle(pencil, -1.5f, -3f, 3f, 3f);
+                pictogram.DrawPolyline(pencil, new Vector2D[] { new Vector2D(0f, -3f), new Vector2D(-1.5f, 3f), new Vector2D(1.5f, 3f) });
+                break;
+
+            case BeveiligingscontactType.Magneetcontact:
+            default:
+                this.RenderBerekende(pictogram, renderMode, cijferlijns, 0.0f);
+                pictogram.DrawCircle(pencil, -2.0f, -2.0f, 4.0f, 4.0f);
+                break;
+
+            case BeveiligingscontactType.MechanischContact:
+                pictogram.DrawRectangle(pencil, -this.GetNode().Width / 2f, -this.GetNode().Width / 2f, this.GetNode().Width, this.GetNode().Width);
+                break;
+
+            case BeveiligingscontactType.Trilcontact:
+                this.RenderBerekende(pictogram, renderMode, cijferlijns, 0.0f);
+                pictogram.DrawEllipse(pictogramDrawer, -2.0f, -2f, 2f, -2f);
+                pictogram.DrawPolyline(pencil, new Vector2D[] { new Vector2D(0f, -2f), new Vector2D(-2f, 2f), new Vector2D(2f, 2f) });
+                break;
+
+            case BeveiligingscontactType.Drukmat:
+                this.RenderBerekende(pictogram, renderMode, cijferlijns, 0.0f);
+                pictogram.DrawEllipse(pictogramDrawer, -3.0f, 2f, 3f, 2f);
+                pictogram.DrawPolyline(pencil, new Vector2D[] { new Vector2D(-3f, -2f), new Vector2D(-1.5f, 2f), new Vector2D(1.5f, 2f), new Vector2D(3f, -2f) });
+                break;
+
+            case BeveiligingscontactType.Afneemcontact:
+                this.RenderBerekende(pictogram, renderMode, cijferlijns, 1.0f);
+                pictogram.DrawOval(pictogramDrawer, -1f, -1f, 2f, 2f);
+                pictogram.DrawEllipse(pictogramDrawer, 0.0f, -1f, 0f, -3f);
+                break;
+        }
+
+        if (renderMode == DrawMode.BestGuess && this.GetNode().Aantal > 1)
+        {
+            Rectangle2D bounds = new Rectangle2D(-this.GetNode().Width, -this.GetNode().Height / 2f - 0.5f, 2f * this.GetNode().Width, this.GetNode().Height / 2f);
+            TextSanitizer.AddText(pictogram, ResourceStrings.GetString(-1794985977) + this.GetNode().Aantal.ToString(CultureInfo.InvariantCulture), label, pencil, bounds, alignment);
+        }
+
+        NodeLayout.DrawAddressLabel(this.GetNode(), pictogram, activationColor, renderMode, forceReset, labelSize, adresPlaatsing, transformation, drawer);
+    }
+
+    private void RenderBerekende(IDrawingContext pictogram, DrawMode renderMode, IStyleProvider drawer, Single gap)
+    {
+        if (renderMode != DrawMode.BestGuess && renderMode != DrawMode.EmptyPlan)
+        {
+            return;
+        }
+
+        if (this.GetNode().Parent != null)
+        {
+            pictogram.DrawEllipse(drawer, -this.GetNode().Width / 2f, 0f, -gap, 0f);
+        }
+
+        if (this.GetNode().Children.Count > 0 && !(this.GetNode().Children[0] is Nota))
+        {
+            pictogram.DrawEllipse(drawer, gap, 0f, this.GetNode().Width / 2f, 0f);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Valdator.Ixdevik.Model;
+
+/// <summary>
+/// Manueel is zero and is the default selection mode.
+/// </summary>
+public enum LosseSymbolenSelectiemodus
+{
+    Manueel = 0,
+    AutoLinksbovenRechtsonder = 1,
+}
