@@ -1876,6 +1876,24 @@ namespace Valdator.Ixdevik.ViewModels
 
         private bool CanEditEmbeddedFile() => IsModeSelect && MainSelectedObject is EmbeddedFile;
 
+        /// <summary>
+        /// Opens the import dialog again on the selected underlay (layers, area) and redraws the plan
+        /// when it is confirmed.
+        /// </summary>
+        [CommunityToolkit.Mvvm.Input.RelayCommand(CanExecute = nameof(CanEditEmbeddedFile))]
+        private async Task EditEmbeddedFile()
+        {
+            if (MainSelectedObject is not EmbeddedFile embeddedFile)
+            {
+                return;
+            }
+
+            if (await _applicationDialogService!.ShowImportFileDialog(embeddedFile, false) == MessageResult.Ok)
+            {
+                RenderTargetViewModel.DoInvalidate();
+            }
+        }
+
         [CommunityToolkit.Mvvm.Input.RelayCommand(CanExecute = nameof(CanFindOnWireDiagram))]
         private void FindOnWireDiagram()
         {

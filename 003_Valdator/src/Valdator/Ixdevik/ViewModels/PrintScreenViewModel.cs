@@ -726,6 +726,41 @@ public partial class PrintScreenViewModel : ObservableObject, IPrintScreenBindea
         await ApplicationDialogService.ShowPrintPreviewAsync(Document, DocumentName);
     }
 
+    /// <summary>
+    /// Opens the signature dialog on the owner's signature (a new one at its default place when there
+    /// is none) and keeps it when the dialog is confirmed.
+    /// </summary>
+    [RelayCommand]
+    private async Task ChangeSignatureOwnerAsync()
+    {
+        var handtekening = Document.HandtekeningEigenaar ?? Handtekening.DefaultHandtekeningEigenaar;
+        if (await ApplicationDialogService.ShowHandtekening(Document, handtekening, new Vector2D(handtekening.OffsetX, handtekening.OffsetY)) != MessageResult.Ok)
+        {
+            return;
+        }
+
+        Document.HandtekeningEigenaar = handtekening;
+        OnPropertyChanged(nameof(SignatureOwner));
+        SignatureRedrawToken = new();
+    }
+
+    /// <summary>
+    /// The same for the installer's signature.
+    /// </summary>
+    [RelayCommand]
+    private async Task ChangeSignatureInstallerAsync()
+    {
+        var handtekening = Document.HandtekeningInstallateur ?? Handtekening.DefaultHandtekeningInstallateur;
+        if (await ApplicationDialogService.ShowHandtekening(Document, handtekening, new Vector2D(handtekening.OffsetX, handtekening.OffsetY)) != MessageResult.Ok)
+        {
+            return;
+        }
+
+        Document.HandtekeningInstallateur = handtekening;
+        OnPropertyChanged(nameof(SignatureInstaller));
+        SignatureRedrawToken = new();
+    }
+
     [RelayCommand]
     private void RemoveSignatureOwner()
     {

@@ -31,6 +31,8 @@ namespace Valdator.Ixdevik.ViewModels
 		/// The copy being edited; the live settings stay untouched until ApplyAndSave.
 		/// </summary>
 		[ObservableProperty] private Instellingen _draft;
+		/// <summary>Whether the settings screen's main section (Hoofdinstellingen) is expanded.</summary>
+		[ObservableProperty] private bool _hoofdInstellingenExpanded;
 
 		[ObservableProperty] private LanguageSettingsViewModel _language;
 		[ObservableProperty] private UserSettingsViewModel _user;
