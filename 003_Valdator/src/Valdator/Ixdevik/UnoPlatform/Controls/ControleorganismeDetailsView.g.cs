@@ -105,8 +105,6 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
             get => (bool)this.GetValue(StackedProperty);
             set => this.SetValue(StackedProperty, value);
         }
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        private static global::Uno.UI.Xaml.RoutedEventFlag __uno_ImplementedRoutedEvents = global::Uno.UI.Xaml.UIElementGeneratedProxy .RegisterImplementedRoutedEvents(typeof(global::Valdator.Ixdevik.UnoPlatform.Controls.ControleorganismeDetailsView), global::Uno.UI.Xaml.RoutedEventFlag.None);
         private void OnDataContextChanged(global::Microsoft.UI.Xaml.FrameworkElement sender, global::Microsoft.UI.Xaml.DataContextChangedEventArgs args)
         {
 

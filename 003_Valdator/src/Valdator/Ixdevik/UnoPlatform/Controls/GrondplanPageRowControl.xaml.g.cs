@@ -60,8 +60,6 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
             set => SetValue(EditorViewModelProperty, value);
         }
 
-        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-        private static global::Uno.UI.Xaml.RoutedEventFlag __uno_ImplementedRoutedEvents = global::Uno.UI.Xaml.UIElementGeneratedProxy.RegisterImplementedRoutedEvents(typeof(GrondplanPageRowControl), global::Uno.UI.Xaml.RoutedEventFlag.None);
     }
 }
 namespace Valdator.Ixdevik.UnoPlatform.Controls

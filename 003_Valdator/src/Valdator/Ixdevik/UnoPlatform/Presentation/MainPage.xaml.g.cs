@@ -79,8 +79,6 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 			this.KeyDown += (s, e) => { };
         }
         
-        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
-        private static global::Uno.UI.Xaml.RoutedEventFlag __uno_ImplementedRoutedEvents = global::Uno.UI.Xaml.UIElementGeneratedProxy.RegisterImplementedRoutedEvents(typeof(global::Valdator.Ixdevik.UnoPlatform.Presentation.MainPage), global::Uno.UI.Xaml.RoutedEventFlag.None /* Events */ | global::Uno.UI.Xaml.RoutedEventFlag.None /* Properties */ | global::Uno.UI.Xaml.RoutedEventFlag.None /* Static events */);
         
         public global::Valdator.Ixdevik.ViewModels.BindingInterfaces.IMainViewModelBindeable ViewModel => DataContext as global::Valdator.Ixdevik.ViewModels.BindingInterfaces.IMainViewModelBindeable;
         
