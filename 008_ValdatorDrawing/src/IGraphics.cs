@@ -16,6 +16,52 @@ public enum StringFormating
     LeftCenter,
     LeftBottom,
 
+    // The names the back ends and renderers use for the values above. Vertical-first names
+    // (TopCenter) keep the order above, so TopCenter up to TopRight are the horizontally centred
+    // values. Where a name gives one direction only, the other is the GDI default, top or left
+    // (Left = LeftTop, Bottom = LeftBottom, AlignRight = RightTop). The renderers combine some
+    // names with |; their values are chosen so that Center | Middle, Left | Bottom,
+    // FstBaseLine | AlignLeft, FstBaseLine | AlignRight, BaseLine | AlignCenter and
+    // RightAlign | BaseLine give the value they name.
+    NoAlignment = None,
+    FstBaseLine = None,
+    TopLeft = LeftTop,
+    TopCenter = CenterTop,
+    TopRight = RightTop,
+    CenterLeft = LeftCenter,
+    Center = CenterCenter,
+    CenterRight = RightCenter,
+    BottomLeft = LeftBottom,
+    BottomCenter = CenterBottom,
+    BottomRight = RightBottom,
+    CenterNoClipNoWrapTop = CenterTopNoClipNoWrap,
+    Left = LeftTop,
+    AlignLeft = LeftTop,
+    WidthAdjusted = LeftTop,
+    AlignCenter = CenterTop,
+    AlignCenterTop = CenterTop,
+    XCenteredYNear = CenterTop,
+    TopOfEveryLineCenterTextOnX = CenterTop,
+    TopOfEveryLineCenterTextOnXLowerLineSpacing = CenterTop,
+    AlignRight = RightTop,
+    RightAlign = RightTop,
+    TextFlipped = RightTop,
+    Middle = CenterCenter,
+    Centered = CenterCenter,
+    WordSpacing = CenterCenter,
+    MiddleLeft = LeftCenter,
+    LeftAligned = LeftCenter,
+    LeftVerticalCenter = LeftCenter,
+    XNearYCentered = LeftCenter,
+    AlignCenterLeft = LeftCenter,
+    AlignCenterLeftBottom = LeftCenter,
+    RightAligned = RightCenter,
+    XFarYCentered = RightCenter,
+    Bottom = LeftBottom,
+    CenterLeftAligned = LeftBottom,
+    BaseLine = CenterBottom,
+    BaselineCenter = CenterBottom,
+    XCenteredYFar = CenterBottom,
 }
 
 /// <summary>

@@ -2,7 +2,8 @@ namespace Valdator.Drawing;
 
 public enum ImageFormat
 {
-    Png
+    Png,
+    Jpeg
 }
 
 /// <summary>
