@@ -50,7 +50,7 @@ namespace Valdator.Drawing
 		public abstract Size2D MeasureString(string text, IFont font);
 		public abstract Size2D MeasureString(string text, IFont font, int width);
 		public abstract Size2D MeasureString(string text, IFont font, Size2D size, StringFormating stringFormating);
-		public abstract (int index, Rectangle2D rect)[] MeasureCharacters(string text, IFont font, Rectangle2D textArea, int[]? positions, StringFormating formating, bool measureTrailingSpaces);
+		public abstract (int Charactersfitted, Rectangle2D Area)[] MeasureCharacters(string text, IFont font, Rectangle2D textArea, int[]? positions, StringFormating formating, bool measureTrailingSpaces);
 		#endregion
 
 		#region Auxiliar methods
