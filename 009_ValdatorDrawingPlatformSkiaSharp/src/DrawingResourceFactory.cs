@@ -222,6 +222,17 @@ namespace Valdator.Drawing.Platform.SkiaSharp
             return bmpImpl.WrappedWithOwnership;
         }
 
+        public IImageDisposable GetImageFromStream(Stream stream)
+        {
+            return Image.FromStream(stream);
+        }
+
+        public IImageDisposable GetImageFromFile(String filename)
+        {
+            using (var stream = new FileStream(filename, FileMode.Open, FileAccess.Read))
+                return Image.FromStream(stream);
+        }
+
         public IBitmapDisposable GetBitmapFromPngStream(Stream stream)
         {
             return SKBitmap.Decode(stream).WrappedWithOwnership;

@@ -525,7 +525,7 @@ public class Graphics : AbstractGraphics<Graphics, SKCanvas>
         FillRectangle(brush, rectangle.Left, rectangle.Top, rectangle.Width, rectangle.Height);
     }
 
-    public override (int Index, Rectangle2D Rect)[] MeasureCharacters(string text, IFont font, Rectangle2D textArea,
+    public override (int Charactersfitted, Rectangle2D Area)[] MeasureCharacters(string text, IFont font, Rectangle2D textArea,
         int[] positions, StringFormating formating, bool measureTrailingSpaces)
     {
         if (font is not IEncapsulatePlatform skFont)

@@ -26,13 +26,13 @@ namespace Valdator.Drawing.Platform.SkiaSharp {
 		}
 
 		public void Save(Stream stream, ImageFormat format) {
-			if (format != ImageFormat.Jpeg) throw new NotSupportedException();
+			if (format != ImageFormat.Png) throw new NotSupportedException();
 			_impl.Encode(stream, global::SkiaSharp.SKEncodedImageFormat.Png, 100);
 
 		}
 
 		public void Save(string filename, ImageFormat format) {
-			if (format != ImageFormat.Jpeg) throw new NotSupportedException();
+			if (format != ImageFormat.Png) throw new NotSupportedException();
 			using var fs = new FileStream(filename, FileMode.Create, FileAccess.Write);
 			_impl.Encode(fs, global::SkiaSharp.SKEncodedImageFormat.Png, 100);
 		}
