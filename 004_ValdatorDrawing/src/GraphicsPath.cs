@@ -9,7 +9,7 @@ namespace Valdator.Drawing
 	/// Wraps a GDI+ path; whether disposing this wrapper also disposes the underlying path depends
 	/// on the ownership flag given at construction.
 	/// </summary>
-	public class GraphicsPath : Platform.GDIPlus.EncapsulatePlatformDisposable<GraphicsPath, System.Drawing.Drawing2D.GraphicsPath>, IGraphicsPathDisposable
+	public class GraphicsPath : EncapsulatePlatformDisposable<GraphicsPath, System.Drawing.Drawing2D.GraphicsPath>, IGraphicsPathDisposable
 	{
 		public GraphicsPath()
 			: base(new System.Drawing.Drawing2D.GraphicsPath(), true)

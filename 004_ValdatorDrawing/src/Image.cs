@@ -18,7 +18,7 @@ namespace Valdator.Drawing
 	[Serializable]
 	[ProtoContract]
 	[ProtoInclude(1001, typeof(Bitmap))]
-	public abstract class Image : Platform.GDIPlus.EncapsulatePlatformDisposable<Image, System.Drawing.Image>, IImageDisposable
+	public abstract class Image : EncapsulatePlatformDisposable<Image, System.Drawing.Image>, IImageDisposable
 	{
 		[ProtoMember(1)]
 		public int Width { get; private set; }

@@ -7,7 +7,7 @@ namespace Valdator.Drawing
 	/// Read-only view of a GDI+ pen; instances come only through EncapsulateWithOwnership or the
 	/// Wrapped extensions.
 	/// </summary>
-	public class Pen : Platform.GDIPlus.EncapsulatePlatformDisposable<Pen, System.Drawing.Pen>, IPenDisposable
+	public class Pen : EncapsulatePlatformDisposable<Pen, System.Drawing.Pen>, IPenDisposable
 	{
 		#region private
 
