@@ -22,7 +22,8 @@ public enum StringFormating
     // (Left = LeftTop, Bottom = LeftBottom, AlignRight = RightTop). The renderers combine some
     // names with |; their values are chosen so that Center | Middle, Left | Bottom,
     // FstBaseLine | AlignLeft, FstBaseLine | AlignRight, BaseLine | AlignCenter and
-    // RightAlign | BaseLine give the value they name.
+    // RightAlign | BaseLine give the value they name. AlignCenterLeftBottom, the note's rectangle
+    // format, is CenterLeft, the rectangle format every back end lays out.
     NoAlignment = None,
     FstBaseLine = None,
     TopLeft = LeftTop,
