@@ -130,8 +130,8 @@ internal sealed class DomoticaModuleRenderer : NodeElement<DomoticaModule>
         Line2D diagonaal = new Line2D(begin, einde);
         Line2D linkerGrens = new Line2D(midden - new Vector2D(halveOnderbreking, 0f), MathF.PI / 2f);
         Line2D rechterGrens = new Line2D(midden + new Vector2D(halveOnderbreking, 0f), MathF.PI / 2f);
-        Vector2D? linkerSnijpunt = diagonaal.Intersect(linkerGrens);
-        Vector2D? rechterSnijpunt = diagonaal.Intersect(rechterGrens);
+        Vector2D? linkerSnijpunt = diagonaal.IntersectionPoint(linkerGrens);
+        Vector2D? rechterSnijpunt = diagonaal.IntersectionPoint(rechterGrens);
 
         // Intersect can return no value when the diagonal is parallel to the vertical boundaries.
         // That half is then not drawn.

@@ -430,7 +430,7 @@ public sealed partial class TrapRenderer
         {
             // Without a centre-line crossing, such as with parallel stairs, the connection keeps
             // only null points and is not drawn.
-            c.SetPoint1(c.GetStartTrap().Line.Intersection(c.GetEndTrap().Line));
+            c.SetPoint1(c.GetStartTrap().Line.IntersectionPoint(c.GetEndTrap().Line));
             if (!c.GetPoint1().HasValue)
             {
                 continue;
@@ -450,10 +450,10 @@ public sealed partial class TrapRenderer
             var beamLine2_1 = new Line2D(c.GetEndTrap().P1 + offset2, c.GetEndTrap().Line.Rotation);
             var beamLine2_2 = new Line2D(c.GetEndTrap().P1 - offset2, c.GetEndTrap().Line.Rotation);
 
-            c.SetPoint5(beamLine1_1.Intersection(beamLine2_1));
-            c.SetPoint6(beamLine1_1.Intersection(beamLine2_2));
-            c.SetPoint7(beamLine1_2.Intersection(beamLine2_1));
-            c.SetPoint8(beamLine1_2.Intersection(beamLine2_2));
+            c.SetPoint5(beamLine1_1.IntersectionPoint(beamLine2_1));
+            c.SetPoint6(beamLine1_1.IntersectionPoint(beamLine2_2));
+            c.SetPoint7(beamLine1_2.IntersectionPoint(beamLine2_1));
+            c.SetPoint8(beamLine1_2.IntersectionPoint(beamLine2_2));
 
             // Picks the edge crossing with the smallest summed distance to both joined ends. A
             // missing crossing counts as float.MaxValue.
@@ -512,8 +512,8 @@ public sealed partial class TrapRenderer
 
             if (c.GetPoint2().HasValue)
             {
-                c.SetPoint3(new Line2D(c.GetPoint2().Value, rotation1).Intersection(c.GetStartTrap().Line));
-                c.SetPoint4(new Line2D(c.GetPoint2().Value, rotation2).Intersection(c.GetEndTrap().Line));
+                c.SetPoint3(new Line2D(c.GetPoint2().Value, rotation1).IntersectionPoint(c.GetStartTrap().Line));
+                c.SetPoint4(new Line2D(c.GetPoint2().Value, rotation2).IntersectionPoint(c.GetEndTrap().Line));
             }
         }
     }

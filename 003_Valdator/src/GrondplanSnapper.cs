@@ -334,7 +334,7 @@ internal sealed class GrondplanSnapper
 
                 if (nearestPoint.HasValue)
                 {
-                    Vector2D direction = nearestWall.Line.GetDirection();
+                    Vector2D direction = nearestWall.Line.ToVector();
                     // A horizontal wall pins only Y, so the point can still slide along the wall.
                     // A vertical wall pins only X. A slanted wall pins both, which puts the point
                     // on the wall's closest point.

@@ -315,7 +315,7 @@ public sealed class NodeRenderer
                                 // pa.OutPoints[0] is read directly, so the parent must have at
                                 // least one out-point.
                                 Valdator.Math.Line2D childLijn = new Valdator.Math.Line2D(childaansluitpunt.Value, pa.OutPoints[0].Rotation);
-                                Valdator.Math.Vector2D? intersectionpoint = parentLijn.GetIntersectionPoint(childLijn);
+                                Valdator.Math.Vector2D? intersectionpoint = parentLijn.IntersectionPoint(childLijn);
                                 if (intersectionpoint != null)
                                 {
                                     g.DrawEllipse((IStyleProvider)gardePen,
@@ -337,7 +337,7 @@ public sealed class NodeRenderer
                                     // instead. The child-side segment is then skipped when the
                                     // parent has strict child positions.
                                     Valdator.Math.Line2D childLijn2 = new Valdator.Math.Line2D(childaansluitpunt.Value, n.InPoint.Rotation + (float)(System.Math.PI / 2));
-                                    intersectionpoint = childLijn2.GetIntersectionPoint(parentLijn);
+                                    intersectionpoint = childLijn2.IntersectionPoint(parentLijn);
                                     if (intersectionpoint != null)
                                     {
                                         g.DrawEllipse((IStyleProvider)gardePen,

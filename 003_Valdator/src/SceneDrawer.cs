@@ -96,7 +96,7 @@ public sealed class SceneDrawer
 								// the out line leaves from the first out point.
 								Line2D insertLine = new Line2D(placement.GetPosition(), 0f - placement.GetRotation());
 								Line2D outLine = new Line2D(node.OutPoints[0].Position, node.OutPoints[0].Rotation);
-								Vector2D? crossing = insertLine.Intersect(outLine);
+								Vector2D? crossing = insertLine.IntersectionPoint(outLine);
 								if (crossing.HasValue)
 								{
 									context.DrawEllipse(guideStyle, placement.GetPosition().X, placement.GetPosition().Y, crossing.Value.X, crossing.Value.Y);
@@ -105,7 +105,7 @@ public sealed class SceneDrawer
 								else
 								{
 									Line2D perpendicular = new Line2D(placement.GetPosition(), placement.GetRotation() + (float)System.Math.PI / 2f);
-									crossing = perpendicular.Intersect(outLine);
+									crossing = perpendicular.IntersectionPoint(outLine);
 									if (crossing.HasValue)
 									{
 										float distance = (node.OutPoints[0].Position - crossing.Value).Magnitude;

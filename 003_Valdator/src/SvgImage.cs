@@ -183,7 +183,7 @@ public sealed partial class SvgImage : DrawableBase, IDrawingSurface, IDisposabl
         var scaledPictureSize = unitSize.Size;
         // The source area keeps its aspect ratio when fitted into the target size; the zoom comes
         // from the width ratio alone.
-        var fittedSize = scaledPictureSize.ScaleToFit(size);
+        var fittedSize = scaledPictureSize.MaxFittingInside(size);
         var zoom = GetZoom(fittedSize.Width, unitSize.Width);
 
         var pixelWidth = ToPixels(fittedSize.Width);

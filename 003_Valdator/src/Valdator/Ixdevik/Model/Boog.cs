@@ -269,7 +269,7 @@ public class Boog : Muur, IHasP3
 			float rotation = (P2 - P1).Rotation;
 			Valdator.Math.Line2D line = new Valdator.Math.Line2D(vector, (float)(rotation + System.Math.PI / 2.0));
 			Valdator.Math.Line2D line2 = new Valdator.Math.Line2D(value, rotation);
-			Valdator.Math.Vector2D? vector2D = line2.Intersection(line);
+			Valdator.Math.Vector2D? vector2D = line2.IntersectionPoint(line);
 			// Parallel lines give no apex; a radius of 0 marks the arc as degenerate.
 			if (!vector2D.HasValue)
 			{
@@ -282,7 +282,7 @@ public class Boog : Muur, IHasP3
 			Valdator.Math.Vector2D vector2 = (P1 + vector2D.Value) / 2f;
 			float rotation2 = (vector2D.Value - P1).Rotation;
 			Valdator.Math.Line2D line3 = new Valdator.Math.Line2D(vector2, (float)(rotation2 + System.Math.PI / 2.0));
-			Valdator.Math.Vector2D? vector2D2 = line3.Intersection(line);
+			Valdator.Math.Vector2D? vector2D2 = line3.IntersectionPoint(line);
 			if (!vector2D2.HasValue)
 			{
 				Straal = 0f;

@@ -91,7 +91,7 @@ namespace Valdator.Ixdevik.Model
 				Line2D l1 = new Line2D(P1, P2);
 				Vector2D p2minp1 = P2 - P1;
 				Line2D l2 = new Line2D(p, p2minp1.Rotation + Definitions.Pi2);
-				Vector2D? ii = l1.Intersection(l2);
+				Vector2D? ii = l1.IntersectionPoint(l2);
 				float newH = 0;
 				// No intersection leaves Hoogte at 0, placing the line back on P1-P2.
 				if (ii.HasValue)
@@ -309,9 +309,9 @@ namespace Valdator.Ixdevik.Model
                 new Vector2D(point.X + m_calculatedInfo.HitTestBreedte, point.Y - m_calculatedInfo.HitTestBreedte));
 
             var info = CalculatedInfo;
-            return p.Intersects(new LineSegment(info.P1, info.P1PlusHPlusOver)) ||
-                p.Intersects(new LineSegment(info.P2, info.P2PlusHPlusOver)) ||
-                p.Intersects(new LineSegment(info.P1PlusH, info.P2PlusH));
+            return p.IntersectsOrContains(new LinePiece2D(info.P1, info.P1PlusHPlusOver)) ||
+                p.IntersectsOrContains(new LinePiece2D(info.P2, info.P2PlusHPlusOver)) ||
+                p.IntersectsOrContains(new LinePiece2D(info.P1PlusH, info.P2PlusH));
         }
 
         /// <summary>

@@ -65,8 +65,8 @@ namespace Valdator.Ixdevik.Model
 			Vector2D w90 = Vector2D.FromMagnitudeAndRotation(rotationOften, angle + rtwist);
 			var p1 = P1 + w90;
 			var p2 = P2 + w90;
-			var l1 = new LineSegment(p1, p2);
-			Vector2D? p3 = l1.IntersectPerpendicularFrom(from);
+			var l1 = new LinePiece2D(p1, p2);
+			Vector2D? p3 = l1.ClosestPointToRight(from);
 			if (p3.HasValue)
 			{
 				return new ConnectionPoint(p3.Value, angle + Valdator.Math.Constants.Rad90);
@@ -76,8 +76,8 @@ namespace Valdator.Ixdevik.Model
 			extraPt2 = P2 - w90;
 
 			// Reversed order so this face runs the other way from the first.
-			var l2 = new LineSegment(extraPt2, extraPt1);
-			Vector2D? p4 = l2.IntersectPerpendicularFrom(from);
+			var l2 = new LinePiece2D(extraPt2, extraPt1);
+			Vector2D? p4 = l2.ClosestPointToRight(from);
 			if (p4.HasValue)
 			{
 				return new ConnectionPoint(p4.Value, angle + rtwist + Valdator.Math.Constants.Rad180);
@@ -107,8 +107,8 @@ namespace Valdator.Ixdevik.Model
 
         public virtual Vector2D? ClosestPoint(Vector2D from)
 		{
-			var l = new LineSegment(P1, P2);
-			return l.GetClosestPoint(from);
+			var l = new LinePiece2D(P1, P2);
+			return l.ClosestPoint(from);
 		}
 
 		[Browsable(false)]

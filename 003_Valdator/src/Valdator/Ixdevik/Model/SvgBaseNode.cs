@@ -204,10 +204,10 @@ namespace Valdator.Ixdevik.Model
 			}
 
 			// Preserve aspect ratio (scale to fit in BitmapSize×BitmapSize)
-			Size2D bitmapSize = ((Size2D)area.Size).In(new Size2D(BitmapSize, BitmapSize));
+			Size2D bitmapSize = ((Size2D)area.Size).MaxFittingInside(new Size2D(BitmapSize, BitmapSize));
 
 			// In case it was to small to select anything
-			if (bitmapSize.HasZeroDimension)
+			if (bitmapSize.IsZero)
 			{
 				BitmapSelection = m_svgRenderer.Render(UniformColor);
 				return;
