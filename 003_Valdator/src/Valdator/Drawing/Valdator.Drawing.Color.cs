@@ -343,10 +343,10 @@ public struct Color
 		double out_a = (r * matrix.GetM03()) + (g * matrix.GetM13()) + (b * matrix.GetM23()) + (alpha * matrix.GetM33()) + matrix.GetM43();
 
 		// Clamp values between 0.0 and 1.0
-		out_r = Math.Clamp(out_r, 0, 1);
-		out_g = Math.Clamp(out_g, 0, 1);
-		out_b = Math.Clamp(out_b, 0, 1);
-		out_a = Math.Clamp(out_a, 0, 1);
+		out_r = System.Math.Clamp(out_r, 0, 1);
+		out_g = System.Math.Clamp(out_g, 0, 1);
+		out_b = System.Math.Clamp(out_b, 0, 1);
+		out_a = System.Math.Clamp(out_a, 0, 1);
 
 		// Un-premultiply color for the final output
 		if (out_a > 0.0)

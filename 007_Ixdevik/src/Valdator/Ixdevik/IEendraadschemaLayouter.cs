@@ -1,6 +1,5 @@
 using Valdator.GeometryService;
 using Valdator.Math;
-using Valdator.Math.Geometry;
 using Valdator.Ixdevik.Geometry;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.Rendering;

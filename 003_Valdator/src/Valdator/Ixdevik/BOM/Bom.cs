@@ -487,7 +487,7 @@ namespace Valdator.Ixdevik.BOM
 
 				// The socket count comes from its own property, with a floor of 1, instead of the
 				// general quantity.
-				var q = Math.Max(1, (int)((Contactdoos)node).Aantal);
+				var q = System.Math.Max(1, (int)((Contactdoos)node).Aantal);
 
 				AddLine_Number(sb.ToString(), q, includeSymbolNode);
 			}
@@ -910,7 +910,7 @@ namespace Valdator.Ixdevik.BOM
 
 				// The count used for a fuse is its number of poles, with a floor of 1, so a
 				// three-pole fuse counts as 3.
-				var q = Math.Max(1, (int)((Smeltveiligheid)node).AantalPolen);
+				var q = System.Math.Max(1, (int)((Smeltveiligheid)node).AantalPolen);
 
 				AddLine_Number(sb.ToString(), q, includeSymbolNode);
 			}

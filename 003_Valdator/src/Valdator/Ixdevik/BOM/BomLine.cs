@@ -73,7 +73,7 @@ namespace Valdator.Ixdevik.BOM
             get
             {
                 try {
-                    return (int)Math.Ceiling(m_length);
+                    return (int)System.Math.Ceiling(m_length);
                 }
                 catch {
                     return -1;

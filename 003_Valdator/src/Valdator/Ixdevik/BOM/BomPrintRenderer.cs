@@ -41,8 +41,8 @@ namespace Valdator.Ixdevik.BOM
                 {
                     // The node column is as wide as the widest node, so every line's description
                     // starts at the same x.
-                    wNodeCol = Math.Max(wNodeCol, line.Node.Width);
-                    hNodeCol = Math.Max(hNodeCol, line.Node.Height);
+                    wNodeCol = System.Math.Max(wNodeCol, line.Node.Width);
+                    hNodeCol = System.Math.Max(hNodeCol, line.Node.Height);
                 }
             }
 
@@ -69,7 +69,7 @@ namespace Valdator.Ixdevik.BOM
             {
                 float h = c_minHeightLine;
                 if (line.Node != null)
-                    h = Math.Max(h, line.Node.WorldArea.Height * c_nodePrintScale + 2 * c_marginCellContent);
+                    h = System.Math.Max(h, line.Node.WorldArea.Height * c_nodePrintScale + 2 * c_marginCellContent);
 
                 // When a line no longer fits in the column it starts at the top of the next
                 // column, or of a new page after the last column.

@@ -235,7 +235,7 @@ namespace Valdator.Ixdevik.Backups
 
             // The interval is at least one minute, so zero or negative settings do not make the
             // timer spin.
-            int minutes = Math.Max(1, m_instellingen.Backup.IntervalMinuten);
+            int minutes = System.Math.Max(1, m_instellingen.Backup.IntervalMinuten);
             m_timer.Interval = TimeSpan.FromMinutes(minutes);
             m_timer.IsEnabled = m_instellingen.Backup.Ingeschakeld;
         }

@@ -123,7 +123,7 @@ namespace Valdator.Ixdevik.Converters
                 {
                     // Longer text is cut rather than rejected, e.g. "ABCDEFG" with a maximum of 5
                     // becomes "ABCDE".
-                    return value.Substring(0, Math.Min(value.Length, slv.MaximumLength));
+                    return value.Substring(0, System.Math.Min(value.Length, slv.MaximumLength));
                 }
             }
 

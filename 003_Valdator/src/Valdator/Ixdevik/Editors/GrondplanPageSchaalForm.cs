@@ -125,8 +125,8 @@ namespace Valdator.Ixdevik.Editors
             {
                 // Clamps to 0.5 to 3 before comparing, so typing 5 stores 3 and typing 0.1 stores
                 // 0.5; an out-of-range entry equal after clamping raises nothing.
-                float newVal = Math.Max(value, 0.5f);
-                newVal = Math.Min(newVal, 3);
+                float newVal = System.Math.Max(value, 0.5f);
+                newVal = System.Math.Min(newVal, 3);
                 if (newVal == KringLetterTekstGrootte)
                     return;
                 Model.KringLetterTekstGrootte = newVal;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.Model.Info;
-using Valdator.Math.LinearAlgebra;
 using Microsoft.Win32;
 using ICSharpCode.SharpZipLib.Zip;
 using Valdator.Ixdevik.Authorization;

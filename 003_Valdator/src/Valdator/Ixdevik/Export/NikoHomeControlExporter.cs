@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using Valdator.Globalization;
 using Valdator.Math;
-using Valdator.Math.LinearAlgebra;
 using Valdator.Ixdevik.Authorization;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.Model.Legends;

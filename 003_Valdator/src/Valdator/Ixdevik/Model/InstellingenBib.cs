@@ -90,7 +90,7 @@ namespace Valdator.Ixdevik.Model
                 if (string.IsNullOrEmpty(value))
                     SetProperty(ref m_automatischeSchakelaar_Uitschakelcurve, value);
                 else
-                    SetProperty(ref m_automatischeSchakelaar_Uitschakelcurve, value.Substring(0, Math.Min(value.Length, 2)));
+                    SetProperty(ref m_automatischeSchakelaar_Uitschakelcurve, value.Substring(0, System.Math.Min(value.Length, 2)));
             }
         }
 

@@ -729,7 +729,7 @@ namespace Valdator.Ixdevik.Model {
             svgWidth = width;
             // The height is stored as an absolute value, while the attribute keeps its sign until
             // the flip branch below.
-            svgHeight = Math.Abs(height);
+            svgHeight = System.Math.Abs(height);
 
             // pdftocairo renders PDF with y-up, so height is negative.
             // When flipped, make height and viewBox height positive so the SVG pipeline sees consistent positive coords.

@@ -187,7 +187,7 @@ public class Schakelaar : Node, IDomotica
 			// horizontal, so a rotation of 3.1 rad still lays labels out as horizontal.
 			float tolerance = 0.08f;
 			double normalizedRotation = AppUtilities.NormalizeRadians(rotation.Value);
-			if (normalizedRotation < tolerance || (normalizedRotation > Math.PI - tolerance && normalizedRotation < Math.PI + tolerance) || normalizedRotation > 2 * Math.PI - tolerance)
+			if (normalizedRotation < tolerance || (normalizedRotation > System.Math.PI - tolerance && normalizedRotation < System.Math.PI + tolerance) || normalizedRotation > 2 * System.Math.PI - tolerance)
 			{
 				isHorizontal = true;
 			}

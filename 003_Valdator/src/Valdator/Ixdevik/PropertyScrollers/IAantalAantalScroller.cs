@@ -72,6 +72,6 @@ class IAantalAantalScroller : IPropertyScroller
     /// </summary>
     private int Peek(int offset)
     {
-        return Math.Max(1, m_i.Aantal + offset);
+        return System.Math.Max(1, m_i.Aantal + offset);
     }
 }

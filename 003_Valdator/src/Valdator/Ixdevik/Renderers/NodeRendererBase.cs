@@ -165,7 +165,7 @@ namespace Valdator.Ixdevik.Renderers
                 var offset = node.GetTextOffset(null);
                 // The address width is capped at AdresAreaWidthMax (16), plus 1 padding; the
                 // height gets 1 padding.
-                var h = Math.Min(AdresAreaWidthMax, adresSize.Width + 1f);
+                var h = System.Math.Min(AdresAreaWidthMax, adresSize.Width + 1f);
                 var v = adresSize.Height + 1f;
 
                 // With Verbergen the address is drawn rotated 90 degrees in RenderAdres, so its
@@ -177,17 +177,17 @@ namespace Valdator.Ixdevik.Renderers
                 else
                 {
                     // Clamped so the margin never goes negative.
-                    margin.Bottom = Math.Max(0, offset.Bottom - node.Height / 2 + v);
+                    margin.Bottom = System.Math.Max(0, offset.Bottom - node.Height / 2 + v);
                 }
             }
 
             //KringLetter on the top
             if (node.StartNieuwePagina == JaNee.Ja && node.Rotation != 0 && ShouldPrintKringLetter(node, out var font, out var textBox, out var vertical, s_graphicsForTextMeasure, false))
             {
-                float y = -Math.Min(0, textBox.X);
+                float y = -System.Math.Min(0, textBox.X);
                 y -= node.Height / 2;
 
-                margin.Top = Math.Max(0, y);
+                margin.Top = System.Math.Max(0, y);
             }
 
             return margin;
@@ -247,35 +247,35 @@ namespace Valdator.Ixdevik.Renderers
                         break;
                     case GrondplanNodeAdresPlaatsing.Plus180:
                         x = textOffset.Left;
-                        rotation += (float)Math.PI;
+                        rotation += (float)System.Math.PI;
                         g.RotateTransform(90);
                         break;
                     case GrondplanNodeAdresPlaatsing.Plus270:
                         x = textOffset.Top;
-                        rotation += (float)(3 * Math.PI / 2);
+                        rotation += (float)(3 * System.Math.PI / 2);
                         g.RotateTransform(180);
                         break;
                     case GrondplanNodeAdresPlaatsing.Plus90:
                     default:
                         x = textOffset.Bottom;
-                        rotation += (float)(Math.PI / 2);
+                        rotation += (float)(System.Math.PI / 2);
                         break;
                 }
 
                 // correct rotation rotation
                 var rotationNormalized = Utilities.NormalizedAngleRadians(rotation.Value + radianMargin);
-                if (rotationNormalized >= 0 && rotationNormalized < (Math.PI / 2))
+                if (rotationNormalized >= 0 && rotationNormalized < (System.Math.PI / 2))
                 {
                     format = DrawingResources.StringFormatLeftCenter;
                     textBox = new RectangleF(x, -adresAreaHeightMax / 2, adresAreaWidthMax, adresAreaHeightMax);
                 }
-                if (rotationNormalized >= (Math.PI / 2) && rotationNormalized < Math.PI)
+                if (rotationNormalized >= (System.Math.PI / 2) && rotationNormalized < System.Math.PI)
                 {
                     format = DrawingResources.StringFormatRightCenter;
                     textBox = new RectangleF(-(x + adresAreaWidthMax), -adresAreaHeightMax / 2, adresAreaWidthMax, adresAreaHeightMax);
                     g.RotateTransform(-90);
                 }
-                else if (rotationNormalized >= Math.PI && rotationNormalized < (3 * Math.PI / 2))
+                else if (rotationNormalized >= System.Math.PI && rotationNormalized < (3 * System.Math.PI / 2))
                 {
                     format = DrawingResources.StringFormatRightCenter;
                     textBox = new RectangleF(-(x + adresAreaWidthMax), -adresAreaHeightMax / 2, adresAreaWidthMax, adresAreaHeightMax);

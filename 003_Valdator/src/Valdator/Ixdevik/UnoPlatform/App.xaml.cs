@@ -308,8 +308,8 @@ namespace Valdator.Ixdevik.UnoPlatform
                 // gives 1300.
                 var mount = new Microsoft.UI.Xaml.Controls.Border
                 {
-                    Width = Math.Max(1100, screen.ActualWidth - 300),
-                    Height = Math.Max(800, screen.ActualHeight),
+                    Width = System.Math.Max(1100, screen.ActualWidth - 300),
+                    Height = System.Math.Max(800, screen.ActualHeight),
                     Child = content
                 };
                 // Measure and Arrange force a layout pass at the mount size before rendering.

@@ -129,8 +129,8 @@ namespace Valdator.Ixdevik.UnoPlatform
             var bounds = picture.CullRect;
             // The size is rounded up and clamped to at least 1 so that an empty or sub-pixel
             // CullRect cannot cause a division by zero or an infinite scale below.
-            float svgWidth = Math.Max(1, MathF.Ceiling(bounds.Width));
-            float svgHeight = Math.Max(1, MathF.Ceiling(bounds.Height));
+            float svgWidth = System.Math.Max(1, MathF.Ceiling(bounds.Width));
+            float svgHeight = System.Math.Max(1, MathF.Ceiling(bounds.Height));
 
             // Fit the icon into a 30 device-independent-pixel box (scaled by the
             // current screen density), scaling uniformly to fit whichever axis
@@ -142,7 +142,7 @@ namespace Valdator.Ixdevik.UnoPlatform
             // Takes the smaller scale so the longer side fills the box and the shorter side leaves
             // transparent space. For example, a 60x30 picture at density 1 gets min(0.5, 1) = 0.5
             // and is drawn at 30x15.
-            float iconScale = Math.Min(scaleForWidth, scaleForHeight);
+            float iconScale = System.Math.Min(scaleForWidth, scaleForHeight);
             SKMatrix iconMatrix = SKMatrix.CreateScale(iconScale, iconScale);
 
             // The bitmap is a square a little larger than the 30-unit fit box, which leaves a

@@ -182,7 +182,7 @@ namespace Valdator.Ixdevik.ViewModels
             var nNewIndex = (oldIndex < newIndex ? newIndex - 1 : newIndex);
             // The clamp keeps an out-of-range drop target inside the list. A drop past the end
             // lands at Count - 1.
-            nNewIndex = Math.Clamp(nNewIndex, 0, CatFavorites.GetNodeSets().Count - 1);
+            nNewIndex = System.Math.Clamp(nNewIndex, 0, CatFavorites.GetNodeSets().Count - 1);
             if (nNewIndex == oldIndex) { return; }
 
             CatFavorites.GetNodeSets().Remove(nodeSet);
@@ -217,7 +217,7 @@ namespace Valdator.Ixdevik.ViewModels
 
             // The clamp runs after the node leaves its source, so Count is the target's size
             // without it. Inserting at Count appends.
-            atIndex = Math.Clamp(atIndex, 0, targetSet.Nodes.Count);
+            atIndex = System.Math.Clamp(atIndex, 0, targetSet.Nodes.Count);
             targetSet.Nodes.Insert(atIndex, node);
 
             SaveFavorieten();
@@ -243,7 +243,7 @@ namespace Valdator.Ixdevik.ViewModels
             if (CatFavorites.GetNodeSets().Count >=10) { return; }
 
             sourceSet.RemoveNode(node);
-            insertBeforeIndex = Math.Clamp(insertBeforeIndex, 0, CatFavorites.GetNodeSets().Count);
+            insertBeforeIndex = System.Math.Clamp(insertBeforeIndex, 0, CatFavorites.GetNodeSets().Count);
             var newSet = new NodeSet();
             newSet.Nodes.Add(node);
             CatFavorites.GetNodeSets().Insert(insertBeforeIndex, newSet);
@@ -262,7 +262,7 @@ namespace Valdator.Ixdevik.ViewModels
             // The same shift as for sets applies within one set. Node at 0 dropped before 3 in a
             // set of 4 ends at index 2.
             var nNewIndex = (newIndex > oldIndex ? newIndex - 1 : newIndex);
-            nNewIndex = Math.Clamp(nNewIndex, 0, nodeSet.Nodes.Count - 1);
+            nNewIndex = System.Math.Clamp(nNewIndex, 0, nodeSet.Nodes.Count - 1);
             if (nNewIndex == oldIndex) { return; }
 
             nodeSet.Nodes.RemoveAt(oldIndex);

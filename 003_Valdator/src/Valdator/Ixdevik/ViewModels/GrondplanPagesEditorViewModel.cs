@@ -108,8 +108,8 @@ public partial class GrondplanPagesEditorViewModel : ObservableObject, IGrondpla
                 // the loop position, so a skipped null page does not advance it. Integer halving
                 // gives render heights of 110 for the full preview and 137 for the compact one,
                 // and Math.Max keeps each height at least 1.
-                byte[] thumb = RenderThumbnail(grondplanPageRenderer, document!, _items.Count, Math.Max(1, c_thumbHeightFull / 2));
-                byte[] thumbCompact = RenderThumbnail(grondplanPageRenderer, document!, _items.Count, Math.Max(1, c_thumbHeightCompact / 2));
+                byte[] thumb = RenderThumbnail(grondplanPageRenderer, document!, _items.Count, System.Math.Max(1, c_thumbHeightFull / 2));
+                byte[] thumbCompact = RenderThumbnail(grondplanPageRenderer, document!, _items.Count, System.Math.Max(1, c_thumbHeightCompact / 2));
                 // Both previews are rendered up front, so switching a page between full and
                 // compact kaderontwerp needs no new render.
                 _items.Add(new GrondplanPageItemViewModel(page, titelPlaceholder, typePlaceholder) { PreviewJpegDataUri = thumb, CompactPreviewJpegDataUri = thumbCompact });

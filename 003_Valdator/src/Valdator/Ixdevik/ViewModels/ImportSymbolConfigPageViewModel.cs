@@ -109,7 +109,7 @@ public partial class ImportSymbolConfigPageViewModel: ObservableObject, IImportS
     private float ClampWidth(float width)
     {
         var (lo, hi) = WidthBounds();
-        return Math.Clamp(width, lo, hi);
+        return System.Math.Clamp(width, lo, hi);
     }
 
     private (float min, float max) WidthBounds()
@@ -121,8 +121,8 @@ public partial class ImportSymbolConfigPageViewModel: ObservableObject, IImportS
         // Rows over columns. With 40 rows and 20 columns the ratio is 2, giving bounds 8 to 20.
         // With 10 rows and 20 columns the ratio is 0.5, giving bounds 4 to 10.
         var ratio = (float)img.GetRowCount() / (float)img.GetColumnCount();
-        var min   = Math.Max(4f,  4f  * ratio);
-        var max   = Math.Min(20f, 20f * ratio);
+        var min   = System.Math.Max(4f,  4f  * ratio);
+        var max   = System.Math.Min(20f, 20f * ratio);
         // Below a ratio of 0.2 the minimum stays at 4 but the maximum drops under 4 (ratio 0.1
         // gives 4 and 2). The range would then be empty, so the defaults are used.
         return min <= max ? (min, max) : (4f, 20f);

@@ -378,7 +378,7 @@ namespace Valdator.Ixdevik.WinForms
             {
                 if (line.NodeImage != null)
                 {
-                    maxImageWidth = Math.Max(maxImageWidth,
+                    maxImageWidth = System.Math.Max(maxImageWidth,
                         line.NodeImage.Width);
                 }
             }

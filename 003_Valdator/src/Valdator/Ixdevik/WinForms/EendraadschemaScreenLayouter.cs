@@ -95,7 +95,7 @@ namespace Valdator.Ixdevik.WinForms
             // m_toolboxWidthDefaultLooseNodes is assigned in m_toolbox_ExpandedChanged when loose
             // nodes first become visible. Drags are clamped to that width, and the toolbox width
             // follows the splitter.
-            m_splitContainer.SplitterDistance = Math.Max(m_splitContainer.SplitterDistance, m_toolboxWidthDefaultLooseNodes.Value + c_marginSplitter);
+            m_splitContainer.SplitterDistance = System.Math.Max(m_splitContainer.SplitterDistance, m_toolboxWidthDefaultLooseNodes.Value + c_marginSplitter);
             m_toolbox.Width = m_splitContainer.SplitterDistance - c_marginSplitter;
             m_toolboxWidthLooseNodes = m_toolbox.Width;
         }

@@ -423,12 +423,12 @@ namespace Valdator.Ixdevik.WinForms
         {
             // The result is clamped to the trackbar range, because assigning a value outside
             // Minimum..Maximum throws.
-            m_trackZoom.Value = Math.Max(m_trackZoom.Minimum, m_trackZoom.Value - m_trackZoom.SmallChange);
+            m_trackZoom.Value = System.Math.Max(m_trackZoom.Minimum, m_trackZoom.Value - m_trackZoom.SmallChange);
         }
 
         void m_pctZoomBig_Click(object sender, EventArgs e)
         {
-            m_trackZoom.Value = Math.Min(m_trackZoom.Maximum, m_trackZoom.Value + m_trackZoom.SmallChange);
+            m_trackZoom.Value = System.Math.Min(m_trackZoom.Maximum, m_trackZoom.Value + m_trackZoom.SmallChange);
         }
 
 

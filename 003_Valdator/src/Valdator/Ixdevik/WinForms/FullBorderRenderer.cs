@@ -96,7 +96,7 @@ namespace Valdator.Ixdevik.WinForms
             float infoBureauRight = infoInstallateurRight - (printInstallateur ? infoWidth : 0);
             float infoWerfRight = infoBureauRight - infoWidth;
             // Clamped so a narrow page never pushes the inspection-body cell past the left border.
-            float infoControleorganismeLeft = Math.Max(left, infoWerfRight - infoWidth);
+            float infoControleorganismeLeft = System.Math.Max(left, infoWerfRight - infoWidth);
 
             float infoPaddingLeft = 7.874016f;
             float infoPaddingTop = 3.937008f;
@@ -141,7 +141,7 @@ namespace Valdator.Ixdevik.WinForms
                         // centred.
                         float infoRatioWidth = area.Width / printLogoInstallateur.Width;
                         float infoRatioHeight = area.Height / printLogoInstallateur.Height;
-                        float infoRatio = Math.Min(infoRatioWidth, infoRatioHeight);
+                        float infoRatio = System.Math.Min(infoRatioWidth, infoRatioHeight);
 
                         g.DrawImage(printLogoInstallateur,
                             (area.Left + area.Width / 2) - infoRatio * printLogoInstallateur.Width / 2,
@@ -267,7 +267,7 @@ namespace Valdator.Ixdevik.WinForms
 
                     // Shrinks the font only, never enlarges it, so the text fits the page cell
                     // width minus padding. Text twice too wide gets half the font size.
-                    var versieTextStringSize = Math.Min(1.0f, (infoPaginaWidth - (infoPaddingLeft + infoPaddingRight)) / versieTextSizeSource.Width);
+                    var versieTextStringSize = System.Math.Min(1.0f, (infoPaginaWidth - (infoPaddingLeft + infoPaddingRight)) / versieTextSizeSource.Width);
                     // This font is never disposed.
                     Font versieTextFont = new Font(fontSmall.FontFamily, fontSmall.Size * versieTextStringSize, fontSmall.Style);
 
@@ -279,10 +279,10 @@ namespace Valdator.Ixdevik.WinForms
                     g.DrawLine(outlinePen, infoInstallateurRight, titelLayoutLineHeight, right, titelLayoutLineHeight);
 
                     var extraInfoSizeSource = g.MeasureString(m_document.ExtraInfo, fontSmall);
-                    var extraInfoRatioWidth = Math.Min(1.0f, (infoPaginaWidth - (infoPaddingLeft + infoPaddingRight)) / extraInfoSizeSource.Width);
+                    var extraInfoRatioWidth = System.Math.Min(1.0f, (infoPaginaWidth - (infoPaddingLeft + infoPaddingRight)) / extraInfoSizeSource.Width);
                     // Also shrinks so the text fits the height left to the bottom border. The
                     // smaller of the two ratios wins.
-                    var extraInfoRatioHeight = Math.Min(extraInfoRatioWidth, (bottom - titelLayoutLineHeight - 2 * infoPaddingTop) / extraInfoSizeSource.Height);
+                    var extraInfoRatioHeight = System.Math.Min(extraInfoRatioWidth, (bottom - titelLayoutLineHeight - 2 * infoPaddingTop) / extraInfoSizeSource.Height);
 
                     Font extraInfoFont = new Font(fontSmall.FontFamily, fontSmall.Size * extraInfoRatioHeight, fontSmall.Style);
                     g.TryDrawString(m_document.ExtraInfo, extraInfoFont, blackBrush, infoInstallateurRight + infoPaddingLeft, titelLayoutLineHeight + infoPaddingTop);
@@ -329,7 +329,7 @@ namespace Valdator.Ixdevik.WinForms
                                     // width of the inspection-body cell. It is centred 39.37 units
                                     // above the bottom.
                                     float handtekeningBezoekerratioHeight = 70.86614f / handtekeningBezoekerImg.Height;
-                                    float handtekeningBezoekerratio = Math.Min(handtekeningBezoekerratioWidth, handtekeningBezoekerratioHeight);
+                                    float handtekeningBezoekerratio = System.Math.Min(handtekeningBezoekerratioWidth, handtekeningBezoekerratioHeight);
 
                                     g.DrawImage(handtekeningBezoekerImg,
                                         (infoControleorganismeLeft + infoWerfRight) / 2 - handtekeningBezoekerratio * handtekeningBezoekerImg.Width / 2,

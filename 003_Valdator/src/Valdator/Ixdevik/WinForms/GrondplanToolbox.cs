@@ -262,7 +262,7 @@ namespace Valdator.Ixdevik.WinForms
             else if (m_tabInfoIndexFirstTab + maxNumberOfTabs > tabCount)
             {
                 // Never scroll before the first tab when fewer tabs exist than fit.
-                m_tabInfoIndexFirstTab = Math.Max(0, tabCount - maxNumberOfTabs);
+                m_tabInfoIndexFirstTab = System.Math.Max(0, tabCount - maxNumberOfTabs);
             }
             base.OnResize(e);
         }
@@ -577,8 +577,8 @@ namespace Valdator.Ixdevik.WinForms
         {
             // The amount is clamped to between 0 and the selected index, so the selection never
             // goes below tab 0.
-            amount = Math.Max(0, amount);
-            amount = Math.Min(m_tabInfoIndexSelectedTab, amount);
+            amount = System.Math.Max(0, amount);
+            amount = System.Math.Min(m_tabInfoIndexSelectedTab, amount);
             if (amount <= 0)
             {
                 return;
@@ -606,9 +606,9 @@ namespace Valdator.Ixdevik.WinForms
 
         private void TabDown(int amount)
         {
-            amount = Math.Max(0, amount);
+            amount = System.Math.Max(0, amount);
             // The amount is clamped so the selection stops at the last tab.
-            amount = Math.Min(CreateTabInfos().Count - m_tabInfoIndexSelectedTab - 1, amount);
+            amount = System.Math.Min(CreateTabInfos().Count - m_tabInfoIndexSelectedTab - 1, amount);
 
             SetTabInfoIndexSelectedTab(m_tabInfoIndexSelectedTab + amount);
             // If the selection passes the last visible slot, the strip scrolls down by exactly the
@@ -708,7 +708,7 @@ namespace Valdator.Ixdevik.WinForms
             int countTabInfos = CreateTabInfos().Count;
             // Clamp the first visible tab to the last index in case the tab list has shrunk, for
             // example after loading a document with fewer circuits.
-            m_tabInfoIndexFirstTab = Math.Min(m_tabInfoIndexFirstTab, countTabInfos - 1);
+            m_tabInfoIndexFirstTab = System.Math.Min(m_tabInfoIndexFirstTab, countTabInfos - 1);
 
             // Reselecting the current tab does nothing, so the panel is not refilled. The Document
             // setter calls FillPanel itself for that reason.
@@ -1098,7 +1098,7 @@ namespace Valdator.Ixdevik.WinForms
                         //Precalculate the size ratio, with padding for the border
                         double widthRatio = (maxWidth - diameter) / bitmap.Width;
                         double heightRatio = (maxHeight - diameter) / bitmap.Height;
-                        double minRatio = Math.Min(widthRatio, heightRatio);
+                        double minRatio = System.Math.Min(widthRatio, heightRatio);
 
                         //Calculate the real size
                         int width = (int)(minRatio * bitmap.Width + diameter);

@@ -406,7 +406,7 @@ public class HandtekeningForm : Form
     private void m_pctLuminanceLighter_Click(object sender, EventArgs e)
     {
         // Same clamp on the lower side: at 11 the value becomes 10, not 9, which would throw.
-        m_trackLuminanceMid.Value = Math.Max(m_trackLuminanceMid.Minimum, m_trackLuminanceMid.Value - m_trackLuminanceMid.SmallChange);
+        m_trackLuminanceMid.Value = System.Math.Max(m_trackLuminanceMid.Minimum, m_trackLuminanceMid.Value - m_trackLuminanceMid.SmallChange);
         LaunchWork();
     }
 
@@ -415,7 +415,7 @@ public class HandtekeningForm : Form
         // Setting Value in code does not raise Scroll, so the recalculation is started explicitly.
         // The Math.Min clamp keeps Value within range: at 244 with SmallChange 2 it becomes 245,
         // not 246.
-        m_trackLuminanceMid.Value = Math.Min(m_trackLuminanceMid.Maximum, m_trackLuminanceMid.Value + m_trackLuminanceMid.SmallChange);
+        m_trackLuminanceMid.Value = System.Math.Min(m_trackLuminanceMid.Maximum, m_trackLuminanceMid.Value + m_trackLuminanceMid.SmallChange);
         LaunchWork();
     }
 

@@ -75,12 +75,12 @@ namespace Valdator.Ixdevik.WinForms
 		private void m_pctZoomSmall_Click(object sender, EventArgs e)
 		{
 			// TrackBar.Value throws when set outside Minimum to Maximum, so the step is clamped.
-			m_trackZoom.Value = Math.Max(m_trackZoom.Minimum, m_trackZoom.Value - m_trackZoom.SmallChange);
+			m_trackZoom.Value = System.Math.Max(m_trackZoom.Minimum, m_trackZoom.Value - m_trackZoom.SmallChange);
 		}
 		
 		private void m_pctZoomBig_Click(object sender, EventArgs e)
 		{
-			m_trackZoom.Value = Math.Min(m_trackZoom.Maximum, m_trackZoom.Value + m_trackZoom.SmallChange);
+			m_trackZoom.Value = System.Math.Min(m_trackZoom.Maximum, m_trackZoom.Value + m_trackZoom.SmallChange);
 		}
 		
 		private void m_trackZoom_ValueChanged(object sender, EventArgs e)
@@ -111,8 +111,8 @@ namespace Valdator.Ixdevik.WinForms
 				// 0.099 = 9.09, which becomes 9. The result is clamped to the trackbar range (0 to
 				// 100).
 				int vTracker = (int)((m_imageRenderTarget.GetRenderScale() - 0.1f) / 0.099f + 0.5f);
-				vTracker = Math.Min(vTracker, m_trackZoom.Maximum);
-				vTracker = Math.Max(vTracker, m_trackZoom.Minimum);
+				vTracker = System.Math.Min(vTracker, m_trackZoom.Maximum);
+				vTracker = System.Math.Max(vTracker, m_trackZoom.Minimum);
 				m_trackZoom.Value = vTracker;
 			}
 			finally

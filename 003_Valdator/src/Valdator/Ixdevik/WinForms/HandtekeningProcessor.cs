@@ -64,7 +64,7 @@ namespace Valdator.Ixdevik.WinForms
 					double luminance = 0.33 * px.R + 0.5 * px.G + 0.16 * px.B;
 					// Taking the minimum keeps pixels that were transparent in the source
 					// transparent.
-					double alpha = Math.Min(LuminanceToAlpha(luminance), px.A / 255.0);
+					double alpha = System.Math.Min(LuminanceToAlpha(luminance), px.A / 255.0);
 					// RGB always comes from outColor; only alpha varies, scaled by outColor's own
 					// alpha.
 					Color outPx = Color.FromArgb((int)(m_outColor.A * alpha), m_outColor);
@@ -82,7 +82,7 @@ namespace Valdator.Ixdevik.WinForms
 				// is kept and the +0.5 rounds to the nearest pixel.
 				float ratioX = (float)c_maxSizeResult / result.Width;
 				float ratioY = (float)c_maxSizeResult / result.Height;
-				float minClampedRatio = Math.Min(ratioX, ratioY);
+				float minClampedRatio = System.Math.Min(ratioX, ratioY);
 
 				Bitmap minified = new Bitmap(
 					(int)(result.Width * minClampedRatio + 0.5f),
@@ -110,13 +110,13 @@ namespace Valdator.Ixdevik.WinForms
 			if (luminance > m_luminanceMid + (m_luminanceDev / 2))
 				return 0d;
 
-			return 0.5 + (0.5 * Math.Sin((m_luminanceMid - luminance) * Math.PI / m_luminanceDev));
+			return 0.5 + (0.5 * System.Math.Sin((m_luminanceMid - luminance) * System.Math.PI / m_luminanceDev));
 		}
 
 		private double ClipLuminance(double luminance)
 		{
-			double result = Math.Max(0d, luminance);
-			result = Math.Min(255d, result);
+			double result = System.Math.Max(0d, luminance);
+			result = System.Math.Min(255d, result);
 
 			return result;
 		}
@@ -127,18 +127,18 @@ namespace Valdator.Ixdevik.WinForms
 			if (cropAreaIn.IsEmpty)
 				return new Rectangle(0, 0, m_sourceImage.Width, m_sourceImage.Height);
 
-			int x = Math.Max(0, cropAreaIn.X);
-			x = Math.Min(m_sourceImage.Width - 1, x);
+			int x = System.Math.Max(0, cropAreaIn.X);
+			x = System.Math.Min(m_sourceImage.Width - 1, x);
 
-			int y = Math.Max(0, cropAreaIn.Y);
-			y = Math.Min(m_sourceImage.Height - 1, y);
+			int y = System.Math.Max(0, cropAreaIn.Y);
+			y = System.Math.Min(m_sourceImage.Height - 1, y);
 
 			// At least 1 pixel, and never past the right edge of the image.
-			int w = Math.Max(1, cropAreaIn.Width);
-			w = Math.Min(m_sourceImage.Width - x, w);
+			int w = System.Math.Max(1, cropAreaIn.Width);
+			w = System.Math.Min(m_sourceImage.Width - x, w);
 
-			int h = Math.Max(1, cropAreaIn.Height);
-			h = Math.Min(m_sourceImage.Height - y, h);
+			int h = System.Math.Max(1, cropAreaIn.Height);
+			h = System.Math.Min(m_sourceImage.Height - y, h);
 
 			return new Rectangle(x, y, w, h);
 		}

@@ -1678,7 +1678,7 @@ namespace Valdator.Ixdevik.WinForms
             }
 
             // Converts degrees to radians: 30 becomes about 0.5236. Unparsable input does nothing.
-            this.m_grondplanScreen.RotateSelection(Convert.ToSingle(degs * Math.PI / 180.0));
+            this.m_grondplanScreen.RotateSelection(Convert.ToSingle(degs * System.Math.PI / 180.0));
         }
 
         private void m_authorizationCenter_PropertyChanged(object sender, PropertyChangedEventArgs e)

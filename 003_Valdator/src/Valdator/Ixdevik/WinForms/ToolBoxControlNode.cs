@@ -114,7 +114,7 @@ namespace Valdator.Ixdevik.WinForms
           // Symbol size times 4 plus a 6-unit margin, scaled by DpiScale. Only the width is capped
           // at 140. At scale 1, a symbol 10x8 gives 46x38, and one 40 wide gives 166, capped to
           // 140.
-          this.Size = new System.Drawing.Size(Math.Min((int)(140 * Globals.DpiScale), (int)((m_node.NodeForSituatieschema.Width * Definitions.NodeRenderScale + 6) * Globals.DpiScale)), (int)((m_node.NodeForSituatieschema.Height * Definitions.NodeRenderScale + 6) * Globals.DpiScale));
+          this.Size = new System.Drawing.Size(System.Math.Min((int)(140 * Globals.DpiScale), (int)((m_node.NodeForSituatieschema.Width * Definitions.NodeRenderScale + 6) * Globals.DpiScale)), (int)((m_node.NodeForSituatieschema.Height * Definitions.NodeRenderScale + 6) * Globals.DpiScale));
         }
       }
     }

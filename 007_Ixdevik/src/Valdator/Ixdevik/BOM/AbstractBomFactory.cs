@@ -434,7 +434,7 @@ namespace Valdator.Ixdevik.BOM
 				}
 				// A socket's own amount is used instead of the generic count, with at least 1 so
 				// that a zero amount still lists the socket.
-				int amount = Math.Max(1, (int)contactdoos.Aantal);
+				int amount = System.Math.Max(1, (int)contactdoos.Aantal);
 				AddLines(stringBuilder9.ToString(), amount, node2);
 			}
 			else if (node is ContactdoosCommunicatie)
@@ -811,7 +811,7 @@ namespace Valdator.Ixdevik.BOM
 				}
 				// A fuse is counted once per pole, with at least 1; the generic count is not used
 				// here.
-				int amount2 = Math.Max(1, (int)smeltveiligheid.AantalPolen);
+				int amount2 = System.Math.Max(1, (int)smeltveiligheid.AantalPolen);
 				AddLines(stringBuilder24.ToString(), amount2, node2);
 			}
 			else if (node is Stekker)

@@ -128,7 +128,7 @@ namespace Valdator.Ixdevik.BOM
             {
                 try
                 {
-                    return (int)Math.Ceiling(_length);
+                    return (int)System.Math.Ceiling(_length);
                 }
                 catch
                 {

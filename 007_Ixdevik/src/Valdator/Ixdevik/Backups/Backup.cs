@@ -147,7 +147,7 @@ namespace Valdator.Ixdevik.Backups
 
             // The interval is clamped to at least one minute, so 0 or a negative value gives 60000
             // ms. Timeout.Infinite makes the timer fire once; MaakBackup re-arms it.
-            int interval = Math.Max(1, _instellingen.Backup.IntervalMinuten);
+            int interval = System.Math.Max(1, _instellingen.Backup.IntervalMinuten);
             _backupTimer = new Timer(MaakBackup, null, interval * 60 * 1000, Timeout.Infinite);
         }
 
@@ -162,7 +162,7 @@ namespace Valdator.Ixdevik.Backups
             // this timer never overlap, and the next interval counts from the end of this backup.
             _backupTimer.Dispose();
             DoBackup();
-            int interval = Math.Max(1, _instellingen.Backup.IntervalMinuten);
+            int interval = System.Math.Max(1, _instellingen.Backup.IntervalMinuten);
             _backupTimer = new Timer(MaakBackup, null, interval * 60 * 1000, Timeout.Infinite);
         }
 

@@ -731,7 +731,7 @@ public class Document : INotifyPropertyChanged
         {
             AantalPolen = instellingenBib?.AutomatischeSchakelaar_AantalPolen_NieuwDocument ?? Polen.Dubbelpolig,
             Kortsluitstroom = instellingenBib?.AutomatischeSchakelaar_Kortsluitstroom,
-            NominaleStroomsterkte = Math.Max(instellingenBib?.AutomatischeSchakelaar_NominaleStroomsterkte_NieuwDocument ?? 40, 40),
+            NominaleStroomsterkte = System.Math.Max(instellingenBib?.AutomatischeSchakelaar_NominaleStroomsterkte_NieuwDocument ?? 40, 40),
             VerliesStroomsterkte = 300,
             VerliesstroomschakelaarType = "300 mA"
         };
@@ -752,7 +752,7 @@ public class Document : INotifyPropertyChanged
                 {
                     AantalPolen = instellingenBib?.AutomatischeSchakelaar_AantalPolen_NieuwDocument ?? Polen.Dubbelpolig,
                     Kortsluitstroom = instellingenBib?.AutomatischeSchakelaar_Kortsluitstroom,
-                    NominaleStroomsterkte = Math.Max(instellingenBib?.AutomatischeSchakelaar_NominaleStroomsterkte_NieuwDocument ?? 40, 40),
+                    NominaleStroomsterkte = System.Math.Max(instellingenBib?.AutomatischeSchakelaar_NominaleStroomsterkte_NieuwDocument ?? 40, 40),
                     VerliesStroomsterkte = 30,
                     VerliesstroomschakelaarType = "300 mA"
                 };

@@ -93,7 +93,7 @@ namespace Valdator.Ixdevik.Model
 			set {
 				// Keeps at most the first two characters, e.g. "CD3" becomes "CD". Null and empty
 				// are stored as they are.
-				this.SetPropertyValue<string>(ref this._ar_UitschakelCurve, String.IsNullOrEmpty(value) ? value : value.Substring(0, Math.Min(value.Length, 2)), "AutomatischeSchakelaar_Uitschakelcurve");
+				this.SetPropertyValue<string>(ref this._ar_UitschakelCurve, String.IsNullOrEmpty(value) ? value : value.Substring(0, System.Math.Min(value.Length, 2)), "AutomatischeSchakelaar_Uitschakelcurve");
 			}
 		}
 		

@@ -247,7 +247,7 @@ namespace Valdator.Ixdevik.Model
 			{
 				// Lengths are clamped to 0..MaximumLengte before recording, so -5 is stored as 0
 				// and 12000 as 10000; the undo step holds the clamped value.
-				decimal newValue = Math.Clamp(value, 0.0m, MaximumLengte);
+				decimal newValue = System.Math.Clamp(value, 0.0m, MaximumLengte);
 				if (UndoEngine.SetPropertyAndRecord(this, ref m_lengteSchema, newValue, (a, b) => a.LengteSchema = b))
 				{
 					InvalidateWorldArea();
@@ -265,7 +265,7 @@ namespace Valdator.Ixdevik.Model
 			get { return m_lengteExtraMateriaallijst; }
 			set
 			{
-				decimal newValue = Math.Clamp(value, 0.0m, MaximumLengte);
+				decimal newValue = System.Math.Clamp(value, 0.0m, MaximumLengte);
 				// Unlike the other setters this uses the base helper and does not invalidate the
 				// world area here.
 				SetPropertyAndRecord(this, ref m_lengteExtraMateriaallijst, newValue, (a, b) => a.LengteExtraMateriaallijst = b, ResourceStringLoader.GetString(12659269));
@@ -314,7 +314,7 @@ namespace Valdator.Ixdevik.Model
 					if (m_geleidersAanduiding == GeleidersAanduiding.Lijnen)
 					{
 						var neededWidthForLines = CalculateNeededWidthForLines() + 2f;
-						width = Math.Max(width, neededWidthForLines);
+						width = System.Math.Max(width, neededWidthForLines);
 					}
 				}
 				else
@@ -326,7 +326,7 @@ namespace Valdator.Ixdevik.Model
 				{
 					neededWidthForCharacteristics = 7f;
 				}
-				return Math.Max(neededWidthForCharacteristics, width);
+				return System.Math.Max(neededWidthForCharacteristics, width);
 			}
 			set
 			{
@@ -371,7 +371,7 @@ namespace Valdator.Ixdevik.Model
 					var topNeeded = GeleiderKleurenRenderStart - m_geleiderKleuren.Count * GeleiderKleurenDeltaY;
 					// Never above the cable's own top edge, so the margin is never negative from
 					// this step.
-					topNeeded = Math.Min(-Height / 2, topNeeded);
+					topNeeded = System.Math.Min(-Height / 2, topNeeded);
 					margin.Top = -Height / 2 - topNeeded;
 				}
 				if (!string.IsNullOrEmpty(MateriaalKarakteristiek) && GeleidersAanduiding == GeleidersAanduiding.LijnMetCijfer && AantalGeleiders > 0)
@@ -379,7 +379,7 @@ namespace Valdator.Ixdevik.Model
 					// Reserves room up to 8.5 above the centre for the characteristic drawn with
 					// line-and-number marking.
 					var y = -Height / 2f - -8.5f;
-					margin.Top = Math.Max(margin.Top, y);
+					margin.Top = System.Math.Max(margin.Top, y);
 				}
 				if (LengteSchema != 0.0m && !string.IsNullOrEmpty(BuildLeidingCharacteristicsText()))
 				{

@@ -42,7 +42,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 
             // Zero or negative sizes are clamped to one pixel so the ellipse keeps a positive
             // size.
-            var safeSize = Math.Max(1, size);
+            var safeSize = System.Math.Max(1, size);
             m_insertPoint.Width = safeSize;
             m_insertPoint.Height = safeSize;
         }
@@ -63,7 +63,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
             // The press counts as inside only when its distance from the surface centre is under
             // half the pixel size, so a size of 10 gives a radius of 5 and a press 5 or more away
             // shows the down marker.
-            bool isUp = Math.Sqrt(dx * dx + dy * dy) < InsertPointPixelSize / 2d;
+            bool isUp = System.Math.Sqrt(dx * dx + dy * dy) < InsertPointPixelSize / 2d;
 
             m_thumbUp.Visibility = isUp ? Visibility.Visible : Visibility.Collapsed;
             m_thumbDown.Visibility = !isUp ? Visibility.Visible : Visibility.Collapsed;

@@ -69,7 +69,7 @@ public sealed partial class ImportPictureSelectionPage : Page
 	        double zoomLevel = m_selectionControl.ZoomLevel;
 	        // Maps the control's zoom onto the 0–100 slider range: 0.1 gives 0, 5.05 gives 50,
 	        // 10.0 gives 100. Zoom outside 0.1–10.0 is clamped to the slider ends.
-	        ViewModel.SliderZoom = Math.Clamp((zoomLevel - 0.100) / 0.099, 0.0, 100.0);
+	        ViewModel.SliderZoom = System.Math.Clamp((zoomLevel - 0.100) / 0.099, 0.0, 100.0);
 		}
 	    finally
 	    {

@@ -237,11 +237,11 @@ public static partial class DialogService
         // at 900 to match MaxWidth.
         windowBorder.Width = double.IsNaN(dialogContent.Width)
                 ? 700
-                : Math.Min(dialogContent.Width, 900);
+                : System.Math.Min(dialogContent.Width, 900);
         // The window height is the content height capped at 560, plus 100 for the 36-pixel title
         // bar, the footer and spacing. For example, content 400 high gives 500, and content with
         // no set height gives 660, which equals MaxHeight.
-        windowBorder.Height = (double.IsNaN(dialogContent.Height) ? 560 : Math.Min(dialogContent.Height, 560)) + 100;
+        windowBorder.Height = (double.IsNaN(dialogContent.Height) ? 560 : System.Math.Min(dialogContent.Height, 560)) + 100;
         windowBorder.MinWidth = 400;
         windowBorder.MinHeight = 280;
         windowBorder.MaxWidth = 900;
@@ -337,22 +337,22 @@ public static partial class DialogService
         {
             // Only the size changes here; Left and Top stay, so the top-left corner stays fixed.
             // Each dimension is floored at its minimum.
-            windowBorder.Width = Math.Max(windowBorder.MinWidth, windowBorder.Width + e.HorizontalChange);
-            windowBorder.Height = Math.Max(windowBorder.MinHeight, windowBorder.Height + e.VerticalChange);
+            windowBorder.Width = System.Math.Max(windowBorder.MinWidth, windowBorder.Width + e.HorizontalChange);
+            windowBorder.Height = System.Math.Max(windowBorder.MinHeight, windowBorder.Height + e.VerticalChange);
             userResized = true;
             UpdateThumbs();
         };
 
         thumbE.DragDelta += (s, e) =>
         {
-            windowBorder.Width = Math.Max(windowBorder.MinWidth, windowBorder.Width + e.HorizontalChange);
+            windowBorder.Width = System.Math.Max(windowBorder.MinWidth, windowBorder.Width + e.HorizontalChange);
             userResized = true;
             UpdateThumbs();
         };
 
         thumbS.DragDelta += (s, e) =>
         {
-            windowBorder.Height = Math.Max(windowBorder.MinHeight, windowBorder.Height + e.VerticalChange);
+            windowBorder.Height = System.Math.Max(windowBorder.MinHeight, windowBorder.Height + e.VerticalChange);
             userResized = true;
             UpdateThumbs();
         };
@@ -363,7 +363,7 @@ public static partial class DialogService
             // shifts by the same dw. The shrink is capped so the width never drops below MinWidth.
             // For example, width 500 with MinWidth 400 and a drag of +150 gives dw 100: width 400,
             // Left +100. Dragging outward (negative change) is not capped here.
-            var dw = Math.Min(e.HorizontalChange, windowBorder.Width - windowBorder.MinWidth);
+            var dw = System.Math.Min(e.HorizontalChange, windowBorder.Width - windowBorder.MinWidth);
             windowBorder.Width -= dw;
             Canvas.SetLeft(windowBorder, Canvas.GetLeft(windowBorder) + dw);
             userResized = true;
@@ -374,7 +374,7 @@ public static partial class DialogService
         {
             // This mirrors the west handle vertically: height shrinks by dh and Top moves down by
             // dh, so the bottom edge stays fixed. The shrink stops at MinHeight.
-            var dh = Math.Min(e.VerticalChange, windowBorder.Height - windowBorder.MinHeight);
+            var dh = System.Math.Min(e.VerticalChange, windowBorder.Height - windowBorder.MinHeight);
             windowBorder.Height -= dh;
             Canvas.SetTop(windowBorder, Canvas.GetTop(windowBorder) + dh);
             userResized = true;
@@ -385,8 +385,8 @@ public static partial class DialogService
         {
             // The north-east corner combines the east rule (grow or shrink width, floored at
             // MinWidth) with the north rule (move Top, keep the bottom edge).
-            windowBorder.Width = Math.Max(windowBorder.MinWidth, windowBorder.Width + e.HorizontalChange);
-            var dh = Math.Min(e.VerticalChange, windowBorder.Height - windowBorder.MinHeight);
+            windowBorder.Width = System.Math.Max(windowBorder.MinWidth, windowBorder.Width + e.HorizontalChange);
+            var dh = System.Math.Min(e.VerticalChange, windowBorder.Height - windowBorder.MinHeight);
             windowBorder.Height -= dh;
             Canvas.SetTop(windowBorder, Canvas.GetTop(windowBorder) + dh);
             userResized = true;
@@ -397,10 +397,10 @@ public static partial class DialogService
         {
             // The south-west corner combines the west rule (move Left, keep the right edge) with
             // the south rule (height floored at MinHeight).
-            var dw = Math.Min(e.HorizontalChange, windowBorder.Width - windowBorder.MinWidth);
+            var dw = System.Math.Min(e.HorizontalChange, windowBorder.Width - windowBorder.MinWidth);
             windowBorder.Width -= dw;
             Canvas.SetLeft(windowBorder, Canvas.GetLeft(windowBorder) + dw);
-            windowBorder.Height = Math.Max(windowBorder.MinHeight, windowBorder.Height + e.VerticalChange);
+            windowBorder.Height = System.Math.Max(windowBorder.MinHeight, windowBorder.Height + e.VerticalChange);
             userResized = true;
             UpdateThumbs();
         };
@@ -409,8 +409,8 @@ public static partial class DialogService
         {
             // Both deltas are capped before anything changes, so width, height, Left and Top all
             // move by the same clamped amounts.
-            var dw = Math.Min(e.HorizontalChange, windowBorder.Width - windowBorder.MinWidth);
-            var dh = Math.Min(e.VerticalChange, windowBorder.Height - windowBorder.MinHeight);
+            var dw = System.Math.Min(e.HorizontalChange, windowBorder.Width - windowBorder.MinWidth);
+            var dh = System.Math.Min(e.VerticalChange, windowBorder.Height - windowBorder.MinHeight);
             windowBorder.Width -= dw;
             windowBorder.Height -= dh;
             Canvas.SetLeft(windowBorder, Canvas.GetLeft(windowBorder) + dw);
@@ -464,15 +464,15 @@ public static partial class DialogService
                 // A zero ActualWidth or ActualHeight means no layout has happened yet, so the size
                 // is left alone. The centring below still runs and is redone on the next
                 // SizeChanged.
-                if (overlay.ActualHeight > 0) windowBorder.Height = Math.Max(windowBorder.MinHeight, overlay.ActualHeight - 50);
-                if (overlay.ActualWidth > 0) windowBorder.Width = Math.Max(windowBorder.MinWidth, overlay.ActualWidth - 50);
+                if (overlay.ActualHeight > 0) windowBorder.Height = System.Math.Max(windowBorder.MinHeight, overlay.ActualHeight - 50);
+                if (overlay.ActualWidth > 0) windowBorder.Width = System.Math.Max(windowBorder.MinWidth, overlay.ActualWidth - 50);
             }
             else
             {
                 // Shrink-only fit: the window is never grown. It is trimmed to leave at least 16
                 // pixels per side (overlay minus 32), but never below its minimum size.
-                if (overlay.ActualHeight > 0) windowBorder.Height = Math.Max(windowBorder.MinHeight, Math.Min(windowBorder.Height, overlay.ActualHeight - 32));
-                if (overlay.ActualWidth > 0) windowBorder.Width = Math.Max(windowBorder.MinWidth, Math.Min(windowBorder.Width, overlay.ActualWidth - 32));
+                if (overlay.ActualHeight > 0) windowBorder.Height = System.Math.Max(windowBorder.MinHeight, System.Math.Min(windowBorder.Height, overlay.ActualHeight - 32));
+                if (overlay.ActualWidth > 0) windowBorder.Width = System.Math.Max(windowBorder.MinWidth, System.Math.Min(windowBorder.Width, overlay.ActualWidth - 32));
             }
             // The window is re-centred on every overlay size change, so a position the user set by
             // dragging is reset when the host resizes.

@@ -162,7 +162,7 @@ internal sealed class ProgressOverlay : IDialogService2
 					m_bar.Maximum = 1;
 					// The fraction is clamped to 0..1, so a value of 1.5 shows as full and -0.2 as
 					// empty.
-					m_bar.Value = Math.Clamp(f, 0, 1);
+					m_bar.Value = System.Math.Clamp(f, 0, 1);
 				}
 			});
 		}

@@ -24,7 +24,7 @@ internal static class PropertyGridLayout
 				continue;
 			}
 
-			labelWidth = Math.Max(labelWidth, measuredLabelWidth);
+			labelWidth = System.Math.Max(labelWidth, measuredLabelWidth);
 			hasMeasuredLabel = true;
 		}
 
@@ -49,7 +49,7 @@ internal static class PropertyGridLayout
 		// NaN, infinite or non-positive widths give no upper bound, so only the minimum applies.
 		if (!IsUsableWidth(availableWidth))
 		{
-			return Math.Max(desired, MinLabelWidth);
+			return System.Math.Max(desired, MinLabelWidth);
 		}
 
 		// Space left for the label once the splitter, the value inset and the minimum value column
@@ -61,6 +61,6 @@ internal static class PropertyGridLayout
 			return MinLabelWidth;
 		}
 
-		return Math.Min(Math.Max(desired, MinLabelWidth), upper);
+		return System.Math.Min(System.Math.Max(desired, MinLabelWidth), upper);
 	}
 }

@@ -141,7 +141,7 @@ public sealed partial class Propertygrid : UserControl
         var widest = m_categories.Max(category => category.GetDesiredLabelWidth());
         // Changes of a pixel or less are skipped, so that setting the width does not set off
         // another measure that fits again.
-        if (Math.Abs(widest - m_behaviour.LabelWidth) > LabelWidthEpsilon)
+        if (System.Math.Abs(widest - m_behaviour.LabelWidth) > LabelWidthEpsilon)
             m_behaviour.LabelWidth = widest;
     }
 
@@ -281,19 +281,19 @@ public sealed partial class Propertygrid : UserControl
         }
 
         double width = m_overlayAnchor.ActualWidth > 0 ? m_overlayAnchor.ActualWidth : overlayWidth;
-        width = Math.Min(width, overlayWidth);
+        width = System.Math.Min(width, overlayWidth);
 
         // Height is kept at least OverlayMinHeight and at most the canvas height, so a shrunken
         // panel never holds a taller box than it can show.
-        var height = Math.Min(Math.Max(m_overlayHeight, OverlayMinHeight), overlayHeight);
+        var height = System.Math.Min(System.Math.Max(m_overlayHeight, OverlayMinHeight), overlayHeight);
         double top = point.Y;
         // If the box would run past the bottom, it grows upward from the cell's bottom edge
         // instead. Example: canvas 300, cell at Y 250 with height 24, box 120 gives top 154.
         if (top + height > overlayHeight) top = point.Y + cellHeight - height;
         // Clamp bounds use Math.Max(0, ...) so that Math.Clamp never gets a max below its min when
         // the box is wider or taller than the canvas.
-        double left = Math.Clamp(point.X, 0, Math.Max(0, overlayWidth - width));
-        top = Math.Clamp(top, 0, Math.Max(0, overlayHeight - height));
+        double left = System.Math.Clamp(point.X, 0, System.Math.Max(0, overlayWidth - width));
+        top = System.Math.Clamp(top, 0, System.Math.Max(0, overlayHeight - height));
         m_overlayBorder.Width = width;
         m_overlayBorder.Height = height;
         Canvas.SetLeft(m_overlayBorder, left);

@@ -64,7 +64,7 @@ internal sealed class PropertyScrollerWheelStepAccumulator
             return 0;
         }
 
-        int sign = Math.Sign(delta);
+        int sign = System.Math.Sign(delta);
         long now = _nowMilliseconds();
         // A new gesture starts on the first event, after an idle gap of at least the threshold, or
         // on a sign reversal. With the 200 ms default, an event 200 ms after the previous one
@@ -88,7 +88,7 @@ internal sealed class PropertyScrollerWheelStepAccumulator
         // Residue is in step units. With 120 units per step, deltas of 40 add 1/3 each, so the
         // third follow-up event reaches 1 and steps.
         m_residue += (double)delta / _unitsPerStep;
-        if (Math.Abs(m_residue) < 1d)
+        if (System.Math.Abs(m_residue) < 1d)
         {
             return 0;
         }

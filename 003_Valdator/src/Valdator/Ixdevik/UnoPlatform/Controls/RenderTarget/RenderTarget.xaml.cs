@@ -191,9 +191,9 @@ internal sealed partial class RenderTarget : UserControl, ISpaceConverterProvide
         var newScale = (double)e.NewValue;
         // The requested scale is held between the minimum and maximum and narrowed to float. For
         // example, with limits 1 to 10, a request of 12 zooms to 10.
-        var clamped = (float)Math.Min(
+        var clamped = (float)System.Math.Min(
             target.MaximumRenderScale,
-            Math.Max(target.MinimumRenderScale, newScale));
+            System.Math.Max(target.MinimumRenderScale, newScale));
 
         if (target._scrollCalculator.RenderScale != clamped)
         {
@@ -223,7 +223,7 @@ internal sealed partial class RenderTarget : UserControl, ISpaceConverterProvide
         target._scrollCalculator.MinRenderScale = (float)newScale;
         // Raising the minimum pulls the current scale up with it. For example, a minimum of 2 with
         // a scale of 1.5 sets the scale to 2.
-        target.RenderScale = Math.Max(newScale, target.RenderScale);
+        target.RenderScale = System.Math.Max(newScale, target.RenderScale);
     }
 
     public double MaximumRenderScale
@@ -242,7 +242,7 @@ internal sealed partial class RenderTarget : UserControl, ISpaceConverterProvide
         target._scrollCalculator.MaxRenderScale = (float)newScale;
         // Lowering the maximum pulls the current scale down. For example, a maximum of 4 with a
         // scale of 6 sets the scale to 4.
-        target.RenderScale = Math.Min(newScale, target.RenderScale);
+        target.RenderScale = System.Math.Min(newScale, target.RenderScale);
     }
 
     public Rectangle2D WorldArea
@@ -330,14 +330,14 @@ internal sealed partial class RenderTarget : UserControl, ISpaceConverterProvide
             {
                 // For example, a centre at x 500, a point at 700 and 150 px of room on the right
                 // gives delta -200 and a step of 150.
-                newX = MathF.Min(Math.Abs(delta.X), pixelViewport.Right - viewport.Right);
+                newX = MathF.Min(System.Math.Abs(delta.X), pixelViewport.Right - viewport.Right);
             }
         }
         else
         {
             if (pixelViewport.Left < viewport.Left)
             {
-                newX = -1 * MathF.Min(Math.Abs(delta.X), viewport.Left - pixelViewport.Left);
+                newX = -1 * MathF.Min(System.Math.Abs(delta.X), viewport.Left - pixelViewport.Left);
             }
         }
 
@@ -345,14 +345,14 @@ internal sealed partial class RenderTarget : UserControl, ISpaceConverterProvide
         {
             if (pixelViewport.Bottom > viewport.Bottom)
             {
-                newY = MathF.Min(Math.Abs(delta.Y), pixelViewport.Bottom - viewport.Bottom);
+                newY = MathF.Min(System.Math.Abs(delta.Y), pixelViewport.Bottom - viewport.Bottom);
             }
         }
         else
         {
             if (pixelViewport.Top < viewport.Top)
             {
-                newY = -1 * MathF.Min(Math.Abs(delta.Y), viewport.Top - pixelViewport.Top);
+                newY = -1 * MathF.Min(System.Math.Abs(delta.Y), viewport.Top - pixelViewport.Top);
             }
         }
         var viewAreaWidth = _scrollCalculator.ViewArea?.Width;
@@ -450,14 +450,14 @@ internal sealed partial class RenderTarget : UserControl, ISpaceConverterProvide
         double minVertical = pixelViewport.Top;
         double maxVertical = pixelViewport.Bottom - viewHeight;
 
-        _scrollCalculator.HorizontalScrollValue = Math.Clamp(
+        _scrollCalculator.HorizontalScrollValue = System.Math.Clamp(
             targetHorizontal,
-            Math.Min(minHorizontal, maxHorizontal),
-            Math.Max(minHorizontal, maxHorizontal));
-        _scrollCalculator.VerticalScrollValue = Math.Clamp(
+            System.Math.Min(minHorizontal, maxHorizontal),
+            System.Math.Max(minHorizontal, maxHorizontal));
+        _scrollCalculator.VerticalScrollValue = System.Math.Clamp(
             targetVertical,
-            Math.Min(minVertical, maxVertical),
-            Math.Max(minVertical, maxVertical));
+            System.Math.Min(minVertical, maxVertical),
+            System.Math.Max(minVertical, maxVertical));
     }
 
     internal void ChangeCursor(InputCursor? cursor)

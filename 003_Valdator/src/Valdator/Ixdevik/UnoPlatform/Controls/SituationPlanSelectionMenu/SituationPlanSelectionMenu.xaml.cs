@@ -229,14 +229,14 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
             var selectedCategoryIndex = categories!
                 .Select((category, index) => new { category.CategoryId, Index = index })
                 .FirstOrDefault(item => item.CategoryId == Behaviour.SelectedCategoryId)?.Index ?? SelectedCategoryIndex;
-            selectedCategoryIndex = Math.Clamp(selectedCategoryIndex, 0, categoryCount - 1);
+            selectedCategoryIndex = System.Math.Clamp(selectedCategoryIndex, 0, categoryCount - 1);
 
             // Before the first layout pass ActualHeight is 0, so the height is estimated from the
             // tab count, e.g. 5 tabs give 160.
             var contentHeight = CategoryList.ActualHeight > 0
                 ? CategoryList.ActualHeight
                 : categoryCount * CategoriesTabHeight;
-            var maxOffset = Math.Max(0, contentHeight - viewportHeight);
+            var maxOffset = System.Math.Max(0, contentHeight - viewportHeight);
 
             var currentTop = Canvas.GetTop(CategoryList);
             var top = double.IsNaN(currentTop) ? 0 : currentTop;
@@ -255,10 +255,10 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
                 // Scrolls down in whole-tab steps so the rail stops on a tab boundary. Example:
                 // viewport 100, selected index 4 (bottom 160): floor((100-160)/32) = -2, so top =
                 // -64 and tabs 2 to 4 are visible.
-                alignedTop = Math.Floor((viewportHeight - selectedBottom) / CategoriesTabHeight) * CategoriesTabHeight;
+                alignedTop = System.Math.Floor((viewportHeight - selectedBottom) / CategoriesTabHeight) * CategoriesTabHeight;
             }
 
-            Canvas.SetTop(CategoryList, Math.Clamp(alignedTop, -maxOffset, 0));
+            Canvas.SetTop(CategoryList, System.Math.Clamp(alignedTop, -maxOffset, 0));
         }
 
         private void HoverTarget_PointerEntered(object sender, PointerRoutedEventArgs e)

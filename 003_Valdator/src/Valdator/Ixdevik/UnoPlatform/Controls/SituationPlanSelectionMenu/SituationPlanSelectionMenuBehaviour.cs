@@ -182,12 +182,12 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 		/// Clamped so Previous never goes below the first category. With 5 categories and index 0,
 		/// this stays 0.
 		/// </summary>
-		private int IndexOfPrevious => Math.Max(0, CurrentIndex - 1);
+		private int IndexOfPrevious => System.Math.Max(0, CurrentIndex - 1);
 		/// <summary>
 		/// Clamped so Next never goes past the last category. With 5 categories and index 4, this
 		/// stays 4.
 		/// </summary>
-		private int IndexOfNext => Math.Min(Categories.Count - 1, CurrentIndex + 1);
+		private int IndexOfNext => System.Math.Min(Categories.Count - 1, CurrentIndex + 1);
 
 		private void SetSelectedCategory(string? categoryId)
 		{

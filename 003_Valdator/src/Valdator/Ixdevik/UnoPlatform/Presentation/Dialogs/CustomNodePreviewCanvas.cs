@@ -144,7 +144,7 @@ internal partial class CustomNodePreviewCanvas : SKCanvasElement
         var scaleY = canvasHeight / (float)nodeHeight;
         // The smaller factor keeps the whole panel inside the area; e.g. 200x100 px for a 50x10 mm
         // node gives min(4, 10) = 4 px per mm, so the panel is 200x40 px.
-        var scale = Math.Min(scaleX, scaleY);
+        var scale = System.Math.Min(scaleX, scaleY);
 
         // Panel rect (centred)
         var panelWidth = (float)nodeWidth * scale;
