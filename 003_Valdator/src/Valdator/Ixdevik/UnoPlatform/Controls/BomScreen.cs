@@ -8,7 +8,6 @@ using Valdator.Ixdevik.ViewModels;
 using Valdator.Ixdevik.ViewModels.BindingInterfaces;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media.Imaging;
-using Uno.UI.Toolkit;
 
 namespace Valdator.Ixdevik.UnoPlatform.Controls;
 

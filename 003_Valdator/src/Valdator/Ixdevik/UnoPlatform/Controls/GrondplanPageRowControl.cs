@@ -19,7 +19,6 @@ using Microsoft.UI.Xaml.Media.Imaging;
 using Valdator.Ixdevik.Core;
 using Valdator.Ixdevik.Core.Models;
 using Valdator.Ixdevik.UiTestBridge;
-using Uno.Extensions.Storage.UI;
 using Uno.Foundation.Extensibility;
 using System.Buffers;
 using Valdator.Ixdevik.IonTrap;

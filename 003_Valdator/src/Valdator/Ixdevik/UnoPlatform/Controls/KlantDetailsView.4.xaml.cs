@@ -5,7 +5,6 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Media.Imaging;
-using LoggingSingleton = Uno.Core.Extensions.Logging.Singleton;
 using Microsoft.Extensions.Logging;
 using Valdator.Ixdevik.EditModels;
 using CommunityToolkit.Mvvm.ComponentModel;

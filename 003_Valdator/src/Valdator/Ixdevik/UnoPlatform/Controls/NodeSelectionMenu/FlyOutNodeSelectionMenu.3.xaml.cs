@@ -6,7 +6,6 @@ using System.Text;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Messaging;
 using Microsoft.UI.Dispatching;
-using Uno.Extensions.Serialization;
 using Uno.Extensions.Storage;
 using Microsoft.Extensions.Logging;
 using Microsoft.Extensions.Options;

@@ -9,7 +9,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Text.Json.Nodes;
 using Uno.Toolkit.UI;
-using Uno.UI.Toolkit.Extensions;
 using Windows.ApplicationModel.Background;
 using Windows.Foundation;
 using Windows.Foundation.Collections;

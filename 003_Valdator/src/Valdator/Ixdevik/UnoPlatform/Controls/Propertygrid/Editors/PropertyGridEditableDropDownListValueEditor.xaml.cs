@@ -6,7 +6,6 @@ using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 
 using Uno.Extensions;
-using Uno.UI.Toolkit;
 
 using Windows.System;
 
