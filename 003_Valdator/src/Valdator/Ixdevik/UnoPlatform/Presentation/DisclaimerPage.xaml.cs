@@ -93,4 +93,14 @@ public sealed partial class DisclaimerPage : Page, IForceBindingsUpdate
 
 		viewModel.HasReadToEnd = false;
 	}
+
+	/// <summary>
+	/// Implementation of IForceBindingsUpdate.ForceBindingsUpdateAsync.
+	/// Forces an update of all x:Bind bindings in this view.
+	/// </summary>
+	System.Threading.Tasks.ValueTask IForceBindingsUpdate.ForceBindingsUpdateAsync()
+	{
+		Bindings?.Update();
+		return System.Threading.Tasks.ValueTask.CompletedTask;
+	}
 }

@@ -22,4 +22,14 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
         // scale.
         PreviewRenderTarget.RegisterPropertyChangedCallback(RenderCanvas.RenderScaleProperty, (_, _) => OnRenderScaleChanged());
     }
+
+    /// <summary>
+    /// Implementation of IForceBindingsUpdate.ForceBindingsUpdateAsync.
+    /// Forces an update of all x:Bind bindings in this view.
+    /// </summary>
+    System.Threading.Tasks.ValueTask IForceBindingsUpdate.ForceBindingsUpdateAsync()
+    {
+        Bindings?.Update();
+        return System.Threading.Tasks.ValueTask.CompletedTask;
+    }
 }
