@@ -1,5 +1,6 @@
 using System;
-using System.Drawing;
+using Valdator.Drawing;
+using Valdator.Math;
 using Valdator.Ixdevik.Model;
 
 namespace Valdator.Ixdevik.Renderers
@@ -12,8 +13,37 @@ namespace Valdator.Ixdevik.Renderers
     {
         public Action<NodeRenderer<T>> OnDispose { get; set; }
 
-        public virtual void Render(Graphics g, Color color, NodeRenderContext renderContext, bool printer, float? rotation, GrondplanNodeAdresPlaatsing? adresPlaatsing, RendererOptions options)
+        public virtual void Render(IGraphics g, Color color, NodeRenderContext renderContext, bool printer, float? rotation, GrondplanNodeAdresPlaatsing? adresPlaatsing, RendererOptions options, IDrawingResources drawingResources)
         {
+        }
+
+        /// <summary>
+        /// The line from the parent ends at the node's in point.
+        /// </summary>
+        public virtual Vector2D? GetConnectionlineInpointWhenConnectingToParent(Node parentNode)
+        {
+            return Node.InPoint.Position;
+        }
+
+        /// <summary>
+        /// The line to a child starts at the node's first out point.
+        /// </summary>
+        public virtual Vector2D? GetConnectionlineOutpointWhenConnectingToChild(Node childNode)
+        {
+            return Node.OutPoints[0].Position;
+        }
+
+        public virtual ConnectionMode GetConnectionModeToChild(Node childNode)
+        {
+            return ConnectionMode.FollowGrid;
+        }
+
+        /// <summary>
+        /// A renderer without a node can be handed out by its pool.
+        /// </summary>
+        public bool IsFree
+        {
+            get { return Node == null; }
         }
 
         /// <summary>

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
+using Valdator.Drawing;
+using Valdator.Math;
 using Valdator.Ixdevik.Model;
 
 namespace Valdator.Ixdevik.Renderers
@@ -10,19 +11,28 @@ namespace Valdator.Ixdevik.Renderers
     {
         /// <summary>
         /// Shared 1x1 bitmap, graphics and italic font used to measure address text where no canvas
-        /// Graphics exists, as in WorldAreaMargin.
+        /// Graphics exists, as in WorldAreaMargin. They are made on first use, from the drawing
+        /// resources the container holds.
         /// </summary>
-        static readonly Bitmap s_bmpForTextMeasure;
-        static Graphics s_graphicsForTextMeasure;
-        static Font s_fontForTextMeasure;
+        static IBitmapDisposable s_bmpForTextMeasure;
+        static IGraphics s_graphicsForTextMeasure;
+        static IFont s_fontForTextMeasure;
 
         public const float AdresAreaWidthMax = 16;
 
-        static NodeRendererBase()
+        static IGraphics GraphicsForTextMeasure
         {
-            s_bmpForTextMeasure = new Bitmap(1, 1);
-            s_graphicsForTextMeasure = Graphics.FromImage(s_bmpForTextMeasure);
-            s_fontForTextMeasure = DrawingResources.GetItalicNodeFont(s_graphicsForTextMeasure, false, 2);
+            get
+            {
+                if (s_graphicsForTextMeasure == null)
+                {
+                    var factory = DIContainer.Instance.Get<IDrawingResourceFactory>();
+                    s_bmpForTextMeasure = factory.CreateBitmap(1, 1);
+                    s_graphicsForTextMeasure = factory.GetGraphicsFromImage(s_bmpForTextMeasure);
+                    s_fontForTextMeasure = DIContainer.Instance.Get<IDrawingResources>().GetItalicNodeFont(s_graphicsForTextMeasure, false, 2);
+                }
+                return s_graphicsForTextMeasure;
+            }
         }
 
         /// <summary>
@@ -30,10 +40,10 @@ namespace Valdator.Ixdevik.Renderers
         /// its chain the label goes right of the node and all following nodes and is vertical with
         /// bounds. Otherwise it goes at the top-left with null bounds.
         /// </summary>
-        public static bool ShouldPrintNameKring(Node node, out PointF textPosition, out RectangleF? textBounds)
+        public static bool ShouldPrintNameKring(Node node, out Vector2D textPosition, out Rectangle2D textBounds)
         {
-            textPosition = default(PointF);
-            textBounds = default(RectangleF?);
+            textPosition = default(Vector2D);
+            textBounds = null;
 
             if (string.IsNullOrEmpty(node.NaamKring) || string.IsNullOrEmpty(node.NaamKring.Trim()) || !node.IsStartOfNewKring)
             {   
@@ -56,33 +66,33 @@ namespace Valdator.Ixdevik.Renderers
             {
                 var x = node.Width / 2 + 2;
                 var satellitesArea = GetWorldAreaExcludingSatellites(node.IterateDownExclusive);
-                if (satellitesArea.HasValue)
+                if (satellitesArea != null)
                 {
                     if (node.Rotation == 0)
                     {
                         // For rotated nodes the chain extends along the other axis, so its height
                         // is added instead.
-                        x += satellitesArea.Value.Width;
+                        x += satellitesArea.Width;
                     }
                     else
                     {
-                        x += satellitesArea.Value.Height;
+                        x += satellitesArea.Height;
                     }
                 }
 
-                textPosition = new PointF(x, 0);
+                textPosition = new Vector2D(x, 0);
                 shouldPrintVertically = true;
             }
             else
             {
-                textPosition = new PointF(-node.Width / 2, 1.5f - node.Height / 2);
+                textPosition = new Vector2D(-node.Width / 2, 1.5f - node.Height / 2);
                 shouldPrintVertically = false;
             }
 
             if (shouldPrintVertically)
             {
                 // A 25 x 25 box whose vertical centre is the text position.
-                textBounds = new RectangleF(textPosition.X, textPosition.Y - 12.5f, 25, 25);
+                textBounds = new Rectangle2D(textPosition.X, textPosition.Y - 12.5f, 25, 25);
             }
 
             return true;
@@ -92,10 +102,10 @@ namespace Valdator.Ixdevik.Renderers
         /// The circuit letter is bold Arial 3. Its box depends on the letter placement, the
         /// rotation, and whether the node is an AutomatischeSchakelaar.
         /// </summary>
-        internal static bool ShouldPrintKringLetter(Node node, out Font font, out RectangleF textBox, out bool vertical, Graphics g, bool printer)
+        internal static bool ShouldPrintKringLetter(Node node, out IFontDisposable font, out Rectangle2D textBox, out bool vertical, IGraphics g, bool printer)
         {
             font = null;
-            textBox = default(RectangleF);
+            textBox = null;
             vertical = false;
 
             if (!node.IsStartOfNewKring)
@@ -103,7 +113,7 @@ namespace Valdator.Ixdevik.Renderers
                 return false;
             }
 
-            font = DrawingResources.BuildFont(g, "Arial", 3f, FontStyle.Bold, printer);
+            font = DIContainer.Instance.Get<IDrawingResources>().CreateBoldFont(g, "Arial", 3f, printer);
 
             var text = node.Kring;
             var textSize = g.MeasureString(text, font);
@@ -114,12 +124,12 @@ namespace Valdator.Ixdevik.Renderers
                 if (node.Rotation == 0)
                 {
                     // Width and height are swapped because the letter runs vertically.
-                    textBox = new RectangleF(-node.Width / 2, -textSize.Width - 0.5f, textSize.Height, textSize.Width + 0.5f);
+                    textBox = new Rectangle2D(-node.Width / 2, -textSize.Width - 0.5f, textSize.Height, textSize.Width + 0.5f);
                 }
                 else
                 {
                     vertical = true;
-                    textBox = new RectangleF(-textSize.Height - 2.5f, node.Width / 2 - textSize.Width, textSize.Height, textSize.Width + 0.5f);
+                    textBox = new Rectangle2D(-textSize.Height - 2.5f, node.Width / 2 - textSize.Width, textSize.Height, textSize.Width + 0.5f);
                 }
             }
             else if (node.Rotation == 0)
@@ -127,22 +137,22 @@ namespace Valdator.Ixdevik.Renderers
                 // A switch that carries a circuit name lowers the letter by 0.5.
                 if (asa != null && !string.IsNullOrEmpty(asa.NaamKring))
                 {
-                    textBox = new RectangleF(-textSize.Width - 0.5f, -textSize.Height + 0.5f, textSize.Width, textSize.Height);
+                    textBox = new Rectangle2D(-textSize.Width - 0.5f, -textSize.Height + 0.5f, textSize.Width, textSize.Height);
                 }
                 else
                 {
-                    textBox = new RectangleF(-textSize.Width - 0.5f, -textSize.Height, textSize.Width, textSize.Height);
+                    textBox = new Rectangle2D(-textSize.Width - 0.5f, -textSize.Height, textSize.Width, textSize.Height);
                 }
             }
             else
             {
                 if (asa != null)
                 {
-                    textBox = new RectangleF(-textSize.Width - 0.5f, 0, textSize.Width, textSize.Height);
+                    textBox = new Rectangle2D(-textSize.Width - 0.5f, 0, textSize.Width, textSize.Height);
                 }
                 else
                 {
-                    textBox = new RectangleF(-textSize.Width - 2, 0, textSize.Width, textSize.Height);
+                    textBox = new Rectangle2D(-textSize.Width - 2, 0, textSize.Width, textSize.Height);
                 }
             }
 
@@ -161,11 +171,11 @@ namespace Valdator.Ixdevik.Renderers
             if (node.ReserveSpaceToRenderAdres && !string.IsNullOrEmpty(node.AdresText))
             {
                 // take into account adres widh and height
-                var adresSize = s_graphicsForTextMeasure.MeasureString(node.AdresText, s_fontForTextMeasure);
+                var adresSize = GraphicsForTextMeasure.MeasureString(node.AdresText, s_fontForTextMeasure);
                 var offset = node.GetTextOffset(null);
                 // The address width is capped at AdresAreaWidthMax (16), plus 1 padding; the
                 // height gets 1 padding.
-                var h = Math.Min(AdresAreaWidthMax, adresSize.Width + 1f);
+                var h = System.Math.Min(AdresAreaWidthMax, adresSize.Width + 1f);
                 var v = adresSize.Height + 1f;
 
                 // With Verbergen the address is drawn rotated 90 degrees in RenderAdres, so its
@@ -177,17 +187,18 @@ namespace Valdator.Ixdevik.Renderers
                 else
                 {
                     // Clamped so the margin never goes negative.
-                    margin.Bottom = Math.Max(0, offset.Bottom - node.Height / 2 + v);
+                    margin.Bottom = System.Math.Max(0, offset.Bottom - node.Height / 2 + v);
                 }
             }
 
             //KringLetter on the top
-            if (node.StartNieuwePagina == JaNee.Ja && node.Rotation != 0 && ShouldPrintKringLetter(node, out var font, out var textBox, out var vertical, s_graphicsForTextMeasure, false))
+            if (node.StartNieuwePagina == JaNee.Ja && node.Rotation != 0 && ShouldPrintKringLetter(node, out var font, out var textBox, out var vertical, GraphicsForTextMeasure, false))
             {
-                float y = -Math.Min(0, textBox.X);
+                font.Dispose();
+                float y = -System.Math.Min(0, textBox.Left);
                 y -= node.Height / 2;
 
-                margin.Top = Math.Max(0, y);
+                margin.Top = System.Math.Max(0, y);
             }
 
             return margin;
@@ -197,13 +208,13 @@ namespace Valdator.Ixdevik.Renderers
         /// Nothing is drawn in the toolbox, for a hidden requested placement, or for empty text.
         /// Save and Restore undo all transforms made here.
         /// </summary>
-        public static void RenderAdres(Node node, Graphics g, Color color, NodeRenderContext renderContext, bool printer, float? rotation, GrondplanNodeAdresPlaatsing? adresPlaatsing, RendererOptions options)
+        public static void RenderAdres(Node node, IGraphics graphics, Color color, NodeRenderContext context, bool hightlight, float? labelRotation, GrondplanNodeAdresPlaatsing? adrespos, RendererOptions options, IDrawingResources da)
         {
-            if(renderContext == NodeRenderContext.GrondplanToolboxNode)
+            if(context == NodeRenderContext.GrondplanToolboxNode)
             {
                 return;
             }
-            if(adresPlaatsing == GrondplanNodeAdresPlaatsing.Verbergen)
+            if(adrespos == GrondplanNodeAdresPlaatsing.Verbergen)
             {
                 return;
             }
@@ -212,26 +223,26 @@ namespace Valdator.Ixdevik.Renderers
                 return;
             }
 
-            var state = g.Save();
+            var state = graphics.Save();
             // Floor-plan rotation mode needs both a rotation and a placement.
-            bool rotateToFitInCanvasGrondplan = rotation.HasValue && adresPlaatsing.HasValue;
+            bool rotateToFitInCanvasGrondplan = labelRotation.HasValue && adrespos.HasValue;
 
             options = options ?? new RendererOptions();
 
             // Scale font appropriately for print
             float fontScale = rotateToFitInCanvasGrondplan ? (0.8f / (options.ScaleNodeToWorld * options.PrintScale)) : 1;
-            var font = DrawingResources.GetItalicNodeFont(g, printer, 2 * fontScale);
+            var font = da.GetItalicNodeFont(graphics, hightlight, 2 * fontScale);
 
-            var brush = DrawingResources.GetSolidBrush(color);
+            var brush = da.GetSolidBrush(color);
 
-            var format = DrawingResources.StringFormatRightCenter;
+            var format = StringFormating.RightCenter;
             var adresAreaHeightMax = 40 * fontScale;
             var adresAreaWidthMax = AdresAreaWidthMax * fontScale;
 
-            var textOffset = node.GetTextOffset(rotation);
+            var textOffset = node.GetTextOffset(labelRotation);
 
             float x, y;
-            RectangleF textBox;
+            Rectangle2D textBox;
             if (rotateToFitInCanvasGrondplan)
             {
                 // About 5 degrees added before picking a quadrant, so angles just below a boundary
@@ -239,53 +250,53 @@ namespace Valdator.Ixdevik.Renderers
                 const double radianMargin = 0.087;
 
                 // Move and rotate such that the text is not obscured on the screen due to rotation
-                switch (adresPlaatsing.Value)
+                switch (adrespos.Value)
                 {
                     case GrondplanNodeAdresPlaatsing.Plus0:
                         x = textOffset.Right;
-                        g.RotateTransform(-90);
+                        graphics.RotateTransform(-90);
                         break;
                     case GrondplanNodeAdresPlaatsing.Plus180:
                         x = textOffset.Left;
-                        rotation += (float)Math.PI;
-                        g.RotateTransform(90);
+                        labelRotation += (float)System.Math.PI;
+                        graphics.RotateTransform(90);
                         break;
                     case GrondplanNodeAdresPlaatsing.Plus270:
                         x = textOffset.Top;
-                        rotation += (float)(3 * Math.PI / 2);
-                        g.RotateTransform(180);
+                        labelRotation += (float)(3 * System.Math.PI / 2);
+                        graphics.RotateTransform(180);
                         break;
                     case GrondplanNodeAdresPlaatsing.Plus90:
                     default:
                         x = textOffset.Bottom;
-                        rotation += (float)(Math.PI / 2);
+                        labelRotation += (float)(System.Math.PI / 2);
                         break;
                 }
 
                 // correct rotation rotation
-                var rotationNormalized = Utilities.NormalizedAngleRadians(rotation.Value + radianMargin);
-                if (rotationNormalized >= 0 && rotationNormalized < (Math.PI / 2))
+                var rotationNormalized = Utilities.NormalizedAngleRadians(labelRotation.Value + radianMargin);
+                if (rotationNormalized >= 0 && rotationNormalized < (System.Math.PI / 2))
                 {
-                    format = DrawingResources.StringFormatLeftCenter;
-                    textBox = new RectangleF(x, -adresAreaHeightMax / 2, adresAreaWidthMax, adresAreaHeightMax);
+                    format = StringFormating.LeftCenter;
+                    textBox = new Rectangle2D(x, -adresAreaHeightMax / 2, adresAreaWidthMax, adresAreaHeightMax);
                 }
-                if (rotationNormalized >= (Math.PI / 2) && rotationNormalized < Math.PI)
+                if (rotationNormalized >= (System.Math.PI / 2) && rotationNormalized < System.Math.PI)
                 {
-                    format = DrawingResources.StringFormatRightCenter;
-                    textBox = new RectangleF(-(x + adresAreaWidthMax), -adresAreaHeightMax / 2, adresAreaWidthMax, adresAreaHeightMax);
-                    g.RotateTransform(-90);
+                    format = StringFormating.RightCenter;
+                    textBox = new Rectangle2D(-(x + adresAreaWidthMax), -adresAreaHeightMax / 2, adresAreaWidthMax, adresAreaHeightMax);
+                    graphics.RotateTransform(-90);
                 }
-                else if (rotationNormalized >= Math.PI && rotationNormalized < (3 * Math.PI / 2))
+                else if (rotationNormalized >= System.Math.PI && rotationNormalized < (3 * System.Math.PI / 2))
                 {
-                    format = DrawingResources.StringFormatRightCenter;
-                    textBox = new RectangleF(-(x + adresAreaWidthMax), -adresAreaHeightMax / 2, adresAreaWidthMax, adresAreaHeightMax);
-                    g.RotateTransform(-90);
+                    format = StringFormating.RightCenter;
+                    textBox = new Rectangle2D(-(x + adresAreaWidthMax), -adresAreaHeightMax / 2, adresAreaWidthMax, adresAreaHeightMax);
+                    graphics.RotateTransform(-90);
                 }
                 else
                 {
-                    format = DrawingResources.StringFormatLeftCenter;
-                    textBox = new RectangleF(x, -adresAreaHeightMax / 2, adresAreaWidthMax, adresAreaHeightMax);
-                    g.RotateTransform(90);
+                    format = StringFormating.LeftCenter;
+                    textBox = new Rectangle2D(x, -adresAreaHeightMax / 2, adresAreaWidthMax, adresAreaHeightMax);
+                    graphics.RotateTransform(90);
                 }
             }
             else
@@ -295,16 +306,16 @@ namespace Valdator.Ixdevik.Renderers
                     if (node.Rotation == 0)
                     {
                         x = textOffset.Bottom;
-                        format = DrawingResources.StringFormatRightCenter;
-                        textBox = new RectangleF(-(x + adresAreaWidthMax), -adresAreaHeightMax / 2, adresAreaWidthMax, adresAreaHeightMax);
-                        g.RotateTransform(-90);
+                        format = StringFormating.RightCenter;
+                        textBox = new Rectangle2D(-(x + adresAreaWidthMax), -adresAreaHeightMax / 2, adresAreaWidthMax, adresAreaHeightMax);
+                        graphics.RotateTransform(-90);
                     }
                     else
                     {
                         x = textOffset.Bottom;
-                        format = DrawingResources.StringFormatLeftCenter;
-                        textBox = new RectangleF(x, -adresAreaHeightMax / 2, adresAreaWidthMax, adresAreaHeightMax);
-                        g.RotateTransform(90);
+                        format = StringFormating.LeftCenter;
+                        textBox = new Rectangle2D(x, -adresAreaHeightMax / 2, adresAreaWidthMax, adresAreaHeightMax);
+                        graphics.RotateTransform(90);
                     }
                 }
                 else
@@ -312,22 +323,22 @@ namespace Valdator.Ixdevik.Renderers
                     // Without rotation, the address is centred under the node, starting at its
                     // bottom text offset.
                     y = textOffset.Bottom;
-                    format = DrawingResources.StringFormatCenterTop;
-                    textBox = new RectangleF(-adresAreaWidthMax / 2, y, adresAreaWidthMax, adresAreaHeightMax);
+                    format = StringFormating.CenterTop;
+                    textBox = new Rectangle2D(-adresAreaWidthMax / 2, y, adresAreaWidthMax, adresAreaHeightMax);
                 }
             }
 
-            g.TryDrawString(node.AdresText, font, brush, textBox, format);
+            graphics.TryDrawString(node.AdresText, font, brush, textBox, format);
 
-            g.Restore(state);
+            graphics.Restore(state);
         }
 
-        public static RectangleF? GetWorldAreaExcludingSatellites(IEnumerable<Node> iterator)
+        public static Rectangle2D GetWorldAreaExcludingSatellites(IEnumerable<Node> iterator)
         {
             return GetWorldArea(iterator, false);
         }
 
-        public static RectangleF? GetWorldAreaIncludingSatellites(IEnumerable<Node> iterator)
+        public static Rectangle2D GetWorldAreaIncludingSatellites(IEnumerable<Node> iterator)
         {
             return GetWorldArea(iterator, true);
         }
@@ -336,7 +347,7 @@ namespace Valdator.Ixdevik.Renderers
         /// Bounding box of all node areas, optionally merged with their satellites. Returns null
         /// for a null or empty sequence.
         /// </summary>
-        private static RectangleF? GetWorldArea(IEnumerable<Node> iterator, bool includeSatellites)
+        private static Rectangle2D GetWorldArea(IEnumerable<Node> iterator, bool includeSatellites)
         {
             if (iterator == null)
             {
@@ -346,7 +357,7 @@ namespace Valdator.Ixdevik.Renderers
             float? left = null, top = null, right = null, bottom = null;
             foreach (Node node in iterator)
             {
-                RectangleF nodeArea = node.WorldArea;
+                Rectangle2D nodeArea = node.WorldArea;
                 if (includeSatellites)
                 {
                     foreach (Node satellite in node.Satellites)
@@ -375,7 +386,7 @@ namespace Valdator.Ixdevik.Renderers
 
             if (left.HasValue)
             {
-                return new RectangleF(left.Value, top.Value, right.Value - left.Value, bottom.Value - top.Value);
+                return new Rectangle2D(left.Value, top.Value, right.Value - left.Value, bottom.Value - top.Value);
             }
             else
             {

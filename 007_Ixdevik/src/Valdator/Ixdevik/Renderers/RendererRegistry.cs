@@ -245,13 +245,13 @@ namespace Valdator.Ixdevik.Renderers
 
         /// <summary>
         /// Same construction as CreatePool, using GrondplanElementRenderPool&lt;&gt; for floor-plan
-        /// elements.
+        /// elements, whose generic RegisterRenderType&lt;rendererType&gt;() takes the place of Init.
         /// </summary>
         private IGrondplanElementRenderPool CreateGrondplanElementPool(Type nodeType, Type rendererType)
         {
             var genericType = typeof(GrondplanElementRenderPool<>);
             var type = genericType.MakeGenericType(nodeType);
-            var method = type.GetMethod("Init")!.MakeGenericMethod(rendererType);
+            var method = type.GetMethod("RegisterRenderType")!.MakeGenericMethod(rendererType);
 
             var pool = Activator.CreateInstance(type);
             method.Invoke(pool, null);
