@@ -13,7 +13,11 @@ using Valdator.Math;
 public abstract class DrawingContextBase<T0, T1> : EncapsulatePlatformDisposable<T0, T1>, Canvas2, IDrawingContext
     where T1 : class, System.IDisposable
 {
-    public abstract Rectangle2D Bounds { get; set; }
+    public abstract Rectangle2D ClipRect { get; set; }
+
+    public Rectangle2D GetClip() => ClipRect;
+
+    public void SetClip(Rectangle2D value) => ClipRect = value;
 
     public abstract void SetColor(Valdator.Drawing.Color color);
 
@@ -25,17 +29,17 @@ public abstract class DrawingContextBase<T0, T1> : EncapsulatePlatformDisposable
 
     public abstract void DrawRectangle(Brush2 font, float x, float y, float w, float h);
 
-    public abstract void ApplyBrush(Brush2 font, IPlatformHandle textAlignment);
+    public abstract void DrawPath(Brush2 font, IPlatformHandle textAlignment);
 
     public abstract void DrawArc(Brush2 font, float x, float y, float w, float h, float vertical, float horizontal);
 
     public abstract void DrawPolyline(Brush2 font, params Vector2D[] points);
 
-    public abstract void FillRectangle(Brush2 font, float x, float y, float w, float h);
+    public abstract void StrokeEllipse(Brush2 font, float x, float y, float w, float h);
 
-    public abstract void DrawRoundedRectangle(IStyleProvider pen, float xText, float yText, float boundsWidth, float boundsHeight, float lineWidth, float lineHeight);
+    public abstract void FillPie(IStyleProvider pen, float xText, float yText, float boundsWidth, float boundsHeight, float lineWidth, float lineHeight);
 
-    public abstract void DrawRoundedRectangle(IStyleProvider pen,  Rectangle2D bounds, float lineWidth, float lineHeight);
+    public abstract void FillPie(IStyleProvider pen,  Rectangle2D bounds, float lineWidth, float lineHeight);
 
     public abstract void DrawBezier(IStyleProvider pen, float x1, float y1, float x2, float y2, float x3, float y3, float x4, float y4);
 
@@ -79,13 +83,13 @@ public abstract class DrawingContextBase<T0, T1> : EncapsulatePlatformDisposable
 
     public abstract Size2D MeasureText(string text, TextStyle options, Size2D layoutSize, TextAlignment alignment);
 
-    public abstract (int LineStartIndex, Rectangle2D Rectangle)[] GetCharacterRegions(string text, TextStyle drawingOptions, Rectangle2D clipRect, int[] ticks, TextAlignment alignment, bool visible);
+    public abstract (int FitCount, Rectangle2D FitArea)[] GetCharacterRegions(string text, TextStyle drawingOptions, Rectangle2D clipRect, int[] ticks, TextAlignment alignment, bool visible);
 
     public abstract string TruncateText(string text, TextStyle drawingOptions, float maxWidth);
 
-    public void FillRectangle(Brush2 font, Rectangle2D bounds)
+    public void StrokeEllipse(Brush2 font, Rectangle2D bounds)
     {
-        FillRectangle(
+        StrokeEllipse(
             font,
             bounds.Left,
             bounds.Top,

@@ -70,3 +70,14 @@ public sealed class LevelAttribute : Attribute
     {
     }
 }
+
+/// <summary>
+/// A pool of reusable instances: the factory makes one when none is free, and a released
+/// instance can be handed out again.
+/// </summary>
+public interface IObjectPool<T> where T : class
+{
+    void SetFactory(Func<T> creator);
+    T GetInstance();
+    void Release(T instance);
+}

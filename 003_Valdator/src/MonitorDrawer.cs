@@ -7,8 +7,8 @@ using Valdator.Ixdevik.Model;
 /// Draws a monitor node: a screen body with three indicator dots and, when several are
 /// present, a count label above it.
 /// </summary>
-[TargetTypeAttribute2(typeof(Monitor))]
-internal sealed class MonitorDrawer : NodeElement<Monitor>
+[TargetTypeAttribute2(typeof(Valdator.Ixdevik.Model.Monitor))]
+internal sealed class MonitorDrawer : NodeElement<Valdator.Ixdevik.Model.Monitor>
 {
     public override void RenderNode(IDrawingContext context, Color color, DrawMode mode, bool highlight, float? angle, GrondplanNodeAdresPlaatsing? addressPlacement, RenderOptions options, IRenderPalette palette)
     {

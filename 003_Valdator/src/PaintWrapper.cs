@@ -26,7 +26,7 @@ public sealed class PaintWrapper : EncapsulatePlatformDisposable<PaintWrapper, S
         lineColor = color;
     }
 
-    public float GetStrokeWidth() => _impl.StrokeWidth;
+    public float GetLineWidth() => _impl.StrokeWidth;
 
     public Color GetLineColor() => lineColor;
 

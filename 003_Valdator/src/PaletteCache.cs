@@ -21,12 +21,9 @@ public sealed class PaletteCache : IRenderPalette
         // exists here.
         SetDefaultTransform(SolidBrush(Valdator.Drawing.Color.Black()));
     }
-    public Brush2 DefaultTransform
+    public Brush2 DefaultTransform()
     {
-        get
-        {
-            return tekst_zwart;
-        }
+        return tekst_zwart;
     }
     private void SetDefaultTransform(Brush2 value)
     {
@@ -48,7 +45,7 @@ public sealed class PaletteCache : IRenderPalette
     /// <summary>
     /// Unlike SolidBrush, this creates a new brush on every call.
     /// </summary>
-    public BrushHandle GetSolidBrush(Valdator.Drawing.Color kleur)
+    public BrushHandle HandleBrush(Valdator.Drawing.Color kleur)
     {
         return resources.CreateSolidBrush(kleur);
     }
@@ -145,7 +142,7 @@ public sealed class PaletteCache : IRenderPalette
         float gu = this.ScaledSize(d, geenHoverEffect, benodigdeDikte);
         return resources.CreateFontBold(fontNaam, gu);
     }
-    public TextStyle SubtitleStyle(IDrawingContext d, bool geenHoverEffect)
+    public TextStyle TitleShape(IDrawingContext d, bool geenHoverEffect)
     {
         return GetTextStyle(d, geenHoverEffect, 1.5f);
     }
@@ -161,7 +158,7 @@ public sealed class PaletteCache : IRenderPalette
     {
         return GetTextStyle(d, geenHoverEffect, 2f);
     }
-    public TextStyle BoldBodyStyle(IDrawingContext d, bool geenHoverEffect)
+    public TextStyle SmallShape(IDrawingContext d, bool geenHoverEffect)
     {
         return GetBoldTextStyle(d, geenHoverEffect, 2f);
     }
@@ -256,7 +253,7 @@ public sealed class PaletteCache : IRenderPalette
     {
         return resources.CreatePen(k, 0.25f);
     }
-    public StrokeStyle LightFillBrush(Valdator.Drawing.Color k)
+    public StrokeStyle DarkBrush(Valdator.Drawing.Color k)
     {
         return resources.CreateBrush(k, 0.25f);
     }
@@ -300,7 +297,7 @@ public sealed class PaletteCache : IRenderPalette
     {
         return resources.CreateSolidBrush(IRenderPalette.ShadowFill);
     }
-    public StrokeStyle ShadowFillStroke(float schaal)
+    public StrokeStyle BrushForScale(float schaal)
     {
         // For example, schaal 2 gives 6 / 2 * 0.4 = 1.2.
         float sqsDkt = 6f / schaal;
@@ -310,7 +307,7 @@ public sealed class PaletteCache : IRenderPalette
     {
         return resources.CreateSolidBrush(IRenderPalette.HighlightStroke);
     }
-    public IStyleProvider ThinShadowPaint(float schaal)
+    public IStyleProvider PaintForWidth(float schaal)
     {
         // The width follows the inverse of the scale: schaal 4 gives 0.25. Each distinct scale
         // adds its own cached pen.
@@ -349,7 +346,7 @@ public sealed class PaletteCache : IRenderPalette
     #endregion
     #region Pen den bron elementen
 
-    public IStyleProvider PaintForElement(Valdator.Drawing.Color k, TwoPointGrondplanElement den)
+    public IStyleProvider PaintForSegment(Valdator.Drawing.Color k, TwoPointGrondplanElement den)
     {
         return this.OutlinePen(k, den.Breedte);
     }
@@ -359,7 +356,7 @@ public sealed class PaletteCache : IRenderPalette
         // minus 50, so a width of 120 gives 70.
         return this.OutlinePen(k ?? Valdator.Drawing.Color.FromArgb(255, 192, 192, 192), den.Breedte - 50f);
     }
-    public IStyleProvider NullableHighlightForSegment(Valdator.Drawing.Color? k, TwoPointGrondplanElement den)
+    public IStyleProvider NullableLinePaintForSegment(Valdator.Drawing.Color? k, TwoPointGrondplanElement den)
     {
         // Same fallback and width as the outline variant, but cached separately as a highlight
         // pen.
@@ -392,7 +389,7 @@ public sealed class PaletteCache : IRenderPalette
         float sqsDkt = 2f / schaal;
         return this.OutlinePen(k, sqsDkt);
     }
-    public BrushHandle TranslucentBrush(Valdator.Drawing.Color k, TwoPointGrondplanElement den)
+    public BrushHandle OutlineForSegment(Valdator.Drawing.Color k, TwoPointGrondplanElement den)
     {
         // An alpha of 35 out of 255 keeps the hue but makes the fill mostly transparent.
         return resources.CreateSolidBrush(Valdator.Drawing.Color.WithAlpha(35, k));
@@ -440,7 +437,7 @@ public sealed class PaletteCache : IRenderPalette
     {
         return resources.CreateSolidBrush(k ?? Valdator.Drawing.Color.FromArgb(255, 255, 255, 255));
     }
-    public IStyleProvider PaintForJoint(Valdator.Drawing.Color k, TwoPointGrondplanElement den)
+    public IStyleProvider PaintForHandle(Valdator.Drawing.Color k, TwoPointGrondplanElement den)
     {
         return this.OutlinePen(k, 10f);
     }

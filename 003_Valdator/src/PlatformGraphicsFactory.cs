@@ -73,7 +73,7 @@ public sealed class PlatformGraphicsFactory : IBrushFactory
         });
     }
 
-    public TextFont CreateFontItalic(string name, float size)
+    public TextFont CreateFontVariant(string name, float size)
     {
         return SkiaInterop.WrapFontOwned(new SKFont
         {
@@ -173,7 +173,7 @@ public sealed class PlatformGraphicsFactory : IBrushFactory
         return pen;
     }
 
-    public StrokeStyle CreateDottedOutline(Color color, float width)
+    public StrokeStyle CreateStroke(Color color, float width)
     {
         PaintWrapper pen = SkiaInterop.ToStyleAdapterOwned(new SKPaint
         {
@@ -189,7 +189,7 @@ public sealed class PlatformGraphicsFactory : IBrushFactory
         return pen;
     }
 
-    public BrushHandle CreateFill(Color color)
+    public BrushHandle CreateBrushHandle(Color color)
     {
         return SkiaInterop.ToPaintAdapterOwned(new SKPaint
         {
@@ -205,7 +205,7 @@ public sealed class PlatformGraphicsFactory : IBrushFactory
 
     public Canvas2 ReadMatrix(IMatrix matrix)
     {
-        return SkiaCanvasRenderer.dbr(matrix);
+        return SkiaCanvasRenderer.ForBitmap(((IServiceLocator)matrix).GetService<SKBitmap>());
     }
 
     public IPathContainer CreateCanvas()
@@ -255,6 +255,59 @@ public sealed class PlatformGraphicsFactory : IBrushFactory
     public RasterImage2 LoadBitmapStream(Stream stream)
     {
         return SkiaInterop.WrapBitmapOwned(SKBitmap.Decode(stream));
+    }
+
+    /// <summary>
+    /// The region is clamped into the image, keeping at least one pixel.
+    /// </summary>
+    public RasterImage2 CropBitmap(RasterImage2 image, int x, int y, int width, int height)
+    {
+        SKBitmap source = ((IServiceLocator)image).GetService<SKBitmap>();
+        x = System.Math.Max(0, System.Math.Min(x, source.Width - 1));
+        y = System.Math.Max(0, System.Math.Min(y, source.Height - 1));
+        width = System.Math.Max(1, System.Math.Min(width, source.Width - x));
+        height = System.Math.Max(1, System.Math.Min(height, source.Height - y));
+        SKBitmap cropped = new SKBitmap(width, height);
+        using (SKCanvas canvas = new SKCanvas(cropped))
+        {
+            canvas.DrawBitmap(source, SKRect.Create(x, y, width, height), SKRect.Create(0, 0, width, height));
+        }
+        return SkiaInterop.WrapBitmapOwned(cropped);
+    }
+
+    /// <summary>
+    /// The longer side becomes size pixels; the other keeps the aspect ratio.
+    /// </summary>
+    public RasterImage2 ScaleBitmap(RasterImage2 image, int size)
+    {
+        SKBitmap source = ((IServiceLocator)image).GetService<SKBitmap>();
+        float scale = (float)size / System.Math.Max(source.Width, source.Height);
+        SKImageInfo info = new SKImageInfo(System.Math.Max(1, (int)(source.Width * scale)), System.Math.Max(1, (int)(source.Height * scale)));
+        return SkiaInterop.WrapBitmapOwned(source.Resize(info, new SKSamplingOptions(SKCubicResampler.Mitchell)));
+    }
+
+    /// <summary>
+    /// Every pixel takes the colour, keeping its brightness and alpha.
+    /// </summary>
+    public RasterImage2 TintBitmap(RasterImage2 image, Color color)
+    {
+        SKBitmap source = ((IServiceLocator)image).GetService<SKBitmap>();
+        float[][] m = ColorTransformation.KeepBrightnessAsMatrix(color);
+        float[] matrix =
+        {
+            m[0][0], m[1][0], m[2][0], m[3][0], m[4][0],
+            m[0][1], m[1][1], m[2][1], m[3][1], m[4][1],
+            m[0][2], m[1][2], m[2][2], m[3][2], m[4][2],
+            m[0][3], m[1][3], m[2][3], m[3][3], m[4][3]
+        };
+        SKBitmap tinted = new SKBitmap(source.Width, source.Height, source.ColorType, source.AlphaType);
+        using (SKCanvas canvas = new SKCanvas(tinted))
+        using (SKPaint paint = new SKPaint { ColorFilter = SKColorFilter.CreateColorMatrix(matrix) })
+        {
+            canvas.Clear(SKColors.Transparent);
+            canvas.DrawBitmap(source, 0, 0, paint);
+        }
+        return SkiaInterop.WrapBitmapOwned(tinted);
     }
 
     /// <summary>

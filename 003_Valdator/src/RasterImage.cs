@@ -17,9 +17,13 @@ public abstract class RasterImage : EncapsulatePlatformDisposable<RasterImage, S
     protected RasterImage(SKBitmap impl, bool disposeImpl) : base(impl, disposeImpl)
     {
         Breedte = impl.Width;
-        // GetColumnCount holds the bitmap height.
-        GetColumnCount = impl.Height;
+        // Hoogte holds the bitmap height.
+        Hoogte = impl.Height;
     }
+    public int GetRowCount() => Breedte;
+
+    public int GetColumnCount() => Hoogte;
+
     public int Breedte
     {
         get
@@ -31,7 +35,7 @@ public abstract class RasterImage : EncapsulatePlatformDisposable<RasterImage, S
             breedte = value;
         }
     }
-    public int GetColumnCount
+    public int Hoogte
     {
         get
         {

@@ -5,7 +5,7 @@ using Valdator.Drawing;
 using Valdator.Math;
 
 public sealed partial class SkiaCanvasRenderer
-: Canvas<SkiaCanvasRenderer, SKCanvas>
+: DrawingContextBase<SkiaCanvasRenderer, SKCanvas>
 {
 	private Rectangle2D _clipRect;
 	private bool _resample = true;
@@ -83,8 +83,8 @@ public sealed partial class SkiaCanvasRenderer
 
 	override public void SetColor(Color color) => this._impl.Clear(SkiaInterop.ToSkColor(color));
 
-	public override void DrawBitmap(
-		IStyleProvider bitmap,
+	public void DrawBitmap(
+		IMatrix bitmap,
 		float x,
 		float y,
 		float width,
@@ -191,7 +191,7 @@ public sealed partial class SkiaCanvasRenderer
 
 	override public void BeginFrame() { }
 
-	override public void EndDrawingPage() { }
+	override public void EndFrame() { }
 
 	override public void Flush() { }
 
@@ -298,9 +298,9 @@ public sealed partial class SkiaCanvasRenderer
 	{
 		TextAlignment.TopLeft or TextAlignment.MiddleLeft or TextAlignment.BottomLeft =>
 			SKTextAlign.Left,
-		TextAlignment.TopRight or TextAlignment.MiddleRight or TextAlignment.BottomRight =>
+		TextAlignment.TopRight or TextAlignment.CenterRight or TextAlignment.BottomRight =>
 			SKTextAlign.Right,
-		TextAlignment.TopCenter or TextAlignment.MiddleCenter or TextAlignment.BottomCenter or TextAlignment.Center =>
+		TextAlignment.TopCenter or TextAlignment.CenterTopNoClipNoWrap or TextAlignment.BottomCenter or TextAlignment.Center =>
 			SKTextAlign.Center,
 		_ => SKTextAlign.Left
 	};
@@ -313,7 +313,7 @@ public sealed partial class SkiaCanvasRenderer
 		{
 			TextAlignment.BottomLeft or TextAlignment.BottomCenter or TextAlignment.BottomRight =>
 				ComputeVertOffsetBottom(metrics, textHeight) - margin,
-			TextAlignment.MiddleLeft or TextAlignment.MiddleCenter or TextAlignment.MiddleRight =>
+			TextAlignment.MiddleLeft or TextAlignment.CenterCenter or TextAlignment.CenterRight =>
 				ComputeVertOffsetMiddle(metrics, textHeight) - margin / 2,
 			_ =>
 				ComputeVertOffsetTop(metrics, textHeight)

@@ -1,5 +1,4 @@
 using Valdator.Drawing;
-using Valdator.Drawing.SharpGL;
 using Valdator.Math;
 using Valdator.Ixdevik;
 using Valdator.Ixdevik.Model;
