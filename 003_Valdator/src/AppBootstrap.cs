@@ -241,8 +241,14 @@ public sealed class AppBootstrap
 
     public static void RegisterAssemblies()
     {
-        RendererRegistry.GetInstance().RegisterNodeRenderers(typeof(PlaceholderType).Assembly);
-        RendererRegistry.GetInstance().RegisterElementRenderers(typeof(PlaceholderType).Assembly);
+        RendererRegistry.GetInstance().RegisterNodeRenderers(typeof(Valdator.Ixdevik.Rendering.RegisterMe).Assembly);
+        RendererRegistry.GetInstance().RegisterElementRenderers(typeof(Valdator.Ixdevik.Rendering.RegisterMe).Assembly);
+        // The renderers on IGraphics draw the types that have no renderer above, with the
+        // drawing resources of the SkiaSharp back end.
+        var drawingResourceFactory = new Valdator.Drawing.Platform.SkiaSharp.DrawingResourceFactory();
+        Valdator.DIContainer.ServiceRegistrar.Register<Valdator.Drawing.IDrawingResourceFactory, Valdator.Drawing.Platform.SkiaSharp.DrawingResourceFactory>(drawingResourceFactory);
+        Valdator.DIContainer.ServiceRegistrar.Register<IDrawingResources, DrawingResources>(new DrawingResources(drawingResourceFactory));
+        GraphicsRenderers.Register(RendererRegistry.GetInstance(), typeof(Valdator.Ixdevik.Rendering.RegisterMe).Assembly);
         ServiceRegistry.GetInstance().RegisterAssembly(typeof(IDesignableAdapterFactory).Assembly);
     }
 

@@ -100,13 +100,13 @@ public sealed partial class SvgImage : DrawableBase, IDrawingSurface, IDisposabl
     #endregion
     #region Dispose
     //disposes the renderer picture and clear loadedbytes
-    public void ClearSurface()
+    public override void ClearSurface()
     {
         renderer?.Dispose();
         renderer = null;
         loadedBytes = null;
     }
-    public void Dispose() => ClearSurface();
+    public override void Dispose() => ClearSurface();
     #endregion
     #region Get Bounds
     #region Get Base Bounds

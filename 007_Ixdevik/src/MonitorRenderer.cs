@@ -9,8 +9,8 @@ using Valdator.Ixdevik.Renderers;
 /// Draws a monitor as a 6-unit-high case containing a screen and three evenly spaced LEDs
 /// underneath.
 /// </summary>
-[Renders(typeof(Monitor))]
-internal sealed class MonitorRenderer : NodeRenderer<Monitor> {
+[Renders(typeof(Valdator.Ixdevik.Model.Monitor))]
+internal sealed class MonitorRenderer : NodeRenderer<Valdator.Ixdevik.Model.Monitor> {
     public MonitorRenderer() {
     }
 
