@@ -287,7 +287,7 @@ public static class AppUtilities
 		}
 
 		using var layoutNameFont = palette.CreateLabel(canvas, IRenderPalette.TextStyleOne, 48f, true);
-		using var paint = palette.CreatePaint(Color.LightGray());
+		using var paint = palette.CreatePaint(Color.LightGray);
 		
 		var spacingX = canvas.MeasureText(test, layoutNameFont);
 		
@@ -315,7 +315,7 @@ public static class AppUtilities
 		}
 
 		using var layoutNameFont = palette.CreateLabel(canvas, IRenderPalette.TextStyleOne, 24f, true);
-		using var paint = palette.CreatePaint(Color.LightGray());
+		using var paint = palette.CreatePaint(Color.LightGray);
 		var textsize = canvas.MeasureText(test, layoutNameFont);
 
 		var textRect = new Rectangle2D(clip.Left, clip.Top+(float)1/4060, clip.Width, textsize.Height);

@@ -29,8 +29,8 @@ public sealed class SkiaBitmapSurface
 	/// </summary>
 	public unsafe void ReplaceColor(Valdator.Drawing.Color from, Valdator.Drawing.Color to)
 	{
-		var fromSk = new SKColor(from.RedChannel, from.GreenChannel, from.BlueChannel, from.AlphaChannel);
-		var toSk = new SKColor(to.RedChannel, to.GreenChannel, to.BlueChannel, to.AlphaChannel);
+		var fromSk = new SKColor(from.R, from.G, from.B, from.A);
+		var toSk = new SKColor(to.R, to.G, to.B, to.A);
 
 		if (fromSk == toSk)
 		{

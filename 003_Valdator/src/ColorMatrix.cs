@@ -82,9 +82,9 @@ public sealed class ColorMatrix
   public static float[][] BuildTintMatrix(Color color)
   {
     // Channels scaled to 0..1, so 255 gives 1 and 128 gives about 0.502.
-    float red = color.RedChannel / 255f;
-    float green = color.GreenChannel / 255f;
-    float blue = color.BlueChannel / 255f;
+    float red = color.R / 255f;
+    float green = color.G / 255f;
+    float blue = color.B / 255f;
     // Rows are multiplied by red, green, blue, alpha and the constant term; the first three rows
     // scale a grey value by one minus the tint and the last row adds the tint. For pure red
     // (1,0,0): red output is 1 for any input, and green and blue are 0.299r + 0.588g + 0.111b.

@@ -129,12 +129,12 @@ public sealed partial class DocumentPrinter
         float bottomFootage = bottom - pageHeightEigenaarAan;
         float textOffsetY = 7.874016f;
         float textOffsetX = 7.874016f;
-        IStyleProvider linePaint = m_Palette.LinePaint(Color.Black());
+        IStyleProvider linePaint = m_Palette.LinePaint(Color.Black);
         m_Palette.CreateLabel("Arial", 8f);
         TextFont font = m_Palette.CreateCaption(primitive, "Arial", 8f, true);
         TextFont font2 = m_Palette.CreateCaption(primitive, "Arial", 11f, true);
-        Brush2 background = m_Palette.CreateBrush(Color.White());
-        Brush2 textBrush = m_Palette.CreateBrush(Color.Black());
+        Brush2 background = m_Palette.CreateBrush(Color.White);
+        Brush2 textBrush = m_Palette.CreateBrush(Color.Black);
         primitive.FillRectangle(background, left, bottomFootage, right, bottom);
         primitive.DrawEllipse(linePaint, left, bottomFootage, right, bottomFootage);
         primitive.DrawEllipse(linePaint, right - labelWidth, bottomFootage, right - labelWidth, bottom);
@@ -628,7 +628,7 @@ public sealed partial class DocumentPrinter
 
             // The image is tinted red with alpha 220 and then placed rotated -25 degrees at 1.3
             // times its size.
-            SourceImage watermark = new ShadowBitmapBuilder(image, new Rectangle2D(0f, 0f, (float)image.GetWidth(), (float)image.GetHeight()), 128d, 25d, Color.WithAlpha(220, Color.Red())).BuildBitmap();
+            SourceImage watermark = new ShadowBitmapBuilder(image, new Rectangle2D(0f, 0f, (float)image.GetWidth(), (float)image.GetHeight()), 128d, 25d, Color.FromArgb(220, Color.Red)).BuildBitmap();
             return new Handtekening { ImageResult = watermark, OffsetX = -145f, OffsetY = -15f, Rotation = -25f, Scale = 1.3f };
         }
         catch

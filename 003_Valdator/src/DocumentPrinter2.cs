@@ -120,13 +120,13 @@ public sealed partial class DocumentPrinter2
             }
         }
 
-        IStyleProvider htkgps = _resourceHelper.LinePaint(Color.Black());
+        IStyleProvider htkgps = _resourceHelper.LinePaint(Color.Black);
         TextFont tempsValue = _resourceHelper.CreateLabel(ResourceStrings.GetString(-1794984657), 8f);
         TextFont tempsTitle = _resourceHelper.CreateCaption(a, ResourceStrings.GetString(-1794984657), 8f, i);
         TextFont tempsTitleBig = _resourceHelper.CreateCaption(a, ResourceStrings.GetString(-1794984657), 11f, i);
 
-        Brush2 brush = _resourceHelper.GetSolidPaint(Color.White());
-        Brush2 textBrush = _resourceHelper.GetSolidPaint(Color.Black());
+        Brush2 brush = _resourceHelper.GetSolidPaint(Color.White);
+        Brush2 textBrush = _resourceHelper.GetSolidPaint(Color.Black);
 
         // The white background has to be drawn first, because everything after it paints on top.
         a.DrawRectangle(brush, card ? wae : wad, ay, w, v);

@@ -12,7 +12,7 @@ public sealed class SkiaPaint : EncapsulatePlatformDisposable<SkiaPaint, SKPaint
     /// </summary>
     private SkiaPaint(SKPaint matchingPaint, bool borrow, Color color) : base(matchingPaint, borrow)
     {
-        if (matchingPaint.Color.Alpha != color.AlphaChannel || matchingPaint.Color.Red != color.RedChannel || matchingPaint.Color.Green != color.GreenChannel || matchingPaint.Color.Blue != color.BlueChannel)
+        if (matchingPaint.Color.Alpha != color.A || matchingPaint.Color.Red != color.R || matchingPaint.Color.Green != color.G || matchingPaint.Color.Blue != color.B)
         {
             throw new ArgumentOutOfRangeException(nameof(matchingPaint));
         }

@@ -232,9 +232,9 @@ internal sealed class KringRenderer
 			return;
 		}
 		bool v = false;
-		IStyleProvider val = palette.LinePaint(Valdator.Drawing.Color.Black());
+		IStyleProvider val = palette.LinePaint(Valdator.Drawing.Color.Black);
 		Brush2 val2 = palette.FillPaint(Valdator.Drawing.Color.FromArgb(255, 239, 241, 245));
-		Brush2 val3 = palette.FillPaint(Valdator.Drawing.Color.Black());
+		Brush2 val3 = palette.FillPaint(Valdator.Drawing.Color.Black);
 		TextStyle krReadStyle = CreateLabelStyle(b);
 		TextStyle titleStyle = CreateTitleStyle(b);
 		float? num = null;

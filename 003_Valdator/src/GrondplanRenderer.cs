@@ -47,7 +47,7 @@ public sealed partial class TrapRenderer
     static ConnectionCache connectionRenderCache;
     static TextPlacementCache textPlacementCache;
 
-    static readonly Valdator.Drawing.Color defaultColor = Valdator.Drawing.Color.DarkGray();
+    static readonly Valdator.Drawing.Color defaultColor = Valdator.Drawing.Color.DarkGray;
 
     /// <summary>
     /// Dragging always turns off the selection colour. Otherwise the render options override the

@@ -10,7 +10,7 @@ public sealed class ItemGraphStyles
 {
     private static readonly Color GridLineColor = Color.FromArgb(byte.MaxValue, 214, 220, 228);
     private static readonly Color BackgroundColor = Color.FromArgb(byte.MaxValue, 239, 241, 245);
-    private static readonly Color TextColor = Color.Black();
+    private static readonly Color TextColor = Color.Black;
     private int itemCount;
 
     private IRenderPalette palette;
@@ -81,15 +81,15 @@ internal sealed class PageImageExporter
             SaveDocument(document, tempDirectory);
             TrapRenderer renderer = new();
             RenderOptions options = new();
-            options.SetShadowColor(new Color?(Color.Transparent()));
+            options.SetShadowColor(new Color?(Color.Transparent));
             options.SetBorderColor(new Color?(Color.FromHex(config.ColorItemsFill)));
             options.SetLabelColor(new Color?(Color.FromHex(config.ColorItemsOutline)));
             options.SetStrokeColor(new Color?(Color.FromHex(config.ColorWallFill)));
             options.SetFillColor(new Color?(Color.FromHex(config.ColorWallOutline)));
             // These options are shared by every page and every resolution.
             options.SetVisible(false);
-            Color transparent = Color.Transparent();
-            Color white = Color.White();
+            Color transparent = Color.Transparent;
+            Color white = Color.White;
             foreach (var (width, height) in Resolutions)
             {
                 string resolutionDirectory = System.IO.Path.Combine(tempDirectory, $"{width}{ResourceStrings.GetString(-1794985977)}{height}");

@@ -53,8 +53,8 @@ internal sealed class NoteRenderer : NodeElement<Nota>
             // Narrow or empty notes get a grey box on screen so they remain visible and clickable.
             if (drawArea.Width <= 5.5f || string.IsNullOrEmpty(GetNode().Tekst))
             {
-                using StrokeStyle brush2 = painter.LightBrush(Color.DarkGray());
-                using StrokeStyle pen = painter.GetPen(Color.DarkGray());
+                using StrokeStyle brush2 = painter.LightBrush(Color.DarkGray);
+                using StrokeStyle pen = painter.GetPen(Color.DarkGray);
                 d.CopyArea(pen, brush2, drawArea);
             }
         }

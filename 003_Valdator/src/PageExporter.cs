@@ -62,7 +62,7 @@ internal sealed class PageExporter
 
 		var gpManager = new TrapRenderer();
 		var renderOpts = new RenderOptions();
-		renderOpts.SetShadowColor(Valdator.Drawing.Color.Transparent());
+		renderOpts.SetShadowColor(Valdator.Drawing.Color.Transparent);
 		renderOpts.SetVisible(false);
 		renderOpts.SetBorderColor(Valdator.Drawing.Color.FromHex(config.ColorItemsFill));
 		renderOpts.SetLabelColor(Valdator.Drawing.Color.FromHex(config.ColorItemsOutline));
@@ -117,8 +117,8 @@ internal sealed class PageExporter
 
 		var pagesPerRow = doc.Grondplan.Pages.Count;
 
-		var bgColor = Valdator.Drawing.Color.Transparent();
-		var whiteColor = Valdator.Drawing.Color.White();
+		var bgColor = Valdator.Drawing.Color.Transparent;
+		var whiteColor = Valdator.Drawing.Color.White;
 
 		// Pixels per world unit: 64/500 = 0.128 for Jpeg, 100/500 = 0.2 otherwise.
 		float factorForWidth = exportTarget == ModeKind.Jpeg ? 64 : 100;

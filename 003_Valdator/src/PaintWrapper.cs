@@ -19,7 +19,7 @@ public sealed class PaintWrapper : EncapsulatePlatformDisposable<PaintWrapper, S
     private PaintWrapper(SKPaint paint, bool ownsPaint, Color color)
         : base(paint, ownsPaint)
     {
-        if (paint.Color.Alpha != color.AlphaChannel || paint.Color.Red != color.RedChannel || paint.Color.Green != color.GreenChannel || paint.Color.Blue != color.BlueChannel)
+        if (paint.Color.Alpha != color.A || paint.Color.Red != color.R || paint.Color.Green != color.G || paint.Color.Blue != color.B)
         {
             throw new ArgumentOutOfRangeException(ResourceStrings.GetString(-1794985362));
         }

@@ -19,7 +19,7 @@ public sealed class PaletteCache : IRenderPalette
 
         // Static field initializers run before any instance constructor, so cache_TextPens already
         // exists here.
-        SetDefaultTransform(SolidBrush(Valdator.Drawing.Color.Black()));
+        SetDefaultTransform(SolidBrush(Valdator.Drawing.Color.Black));
     }
     public Brush2 DefaultTransform()
     {
@@ -392,7 +392,7 @@ public sealed class PaletteCache : IRenderPalette
     public BrushHandle OutlineForSegment(Valdator.Drawing.Color k, TwoPointGrondplanElement den)
     {
         // An alpha of 35 out of 255 keeps the hue but makes the fill mostly transparent.
-        return resources.CreateSolidBrush(Valdator.Drawing.Color.WithAlpha(35, k));
+        return resources.CreateSolidBrush(Valdator.Drawing.Color.FromArgb(35, k));
     }
     public IStyleProvider ShadowPaint(Valdator.Drawing.Color k)
     {
@@ -462,7 +462,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     public StrokeStyle DefaultBrush()
     {
-        return resources.CreatePen(Valdator.Drawing.Color.Silver(), 0.1f);
+        return resources.CreatePen(Valdator.Drawing.Color.Silver, 0.1f);
     }
     /// <summary>
     /// Unlike the pens above, this comes from the tint factory.

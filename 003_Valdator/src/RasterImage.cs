@@ -137,6 +137,6 @@ public abstract class RasterImage : EncapsulatePlatformDisposable<RasterImage, S
     {
         // SKColor takes its channels in red, green, blue, alpha order, while this Color is built
         // alpha first.
-        _impl.SetPixel(x, y, new SKColor(kleur.RedChannel, kleur.GreenChannel, kleur.BlueChannel, kleur.AlphaChannel));
+        _impl.SetPixel(x, y, new SKColor(kleur.R, kleur.G, kleur.B, kleur.A));
     }
 }

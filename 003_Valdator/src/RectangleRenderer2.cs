@@ -12,7 +12,7 @@ internal sealed class RectangleRenderer2 : ElementHolder<Vlak>
     {
         // Transparantie is a percentage: 0 gives alpha 255 and 100 gives 0; 40 gives 255 - 10200 /
         // 100 = 153 with integer division.
-        Color color = Color.WithAlpha(255 - (GetElement().Transparantie * 255) / 100, GetElement().Kleur);
+        Color color = Color.FromArgb(255 - (GetElement().Transparantie * 255) / 100, GetElement().Kleur);
         if (f == null)
         {
             f = new RenderOptions();

@@ -35,16 +35,16 @@ public sealed class ShadowBitmapBuilder
             {
                 var pixel = _source.GetCell((int)_bounds.Left + x, (int)_bounds.Top + y);
                 // Weighted luminance of the pixel, on a 0 to 255 scale.
-                var g = 0.33 * pixel.RedChannel + 0.50 * pixel.GreenChannel + 0.16 * pixel.BlueChannel;
+                var g = 0.33 * pixel.R + 0.50 * pixel.G + 0.16 * pixel.B;
 
                 // Alpha is scaled by 4, so a pixel at alpha 64 or more is limited only by its
                 // brightness; fainter pixels fade the shadow out.
-                var t = Math.Min(Windowing(g), pixel.AlphaChannel / 255.0 * 4);
+                var t = Math.Min(Windowing(g), pixel.A / 255.0 * 4);
                 var newPixelColor = new Color(
-                    (byte)(_color.AlphaChannel * t),
-                    _color.RedChannel,
-                    _color.GreenChannel,
-                    _color.BlueChannel,
+                    (byte)(_color.A * t),
+                    _color.R,
+                    _color.G,
+                    _color.B,
                     null
                 );
                 result.SetCell(x, y, newPixelColor);

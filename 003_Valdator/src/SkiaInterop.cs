@@ -26,11 +26,11 @@ public static class SkiaInterop
 	{
 		// An unnamed color with all channels at zero maps to the default SKColor; named colors
 		// keep their channels.
-		if (string.IsNullOrEmpty(color.GetName()) && color.AlphaChannel == 0 && color.RedChannel == 0 && color.GreenChannel == 0 && color.BlueChannel == 0)
+		if (string.IsNullOrEmpty(color.GetName()) && color.A == 0 && color.R == 0 && color.G == 0 && color.B == 0)
 		{
 			return new SKColor();
 		}
-		return new SKColor(color.RedChannel, color.GreenChannel, color.BlueChannel, color.AlphaChannel);
+		return new SKColor(color.R, color.G, color.B, color.A);
 	}
 
 	public static Color ToColor(this SKColor color)

@@ -61,9 +61,9 @@ public sealed partial class SvgImage : DrawableBase, IDrawingSurface, IDisposabl
         // Each output channel is the average of the input RGB scaled by (1 - channel/255) plus
         // channel/255 as a constant. With red 255 the red output is always 1; with red 0 it is the
         // plain grey average, so white input stays white.
-        var redZoom = color.RedChannel / 255f;
-        var greenZoom = color.GreenChannel / 255f;
-        var blueZoom = color.BlueChannel / 255f;
+        var redZoom = color.R / 255f;
+        var greenZoom = color.G / 255f;
+        var blueZoom = color.B / 255f;
         var luminosity = 1f / 3f;
         // Row-major 4x5 matrix as SkiaSharp expects; alpha passes through unchanged.
         return [

@@ -341,7 +341,7 @@ public sealed partial class SvgProcessor : IByteTransformer
     // 4x5 color matrix: each output channel = (1 - ink) * average(R,G,B) + ink, alpha unchanged.
     private static float[] BuildColorMatrix(Valdator.Drawing.Color ink)
     {
-        float fR = ink.RedChannel / 255f, fG = ink.GreenChannel / 255f, fB = ink.BlueChannel / 255f;
+        float fR = ink.R / 255f, fG = ink.G / 255f, fB = ink.B / 255f;
         const float kintR = 0.33333334f, knR = 0.33333334f, knB = 0.33333334f;
         return
         [

@@ -6,7 +6,7 @@ using Valdator.Ixdevik.Model;
 /// </summary>
 public interface IRenderPalette
 {
-    public static readonly Color DefaultStroke = Color.Black();
+    public static readonly Color DefaultStroke = Color.Black;
 
     /// <summary>
     /// Stroke colour for highlighting nodes in a danger state, paired with the translucent red glow
@@ -14,23 +14,23 @@ public interface IRenderPalette
     /// </summary>
     public static readonly Color DangerStroke = Color.FromArgb(255, 0, 1, 62);
     public static readonly Color DangerGlow = Color.FromArgb(80, 255, 0, 0);
-    public static readonly Color FillBase = Color.CornflowerBlue();
+    public static readonly Color FillBase = Color.CornflowerBlue;
     /// <summary>
     /// Same hue as FillBase at roughly half opacity (128 of 255).
     /// </summary>
-    public static readonly Color FillTranslucent = Color.WithAlpha(128, Color.CornflowerBlue());
-    public static readonly Color HighlightStroke = Color.WhiteSmoke();
-    public static readonly Color ShadowStroke = Color.LightGray();
+    public static readonly Color FillTranslucent = Color.FromArgb(128, Color.CornflowerBlue);
+    public static readonly Color HighlightStroke = Color.WhiteSmoke;
+    public static readonly Color ShadowStroke = Color.LightGray;
     /// <summary>
     /// Orange at alpha 180 of 255, so shadows stay partly see-through.
     /// </summary>
-    public static readonly Color ShadowFill = Color.WithAlpha(180, Color.DarkOrange());
+    public static readonly Color ShadowFill = Color.FromArgb(180, Color.DarkOrange);
     public static readonly Color WarmAccent = Color.FromArgb(255, 253, 163, 53);
-    public static readonly Color NeutralFill = Color.DarkOrange();
+    public static readonly Color NeutralFill = Color.DarkOrange;
     public static readonly Color WarmHighlight = Color.FromArgb(255, 255, 198, 128);
     public static readonly Color CoolFill = Color.FromArgb(255, 214, 220, 228);
     public static readonly Color PaleFill = Color.FromArgb(255, 239, 241, 245);
-    public static readonly Color PrimaryFill = Color.Black();
+    public static readonly Color PrimaryFill = Color.Black;
 
     /// <summary>
     /// Font fallback list in CSS style: the first installed family is used.

@@ -21,7 +21,7 @@ namespace Valdator.Ixdevik.Model
         internal BaseMark m_buddy;
         internal Guid m_buddyId;
         internal bool m_isMain;
-		internal Color m_color = Color.Black();
+		internal Color m_color = Color.Black;
 		/// <summary>
 		/// A cache filled by SetScaledWorldArea. It stays empty until that has run with a parent
 		/// present.

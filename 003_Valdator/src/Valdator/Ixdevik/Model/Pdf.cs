@@ -71,8 +71,8 @@ namespace Valdator.Ixdevik.Model {
         [NonSerialized] private IReadOnlyList<string> m_layerTitles = Array.Empty<string>();
         private static readonly Color[] s_layerPalette = new[]
         {
-            Color.SteelBlue(), Color.IndianRed(), Color.SeaGreen(), Color.Goldenrod(),
-            Color.MediumPurple(), Color.Teal(), Color.DarkOrange(), Color.SlateGray(),
+            Color.SteelBlue, Color.IndianRed, Color.SeaGreen, Color.Goldenrod,
+            Color.MediumPurple, Color.Teal, Color.DarkOrange, Color.SlateGray,
         };
 
         public override IEnumerable<EmbeddedFileLayer> AllLayers =>

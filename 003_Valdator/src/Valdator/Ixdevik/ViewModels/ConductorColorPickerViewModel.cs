@@ -223,16 +223,16 @@ public partial class ConductorColorPickerViewModel : ObservableObject, IConducto
     private void BuildPresets()
     {
         // The order of the Add calls is the display order in the preset grids.
-        _standardColors.Add(Preset(Color.Black(), null, ShortColorName("ABSP:0")));
+        _standardColors.Add(Preset(Color.Black, null, ShortColorName("ABSP:0")));
         _standardColors.Add(Preset(Color.FromArgb(255, 192, 192, 192), null, ShortColorName("ABSP:1")));
-        _standardColors.Add(Preset(Color.White(), null, ShortColorName("ABSP:2")));
+        _standardColors.Add(Preset(Color.White, null, ShortColorName("ABSP:2")));
         _standardColors.Add(Preset(Color.FromArgb(255, 210, 105, 30), null, ShortColorName("ABSP:3")));
-        _standardColors.Add(Preset(Color.Blue(), null, ShortColorName("ABSP:4")));
+        _standardColors.Add(Preset(Color.Blue, null, ShortColorName("ABSP:4")));
         // Two-colour preset: both colours are stored, with the label joined as "name1 + name2".
-        _standardColors.Add(Preset(Color.Yellow(), Color.FromArgb(255, 124, 252, 0), ShortColorName("ABSP:5") + " + " + ShortColorName("ABSP:6")));
-        _standardColors.Add(Preset(Color.Red(), null, ShortColorName("ABSP:7")));
+        _standardColors.Add(Preset(Color.Yellow, Color.FromArgb(255, 124, 252, 0), ShortColorName("ABSP:5") + " + " + ShortColorName("ABSP:6")));
+        _standardColors.Add(Preset(Color.Red, null, ShortColorName("ABSP:7")));
         _standardColors.Add(Preset(Color.FromArgb(255, 255, 165, 0), null, ShortColorName("ABSP:8")));
-        _standardColors.Add(Preset(Color.Yellow(), null, ShortColorName("ABSP:5")));
+        _standardColors.Add(Preset(Color.Yellow, null, ShortColorName("ABSP:5")));
         _standardColors.Add(Preset(Color.FromArgb(255, 124, 252, 0), null, ShortColorName("ABSP:6")));
         _standardColors.Add(Preset(Color.FromArgb(255, 173, 216, 230), null, ShortColorName("ABSP:9")));
         _standardColors.Add(Preset(Color.FromArgb(255, 238, 130, 238), null, ShortColorName("ABSP:12")));
@@ -243,13 +243,13 @@ public partial class ConductorColorPickerViewModel : ObservableObject, IConducto
         var utpOrange = Color.FromArgb(255, 255, 165, 0);
         var utpMeter = Color.FromArgb(255, 124, 252, 0);
         var utpCs = Color.FromArgb(255, 210, 105, 30);
-        _utpColors.Add(Preset(utpOrange, Color.White(), ShortColorName("ABSP:8") + " + " + ShortColorName("ABSP:2")));
+        _utpColors.Add(Preset(utpOrange, Color.White, ShortColorName("ABSP:8") + " + " + ShortColorName("ABSP:2")));
         _utpColors.Add(Preset(utpOrange, null, ShortColorName("ABSP:8")));
-        _utpColors.Add(Preset(utpMeter, Color.White(), ShortColorName("ABSP:6") + " + " + ShortColorName("ABSP:2")));
-        _utpColors.Add(Preset(Color.Blue(), null, ShortColorName("ABSP:4")));
-        _utpColors.Add(Preset(Color.Blue(), Color.White(), ShortColorName("ABSP:4") + " + " + ShortColorName("ABSP:2")));
+        _utpColors.Add(Preset(utpMeter, Color.White, ShortColorName("ABSP:6") + " + " + ShortColorName("ABSP:2")));
+        _utpColors.Add(Preset(Color.Blue, null, ShortColorName("ABSP:4")));
+        _utpColors.Add(Preset(Color.Blue, Color.White, ShortColorName("ABSP:4") + " + " + ShortColorName("ABSP:2")));
         _utpColors.Add(Preset(utpMeter, null, ShortColorName("ABSP:6")));
-        _utpColors.Add(Preset(utpCs, Color.White(), ShortColorName("ABSP:3") + " + " + ShortColorName("ABSP:2")));
+        _utpColors.Add(Preset(utpCs, Color.White, ShortColorName("ABSP:3") + " + " + ShortColorName("ABSP:2")));
         _utpColors.Add(Preset(utpCs, null, ShortColorName("ABSP:3")));
     }
 

@@ -36,32 +36,32 @@ public partial class EendraadschemaToolboxViewModel : ObservableObject, IEendraa
 
         var lineMarkWith = new LineMark()
         {
-            Kleur = Color.Black(),
+            Kleur = Color.Black,
         };
         catCableFeeds.AddNode(lineMarkWith);
         // Black is added first as the group node, followed by eight coloured variants, giving nine
         // entries per group. The same colour list is repeated for marks and notes below, so
         // changing one list leaves the groups out of step.
-        foreach (var fillingColor in new Color[] { Color.Gray(), Color.Crimson(), Color.DarkOrange(), Color.Gold(), Color.LimeGreen(), Color.DarkTurquoise(), Color.MediumBlue(), Color.DarkViolet() })
+        foreach (var fillingColor in new Color[] { Color.Gray, Color.Crimson, Color.DarkOrange, Color.Gold, Color.LimeGreen, Color.DarkTurquoise, Color.MediumBlue, Color.DarkViolet })
         {
             catCableFeeds.AddNode(lineMarkWith, new LineMark() { Kleur = fillingColor });
         }
         var markWith = new Mark()
         {
-            Kleur = Color.Black(),
+            Kleur = Color.Black,
         };
         catCableFeeds.AddNode(markWith);
-        foreach (var fillingColor in new Color[] { Color.Gray(), Color.Crimson(), Color.DarkOrange(), Color.Gold(), Color.LimeGreen(), Color.DarkTurquoise(), Color.MediumBlue(), Color.DarkViolet() })
+        foreach (var fillingColor in new Color[] { Color.Gray, Color.Crimson, Color.DarkOrange, Color.Gold, Color.LimeGreen, Color.DarkTurquoise, Color.MediumBlue, Color.DarkViolet })
         {
             catCableFeeds.AddNode(markWith, new Mark() { Kleur = fillingColor });
         }
         var noteWith = new Nota()
         {
             Tekst = m_resourceStore.GetString(ResourceStrings.GetString(-1795064845)),
-            Kleur = Color.Black()
+            Kleur = Color.Black
         };
         catCableFeeds.AddNode(noteWith);
-        foreach (var fillingColor in new Color[] { Color.Gray(), Color.Crimson(), Color.DarkOrange(), Color.Gold(), Color.LimeGreen(), Color.DarkTurquoise(), Color.MediumBlue(), Color.DarkViolet() })
+        foreach (var fillingColor in new Color[] { Color.Gray, Color.Crimson, Color.DarkOrange, Color.Gold, Color.LimeGreen, Color.DarkTurquoise, Color.MediumBlue, Color.DarkViolet })
         {
             // A new Nota is built for each colour. Reusing noteWith would put the same instance in
             // the toolbox more than once.

@@ -130,7 +130,7 @@ namespace Valdator.Ixdevik.ViewModels
                 // bitmap matches a Handtekening constructed with its defaults.
                 var colour = Handtekening.DefaultColor;
                 using (var glowBrush = m_drawingResourceFactory.CreateOutline(
-                    Color.WithAlpha(200, colour), 4))
+                    Color.FromArgb(200, colour), 4))
                 using (var strokeBrush = m_drawingResourceFactory.CreateOutline(
                     colour, 2))
                 {

@@ -286,14 +286,14 @@ namespace Valdator.Ixdevik.ViewModels
         private static bool RowHasInk(IMatrix image, int y)
         {
             for (var x = 0; x < image.GetWidth(); x++)
-                if (image.GetCell(x, y).AlphaChannel > 0) return true;
+                if (image.GetCell(x, y).A > 0) return true;
             return false;
         }
 
         private static bool ColumnHasInk(IMatrix image, int x)
         {
             for (var y = 0; y < image.GetColumnCount(); y++)
-                if (image.GetCell(x, y).AlphaChannel > 0) return true;
+                if (image.GetCell(x, y).A > 0) return true;
             return false;
         }
         #endregion

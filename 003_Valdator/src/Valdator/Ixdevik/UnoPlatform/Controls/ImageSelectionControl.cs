@@ -213,9 +213,9 @@ public sealed partial class ImageSelectionControl : UserControl
         float scale = RenderTargetCtrl.Converter.RenderScale;
 
         //  White base so transparent PNG areas are visible
-        using BrushHandle bg = m_resourceFactory.CreateSolidBrush(Drawing.Color.White());
+        using BrushHandle bg = m_resourceFactory.CreateSolidBrush(Drawing.Color.White);
         // 1. Draw a checkerboard to simulate transparency (common pattern for pixel art editors)
-        using BrushHandle bg2 = m_resourceFactory.CreateSolidBrush(Drawing.Color.LightGray());
+        using BrushHandle bg2 = m_resourceFactory.CreateSolidBrush(Drawing.Color.LightGray);
         Rectangle2D visibleViewport = ViewportInPixelSpace;
 
         g.FillRectangle(bg, visibleViewport);

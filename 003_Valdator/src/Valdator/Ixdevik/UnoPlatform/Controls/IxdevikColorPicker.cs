@@ -282,9 +282,9 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 
         private Drawing.Color Normalize(Drawing.Color color)
         {
-            if (!AllowOpacity && color.AlphaChannel != 255)
+            if (!AllowOpacity && color.A != 255)
             {
-                return Drawing.Color.WithAlpha(255, color);
+                return Drawing.Color.FromArgb(255, color);
             }
 
             return color;

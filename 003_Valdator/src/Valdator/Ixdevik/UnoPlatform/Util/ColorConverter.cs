@@ -6,7 +6,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
 	{
 		public static Color ToWindowsColor(this Valdator.Drawing.Color c)
 		{
-			return Color.FromArgb(c.AlphaChannel, c.RedChannel, c.GreenChannel, c.BlueChannel);
+			return Color.FromArgb(c.A, c.R, c.G, c.B);
 		}
 
 		public static Valdator.Drawing.Color FromWindowsColor(this Windows.UI.Color c)

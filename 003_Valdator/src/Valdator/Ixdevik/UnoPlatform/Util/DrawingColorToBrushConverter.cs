@@ -10,7 +10,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
 		{
 			if (value is Valdator.Drawing.Color color)
 			{
-				return new SolidColorBrush(Windows.UI.Color.FromArgb(color.AlphaChannel, color.RedChannel, color.GreenChannel, color.BlueChannel));
+				return new SolidColorBrush(Windows.UI.Color.FromArgb(color.A, color.R, color.G, color.B));
 			}
 
 			// Non-colour input gives a fully transparent brush, so nothing is drawn.

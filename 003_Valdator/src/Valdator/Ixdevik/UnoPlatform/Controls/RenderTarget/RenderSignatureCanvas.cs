@@ -118,7 +118,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
 
             var g = SkiaInterop.WrapCanvas(canvas);
 
-            g.ClearArea(m_drawingResources.ToDrawingBrush(Drawing.Color.Gray()), new Valdator.Math.Rectangle2D(0f, 0f, (float)(int)area.Width, (float)(int)area.Height));
+            g.ClearArea(m_drawingResources.ToDrawingBrush(Drawing.Color.Gray), new Valdator.Math.Rectangle2D(0f, 0f, (float)(int)area.Width, (float)(int)area.Height));
 
             // Draws only when there is a signature or a FixedOffset, because the offset comes from
             // one of the two.
@@ -149,7 +149,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
                 // Clips to the page so the title block cannot paint outside it onto the gray
                 // background.
                 g.PushClip(boundingArea);
-                g.ClearArea(m_drawingResources.ToDrawingBrush(Drawing.Color.White()), boundingArea);
+                g.ClearArea(m_drawingResources.ToDrawingBrush(Drawing.Color.White), boundingArea);
 
                 factory.DrawTitleBlock(g, frameRect, null, m_resourceStore.GetLocalizedString(Document.Nl.Trj_, Document.Taal), 1, 1, installateur, Signatures, false);
 

@@ -87,9 +87,9 @@ public sealed partial class PropertyGridColorSwatch : UserControl
             ? null
             : new SolidColorBrush(
                 Windows.UI.Color.FromArgb(
-                    color.Value.AlphaChannel,
-                    color.Value.RedChannel,
-                    color.Value.GreenChannel,
-                    color.Value.BlueChannel));
+                    color.Value.A,
+                    color.Value.R,
+                    color.Value.G,
+                    color.Value.B));
     }
 }

@@ -29,7 +29,7 @@ internal class PropertygridPropertyTypeColor(object objectToEdit, PropertyDescri
 
 			// Alpha is left out of the text; for example, red 255, green 128, blue 0 shows as
 			// #FF8000.
-			return $"#{val.Value.RedChannel:X2}{val.Value.GreenChannel:X2}{val.Value.BlueChannel:X2}";
+			return $"#{val.Value.R:X2}{val.Value.G:X2}{val.Value.B:X2}";
 		}
 	}
 
@@ -39,7 +39,7 @@ internal class PropertygridPropertyTypeColor(object objectToEdit, PropertyDescri
 		{
 			// An empty value is shown as black in the picker without writing anything back.
 			Drawing.Color c = Drawing.Color.ValueOrBlack(PropertyValue);
-			return Color.FromArgb(c.AlphaChannel, c.RedChannel, c.GreenChannel, c.BlueChannel);
+			return Color.FromArgb(c.A, c.R, c.G, c.B);
 		}
 		set
 		{
