@@ -9,7 +9,7 @@ sealed class AftakkastRenderer : NodeElement<Aftakkast>
     {
         var fillPaint = resourceIndex.FillPaint(color);
         var innerBrush = resourceIndex.SolidBrush(color);
-        canvas.FillRectangle(fillPaint, -GetNode().Width / 2, -GetNode().Height / 2, GetNode().Width, GetNode().Height);
+        canvas.DrawLine(fillPaint, -GetNode().Width / 2, -GetNode().Height / 2, GetNode().Width, GetNode().Height);
 
         // The inner square's half side is 1.5/7 of the node width, e.g. width 14 gives a 6 by 6
         // square.
@@ -37,6 +37,6 @@ sealed class AftakkastRenderer : NodeElement<Aftakkast>
     /// </summary>
     public override ConnectionKind GetNodeStyle(Node node)
     {
-        return ConnectionKind.BackTubeBoxRound;
+        return ConnectionKind.Direct;
     }
 }

@@ -29,7 +29,7 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
         // starts at 4 instead of 2.
         if (node.Type == AutomatischeSchakelaarType.Draaischakelaar)
         {
-            context.DrawOval(line, 2f, -1f, 2f, 2f);
+            context.DrawLine(line, 2f, -1f, 2f, 2f);
             context.DrawEllipse(line, 4f, -1f, 4f, 1f);
             context.DrawEllipse(line, node.Width / 2f, 0f, 4f, 0f);
         }
@@ -221,7 +221,7 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
         context.DrawArc(line, -radius, top - 1f, 2f * radius, 2f * radius, -90f - angle, 2f * angle);
 
         float knob = middle - 0.5f;
-        context.DrawOval(line, 1f, knob - 1f, 2f, 2f);
+        context.DrawLine(line, 1f, knob - 1f, 2f, 2f);
         context.DrawEllipse(line, 2f, knob - 1f + 0.5f, 2f, knob + 1f - 0.5f);
         context.DrawEllipse(line, 1.5f, knob, 2f, knob + 1f - 0.5f);
         context.DrawEllipse(line, 2.5f, knob, 2f, knob + 1f - 0.5f);

@@ -120,7 +120,7 @@ internal sealed class ConnectionPointRenderer
 		var linePaint = palette.LinePaint(color);
 		Valdator.Math.Rectangle2D clipRect;
 		canvas.DrawEllipse(linePaint, -this.GetNode().Width / 2.0f, 0f, 0f, 0f);
-		canvas.DrawCircle(fillPaint, 0f, -1f, 2f, 2f);
+		canvas.DrawLine(fillPaint, 0f, -1f, 2f, 2f);
 		if (string.IsNullOrEmpty(this.GetNode().Tekst))
 		{
 			return;

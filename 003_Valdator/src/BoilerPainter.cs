@@ -28,7 +28,7 @@ internal sealed class BoilerPainter : NodeElement<Boiler>
             vak = new Rectangle2D(-boiler.Width / 2f + 1f, -boiler.Height / 2f + 1f, boiler.Width - 2f, boiler.Height - 2f);
         }
 
-        d.DrawOval(randPen, -boiler.Width / 2f, -boiler.Height / 2f, boiler.Width, boiler.Height);
+        d.DrawLine(randPen, -boiler.Width / 2f, -boiler.Height / 2f, boiler.Width, boiler.Height);
 
         // Arcering van de cirkel met verticale lijnen
         for (float x = vak.Left + 0.5f; x < vak.Right; x++)
@@ -41,7 +41,7 @@ internal sealed class BoilerPainter : NodeElement<Boiler>
             d.DrawEllipse(arceerPen, x, -halveHoogte, x, halveHoogte);
         }
 
-        d.DrawOval(randPen, vak.Left, vak.Top, vak.Width, vak.Height);
+        d.DrawLine(randPen, vak.Left, vak.Top, vak.Width, vak.Height);
         NodeLayout.DrawAddressLabel(boiler, d, kleur, modus, geenHoverEffect, labelGrootte, adresPlaatsing, opties, resources);
     }
 }

@@ -76,7 +76,7 @@ internal sealed class BranddetectorRenderer : NodeElement<Branddetector>
         // The count label, for example "×3", is drawn only in normal draw mode and only when
         // Aantal is above 1. It is formatted with the invariant culture so the digits do not
         // depend on the locale.
-        if (drawMode == DrawMode.Normal && this.GetNode().Aantal > 1)
+        if (drawMode == DrawMode.Grondplan && this.GetNode().Aantal > 1)
         {
             var area = new Rectangle2D(-this.GetNode().Width, -this.GetNode().Height / 2 - 0.5f, 2 * this.GetNode().Width, this.GetNode().Height / 2);
             TextSanitizer.AddText(g, "×" + this.GetNode().Aantal.ToString(System.Globalization.CultureInfo.InvariantCulture), symbollabel, brush, area, rthe);

@@ -56,7 +56,7 @@ internal sealed class CameraSymbolRenderer : NodeElement<Camera>
             context.DrawEllipse(lineStyle, 4.707f, 1.414f, 5.707f, 0.707f);
         }
         context.RestoreState(state);
-        if (mode == DrawMode.Normal && GetNode().Aantal > 1)
+        if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)
         {
             Rectangle2D rectangle2D = new Rectangle2D(-GetNode().Width, -GetNode().Height / 2f - 0.5f, 2f * GetNode().Width, GetNode().Height / 2f);
             TextSanitizer.AddText(context, "\ufb34" + GetNode().Aantal.ToString(CultureInfo.InvariantCulture), textStyle, textBrush, rectangle2D, alignment);

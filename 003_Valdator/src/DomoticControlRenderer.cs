@@ -67,14 +67,14 @@ internal sealed class DomoticControlRenderer : NodeElement<DomoticaSturing>
     private void DrawPushButton(IDrawingContext context, Color color, IRenderPalette palette)
     {
         var line = palette.LinePaint(color);
-        context.DrawOval(line, -1f, -1f, 2f, 2f);
-        context.DrawOval(line, -0.6f, -0.6f, 1.2f, 1.2f);
+        context.DrawLine(line, -1f, -1f, 2f, 2f);
+        context.DrawLine(line, -0.6f, -0.6f, 1.2f, 1.2f);
     }
 
     private void DrawProgrammed(IDrawingContext context, Color color, IRenderPalette palette)
     {
         var line = palette.LinePaint(color);
-        context.DrawOval(line, -1f, -1f, 2f, 2f);
+        context.DrawLine(line, -1f, -1f, 2f, 2f);
         context.DrawEllipse(line, 0f, 0f, 0f, -0.75f);
         context.DrawEllipse(line, 0f, 0f, -0.5f, 0f);
     }

@@ -12,6 +12,7 @@ global using bv = Valdator.Drawing.Platform.SkiaSharp.LineCap;
 global using DrawMode = Valdator.Ixdevik.NodeRenderContext;
 global using ConnectionKind = Valdator.Ixdevik.ConnectionMode;
 global using LayoutMode = Valdator.Ixdevik.LayouterContext;
+global using IViewport = Valdator.Ixdevik.RenderTargets.IWorldSpaceScaleable;
 
 using System;
 using Valdator.Math;

@@ -32,8 +32,8 @@ internal sealed class HeaterRenderer : NodeElement<Verwarmingstoestel>
 		// left-side hatching.
 		if (GetNode().Accumulatie == JaNee.Ja && GetNode().Ventilator == JaNee.Ja)
 		{
-			g.DrawOval(thinLinePen, 0.5f, -1.5f, 3f, 3f);
-			g.DrawOval(thinLinePen, 3.5f, -1.5f, 3f, 3f);
+			g.DrawLine(thinLinePen, 0.5f, -1.5f, 3f, 3f);
+			g.DrawLine(thinLinePen, 3.5f, -1.5f, 3f, 3f);
 		}
 		NodeLayout.DrawAddressLabel(GetNode(), g, color, mode, forBom, exportRotation, exportLocation, options, palette);
 	}

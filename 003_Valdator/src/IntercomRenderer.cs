@@ -29,7 +29,7 @@ internal sealed class IntercomRenderer : NodeElement<Intercom>
         }
         // The count label appears only on the ground-floor plan mode and only when the node stands
         // for more than one unit, e.g. Aantal 3 gives "x3".
-        if (planMode == DrawMode.Begane_Grond && GetNode().Aantal > 1)
+        if (planMode == DrawMode.Grondplan && GetNode().Aantal > 1)
         {
             // The label box is twice the node width, centred on the origin, half the node height
             // tall, and sits above the symbol with a further 0.5 gap.

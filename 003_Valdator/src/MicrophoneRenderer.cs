@@ -16,7 +16,7 @@ internal sealed class MicrophoneRenderer : NodeElement<Microfoon>
 		IStyleProvider thinLinePen = palette.LinePaint(color);
 		Brush2 textBrush = palette.TextBrush(color);
 		TextAlignment alignment = TextAlignment.Center;
-		g.DrawOval(linePen, -3f, -2f, 4f, 4f);
+		g.DrawLine(linePen, -3f, -2f, 4f, 4f);
 		g.DrawEllipse(linePen, 1f, -2f, 1f, 2f);
 		// A selective microphone gets four short slanted ticks to the right of the bar.
 		if (GetNode().Selectief == JaNee.Ja)
@@ -30,7 +30,7 @@ internal sealed class MicrophoneRenderer : NodeElement<Microfoon>
 			}
 		}
 		// The count label appears only in normal mode and when there are two or more devices.
-		if (mode == DrawMode.Normal && GetNode().Aantal > 1)
+		if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)
 		{
 			Valdator.Math.Rectangle2D labelBounds = new Valdator.Math.Rectangle2D(-GetNode().Width, -GetNode().Height / 2f - 0.5f, 2f * GetNode().Width, GetNode().Height / 2f);
 			int num = GetNode().Aantal;

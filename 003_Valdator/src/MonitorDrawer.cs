@@ -34,11 +34,11 @@ internal sealed class MonitorDrawer : NodeElement<Valdator.Ixdevik.Model.Monitor
         {
             float x = -width / 2f + (i + 1) * spacing + i * dotSize;
             float y = (height - bottomMargin) / 2f - dotSize / 2f;
-            context.FillRectangle(linePaint, x, y, dotSize, dotSize);
+            context.DrawLine(linePaint, x, y, dotSize, dotSize);
         }
 
         // The count label appears only in Normal mode and only for more than one unit.
-        if (mode == DrawMode.Normal && GetNode().Aantal > 1)
+        if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)
         {
             // The label box is twice the node width, centred on it, and sits above the body.
             Rectangle2D bounds = new Rectangle2D(-GetNode().Width, -GetNode().Height / 2f - 1f, 2f * GetNode().Width, GetNode().Height / 2f);

@@ -37,7 +37,7 @@ sealed class MotionDetectorRenderer : NodeElement<BewegingsdetectorActief>
         canvas.DrawEllipse(linePaint, -GetNode().Width / 2 + 3, 0, GetNode().Width / 2 - 3, 0);
 
         // The count is shown only in normal mode and only for more than one unit, e.g. "x3".
-        if (displayMode == DrawMode.Normal && GetNode().Aantal > 1)
+        if (displayMode == DrawMode.Grondplan && GetNode().Aantal > 1)
         {
             // The text box is twice the node width wide and sits above the node centre, so the
             // bottom-aligned count lands above the symbol.

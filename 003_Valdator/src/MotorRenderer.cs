@@ -11,7 +11,7 @@ internal sealed class MotorRenderer : NodeElement<Motor>
 		TextStyle textStyle = palette.BodyShape(context, isPreview);
 		Brush2 textBrush = palette.TextBrush(color);
 		// Fills the whole node rectangle centred on the origin.
-		context.FillRectangle(fillStyle, (0f - GetNode().Width) / 2f, (0f - GetNode().Height) / 2f, GetNode().Width, GetNode().Height);
+		context.DrawLine(fillStyle, (0f - GetNode().Width) / 2f, (0f - GetNode().Height) / 2f, GetNode().Width, GetNode().Height);
 		if (!string.IsNullOrEmpty(GetNode().Tekst))
 		{
 			TextAlignment alignment = TextAlignment.Center;
@@ -31,7 +31,7 @@ internal sealed class MotorRenderer : NodeElement<Motor>
 		}
 		// The count label is drawn only in normal mode and only for more than one motor, 2.5 units
 		// above the centre. Invariant culture keeps the digits the same in every locale.
-		if (mode == DrawMode.Normal && GetNode().Aantal > 1)
+		if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)
 		{
 			TextSanitizer.AddText(context, "aantal: " + GetNode().Aantal.ToString(CultureInfo.InvariantCulture), textStyle, textBrush, 0f, -2.5f, TextAlignment.Top);
 		}

@@ -33,7 +33,7 @@ internal sealed class CustomNodeRenderer : NodeElement<CustomNode>
         // The count label appears only in DrawMode.ZERO and only for a count above one. Invariant
         // culture keeps the digits the same in every locale, and the label sits one unit above the
         // node's top edge.
-        if (mode == DrawMode.ZERO && GetNode().Aantal > 1)
+        if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)
         {
             TextSanitizer.AddText(context, "x" + GetNode().Aantal.ToString(System.Globalization.CultureInfo.InvariantCulture), palette.BodyShape(context, outline), palette.GetDefaultDrawBrush(color), 0f, -GetNode().Height / 2f - 1f, TextAlignment.CENTERBOTTOM);
         }
@@ -52,7 +52,7 @@ internal sealed class StekkerRenderer : NodeElement<Stekker>
     {
         Brush2 brush = palette.GetDefaultDrawBrush(color);
         // Draws a bar 1.5 units tall, centred on the origin, across the full node width.
-        context.FillRectangle(brush, -GetNode().Width / 2f, -0.75f, GetNode().Width, 1.5f);
+        context.StrokeEllipse(brush, -GetNode().Width / 2f, -0.75f, GetNode().Width, 1.5f);
     }
 
     public override Vector2D? GetNodePosition(Node obstructingNode)

@@ -166,7 +166,7 @@ public class NodeElement<TNode> : NodeLayout, INodeRenderer, IAvailabilityCheck,
 	/// </summary>
 	public virtual ConnectionKind GetNodeStyle(Node forNode)
 	{
-		return ConnectionKind.Default;
+		return ConnectionKind.FollowGrid;
 	}
 
 	private void ResetNode()

@@ -87,7 +87,7 @@ public sealed class NodeRenderer
         if (range != null)
         {
             g.Translate(-range.Left, 0f);
-            g.SetClipRegion(range);
+            g.SetClip(range);
         }
 
         foreach (var node in _rasterNodes)
@@ -175,13 +175,13 @@ public sealed class NodeRenderer
                 {
                     if (NodeLayout.TryGetKringPlacement(n, out var preferredLocation, out var wordrefRect, out bool wordrefRectRight, g, isJustOutput))
                     {
-                        Rectangle2D prevBounds = g.GetClipRegionBounds();
+                        Rectangle2D prevBounds = g.GetClip();
                         if (range != null)
                         {
                             // While the circuit label is drawn, the clip is widened 10000 units to
                             // the left, so a label that starts inside the strip is not cut off at
                             // its left edge. The clip bounds are restored afterwards.
-                            g.SetClipRegion(new Valdator.Math.Rectangle2D(range.Left - 10000, -10000, 10000 + range.Right - range.Left, 20000));
+                            g.SetClip(new Valdator.Math.Rectangle2D(range.Left - 10000, -10000, 10000 + range.Right - range.Left, 20000));
                         }
                         g.Translate(n.Position.X, n.Position.Y);
                         // A right-placed label is rotated -90 degrees around the bottom centre of
@@ -203,7 +203,7 @@ public sealed class NodeRenderer
                         // this point.
                         preferredLocation.Dispose();
                         g.Translate(-n.Position.X, -n.Position.Y);
-                        g.SetClipRegion(prevBounds);
+                        g.SetClip(prevBounds);
                     }
                 }
 
@@ -216,7 +216,7 @@ public sealed class NodeRenderer
                 // rotation is applied, so they keep their own orientation.
                 g.Translate(n.Position.X, n.Position.Y);
                 var c = IRenderPalette.DefaultStroke;
-                var drawMode = _useAlternateDrawMode ? DrawMode.Alternate : DrawMode.Normal;
+                var drawMode = _useAlternateDrawMode ? DrawMode.EendraadschemaToolboxNode : DrawMode.Eendraadschema;
                 foreach (Node s in n.Satellites)
                 {
                     var modState2 = g.SaveState();
@@ -280,7 +280,7 @@ public sealed class NodeRenderer
                 if (pa != null)
                 {
                     Valdator.Math.Vector2D? parentaansluitpunt = null, childaansluitpunt = null;
-                    ConnectionKind connectionType = ConnectionKind.Straight;
+                    ConnectionKind connectionType = ConnectionKind.FollowGrid;
                     using (var childRenderer = RendererRegistry.GetInstance().GetNodeRenderer(n))
                     {
                         // The renderer is looked up for each end, and the point on each side comes
@@ -299,14 +299,14 @@ public sealed class NodeRenderer
                     {
                         switch (connectionType)
                         {
-                            case ConnectionKind.Auto:
+                            case ConnectionKind.Direct:
                                 g.DrawEllipse((IStyleProvider)gardePen,
                                     childaansluitpunt.Value.X,
                                     childaansluitpunt.Value.Y,
                                     parentaansluitpunt.Value.X,
                                     parentaansluitpunt.Value.Y);
                                 break;
-                            case ConnectionKind.Straight:
+                            case ConnectionKind.FollowGrid:
                                 // The parent-side line follows the child's in-point direction and
                                 // the child-side line follows the parent's first out-point
                                 // direction. Their intersection gives an L-shaped connection with

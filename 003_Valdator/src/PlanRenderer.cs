@@ -16,9 +16,9 @@ public sealed class PlanRenderer
     {
         // Every later stroke and offset is in unscaled plan units, because the context is scaled
         // once here. That is why pen widths and marker sizes are later divided by the same scale.
-        var rs = grondplan.GetAnchor().RenderScale;
+        var rs = grondplan.Anchor.RenderScale;
         ctx.Scale(rs, rs);
-        var paperRect = new Rectangle2D(0f, 0f, grondplan.GetWidth(), grondplan.GetHeight());
+        var paperRect = new Rectangle2D(0f, 0f, grondplan.Width, grondplan.Height);
 
         using (var paperOutline = palette.AltOutline())
         {
@@ -27,27 +27,27 @@ public sealed class PlanRenderer
 
         // Two grid passes run, each with its own spacing and pen. A zero or negative spacing would
         // never advance x or y, so these loops rely on positive offsets.
-        if (grondplan.GetIsHighlighted())
+        if (grondplan.IsHighlighted)
         {
-            var gridPen1 = palette.GridPaint(grondplan.GetAnchor().RenderScale);
-            var gridPen2 = palette.PaintForSize(grondplan.GetAnchor().RenderScale);
+            var gridPen1 = palette.GridPaint(grondplan.Anchor.RenderScale);
+            var gridPen2 = palette.PaintForSize(grondplan.Anchor.RenderScale);
 
-            for (float x = 0; x <= paperRect.Right; x += grondplan.GetOffsetX())
+            for (float x = 0; x <= paperRect.Right; x += grondplan.OffsetX)
             {
                 ctx.DrawEllipse(gridPen1, x, 0f, x, paperRect.Bottom);
             }
 
-            for (float y = 0; y <= paperRect.Bottom; y += grondplan.GetOffsetX())
+            for (float y = 0; y <= paperRect.Bottom; y += grondplan.OffsetX)
             {
                 ctx.DrawEllipse(gridPen1, 0f, y, paperRect.Right, y);
             }
 
-            for (float x = 0; x <= paperRect.Right; x += grondplan.GetOffsetY())
+            for (float x = 0; x <= paperRect.Right; x += grondplan.OffsetY)
             {
                 ctx.DrawEllipse(gridPen2, x, 0f, x, paperRect.Bottom);
             }
 
-            for (float y = 0; y <= paperRect.Bottom; y += grondplan.GetOffsetY())
+            for (float y = 0; y <= paperRect.Bottom; y += grondplan.OffsetY)
             {
                 ctx.DrawEllipse(gridPen2, 0f, y, paperRect.Right, y);
             }
@@ -55,38 +55,38 @@ public sealed class PlanRenderer
 
         // Title-block divisions are fixed positions divided by the page's rotation value. With a
         // value of 2, the first divider lands at 282.386 / 2 = 141.193.
-        var pen = palette.PaintForLevel(grondplan.GetAnchor().RenderScale);
+        var pen = palette.PaintForLevel(grondplan.Anchor.RenderScale);
         using (var brush = palette.BaseOutline())
-        using (var text = palette.CreateCaptionSized(ctx, grondplan.GetAnchor().RenderScale))
+        using (var text = palette.CreateCaptionSized(ctx, grondplan.Anchor.RenderScale))
         {
-            TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905844), text, brush, 282.386f / grondplan.GetRotation(), grondplan.GetAnchor().ToWorldSpace(0f, 0f).Y);
-            TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905839), text, brush, 405.576f / grondplan.GetRotation(), grondplan.GetAnchor().ToWorldSpace(0f, 0f).Y);
+            TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905844), text, brush, 282.386f / grondplan.Rotation, grondplan.Anchor.ToWorldSpace(0f, 0f).Y);
+            TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905839), text, brush, 405.576f / grondplan.Rotation, grondplan.Anchor.ToWorldSpace(0f, 0f).Y);
 
             // The extra three captions and their lines are drawn only in the locked state,
             // extending the block from two cells to five.
-            if (grondplan.GetIsLocked())
+            if (grondplan.IsLocked)
             {
-                TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905818), text, brush, 579.566f / grondplan.GetRotation(), grondplan.GetAnchor().ToWorldSpace(0f, 0f).Y);
-                TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905813), text, brush, 826.454f / grondplan.GetRotation(), grondplan.GetAnchor().ToWorldSpace(0f, 0f).Y);
-                TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905808), text, brush, 1174.434f / grondplan.GetRotation(), grondplan.GetAnchor().ToWorldSpace(0f, 0f).Y);
+                TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905818), text, brush, 579.566f / grondplan.Rotation, grondplan.Anchor.ToWorldSpace(0f, 0f).Y);
+                TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905813), text, brush, 826.454f / grondplan.Rotation, grondplan.Anchor.ToWorldSpace(0f, 0f).Y);
+                TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905808), text, brush, 1174.434f / grondplan.Rotation, grondplan.Anchor.ToWorldSpace(0f, 0f).Y);
             }
 
-            ctx.DrawEllipse(pen, 0f, 168.51799f / grondplan.GetRotation(), 282.386f / grondplan.GetRotation(), 168.51799f / grondplan.GetRotation());
-            ctx.DrawEllipse(pen, 0f, 255.38599f / grondplan.GetRotation(), 405.576f / grondplan.GetRotation(), 255.38599f / grondplan.GetRotation());
-            ctx.DrawEllipse(pen, 282.386f / grondplan.GetRotation(), 0f, 282.386f / grondplan.GetRotation(), 168.51799f / grondplan.GetRotation());
-            ctx.DrawEllipse(pen, 405.576f / grondplan.GetRotation(), 0f, 405.576f / grondplan.GetRotation(), 255.38599f / grondplan.GetRotation());
-            if (grondplan.GetIsLocked())
+            ctx.DrawEllipse(pen, 0f, 168.51799f / grondplan.Rotation, 282.386f / grondplan.Rotation, 168.51799f / grondplan.Rotation);
+            ctx.DrawEllipse(pen, 0f, 255.38599f / grondplan.Rotation, 405.576f / grondplan.Rotation, 255.38599f / grondplan.Rotation);
+            ctx.DrawEllipse(pen, 282.386f / grondplan.Rotation, 0f, 282.386f / grondplan.Rotation, 168.51799f / grondplan.Rotation);
+            ctx.DrawEllipse(pen, 405.576f / grondplan.Rotation, 0f, 405.576f / grondplan.Rotation, 255.38599f / grondplan.Rotation);
+            if (grondplan.IsLocked)
             {
-                ctx.DrawEllipse(pen, 0f, 378.576f / grondplan.GetRotation(), 579.566f / grondplan.GetRotation(), 378.576f / grondplan.GetRotation());
-                ctx.DrawEllipse(pen, 0f, 552.56604f / grondplan.GetRotation(), 826.454f / grondplan.GetRotation(), 552.56604f / grondplan.GetRotation());
-                ctx.DrawEllipse(pen, 0f, 799.45404f / grondplan.GetRotation(), 1174.434f / grondplan.GetRotation(), 799.45404f / grondplan.GetRotation());
-                ctx.DrawEllipse(pen, 579.566f / grondplan.GetRotation(), 0f, 579.566f / grondplan.GetRotation(), 378.576f / grondplan.GetRotation());
-                ctx.DrawEllipse(pen, 826.454f / grondplan.GetRotation(), 0f, 826.454f / grondplan.GetRotation(), 552.56604f / grondplan.GetRotation());
-                ctx.DrawEllipse(pen, 1174.434f / grondplan.GetRotation(), 0f, 1174.434f / grondplan.GetRotation(), 799.45404f / grondplan.GetRotation());
+                ctx.DrawEllipse(pen, 0f, 378.576f / grondplan.Rotation, 579.566f / grondplan.Rotation, 378.576f / grondplan.Rotation);
+                ctx.DrawEllipse(pen, 0f, 552.56604f / grondplan.Rotation, 826.454f / grondplan.Rotation, 552.56604f / grondplan.Rotation);
+                ctx.DrawEllipse(pen, 0f, 799.45404f / grondplan.Rotation, 1174.434f / grondplan.Rotation, 799.45404f / grondplan.Rotation);
+                ctx.DrawEllipse(pen, 579.566f / grondplan.Rotation, 0f, 579.566f / grondplan.Rotation, 378.576f / grondplan.Rotation);
+                ctx.DrawEllipse(pen, 826.454f / grondplan.Rotation, 0f, 826.454f / grondplan.Rotation, 552.56604f / grondplan.Rotation);
+                ctx.DrawEllipse(pen, 1174.434f / grondplan.Rotation, 0f, 1174.434f / grondplan.Rotation, 799.45404f / grondplan.Rotation);
             }
             // These two strokes trace the top and left paper edges over the title-block lines.
-            ctx.DrawEllipse(pen, 0f, 0f, grondplan.GetWidth(), 0f);
-            ctx.DrawEllipse(pen, 0f, 0f, 0f, grondplan.GetHeight());
+            ctx.DrawEllipse(pen, 0f, 0f, grondplan.Width, 0f);
+            ctx.DrawEllipse(pen, 0f, 0f, 0f, grondplan.Height);
         }
 
         IEnumerable<GrondplanNode>? grondplanNodes = null;
@@ -110,7 +110,7 @@ public sealed class PlanRenderer
             var renderContext = new RenderOptions();
             if (documentViewModel.CurrentPage != null)
             {
-                renderContext.SetLineWidth(grondplan.GetRotation());
+                renderContext.SetLineWidth(grondplan.Rotation);
                 renderContext.SetSize(documentViewModel.CurrentPage.CalculateScaleNodeToWorld());
                 renderContext.SetSpacing(documentViewModel.CurrentPage.KringLetterTekstGrootte);
             }
@@ -146,10 +146,10 @@ public sealed class PlanRenderer
             // Width and height are clamped to at least one screen pixel, since 1 / scale is one
             // pixel in plan units, so a zero-size drag still shows. The corner is the minimum of
             // both points, so dragging in any direction works.
-            var width = System.Math.Max(1f / grondplan.GetAnchor().RenderScale, System.Math.Abs(documentViewModel.SelectionArea.Width));
-            var height = System.Math.Max(1f / grondplan.GetAnchor().RenderScale, System.Math.Abs(documentViewModel.SelectionArea.Height));
-            using var pen1 = palette.BrushForWidth(grondplan.GetAnchor().RenderScale);
-            using var pen2 = palette.BrushForSize(grondplan.GetAnchor().RenderScale);
+            var width = System.Math.Max(1f / grondplan.Anchor.RenderScale, System.Math.Abs(documentViewModel.SelectionArea.Width));
+            var height = System.Math.Max(1f / grondplan.Anchor.RenderScale, System.Math.Abs(documentViewModel.SelectionArea.Height));
+            using var pen1 = palette.BrushForWidth(grondplan.Anchor.RenderScale);
+            using var pen2 = palette.BrushForSize(grondplan.Anchor.RenderScale);
 
             ctx.CopyArea(pen1, pen2, dx, dy, width, height);
         }
@@ -157,23 +157,23 @@ public sealed class PlanRenderer
         // Both the drag position and the origin must be set. The rectangle runs from position to
         // origin and can have negative extents, and the dot marks the origin with a 6-pixel
         // radius.
-        if (grondplan.GetPosition().HasValue && grondplan.GetOrigin().HasValue)
+        if (grondplan.Position.HasValue && grondplan.Origin.HasValue)
         {
-            var size = 6f / grondplan.GetAnchor().RenderScale;
-            using var pen1 = palette.BrushForWidth(grondplan.GetAnchor().RenderScale);
-            using var pen2 = palette.BrushForSize(grondplan.GetAnchor().RenderScale);
-            using var pen3 = palette.MarkerBrush(grondplan.GetAnchor().RenderScale);
+            var size = 6f / grondplan.Anchor.RenderScale;
+            using var pen1 = palette.BrushForWidth(grondplan.Anchor.RenderScale);
+            using var pen2 = palette.BrushForSize(grondplan.Anchor.RenderScale);
+            using var pen3 = palette.MarkerBrush(grondplan.Anchor.RenderScale);
 
             ctx.CopyArea(pen1, pen2,
-                grondplan.GetPosition()!.Value.X, grondplan.GetPosition()!.Value.Y,
-                grondplan.GetOrigin()!.Value.X - grondplan.GetPosition()!.Value.X, grondplan.GetOrigin()!.Value.Y - grondplan.GetPosition()!.Value.Y);
+                grondplan.Position!.Value.X, grondplan.Position!.Value.Y,
+                grondplan.Origin!.Value.X - grondplan.Position!.Value.X, grondplan.Origin!.Value.Y - grondplan.Position!.Value.Y);
 
-            ctx.FillEllipse(pen3, grondplan.GetOrigin()!.Value.X - size, grondplan.GetOrigin()!.Value.Y - size, 2f * size, 2f * size);
+            ctx.FillEllipse(pen3, grondplan.Origin!.Value.X - size, grondplan.Origin!.Value.Y - size, 2f * size, 2f * size);
         }
 
-        if (grondplan.GetConnector() != null && grondplan.GetTarget().HasValue)
+        if (grondplan.Connector != null && grondplan.Target.HasValue)
         {
-            IMatrix icon1 = grondplan.GetConnector();
+            IMatrix icon1 = grondplan.Connector;
 
             // The icon's longer side is fitted to 48 screen pixels. For example, a 24x12 icon
             // gives 2 pixels per cell, so 48x24 pixels. It is drawn 16 pixels right of and below
@@ -183,7 +183,7 @@ public sealed class PlanRenderer
             float snapConnectionPointHeight = icon1.GetColumnCount() * snapConnectionPointMin / rs;
 
             float snapConnectionPointMinForWall0 = 16f / rs;
-            var cursorPosition = grondplan.GetTarget()!.Value;
+            var cursorPosition = grondplan.Target!.Value;
 
             ctx.DrawBitmap(icon1, cursorPosition.X + snapConnectionPointMinForWall0, cursorPosition.Y + snapConnectionPointMinForWall0, snapConnectionPointWidth, snapConnectionPointHeight);
         }

@@ -56,7 +56,7 @@ internal sealed class PushButtonRenderer : NodeElement<Drukknop>
         {
             list.Add("\ue743");
         }
-        if (mode == DrawMode.Normal && GetNode().Aantal > 1)
+        if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)
         {
             list.Add("\ufb34" + GetNode().Aantal.ToString(CultureInfo.InvariantCulture));
         }

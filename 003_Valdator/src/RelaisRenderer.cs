@@ -62,11 +62,11 @@ internal sealed class RelaisRenderer : NodeElement<Relais>
                 break;
             }
             case RelaisType.Thermostaat:
-                context.DrawOval(line, -1.5f, -1.5f, 3f, 3f);
+                context.DrawLine(line, -1.5f, -1.5f, 3f, 3f);
                 context.DrawEllipse(line, -1.5f, 0f, 1.5f, 0f);
                 break;
             case RelaisType.Tijdschakelaar:
-                context.DrawOval(line, -4f, -1.5f, 3f, 3f);
+                context.DrawLine(line, -4f, -1.5f, 3f, 3f);
                 context.DrawEllipse(line, -2.5f, 0f, -1.5f, 0f);
                 context.DrawEllipse(line, -2.5f, 0f, -2.5f, -1.2f);
                 context.DrawRectangle(textBrush, -2.75f, -0.25f, 0.5f, 0.5f);

@@ -50,7 +50,7 @@ public sealed class SceneDrawer
 						Vector2D bottom = options.GetOption().ToWorldSpace(0f, options.GetCount());
 						if (entry.GetAnchorNode() != null)
 						{
-							context.FillArea(areaBrush, entry.GetAnchorNode().WorldArea);
+							context.StrokeEllipse(areaBrush, entry.GetAnchorNode().WorldArea);
 							float middle = (entry.GetAnchorNode().WorldArea.Top + entry.GetAnchorNode().WorldArea.Bottom) / 2f;
 							// A horizontal connector from the entry line to the anchor's left
 							// edge, at its vertical middle.
@@ -76,7 +76,7 @@ public sealed class SceneDrawer
 					Node node = placement.GetNode();
 					if (node != null)
 					{
-						ConnectionKind kind = ConnectionKind.Line;
+						ConnectionKind kind = ConnectionKind.FollowGrid;
 						using (INodeRenderer renderer = RendererRegistry.GetInstance().GetNodeRenderer(node))
 						{
 							kind = renderer.GetNodeStyle(selection.NodeTemplateToAdd);
@@ -85,10 +85,10 @@ public sealed class SceneDrawer
 						// where the insert and out directions cross.
 						switch (kind)
 						{
-						case ConnectionKind.Point:
+						case ConnectionKind.Direct:
 							context.DrawEllipse(guideStyle, placement.GetPosition().X, placement.GetPosition().Y, node.Position.X, node.Position.Y);
 							break;
-						case ConnectionKind.Line:
+						case ConnectionKind.FollowGrid:
 							// Start nodes get no line guide.
 							if (!(node is StartNode))
 							{
@@ -160,7 +160,7 @@ public sealed class SceneDrawer
 					context.Scale(options.GetOption().RenderScale, options.GetOption().RenderScale);
 					// Dividing by RenderScale after scaling keeps each marker GetScale units wide
 					// on screen, centred on the insert point.
-					context.FillRectangle(markerStyle, insertPoint.GetPosition().X - options.GetScale() / (2f * options.GetOption().RenderScale), insertPoint.GetPosition().Y - options.GetScale() / (2f * options.GetOption().RenderScale), options.GetScale() / options.GetOption().RenderScale, options.GetScale() / options.GetOption().RenderScale);
+					context.DrawLine(markerStyle, insertPoint.GetPosition().X - options.GetScale() / (2f * options.GetOption().RenderScale), insertPoint.GetPosition().Y - options.GetScale() / (2f * options.GetOption().RenderScale), options.GetScale() / options.GetOption().RenderScale, options.GetScale() / options.GetOption().RenderScale);
 					context.RestoreState(markerState);
 				}
 			}
@@ -200,7 +200,7 @@ public sealed class SceneDrawer
 					using (StrokeStyle fadedStyle = palette.FadedBrush(lineColor, options.GetOption().RenderScale))
 					using (StrokeStyle scaledStyle = palette.ScaledBrush(lineColor, options.GetOption().RenderScale))
 					{
-						context.FillArea(areaBrush, area);
+						context.StrokeEllipse(areaBrush, area);
 						context.CopyArea(fadedStyle, scaledStyle, area.Left, area.Top, area.Width, area.Height);
 					}
 				}
@@ -220,7 +220,7 @@ public sealed class SceneDrawer
 			using (StrokeStyle fadedStyle = palette.FadedBrush(lineColor, options.GetOption().RenderScale))
 			using (StrokeStyle scaledStyle = palette.ScaledBrush(lineColor, options.GetOption().RenderScale))
 			{
-				context.FillArea(boundsBrush, bounds);
+				context.StrokeEllipse(boundsBrush, bounds);
 				context.CopyArea(fadedStyle, scaledStyle, bounds.Left, bounds.Top, bounds.Width, bounds.Height);
 			}
 		}

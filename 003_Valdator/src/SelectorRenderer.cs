@@ -26,7 +26,7 @@ internal sealed class SelectorRenderer : NodeElement<Kiezer>
         d.DrawEllipse(pen, -1.5f, -0.75f, 1.5f, -0.75f);
         
         // The quantity label only appears in the world model and only for more than one selector.
-        if (objectType == DrawMode.Wereldmodel && GetNode().Aantal > 1)
+        if (objectType == DrawMode.Grondplan && GetNode().Aantal > 1)
         {
             Rectangle2D rect = new Rectangle2D(-GetNode().Width, -GetNode().Height / 2 - 0.5f, 2 * GetNode().Width, GetNode().Height / 2);
             // Invariant culture keeps the number free of locale-specific separators.

@@ -38,14 +38,14 @@ internal sealed class SlotRenderer : NodeElement<Slot>
                 break;
 
             case SlotType.Tijdslot:
-                renderDetails.DrawCircle(paintStreep, -1.5f, -1.5f, 3, 3);
+                renderDetails.DrawLine(paintStreep, -1.5f, -1.5f, 3, 3);
                 renderDetails.DrawEllipse(paintStreep, 0, -1.5f, 0, 0);
                 renderDetails.DrawEllipse(paintStreep, .7f, 0, 0, 0);
                 break;
         }
         // The count label only appears in Normal mode and only when Aantal is 2 or more; a single
         // slot gets no number.
-        if (drawMode == DrawMode.Normal && GetNode().Aantal > 1)
+        if (drawMode == DrawMode.Grondplan && GetNode().Aantal > 1)
         {
             // The text box is twice the node width and sits above the disc, e.g. Width 4 and
             // Height 4 give x -4, y -2.5, width 8, height 2.

@@ -64,7 +64,7 @@ internal sealed class SoundSourceRenderer : NodeElement<Geluidsbron>
         // The count label appears only in normal draw mode and only when there is more than one
         // unit. The number is formatted with the invariant culture, so it does not depend on the
         // user's locale.
-        if (rotation == DrawMode.Normal && GetNode().Aantal > 1)
+        if (rotation == DrawMode.Grondplan && GetNode().Aantal > 1)
         {
             var rect = new Rectangle2D(-GetNode().Width, -GetNode().Height / 2f - 0.5f, 2f * GetNode().Width, GetNode().Height / 2f);
             TextSanitizer.AddText(dc, ResourceStrings.GetString(-1794985977) + GetNode().Aantal.ToString(System.Globalization.CultureInfo.InvariantCulture), text, textBrush, rect, alignment);

@@ -21,7 +21,7 @@ internal sealed class SpeakerRenderer : NodeElement<Luidspreker>
 		g.DrawEllipse(linePen, 2.5f, -4f, 2.5f, 4f);
 		// The count label appears only in normal drawing mode and only for two or more devices, so
 		// a single device shows no count.
-		if (mode == DrawMode.Normal && GetNode().Aantal > 1)
+		if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)
 		{
 			// The label box is twice the node width, centred, and sits just above the top edge,
 			// half a unit higher than the node's half height.

@@ -14,7 +14,7 @@ internal sealed class TerminalRenderer : NodeElement<Aansluitklem>
 		IStyleProvider lineStyle = palette.LinePaint(color);
 		context.DrawEllipse(lineStyle, -GetNode().Width / 2f, 0f, -1f, 0f);
 		context.DrawEllipse(lineStyle, GetNode().Width / 2f, 0f, 1f, 0f);
-		context.FillRectangle(fillStyle, -1f, -1f, 2f, 2f);
+		context.DrawLine(fillStyle, -1f, -1f, 2f, 2f);
 		context.DrawEllipse(lineStyle, -1f, -1f, 1f, 1f);
 		// Without text the symbol alone is drawn and no graphics state is saved.
 		if (string.IsNullOrEmpty(GetNode().Tekst))

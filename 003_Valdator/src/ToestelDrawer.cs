@@ -55,20 +55,20 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 				break;
 			case ToestelType.Wasmachine:
 				{
-					context.StrokeRectangle(linePaint, -GetNode().Width / 3f, -GetNode().Height / 3f, 2f * GetNode().Width / 3f, 2f * GetNode().Height / 3f);
+					context.DrawLine(linePaint, -GetNode().Width / 3f, -GetNode().Height / 3f, 2f * GetNode().Width / 3f, 2f * GetNode().Height / 3f);
 					DrawKookplaat(0f, 0f, context, fillBrush);
 				}
 				break;
 			case ToestelType.Droogkast:
 				{
-					context.StrokeRectangle(linePaint, -GetNode().Width / 3f, -GetNode().Height / 3f, GetNode().Width / 3f, GetNode().Height / 3f);
-					context.StrokeRectangle(linePaint, 0f, -GetNode().Height / 3f, GetNode().Width / 3f, GetNode().Height / 3f);
+					context.DrawLine(linePaint, -GetNode().Width / 3f, -GetNode().Height / 3f, GetNode().Width / 3f, GetNode().Height / 3f);
+					context.DrawLine(linePaint, 0f, -GetNode().Height / 3f, GetNode().Width / 3f, GetNode().Height / 3f);
 					DrawKookplaat(0f, GetNode().Height / 4f, context, fillBrush);
 				}
 				break;
 			case ToestelType.Vaatwasmachine:
 				{
-					context.StrokeRectangle(linePaint, -GetNode().Width / 4f, -GetNode().Height / 4f, GetNode().Width / 2f, GetNode().Height / 2f);
+					context.DrawLine(linePaint, -GetNode().Width / 4f, -GetNode().Height / 4f, GetNode().Width / 2f, GetNode().Height / 2f);
 					// Offset of the corner shapes from the edge. For example, Width 8 gives 4 -
 					// 1.414 * 8 / 8 ≈ 2.586.
 					float distFromCorner = (float)(GetNode().Width / 2f - Math.Sqrt(2d) * GetNode().Width / 8d);
@@ -92,8 +92,8 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 				break;
 			case ToestelType.Ventilator:
 				{
-					context.StrokeRectangle(linePaint, -3f, -1.5f, 3f, 3f);
-					context.StrokeRectangle(linePaint, 0f, -1.5f, 3f, 3f);
+					context.DrawLine(linePaint, -3f, -1.5f, 3f, 3f);
+					context.DrawLine(linePaint, 0f, -1.5f, 3f, 3f);
 				}
 				break;
 			case ToestelType.Stoomoven:
@@ -167,8 +167,8 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 					context.DrawEllipse(linePaint, 2.25f, 0f, 2.5f, 0f);
 					context.DrawEllipse(linePaint, 2.5f, 0f, 2.5f, 1f);
 
-					context.StrokeRectangle(linePaint, -1f, 0f, 0.75f, 0.75f);
-					context.StrokeRectangle(linePaint, 1.25f, 0f, 0.75f, 0.75f);
+					context.DrawLine(linePaint, -1f, 0f, 0.75f, 0.75f);
+					context.DrawLine(linePaint, 1.25f, 0f, 0.75f, 0.75f);
 					context.DrawEllipse(linePaint, 0f, 0f, 1f, 0f);
 
 				}

@@ -38,7 +38,7 @@ internal sealed class ToestelKleinDrawer : NodeElement<ToestelKlein>
             }
         }
 
-        if (mode == DrawMode.Normal && GetNode().Aantal > 1)
+        if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)
         {
             // Bottom-aligned at y = -2, so the count sits just above the body's top edge.
             TextSanitizer.AddText(context, ResourceStrings.GetString(-1794985977) + GetNode().Aantal.ToString(CultureInfo.InvariantCulture), textStyle, textBrush, 0f, -2f, countAlignment);

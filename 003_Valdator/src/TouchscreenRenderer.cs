@@ -48,7 +48,7 @@ internal sealed class TouchscreenRenderer : NodeElement<Touchscreen>
 		g.DrawEllipse(linePen, -3.5f, -3f, 3.5f, -3f);
 		g.DrawEllipse(linePen, 3.5f, -3f, 3.5f, 2f);
 		g.DrawEllipse(linePen, 3.5f, 2f, 3f, 2f);
-		if (mode == DrawMode.Normal && GetNode().Aantal > 1)
+		if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)
 		{
 			// The count label sits one unit above the top edge, higher than the other symbols to
 			// clear the rays.

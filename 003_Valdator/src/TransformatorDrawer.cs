@@ -11,8 +11,8 @@ internal sealed class TransformatorDrawer : NodeElement<Transformator>
 		TextStyle textStyle = palette.BodyShape(context, preview);
 		Brush2 textBrush = palette.FillBrush(color);
 		TextAlignment alignment = TextAlignment.Right;
-		context.StrokeRectangle(bestFont, -3.5f, -2f, 4f, 4f);
-		context.StrokeRectangle(bestFont, -0.5f, -2f, 4f, 4f);
+		context.DrawLine(bestFont, -3.5f, -2f, 4f, 4f);
+		context.DrawLine(bestFont, -0.5f, -2f, 4f, 4f);
 
 		if (GetNode().Beschermingstransformator == JaNee.Ja)
 			context.DrawEllipse(bestFontThin, 0f, -2.5f, 0f, 2.5f);

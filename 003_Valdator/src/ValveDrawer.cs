@@ -22,7 +22,7 @@ internal sealed class ValveDrawer : NodeElement<Ventiel>
 
         #region Draw valve
 
-        context.FillRectangle(fillPaint, -2f, -2f, 4f, 4f);
+        context.DrawLine(fillPaint, -2f, -2f, 4f, 4f);
         context.DrawEllipse(linePaint, 0f, 2f, 0f, 3f);
         context.DrawEllipse(fillPaint, -4f, 1f, 4f, 5f);
         context.DrawEllipse(fillPaint, -4f, 5f, 4f, 1f);

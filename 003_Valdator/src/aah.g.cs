@@ -28,7 +28,7 @@ internal sealed class SecurityContactRenderer : NodeElement<Beveiligingscontact>
             case BeveiligingscontactType.Magneetcontact:
             default:
                 this.RenderBerekende(pictogram, renderMode, cijferlijns, 0.0f);
-                pictogram.DrawCircle(pencil, -2.0f, -2.0f, 4.0f, 4.0f);
+                pictogram.DrawLine(pencil, -2.0f, -2.0f, 4.0f, 4.0f);
                 break;
 
             case BeveiligingscontactType.MechanischContact:
@@ -49,7 +49,7 @@ internal sealed class SecurityContactRenderer : NodeElement<Beveiligingscontact>
 
             case BeveiligingscontactType.Afneemcontact:
                 this.RenderBerekende(pictogram, renderMode, cijferlijns, 1.0f);
-                pictogram.DrawOval(pictogramDrawer, -1f, -1f, 2f, 2f);
+                pictogram.DrawLine(pictogramDrawer, -1f, -1f, 2f, 2f);
                 pictogram.DrawEllipse(pictogramDrawer, 0.0f, -1f, 0f, -3f);
                 break;
         }

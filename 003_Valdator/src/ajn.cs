@@ -21,7 +21,7 @@ sealed class DoorSlotRenderer : NodeElement<Deurslot>
         canvas.DrawArc(linePaint, -1, -0.5f, 2, 2, 0, -180);
 
         // The count appears only in normal mode and for more than one lock.
-        if (displayMode == DrawMode.Normal && GetNode().Aantal > 1)
+        if (displayMode == DrawMode.Grondplan && GetNode().Aantal > 1)
         {
             // The text box sits above the symbol, twice the node width wide, so the count is
             // bottom-centred over it.

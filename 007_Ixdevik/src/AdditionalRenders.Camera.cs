@@ -107,7 +107,7 @@ internal sealed class CameraRenderer : NodeRenderer<Camera>
 
         // The count is shown only on the plan and only for more than one unit, as a label such as
         // "x3" above the symbol.
-        if (context == NodeRenderContext.Elektraplan && Node.Aantal > 1)
+        if (context == NodeRenderContext.Grondplan && Node.Aantal > 1)
         {
             Rectangle2D textBox = new Rectangle2D(-Node.Width, -Node.Height / 2 - 0.5f, 2 * Node.Width, Node.Height / 2);
             // The invariant culture keeps the digits from depending on the user's locale.

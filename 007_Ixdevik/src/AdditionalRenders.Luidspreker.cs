@@ -30,7 +30,7 @@ internal sealed class LoudspeakerRenderer : NodeRenderer<Luidspreker>
 
         // A quantity above one is labelled above the symbol as "x" plus the count, on the plan
         // only.
-        if (context == NodeRenderContext.Elektraplan && Node.Aantal > 1)
+        if (context == NodeRenderContext.Grondplan && Node.Aantal > 1)
         {
             Rectangle2D textBox = new Rectangle2D(-Node.Width, -Node.Height / 2 - 0.5f, 2 * Node.Width, Node.Height / 2);
             graphics.TryDrawString("x" + Node.Aantal.ToString(System.Globalization.CultureInfo.InvariantCulture), regularNodeFont, solidBrush, textBox, stringFormating);

@@ -27,6 +27,6 @@ internal sealed class BatteryRenderer : NodeRenderer<Batterij>
         graphics.DrawLine(thinPen, 1.2f, 0, 2f, 0);
         // The count label is drawn only in the normal context and only when there is more than one
         // battery; invariant culture keeps the digits stable across locales.
-        if (context == NodeRenderContext.Normal && Node.Aantal > 1) graphics.TryDrawString(ResourceStringLoader.GetString(12632677) + Node.Aantal.ToString(CultureInfo.InvariantCulture), font, brush, 0f, -4.5f, StringFormating.CenterCenter);
+        if (context == NodeRenderContext.Grondplan && Node.Aantal > 1) graphics.TryDrawString(ResourceStringLoader.GetString(12632677) + Node.Aantal.ToString(CultureInfo.InvariantCulture), font, brush, 0f, -4.5f, StringFormating.CenterCenter);
     }
 }

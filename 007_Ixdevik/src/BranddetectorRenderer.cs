@@ -57,7 +57,7 @@ internal sealed class BranddetectorRenderer : NodeRenderer<Branddetector>
                 break;
         }
 
-        if (context == NodeRenderContext.Drawing && Node.Aantal > 1)
+        if (context == NodeRenderContext.Grondplan && Node.Aantal > 1)
         {
             Rectangle2D textBounds = new(-Node.Width, -Node.Height / 2 - .5f, +Node.Width * 2, Node.Height / 2);
             graphics.TryDrawString("x" + Node.Aantal.ToString(CultureInfo.InvariantCulture), font, brush, textBounds, stringFormating);

@@ -50,7 +50,7 @@ internal sealed class ContactSafetyRenderer : NodeRenderer<Beveiligingscontact>
                 graphics.DrawLine(pen, 0f, -1f, 0f, -3f);
                 break;
         }
-        if (context == NodeRenderContext.Normal && Node.Aantal > 1)
+        if (context == NodeRenderContext.Grondplan && Node.Aantal > 1)
         {
             // The count goes in a box above the symbol, twice the node width, centred and
             // top-aligned.

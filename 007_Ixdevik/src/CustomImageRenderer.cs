@@ -37,7 +37,7 @@ internal sealed class CustomImageRenderer : NodeRenderer<CustomNode>
 
 		// The count label appears only in normal rendering and only for more than one item, one
 		// unit above the node's top edge.
-		if (kind == NodeRenderContext.Normal && this.Node.Aantal > 1)
+		if (kind == NodeRenderContext.Grondplan && this.Node.Aantal > 1)
 		{
 			graphics.TryDrawString("x" + this.Node.Aantal.ToString(System.Globalization.CultureInfo.InvariantCulture), resources.GetRegularNodeFont(graphics, isSelected), resources.GetSolidBrush(color), 0f, -this.Node.Height / 2f - 1f, StringFormating.BottomCenter);
 		}

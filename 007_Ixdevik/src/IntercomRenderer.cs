@@ -51,7 +51,7 @@ internal sealed class IntercomRenderer
 		}
 
 		// Tekst
-		if (context == NodeRenderContext.GrondplanViewElement && Node.Aantal > 1)
+		if (context == NodeRenderContext.Grondplan && Node.Aantal > 1)
 		{
 			var rect = new Valdator.Math.Rectangle2D(-Node.Width, -Node.Height / 2 - .5f, 2 * Node.Width, Node.Height / 2);
 			graphics.TryDrawString("x" + Node.Aantal.ToString(CultureInfo.InvariantCulture), font, brush, rect, format);

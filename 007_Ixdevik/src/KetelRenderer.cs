@@ -137,7 +137,7 @@ internal sealed class KetelRenderer : NodeRenderer<Ketel> {
 
         // A count such as "× 3" is shown only in the knooppunt view and only when there is more
         // than one unit; it uses invariant digits.
-        if (renderContext == NodeRenderContext.KnooppuntView && Node.Aantal > 1) {
+        if (renderContext == NodeRenderContext.Grondplan && Node.Aantal > 1) {
             graphics.TryDrawString("× " + Node.Aantal.ToString(CultureInfo.InvariantCulture), textFont, symbolBrush, 0, -6, textFormating);
         }
 

@@ -46,7 +46,7 @@ internal sealed class MonitorRenderer : NodeRenderer<Valdator.Ixdevik.Model.Moni
 
         // The count text goes in a band above the case that is twice the node width, so long
         // counts stay centred.
-        if (renderContext == NodeRenderContext.KnooppuntView && Node.Aantal > 1) {
+        if (renderContext == NodeRenderContext.Grondplan && Node.Aantal > 1) {
             Rectangle2D textRect = new Rectangle2D(-Node.Width, -Node.Height / 2.0f - 1.0f, (2 * Node.Width), (Node.Height / 2.0f));
             graphics.TryDrawString("× " + Node.Aantal.ToString(CultureInfo.InvariantCulture), font, symbolBrush, textRect, textFormating);
         }

@@ -42,7 +42,7 @@ internal sealed class MotorRenderer : NodeRenderer<Motor>
         
         // The count is drawn at a fixed -2.5 units, which does not follow Node.Height, so on a
         // large motor it may fall inside the ellipse.
-        if(context == NodeRenderContext.Normal && this.Node.Aantal > 1)
+        if(context == NodeRenderContext.Grondplan && this.Node.Aantal > 1)
         {
             StringFormating sf = StringFormating.BaseLine | StringFormating.AlignCenter;
             graphics.TryDrawString(text: "x" + Node.Aantal.ToString(provider: CultureInfo.InvariantCulture), font: fnt, brush: brush, x: 0, y: -2.5f, formatting: sf);

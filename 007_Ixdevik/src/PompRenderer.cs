@@ -31,7 +31,7 @@ internal sealed class PompRenderer : NodeRenderer<Pomp>
         graphics.FillPath(brush, path);
         // The count label appears only in regular context and only when there is more than one
         // pump.
-        if (context == NodeRenderContext.Regular && Node.Aantal > 1)
+        if (context == NodeRenderContext.Grondplan && Node.Aantal > 1)
         {
             var format = StringFormating.AlignCenter;
             var font = resources.GetRegularNodeFont(graphics, metDetails);

@@ -87,7 +87,7 @@ internal sealed class PushButtonRenderer : NodeRenderer<Drukknop>
         }
         
         // The count is shown only in Normal context, matching the connection stubs.
-        if(context == NodeRenderContext.Normal && this.Node.Aantal > 1)
+        if(context == NodeRenderContext.Grondplan && this.Node.Aantal > 1)
         {
             centeredTexts.Add(item: "x" + Node.Aantal.ToString(provider: CultureInfo.InvariantCulture));
         }

@@ -39,7 +39,7 @@ internal sealed class SelectorRenderer
 		graphics.DrawLine(thin, -1.5f, -0.75f, 1.5f, -0.75f);
 
 		// Tekst
-		if (context == NodeRenderContext.GrondplanViewElement && Node.Aantal > 1)
+		if (context == NodeRenderContext.Grondplan && Node.Aantal > 1)
 		{
 			// The label box is twice the node width, centred, and ends 0.5 above the top half of
 			// the node.

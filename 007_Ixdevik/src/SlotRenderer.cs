@@ -57,7 +57,7 @@ internal sealed class SlotRenderer : NodeRenderer<Slot>
 		}
 
 		// Same count-label box as the vibration detector, so labels line up between symbol types.
-		if (kind == NodeRenderContext.Normal && this.Node.Aantal > 1)
+		if (kind == NodeRenderContext.Grondplan && this.Node.Aantal > 1)
 		{
 			Rectangle2D textArea = new Rectangle2D(-this.Node.Width, -this.Node.Height / 2 - 0.5f, 2 * this.Node.Width, this.Node.Height / 2);
 			graphics.TryDrawString("x" + this.Node.Aantal.ToString(CultureInfo.InvariantCulture), font, brush, textArea, format);

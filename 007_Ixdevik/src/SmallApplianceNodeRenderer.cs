@@ -44,7 +44,7 @@ internal sealed class SmallApplianceNodeRenderer : NodeRenderer<ToestelKlein>
         }
         // The count prefix is drawn only in the default context and only for two or more items,
         // above the bar at its left.
-        if (context == NodeRenderContext.Default && Node.Aantal > 1)
+        if (context == NodeRenderContext.Grondplan && Node.Aantal > 1)
         {
             graphics.TryDrawString(ResourceStringLoader.GetString(12632677) + Node.Aantal.ToString(CultureInfo.InvariantCulture), font, brush, 0f, -2f, bottomLeftFormat);
         }

@@ -59,7 +59,7 @@ internal sealed class TouchscreenRenderer : NodeRenderer<Touchscreen>
         graphics.DrawLine(mediumPen, 3.5f, -3f, 3.5f, 2f);
         graphics.DrawLine(mediumPen, 3.5f, 2f, 3f, 2f);
         
-        if(context == NodeRenderContext.Normal && this.Node.Aantal > 1)
+        if(context == NodeRenderContext.Grondplan && this.Node.Aantal > 1)
         {
             // The count box sits 1 unit above the top half. This is 0.5 higher than for the push
             // button, to clear the frame at y of -3.

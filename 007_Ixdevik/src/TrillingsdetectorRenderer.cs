@@ -55,7 +55,7 @@ internal sealed class TrillingsdetectorRenderer : NodeRenderer<Trillingsdetector
 				break;
 			}
 		}
-		if (kind == NodeRenderContext.Normal && this.Node.Aantal > 1)
+		if (kind == NodeRenderContext.Grondplan && this.Node.Aantal > 1)
 		{
 			// The count is drawn in a box twice the node width, centred horizontally, ending 0.5
 			// above the node's vertical centre.

@@ -159,7 +159,7 @@ namespace Valdator.Ixdevik.Renderers {
 
                     g.TranslateTransform(node.Position.X, node.Position.Y);
                     var nodeColor = IDrawingResources.DefaultNodeColor;
-                    var context = this._renderContextIsToolbox ? NodeRenderContext.Toolbox : NodeRenderContext.Default;
+                    var context = this._renderContextIsToolbox ? NodeRenderContext.EendraadschemaToolboxNode : NodeRenderContext.Eendraadschema;
                     foreach (var satellite in node.Satellites) {
                         var state2 = g.Save();
                         // Satellite positions are relative to the node, because the node
