@@ -1,0 +1,128 @@
+using System.Collections.Generic;
+using System.Linq;
+using SkiaSharp;
+using Valdator.Math;
+using Valdator.Ixdevik;
+using Valdator.Ixdevik.Model;
+using Xunit;
+
+namespace Valdator.Tests.Rendering;
+
+public class SingleLineDiagramTests
+{
+    private static (StartNode Root, Schakelaar Switch, Contactdoos Socket, Lichtpunt Light, Nota Note) Circuit()
+    {
+        var root = new StartNode();
+        var switchNode = new Schakelaar();
+        var socket = new Contactdoos();
+        var light = new Lichtpunt();
+        var note = new Nota { Tekst = "keuken" };
+        root.AddChild(switchNode);
+        switchNode.AddChild(socket);
+        socket.AddChild(light);
+        light.AddChild(note);
+        return (root, switchNode, socket, light, note);
+    }
+
+    [Fact]
+    public void ACircuitIsLaidOutAndEveryNodeIsDrawn()
+    {
+        RenderingFixture.EnsureRegistered();
+        var (root, switchNode, socket, light, note) = Circuit();
+        var layouter = new CircuitLayoutEngine();
+        layouter.LayoutNodes(new Node[] { root }, 0f, default);
+
+        // Each child hangs after its parent: its in point lies beyond the parent's first out
+        // point, in the out point's direction.
+        foreach (var (parent, child) in new (Node, Node)[] { (switchNode, socket), (socket, light), (light, note) })
+        {
+            var outPoint = parent.OutPoints[0];
+            var along = (child.InPoint.Position - outPoint.Position) * Vector2D.FromMagnitudeAndRotation(1f, outPoint.Rotation);
+            Assert.True(along > 0f, $"{child.GetType().Name} is not placed after {parent.GetType().Name}");
+        }
+
+        const float scale = 4f;
+        var bounds = root.IterateDownInclusive.Select(n => n.WorldArea).Aggregate((a, b) => Valdator.Ixdevik.Utilities.MergeRectangles(a, b));
+        var offset = new Vector2D(2f - bounds.Left, 2f - bounds.Top);
+        using var bitmap = new SKBitmap((int)((bounds.Width + 4f) * scale), (int)((bounds.Height + 4f) * scale));
+        using (var canvas = new SKCanvas(bitmap))
+        {
+            canvas.Clear(SKColors.White);
+            canvas.Translate(offset.X * scale, offset.Y * scale);
+            var context = SkiaInterop.WrapCanvas(canvas);
+            var options = new RenderOptions2(false, 1f, 1, new FixedView(scale));
+            new SceneDrawer().DrawScene(context, options, new SchemaSelection(new List<Node> { root }, layouter), new PaletteCache(new PlatformGraphicsFactory()));
+        }
+
+        foreach (var node in new Node[] { switchNode, socket, light, note })
+        {
+            Assert.True(RenderingFixture.InkIn(bitmap, node.WorldArea, offset, scale) > 0, $"{node.GetType().Name} has no ink");
+        }
+    }
+
+    [Fact]
+    public void LaterSiblingsAreMovedOutOfTheEarlierOnes()
+    {
+        var root = new StartNode();
+        var board = new Verdeelbord();
+        root.AddChild(board);
+        var first = new Schakelaar();
+        var second = new Schakelaar();
+        var third = new Contactdoos();
+        board.AddChild(first);
+        board.AddChild(second);
+        board.AddChild(third);
+
+        new CircuitLayoutEngine().LayoutNodes(new Node[] { root }, 0f, default);
+
+        var areas = board.Children.Select(c => NodeLayout.GetBounds(c.IterateDownInclusive)).ToList();
+        for (int i = 0; i < areas.Count; i++)
+        {
+            for (int j = i + 1; j < areas.Count; j++)
+            {
+                Assert.False(areas[i].IntersectsWith(areas[j]), $"children {i} and {j} overlap");
+            }
+        }
+        // The children keep their index order along the board.
+        Assert.True(areas[0].Left < areas[1].Left || areas[0].Top < areas[1].Top);
+        Assert.True(areas[1].Left < areas[2].Left || areas[1].Top < areas[2].Top);
+    }
+
+    [Fact]
+    public void ConnectionLinesRunFromTheParentsOutPointToTheChildsInPoint()
+    {
+        RenderingFixture.EnsureRegistered();
+        var (root, switchNode, socket, _, _) = Circuit();
+        new CircuitLayoutEngine().LayoutNodes(new Node[] { root }, 0f, default);
+
+        using (var parentRenderer = RendererRegistry.GetInstance().GetNodeRenderer(switchNode))
+        {
+            Assert.Equal(switchNode.OutPoints[0].Position, parentRenderer.GetNodeSize(socket));
+        }
+        using (var childRenderer = RendererRegistry.GetInstance().GetNodeRenderer(socket))
+        {
+            // Contactdoos has no renderer of the drawing context; its renderer on IGraphics
+            // answers for it.
+            Assert.Equal(socket.InPoint.Position, childRenderer.GetNodePosition(switchNode));
+        }
+    }
+
+    [Fact]
+    public void ANodeTypeWithoutARendererIsRefused()
+    {
+        var registry = RendererRegistry.CreateRegistry();
+        Assert.Throws<KeyNotFoundException>(() => registry.GetNodeRenderer(new Schakelaar()));
+        Assert.Throws<System.ArgumentException>(() => registry.RegisterNodeRenderer(typeof(Schakelaar), typeof(string)));
+    }
+
+    [Fact]
+    public void TheTypesOnlyRenderersOnIGraphicsDrawAreJoinedToTheRegistry()
+    {
+        RenderingFixture.EnsureRegistered();
+        foreach (Node node in new Node[] { new Lichtpunt(), new Contactdoos(), new Leiding(), new Batterij() })
+        {
+            using var renderer = RendererRegistry.GetInstance().GetNodeRenderer(node);
+            Assert.Equal(typeof(GraphicsNodeElement<>).MakeGenericType(node.GetType()), renderer.GetType());
+        }
+    }
+}
