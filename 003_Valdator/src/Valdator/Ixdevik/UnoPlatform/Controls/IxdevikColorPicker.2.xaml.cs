@@ -659,7 +659,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 		/// This is static so the ControlTemplate can call it without holding the picker. Each call
 		/// builds a new visual tree for one button.
 		/// </summary>
-		private static global::Microsoft.UI.Xaml.UIElement Build_UseCon_ResΞ0_StyΞ9_Set_ValΞ0_ConTem(object __owner, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+		private static global::Microsoft.UI.Xaml.UIElement Build_UseCon_ResΞ0_StyΞ9_Set_ValΞ0_ConTem(object __owner, global::Uno.UI.TemplateMaterializationSettings __settings)
 		{
 			return new __IxdevikColorPicker_bc433a951e9eadbf86df51c9f29c7f8e.__UseCon_ResΞ0_StyΞ9_Set_ValΞ0_ConTem()
 			.Build(__owner, __settings);

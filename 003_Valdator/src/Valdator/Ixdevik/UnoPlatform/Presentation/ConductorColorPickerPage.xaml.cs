@@ -38,12 +38,12 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
         /// Item-template factory for the first list. Each call builds a fresh element tree from a
         /// new template instance, so nothing is shared between items.
         /// </summary>
-        private static global::Microsoft.UI.Xaml.UIElement Build_PagΞ0_GriΞ0_GriΞ1_GriΞ0_LisVie_IteTemΞ0_DatTem(object __owner, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings) => new ConductorColorPickerPage.__ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2.__PagΞ0_GriΞ0_GriΞ1_GriΞ0_LisVie_IteTemΞ0_DatTem().Build(__owner, __settings);
+        private static global::Microsoft.UI.Xaml.UIElement Build_PagΞ0_GriΞ0_GriΞ1_GriΞ0_LisVie_IteTemΞ0_DatTem(object __owner, global::Uno.UI.TemplateMaterializationSettings __settings) => new ConductorColorPickerPage.__ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2.__PagΞ0_GriΞ0_GriΞ1_GriΞ0_LisVie_IteTemΞ0_DatTem().Build(__owner, __settings);
         /// <summary>
         /// Item-template factory for the second list. It behaves the same way as the first,
         /// building one new tree per call.
         /// </summary>
-        private static global::Microsoft.UI.Xaml.UIElement Build_PagΞ0_GriΞ0_GriΞ1_GriΞ1_LisVie_IteTemΞ0_DatTem(object __owner, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings) => new ConductorColorPickerPage.__ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2.__PagΞ0_GriΞ0_GriΞ1_GriΞ1_LisVie_IteTemΞ0_DatTem().Build(__owner, __settings);
+        private static global::Microsoft.UI.Xaml.UIElement Build_PagΞ0_GriΞ0_GriΞ1_GriΞ1_LisVie_IteTemΞ0_DatTem(object __owner, global::Uno.UI.TemplateMaterializationSettings __settings) => new ConductorColorPickerPage.__ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2.__PagΞ0_GriΞ0_GriΞ1_GriΞ1_LisVie_IteTemΞ0_DatTem().Build(__owner, __settings);
         /// <summary>
         /// Bindings.Update runs before UpdateResources, so values are refreshed before resource
         /// lookups are re-applied on top of them.

@@ -7,13 +7,13 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
         /// element tree, so every realized item gets its own instance and none is shared between
         /// items.
         /// </summary>
-        private static global::Microsoft.UI.Xaml.UIElement Build_PagΞ0_GriΞ0_GriΞ0_BorΞ0_ScrVieΞ0_StaPanΞ2_ComBox_IteTemΞ0_DatTem(object __owner, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings) => new ImportFileDialogPage.__ImportFileDialogPage_f8e5d6514e0e221c4cf6b40a38b9bfd9.__PagΞ0_GriΞ0_GriΞ0_BorΞ0_ScrVieΞ0_StaPanΞ2_ComBox_IteTemΞ0_DatTem().Build(__owner, __settings);
+        private static global::Microsoft.UI.Xaml.UIElement Build_PagΞ0_GriΞ0_GriΞ0_BorΞ0_ScrVieΞ0_StaPanΞ2_ComBox_IteTemΞ0_DatTem(object __owner, global::Uno.UI.TemplateMaterializationSettings __settings) => new ImportFileDialogPage.__ImportFileDialogPage_f8e5d6514e0e221c4cf6b40a38b9bfd9.__PagΞ0_GriΞ0_GriΞ0_BorΞ0_ScrVieΞ0_StaPanΞ2_ComBox_IteTemΞ0_DatTem().Build(__owner, __settings);
         /// <summary>
         /// Materializes the per-layer item template for the ItemsRepeater inside the layer
         /// ScrollViewer. The repeater may call this many times as it realizes and recycles items,
         /// so the builder must not cache state across calls.
         /// </summary>
-        private static global::Microsoft.UI.Xaml.UIElement Build_PagΞ0_GriΞ0_GriΞ0_BorΞ0_ScrVieΞ0_StaPanΞ5_ScrVieΞ0_IteRep_IteTemΞ0_DatTem(object __owner, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings) => new ImportFileDialogPage.__ImportFileDialogPage_f8e5d6514e0e221c4cf6b40a38b9bfd9.__PagΞ0_GriΞ0_GriΞ0_BorΞ0_ScrVieΞ0_StaPanΞ5_ScrVieΞ0_IteRep_IteTemΞ0_DatTem().Build(__owner, __settings);
+        private static global::Microsoft.UI.Xaml.UIElement Build_PagΞ0_GriΞ0_GriΞ0_BorΞ0_ScrVieΞ0_StaPanΞ5_ScrVieΞ0_IteRep_IteTemΞ0_DatTem(object __owner, global::Uno.UI.TemplateMaterializationSettings __settings) => new ImportFileDialogPage.__ImportFileDialogPage_f8e5d6514e0e221c4cf6b40a38b9bfd9.__PagΞ0_GriΞ0_GriΞ0_BorΞ0_ScrVieΞ0_StaPanΞ5_ScrVieΞ0_IteRep_IteTemΞ0_DatTem().Build(__owner, __settings);
         /// <summary>
         /// Refreshes every x:Bind value and then the resource lookups. Update comes first so that
         /// values read from the view model are current before resource-dependent bindings are

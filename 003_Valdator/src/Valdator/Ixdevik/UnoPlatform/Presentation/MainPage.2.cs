@@ -6,16 +6,6 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation;
 public sealed partial class MainPage : Page, global::Uno.Extensions.Navigation.IForceBindingsUpdate
 {
     /// <summary>
-    /// Get-only, so every x:Bind path on the page reads the instance set when the page is built.
-    /// Nothing here raises a change notice, so swapping the view model later would not refresh the
-    /// bindings on its own.
-    /// </summary>
-    public IMainViewModelBindeable ViewModel
-    {
-        get;
-    }
-
-    /// <summary>
     /// Resolves the value behind one x:Bind path. When ViewModel is null or does not implement
     /// IMainViewModelBindeable, o stays null and false is returned, so the binding is left
     /// unresolved instead of failing. The methods numbered 55 to 60 follow the same pattern for

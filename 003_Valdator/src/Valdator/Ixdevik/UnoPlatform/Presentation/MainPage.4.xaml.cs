@@ -7,7 +7,7 @@ using Microsoft.Xaml.Interactivity;
 
 namespace Valdator.Ixdevik.UnoPlatform.Presentation
 {
-    public sealed partial class MainPage : Page, Uno.Extensions.Navigation.IForceBindingsUpdate
+    public sealed partial class MainPage : Page, global::Uno.Extensions.Navigation.IForceBindingsUpdate
     {
         private sealed partial class ComponentInitializer
         {
@@ -81,7 +81,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                 // Kept for UpdateResources only; the page itself has no x:Bind here, so Update and
                 // StopTracking skip it.
                 __that._component_43 = page;
-                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(page, FrameworkElement.BackgroundProperty,
+                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(page, Control.BackgroundProperty,
                     ResourceStrings.GetString(-1795044233), true, false, GlobalStaticResources.__ParseContext_);
 
                 // Both page event handlers reach the page through this weak reference rather than

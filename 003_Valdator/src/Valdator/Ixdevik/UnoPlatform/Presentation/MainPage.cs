@@ -6,7 +6,7 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Shapes;
 using System;
-using Uno.Extensions.Navigation;
+using global::Uno.Extensions.Navigation;
 
 public sealed partial class MainPage : Page, IForceBindingsUpdate
 {
@@ -341,7 +341,7 @@ public sealed partial class MainPage : Page, IForceBindingsUpdate
 	/// footer. Every call builds a fresh element tree from the owner and settings passed in, so
 	/// nothing is shared between materialisations.
 	/// </summary>
-	private static global::Microsoft.UI.Xaml.UIElement Build_PagΞ0_GriΞ0_TabVie_TabStrFooΞ0_StaPanΞ0_But_TemΞ0_ConTem(global::System.Object __owner, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+	private static global::Microsoft.UI.Xaml.UIElement Build_PagΞ0_GriΞ0_TabVie_TabStrFooΞ0_StaPanΞ0_But_TemΞ0_ConTem(global::System.Object __owner, global::Uno.UI.TemplateMaterializationSettings __settings)
 	{
 		return new global::Valdator.Ixdevik.UnoPlatform.Presentation.MainPage.__MainPage_5dd87968365069442752a640ec86f4f0.__PagΞ0_GriΞ0_TabVie_TabStrFooΞ0_StaPanΞ0_But_TemΞ0_ConTem().Build(__owner, __settings);
 	}

@@ -65,7 +65,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 				Margin = new Thickness(0, 0, 8, 0),
 				VerticalAlignment = VerticalAlignment.Center,
 				BorderThickness = new Thickness(0),
-				Template = new ControlTemplate(this, Build_PagΞ0_GriΞ0_TabVie_TabStrFooΞ0_StaPanΞ0_But_TemΞ0_ConTem),
+				Template = global::Uno.UI.Helpers.MarkupHelper.CreateControlTemplate(this, Build_PagΞ0_GriΞ0_TabVie_TabStrFooΞ0_StaPanΞ0_But_TemΞ0_ConTem),
 			};
 			var authorizationContent = new StackPanel { Orientation = Orientation.Horizontal, Spacing = 6 };
 			var authorizationIconGrid = new Grid { Width = 14, Height = 14, VerticalAlignment = VerticalAlignment.Center };
@@ -99,7 +99,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 			_component_3 = authorizationButton;
 			SetXBinding(authorizationButton, UIElement.VisibilityProperty, BindingMode.OneWay, TryGetInstance_xBind_4, "IsAuthorized", badgeVisibilityConverter);
 			SetXBinding(authorizationButton, ButtonBase.CommandProperty, BindingMode.OneWay, TryGetInstance_xBind_5, "RequestAuthorizationCommand");
-			SetXBinding(authorizationButton, FrameworkElement.BackgroundProperty, BindingMode.OneWay, TryGetInstance_xBind_6, "IsAuthorized", brushConverter);
+			SetXBinding(authorizationButton, Control.BackgroundProperty, BindingMode.OneWay, TryGetInstance_xBind_6, "IsAuthorized", brushConverter);
 			footer.Children.Add(authorizationButton);
 
 			var packageOverviewIcon = new Path { Width = 16, Height = 16, Stretch = Stretch.Uniform };
@@ -254,7 +254,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 
 			ribbonBorder.Child = ribbon;
 			_component_30 = ribbonBorder;
-			ApplyResource(ribbonBorder, FrameworkElement.BackgroundProperty, "ShellHeaderBackground");
+			ApplyResource(ribbonBorder, Border.BackgroundProperty, "ShellHeaderBackground");
 			ApplyResource(ribbonBorder, Border.BorderBrushProperty, "ShellHeaderDivider");
 			documentGrid.Children.Add(ribbonBorder);
 
@@ -333,7 +333,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 
 			NavigationCacheMode = NavigationCacheMode.Required;
 			_component_43 = this;
-			ApplyResource(this, FrameworkElement.BackgroundProperty, "ShellBackground", isThemeResource: true);
+			ApplyResource(this, Control.BackgroundProperty, "ShellBackground", isThemeResource: true);
 			var dataContextChangedHandler = new __MainPage_5dd87968365069442752a640ec86f4f0.__Pag_DatConCha_DataContextChanged_Handler(((IWeakReferenceProvider)this).WeakReference);
 			DataContextChanged += dataContextChangedHandler.Invoke;
 			var loadedHandler = new __MainPage_5dd87968365069442752a640ec86f4f0.__Pag_Loa_Loaded_Handler(((IWeakReferenceProvider)this).WeakReference);
@@ -431,7 +431,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 		private static Border CreateDivider()
 		{
 			var divider = new Border { Width = 1, Margin = new Thickness(8, 8, 8, 8) };
-			ApplyResource(divider, FrameworkElement.BackgroundProperty, "ShellHeaderDivider");
+			ApplyResource(divider, Border.BackgroundProperty, "ShellHeaderDivider");
 			return divider;
 		}
 	}

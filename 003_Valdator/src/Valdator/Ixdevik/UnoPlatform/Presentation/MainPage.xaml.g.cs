@@ -10,16 +10,6 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
         private const string __baseUri_MainPage_5dd87968365069442752a640ec86f4f0 = "ms-appx:///Presentation/MainPage.xaml";
         
         private global::Valdator.Ixdevik.UnoPlatform.Presentation.MainPage.IMainPage_Bindings Bindings;
-        private global::Valdator.Ixdevik.Views.Controls.DocumentView DocumentViewCtrl
-        {
-            get;
-            set;
-        }
-        private global::Microsoft.UI.Xaml.Controls.TabView MainTabView
-        {
-            get;
-            set;
-        }
         
         
         private global::Microsoft.UI.Xaml.NameScope __nameScope = new global::Microsoft.UI.Xaml.NameScope();

@@ -26,9 +26,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 {
 	public sealed partial class MainPage : global::Microsoft.UI.Xaml.Controls.Page, global::Uno.Extensions.Navigation.IForceBindingsUpdate
 	{
-		[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-		[global :: System.Runtime.CompilerServices.CreateNewOnMetadataUpdateAttribute]
-		private class __MainPage_5dd87968365069442752a640ec86f4f0
+		private partial class __MainPage_5dd87968365069442752a640ec86f4f0
 		{
 			[global::System.Diagnostics.CodeAnalysis.UnconditionalSuppressMessageAttribute("Trimming", "IL2026", Justification = "Generated code")]
 			[global::System.Diagnostics.CodeAnalysis.UnconditionalSuppressMessageAttribute("Trimming", "IL2111", Justification = "Generated code")]
@@ -78,7 +76,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 				/// and then a centred content presenter, in that order so the content draws above
 				/// the overlay.
 				/// </summary>
-				public Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+				public Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Uno.UI.TemplateMaterializationSettings __settings)
 				{
 					var __that = this;
 					var __scope = new TemplateScope();
@@ -260,38 +258,30 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 
 					internal void ApplyRootGrid(global::Microsoft.UI.Xaml.Controls.Grid __p1)
 					{
-						((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, (global::Microsoft.UI.Xaml.Data.BindingBase) new global::Microsoft.UI.Xaml.Data.Binding{Path = (global::Microsoft.UI.Xaml.PropertyPath)ResourceStrings.GetString(-1795128925), RelativeSource = new global::Microsoft.UI.Xaml.Data.RelativeSource(Microsoft.UI.Xaml.Data.RelativeSourceMode.TemplatedParent) });
+						((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, (global::Microsoft.UI.Xaml.Data.BindingBase) new global::Microsoft.UI.Xaml.Data.Binding{Path = (global::Microsoft.UI.Xaml.PropertyPath)ResourceStrings.GetString(-1795128925), RelativeSource = new global::Microsoft.UI.Xaml.Data.RelativeSource(Microsoft.UI.Xaml.Data.RelativeSourceMode.TemplatedParent) });
 						((global::Microsoft.UI.Xaml.UIElement)__p1).SetBinding(global::Microsoft.UI.Xaml.Controls.Grid.CornerRadiusProperty, (global::Microsoft.UI.Xaml.Data.BindingBase) new global::Microsoft.UI.Xaml.Data.Binding{Path = (global::Microsoft.UI.Xaml.PropertyPath)ResourceStrings.GetString(-1795044157), RelativeSource = new global::Microsoft.UI.Xaml.Data.RelativeSource(Microsoft.UI.Xaml.Data.RelativeSourceMode.TemplatedParent) });
 
 						// VisualStateGroup CommonStates
-						var commonStatesGroup = new global::Microsoft.UI.Xaml.VisualStateGroup
-						{
-							Name = ResourceStrings.GetString(-1795105659),
-						};
+						var commonStatesGroup = new global::Microsoft.UI.Xaml.VisualStateGroup();
+						global::Uno.UI.Helpers.MarkupHelper.SetXName(commonStatesGroup, ResourceStrings.GetString(-1795105659));
 
 						// VisualState Normal
-						var normalState = new global::Microsoft.UI.Xaml.VisualState
-						{
-							Name = ResourceStrings.GetString(-1795105646),
-						};
+						var normalState = new global::Microsoft.UI.Xaml.VisualState();
+						global::Uno.UI.Helpers.MarkupHelper.SetXName(normalState, ResourceStrings.GetString(-1795105646));
 						// The ??= keeps one delegate per scope, so applying the root grid again
 						// reuses the same handlers instead of allocating new ones.
 						normalStateHandler ??= new MainPage_5dd87968365069442752a640ec86f4f0XamlApplyExtensions.XamlApplyHandler19(RegisterNormalState);
 						commonStatesGroup.States.Add(global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.VisualState>(MainPage_5dd87968365069442752a640ec86f4f0XamlApplyExtensions.MainPage_5dd87968365069442752a640ec86f4f0_XamlApply(normalState, normalStateHandler)));
 
 						// VisualState PointerOver
-						var pointerOverState = new global::Microsoft.UI.Xaml.VisualState
-						{
-							Name = ResourceStrings.GetString(-1795105627),
-						};
+						var pointerOverState = new global::Microsoft.UI.Xaml.VisualState();
+						global::Uno.UI.Helpers.MarkupHelper.SetXName(pointerOverState, ResourceStrings.GetString(-1795105627));
 						pointerOverStateHandler ??= new MainPage_5dd87968365069442752a640ec86f4f0XamlApplyExtensions.XamlApplyHandler19(RegisterPointerOverState);
 						commonStatesGroup.States.Add(global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.VisualState>(MainPage_5dd87968365069442752a640ec86f4f0XamlApplyExtensions.MainPage_5dd87968365069442752a640ec86f4f0_XamlApply(pointerOverState, pointerOverStateHandler)));
 
 						// VisualState Pressed
-						var pressedState = new global::Microsoft.UI.Xaml.VisualState
-						{
-							Name = ResourceStrings.GetString(-1795105613),
-						};
+						var pressedState = new global::Microsoft.UI.Xaml.VisualState();
+						global::Uno.UI.Helpers.MarkupHelper.SetXName(pressedState, ResourceStrings.GetString(-1795105613));
 						pressedStateHandler ??= new MainPage_5dd87968365069442752a640ec86f4f0XamlApplyExtensions.XamlApplyHandler19(RegisterPressedState);
 						commonStatesGroup.States.Add(global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.VisualState>(MainPage_5dd87968365069442752a640ec86f4f0XamlApplyExtensions.MainPage_5dd87968365069442752a640ec86f4f0_XamlApply(pressedState, pressedStateHandler)));
 
@@ -323,7 +313,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 						// removes the overlay setter and the overlay goes back to zero opacity.
 						global::Uno.UI.Helpers.MarkupHelper.SetVisualStateLazy(__p1, () =>
 						{
-							__p1.Name = ResourceStrings.GetString(-1795105627);
+							global::Uno.UI.Helpers.MarkupHelper.SetXName(__p1, ResourceStrings.GetString(-1795105627));
 							// HoverOverlay setter
 							__p1.Setters.Add(global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Setter>(new global::Microsoft.UI.Xaml.Setter
 							{
@@ -342,7 +332,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 						__that.Pressed = __p1;
 						global::Uno.UI.Helpers.MarkupHelper.SetVisualStateLazy(__p1, () =>
 						{
-							__p1.Name = ResourceStrings.GetString(-1795105613);
+							global::Uno.UI.Helpers.MarkupHelper.SetXName(__p1, ResourceStrings.GetString(-1795105613));
 							// HoverOverlay setter
 							__p1.Setters.Add(global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Setter>(new global::Microsoft.UI.Xaml.Setter
 							{

@@ -18,7 +18,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
         /// Each call builds a new instance of the nested template class, so no element tree is
         /// shared between generated items. The owner and settings pass through unchanged.
         /// </summary>
-        private static UIElement Build_UseConΞ0_GriΞ2_IteRep_IteTemΞ0_DatTem(object __owner, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+        private static UIElement Build_UseConΞ0_GriΞ2_IteRep_IteTemΞ0_DatTem(object __owner, global::Uno.UI.TemplateMaterializationSettings __settings)
         {
             return new global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.FlyOutNodeSelectionMenu.__FlyOutNodeSelectionMenu_2492e3402513cd94445699483f7783d5.__UseConΞ0_GriΞ2_IteRep_IteTemΞ0_DatTem().Build(__owner, __settings);
         }
@@ -27,7 +27,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
         /// This is the same pattern as the item template above, for the repeater nested inside the
         /// scroll viewer under grid 4. Each call yields a fresh element tree.
         /// </summary>
-        private static UIElement Build_UseConΞ0_GriΞ4_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem(object __owner, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+        private static UIElement Build_UseConΞ0_GriΞ4_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem(object __owner, global::Uno.UI.TemplateMaterializationSettings __settings)
         {
             return new global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.FlyOutNodeSelectionMenu.__FlyOutNodeSelectionMenu_2492e3402513cd94445699483f7783d5.__UseConΞ0_GriΞ4_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem().Build(__owner, __settings);
         }
@@ -36,7 +36,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
         /// This is the same pattern again, for the repeater under grid 5. Keep the three builders
         /// in step with the three item templates, or a repeater will build no items.
         /// </summary>
-        private static UIElement Build_UseConΞ0_GriΞ5_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem(object __owner, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+        private static UIElement Build_UseConΞ0_GriΞ5_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem(object __owner, global::Uno.UI.TemplateMaterializationSettings __settings)
         {
             return new global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.FlyOutNodeSelectionMenu.__FlyOutNodeSelectionMenu_2492e3402513cd94445699483f7783d5.__UseConΞ0_GriΞ5_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem().Build(__owner, __settings);
         }

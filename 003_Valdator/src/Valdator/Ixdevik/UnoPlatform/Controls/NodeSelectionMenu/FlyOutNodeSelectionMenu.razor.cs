@@ -60,7 +60,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 				private Microsoft.UI.Xaml.Shapes.Rectangle _component_2 { get => (Microsoft.UI.Xaml.Shapes.Rectangle)_component_2_Holder.Instance; set => _component_2_Holder.Instance = value;}
 				private Microsoft.UI.Xaml.Shapes.Rectangle _component_3 { get => (Microsoft.UI.Xaml.Shapes.Rectangle)_component_3_Holder.Instance; set => _component_3_Holder.Instance = value;}
 				private Microsoft.UI.Xaml.Controls.Grid _component_4 { get => (Microsoft.UI.Xaml.Controls.Grid)_component_4_Holder.Instance; set => _component_4_Holder.Instance = value;}
-				public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+				public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Uno.UI.TemplateMaterializationSettings __settings)
 				{
 					var __that = (__UseConΞ0_GriΞ5_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem)this;
 					this.__ResourceOwner_1 = __ResourceOwner_1;

@@ -94,7 +94,7 @@ return (true, o);
                 /// Builds one menu entry: a GridView whose items are the entry's SubItems and whose
                 /// background is the entry's ContainerBackground.
                 /// </summary>
-                public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+                public global::Microsoft.UI.Xaml.UIElement Build(object __ResourceOwner_1, global::Uno.UI.TemplateMaterializationSettings __settings)
                 {
                     this.__ResourceOwner_1 = __ResourceOwner_1;
 
@@ -164,7 +164,7 @@ private global::Microsoft.UI.Xaml.Controls.GridView _component_0
 /// Each materialization creates a fresh builder, so entries never share name scopes or component
 /// holders.
 /// </summary>
-private static global::Microsoft.UI.Xaml.UIElement Build_UseCon_ResΞ0_DatTemΞ0_GriVie_IteTemΞ0_DatTem(object __owner, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+private static global::Microsoft.UI.Xaml.UIElement Build_UseCon_ResΞ0_DatTemΞ0_GriVie_IteTemΞ0_DatTem(object __owner, global::Uno.UI.TemplateMaterializationSettings __settings)
 {
 	return (new __UseCon_ResΞ0_DatTemΞ0_GriVie_IteTemΞ0_DatTem()).Build(__owner, __settings);
 }

@@ -42,7 +42,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				/// </summary>
 				public global::Microsoft.UI.Xaml.UIElement Build(
 					object __ResourceOwner_1
-					, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings
+					, global::Uno.UI.TemplateMaterializationSettings __settings
 				)
 				{
 					// The lambdas below capture __that, so they can store each part into the
@@ -386,7 +386,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				/// </summary>
 				public global::Microsoft.UI.Xaml.UIElement Build(
 					object __ResourceOwner_1
-					, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings
+					, global::Uno.UI.TemplateMaterializationSettings __settings
 				)
 				{
 					var __that = this;

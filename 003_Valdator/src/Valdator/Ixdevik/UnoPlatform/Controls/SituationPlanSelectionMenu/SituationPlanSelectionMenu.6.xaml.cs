@@ -29,7 +29,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			{
 				public global::Microsoft.UI.Xaml.UIElement Build(
 					object __ResourceOwner_1
-					, Microsoft.UI.Xaml.TemplateMaterializationSettings __settings
+					, global::Uno.UI.TemplateMaterializationSettings __settings
 
 				)
 				{

@@ -78,21 +78,21 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 		/// <summary>
 		/// UserControl Resource Dictionary Template 0
 		/// </summary>
-		private static global::Microsoft.UI.Xaml.UIElement Build_UseCon_ResΞ0_DatTem(object __owner, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+		private static global::Microsoft.UI.Xaml.UIElement Build_UseCon_ResΞ0_DatTem(object __owner, global::Uno.UI.TemplateMaterializationSettings __settings)
 		{
 			return new __SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7.__UseCon_ResΞ0_DatTem().Build(__owner, __settings);
 		}
 		/// <summary>
 		/// UserControl Resource Dictionary Template 1
 		/// </summary>
-		private static global::Microsoft.UI.Xaml.UIElement Build_UseCon_ResΞ1_DatTem(object __owner, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+		private static global::Microsoft.UI.Xaml.UIElement Build_UseCon_ResΞ1_DatTem(object __owner, global::Uno.UI.TemplateMaterializationSettings __settings)
 		{
 			return new __SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7.__UseCon_ResΞ1_DatTem().Build(__owner, __settings);
 		}
 		/// <summary>
 		/// ItemsRepeater item template of the category rail
 		/// </summary>
-		private static global::Microsoft.UI.Xaml.UIElement Build_UseConΞ0_GriΞ4_GriΞ0_CanΞ0_IteRep_IteTemΞ0_DatTem(object __owner, global::Microsoft.UI.Xaml.TemplateMaterializationSettings __settings)
+		private static global::Microsoft.UI.Xaml.UIElement Build_UseConΞ0_GriΞ4_GriΞ0_CanΞ0_IteRep_IteTemΞ0_DatTem(object __owner, global::Uno.UI.TemplateMaterializationSettings __settings)
 		{
 			return new __SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7.__UseConΞ0_GriΞ4_GriΞ0_CanΞ0_IteRep_IteTemΞ0_DatTem().Build(__owner, __settings);
 		}
