@@ -3,14 +3,6 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 	public  sealed partial class WireSchemaView : global::Microsoft.UI.Xaml.Controls.UserControl
 	{
 		/// <summary>
-		/// Every getter and setter below reads this property on each call, so a null ViewModel
-		/// makes each of them report failure rather than throw.
-		/// </summary>
-		public global::Valdator.Ixdevik.ViewModels.BindingInterfaces.IEendraadschemaScreenBindeable ViewModel
-		{
-			get;
-		}
-		/// <summary>
 		/// Each TryGet reports false when any object on the property path is null, leaving o null,
 		/// so the target keeps its value instead of receiving a misleading default.
 		/// </summary>

@@ -1222,7 +1222,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 		rootGridChildren.Add(Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Controls.Border>(toolbarBorder.WireSchemaView_c7225dd1a02d9b30363613dbe5ecb6ef_XamlApply(new WireSchemaView_c7225dd1a02d9b30363613dbe5ecb6efXamlApplyExtensions.XamlApplyHandler9(__p1 =>
 		{
 			__that._component_34 = __p1;
-			global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, ResourceStrings.GetString(-1795120278), isThemeResourceExtension: false, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
+			global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, ResourceStrings.GetString(-1795120278), isThemeResourceExtension: false, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 			global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BorderBrushProperty, ResourceStrings.GetString(-1795120478), isThemeResourceExtension: false, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
@@ -1289,7 +1289,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 			__that._component_38 = __p1;
 			__nameScope.RegisterName(ResourceStrings.GetString(-1795083541), __p1);
 			__that.RenderTargetControl = __p1;
-			__p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.DataContextProperty,
+			__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.DataContextProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
 				Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay,
@@ -1789,7 +1789,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
 				Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay,
-				ElementName = (object)_RootSubject,
+				ElementNameSubject = _RootSubject,
 				Converter = ((global::Microsoft.UI.Xaml.Data.IValueConverter)global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(ResourceStrings.GetString(-1795124301), typeof(global::Microsoft.UI.Xaml.Data.IValueConverter), GlobalStaticResources.__ParseContext_))!,
 			}, __that, static (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx =>
 			{

@@ -91,13 +91,11 @@ public sealed partial class WireSchemaView
 
     private void ViewModel_RequestOpenTekstEditor(object? sender, ItemEventArgs e)
     {
-        // Queued on the UI thread because the request may arrive from another thread and the modal
+        // Queued on the UI thread because the request may arrive from another thread and the editor
         // must be touched there.
         DispatcherQueue.TryEnqueue(() =>
         {
-            OpenTekstEditorModal.Show();
-            TekstEditorModal.RequestDrawText(e.Sender as ITekstFragmentBindeable, false, true);
-            OpenTekstEditorModal.IsEnabled = true;
+            RenderTargetControl.OpenInlineEditor(e);
         });
     }
 

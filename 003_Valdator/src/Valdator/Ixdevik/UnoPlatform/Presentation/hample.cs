@@ -1,8 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using Valdator.Ixdevik.UnoPlatform.Behaviours;
-using Valdator.Ixdevik.UnoPlatform.Services;
-using Valdator.Ixdevik.UnoPlatform.ViewModels;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
@@ -15,6 +13,10 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 
 	private sealed partial class ComponentBinder
 	{
+		public WireSchemaView __that;
+		public WireSchemaView RootView;
+		public WireSchemaView_c7225dd1a02d9b30363613dbe5ecb6efXamlApplyExtensions.XamlApplyHandler22 ApplyHandler22;
+
 		private delegate bool XBindGetter(WireSchemaView view, out object value);
 
 		internal void InitializeCheckBox(CheckBox checkBox)
@@ -99,7 +101,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 		/// </summary>
 		private Binding CreateXBind(BindingMode mode, XBindGetter getter, Action<WireSchemaView, object> setter, string path)
 		{
-			Action<object, object> update = null;
+			global::System.Action<object, object> update = null;
 			if (setter != null)
 			{
 				// A write-back delegate exists only when a setter is passed. OneWay bindings pass
