@@ -147,7 +147,7 @@ namespace Valdator.Ixdevik.UnoPlatform
                 Directory.CreateDirectory(outDir);
 
                 var win = MainWindow?.AppWindow;
-                win?.Resize(new Windows.Graphics.SizeInt32
+                win?.Resize(new global::Windows.Graphics.SizeInt32
                 {
                     Width = CatalogWindowWidth,
                     Height = CatalogWindowHeight
@@ -313,8 +313,8 @@ namespace Valdator.Ixdevik.UnoPlatform
                     Child = content
                 };
                 // Measure and Arrange force a layout pass at the mount size before rendering.
-                mount.Measure(new Windows.Foundation.Size(mount.Width, mount.Height));
-                mount.Arrange(new Windows.Foundation.Rect(0, 0, mount.Width, mount.Height));
+                mount.Measure(new global::Windows.Foundation.Size(mount.Width, mount.Height));
+                mount.Arrange(new global::Windows.Foundation.Rect(0, 0, mount.Width, mount.Height));
 
                 // A shorter extra wait follows the forced layout before capture.
                 await System.Threading.Tasks.Task.Delay(250);
@@ -453,7 +453,7 @@ namespace Valdator.Ixdevik.UnoPlatform
                 {
                     if (e.PropertyName == ResourceStrings.GetString(-1794919351))
                     {
-                        Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = instellingen.Taal;
+                        global::Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = instellingen.Taal;
                         resourceStore.SetText(instellingen.Taal);
                     }
                 }

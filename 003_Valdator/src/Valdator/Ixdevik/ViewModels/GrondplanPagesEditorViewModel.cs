@@ -8,7 +8,7 @@ using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.ViewModels.BindingInterfaces;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
-using Windows.UI.Core;
+using global::Windows.UI.Core;
 
 /// <summary>
 /// Master editor for the grondplan pages of a document: lists the pages with a

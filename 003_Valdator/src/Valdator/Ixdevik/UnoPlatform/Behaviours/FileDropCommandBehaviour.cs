@@ -2,8 +2,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Behaviours {
     using System;
     using System.Linq;
     using Microsoft.UI.Xaml;
-    using Windows.ApplicationModel.DataTransfer;
-    using Windows.Storage;
+    using global::Windows.ApplicationModel.DataTransfer;
+    using global::Windows.Storage;
     using Microsoft.Xaml.Interactivity;
 
     /// <summary>

@@ -72,7 +72,7 @@ abstract class PointerActionOnTransformedCommandBehaviour : Behavior<UIElement>
         Valdator.Math.Vector2D world;
         PointerPointProperties properties = point.Properties;
 
-        Windows.Foundation.Point platformPosition = point.Position;
+        global::Windows.Foundation.Point platformPosition = point.Position;
         raw = new Valdator.Math.Vector2D((float)platformPosition.X, (float)platformPosition.Y);
         world = this._spaceConverter.ToWorldSpace((float)platformPosition.X, (float)platformPosition.Y);
 
@@ -89,7 +89,7 @@ abstract class PointerActionOnTransformedCommandBehaviour : Behavior<UIElement>
     /// Double-tap path: only a position is available, so the state always reports the primary
     /// button down. Nothing is recorded for a later release.
     /// </summary>
-    protected ElementPlacement ToUIMouseEventArgs(Windows.Foundation.Point platformPosition)
+    protected ElementPlacement ToUIMouseEventArgs(global::Windows.Foundation.Point platformPosition)
     {
         Valdator.Math.Vector2D world = this._spaceConverter.ToWorldSpace((float)platformPosition.X, (float)platformPosition.Y);
 
@@ -106,7 +106,7 @@ abstract class PointerActionOnTransformedCommandBehaviour : Behavior<UIElement>
     protected ElementPlacement ToUIMouseEventArgsFromRelease(PointerRoutedEventArgs e)
     {
         PointerPoint point = e.GetCurrentPoint(this.AssociatedObject);
-        Windows.Foundation.Point platformPosition = point.Position;
+        global::Windows.Foundation.Point platformPosition = point.Position;
 
         Valdator.Math.Vector2D raw = new Valdator.Math.Vector2D((float)platformPosition.X, (float)platformPosition.Y);
         Valdator.Math.Vector2D world = this._spaceConverter.ToWorldSpace((float)platformPosition.X, (float)platformPosition.Y);

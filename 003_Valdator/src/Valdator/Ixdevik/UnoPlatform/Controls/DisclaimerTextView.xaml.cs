@@ -147,7 +147,7 @@ public sealed partial class DisclaimerTextView : UserControl
 
                 if (visual.GetIsItalic())
                 {
-                    run.FontStyle = Windows.UI.Text.FontStyle.Italic;
+                    run.FontStyle = global::Windows.UI.Text.FontStyle.Italic;
                 }
 
                 tb.Inlines.Add(run);

@@ -754,7 +754,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 					// demand by Build_UseCon_ResΞ0_StyΞ9_Set_ValΞ0_ConTem with __ResourceOwner_1
 					// as its owner.
 					Property = global::Microsoft.UI.Xaml.Controls.Control.TemplateProperty,
-					Value = GlobalStaticResources.__PreserveProperties(new global::Microsoft.UI.Xaml.Controls.ControlTemplate(__ResourceOwner_1, Build_UseCon_ResΞ0_StyΞ9_Set_ValΞ0_ConTem))
+					Value = GlobalStaticResources.__PreserveProperties(global::Uno.UI.Helpers.MarkupHelper.CreateControlTemplate(__ResourceOwner_1, Build_UseCon_ResΞ0_StyΞ9_Set_ValΞ0_ConTem))
 				}));
 				// The style is returned as object, so callers must cast it back to Style.
 				return GlobalStaticResources.__PreserveProperties(style);

@@ -10,25 +10,39 @@ public sealed partial class IxdevikColorPicker : UserControl
 	// and shows the highlight border color while hovered or pressed.
 	private static ControlTemplate CreateSwatchTemplate()
 	{
-		return new ControlTemplate(() =>
+		return global::Uno.UI.Helpers.MarkupHelper.CreateControlTemplate(null, BuildSwatch);
+	}
+
+	private static UIElement BuildSwatch(object owner, global::Uno.UI.TemplateMaterializationSettings settings)
+	{
 		{
 			var swatchBorder = new Border { Name = "SwatchBorder" };
+			// Registered as a member of the button's template, so the TemplatedParent bindings find the button.
+			global::Uno.UI.Helpers.MarkupHelper.OnTemplateMemberCreated(swatchBorder, settings);
 			// Fill and border follow the hosting button through TemplatedParent bindings.
 			swatchBorder.SetBinding(Border.BackgroundProperty, new Binding { Path = new PropertyPath("Background"), RelativeSource = new RelativeSource { Mode = RelativeSourceMode.TemplatedParent } });
 			swatchBorder.SetBinding(Border.BorderBrushProperty, new Binding { Path = new PropertyPath("BorderBrush"), RelativeSource = new RelativeSource { Mode = RelativeSourceMode.TemplatedParent } });
 			swatchBorder.SetBinding(Border.BorderThicknessProperty, new Binding { Path = new PropertyPath("BorderThickness"), RelativeSource = new RelativeSource { Mode = RelativeSourceMode.TemplatedParent } });
 
-			var commonStates = new VisualStateGroup { Name = "CommonStates" };
-			commonStates.States.Add(new VisualState { Name = "Normal" });
+			var commonStates = new VisualStateGroup();
+			global::Uno.UI.Helpers.MarkupHelper.SetXName(commonStates, "CommonStates");
+			commonStates.States.Add(CreateState("Normal"));
 			commonStates.States.Add(CreateHighlightState("PointerOver", swatchBorder));
 			commonStates.States.Add(CreateHighlightState("Pressed", swatchBorder));
-			commonStates.States.Add(new VisualState { Name = "Disabled" });
+			commonStates.States.Add(CreateState("Disabled"));
 			// The groups go on the template root because the button's visual state changes look
 			// for them there; the state names must match the ones the button requests.
 			VisualStateManager.GetVisualStateGroups(swatchBorder).Add(commonStates);
 
 			return swatchBorder;
-		});
+		}
+	}
+
+	private static VisualState CreateState(string name)
+	{
+		var state = new VisualState();
+		global::Uno.UI.Helpers.MarkupHelper.SetXName(state, name);
+		return state;
 	}
 
 	/// <summary>
@@ -37,7 +51,7 @@ public sealed partial class IxdevikColorPicker : UserControl
 	/// </summary>
 	private static VisualState CreateHighlightState(string name, Border swatchBorder)
 	{
-		var state = new VisualState { Name = name };
+		var state = CreateState(name);
 		object highlight = null;
 		// The resource is read when the template is instantiated, not when the state is entered.
 		Application.Current?.Resources.TryGetValue("PressedBorderColor", out highlight);

@@ -65,6 +65,16 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
         }
 
         /// <summary>
+        /// Attaches to the program's text store, so the tab captions follow its language.
+        /// </summary>
+        private void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            m_resourceStore = ServiceHost.GetServiceLocator().Get<ITextStore>();
+            m_resourceStore.AddTextChangedListener(OnLanguageChanged);
+            RefreshTabCaptions();
+        }
+
+        /// <summary>
         /// Detaches from the text store so it does not keep this control alive after unloading.
         /// </summary>
         private void OnUnloaded(object sender, RoutedEventArgs e)

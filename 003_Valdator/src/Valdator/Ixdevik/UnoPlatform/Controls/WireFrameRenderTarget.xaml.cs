@@ -55,12 +55,12 @@ public sealed partial class WireFrameRenderTarget : UserControl, ISpaceConverter
         // Space shows the temporary pan hint while it is held down.
         PreviewKeyDown += (sender, e) =>
         {
-            if (e.Key == Windows.System.VirtualKey.Space)
+            if (e.Key == global::Windows.System.VirtualKey.Space)
                 RenderTargetCtrl.SetSpacePanHintActive(true);
         };
         PreviewKeyUp += (sender, e) =>
         {
-            if (e.Key == Windows.System.VirtualKey.Space)
+            if (e.Key == global::Windows.System.VirtualKey.Space)
                 RenderTargetCtrl.SetSpacePanHintActive(false);
         };
     }

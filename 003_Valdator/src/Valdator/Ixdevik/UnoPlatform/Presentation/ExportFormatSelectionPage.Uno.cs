@@ -109,7 +109,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 		// First option
 		var firstOptionButton = new Button { Margin = new Thickness(0, 0, 0, 16) };
 		var firstOptionGrid = CreateOptionGrid();
-		firstOptionGrid.Children.Add(CreateOptionIcon(Windows.UI.Color.FromArgb(255, 27, 58, 107), ResourceStrings.GetString(-1795040446)));
+		firstOptionGrid.Children.Add(CreateOptionIcon(global::Windows.UI.Color.FromArgb(255, 27, 58, 107), ResourceStrings.GetString(-1795040446)));
 		var firstOptionText = new StackPanel
 		{
 			VerticalAlignment = VerticalAlignment.Center,
@@ -188,7 +188,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 		// Second option
 		var secondOptionButton = new Button { Margin = new Thickness(0, 0, 0, 4) };
 		var secondOptionGrid = CreateOptionGrid();
-		secondOptionGrid.Children.Add(CreateOptionIcon(Windows.UI.Color.FromArgb(255, 26, 26, 31), ResourceStrings.GetString(-1795040489)));
+		secondOptionGrid.Children.Add(CreateOptionIcon(global::Windows.UI.Color.FromArgb(255, 26, 26, 31), ResourceStrings.GetString(-1795040489)));
 		var secondOptionText = new StackPanel
 		{
 			VerticalAlignment = VerticalAlignment.Center,
@@ -253,7 +253,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 		// Third option
 		var thirdOptionButton = new Button { Margin = new Thickness(0, 0, 0, 16) };
 		var thirdOptionGrid = CreateOptionGrid();
-		thirdOptionGrid.Children.Add(CreateOptionIcon(Windows.UI.Color.FromArgb(255, 26, 26, 31), ResourceStrings.GetString(-1795040489)));
+		thirdOptionGrid.Children.Add(CreateOptionIcon(global::Windows.UI.Color.FromArgb(255, 26, 26, 31), ResourceStrings.GetString(-1795040489)));
 		var thirdOptionText = new StackPanel
 		{
 			VerticalAlignment = VerticalAlignment.Center,
@@ -295,7 +295,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 		thirdOptionHeader.Children.Add(thirdOptionBadge);
 		thirdOptionHeader.Children.Add(new Border
 		{
-			Background = new SolidColorBrush(Windows.UI.Color.FromArgb(255, 255, 243, 205)),
+			Background = new SolidColorBrush(global::Windows.UI.Color.FromArgb(255, 255, 243, 205)),
 			CornerRadius = new CornerRadius(4),
 			Padding = new Thickness(5, 2, 5, 2),
 			VerticalAlignment = VerticalAlignment.Center,
@@ -303,7 +303,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 			{
 				Text = ResourceStrings.GetString(-1795040313),
 				FontSize = 11,
-				Foreground = new SolidColorBrush(Windows.UI.Color.FromArgb(255, 133, 100, 4))
+				Foreground = new SolidColorBrush(global::Windows.UI.Color.FromArgb(255, 133, 100, 4))
 			}
 		});
 		thirdOptionText.Children.Add(thirdOptionHeader);
@@ -376,7 +376,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 		return grid;
 	}
 
-	private static Border CreateOptionIcon(Windows.UI.Color background, string imageSource)
+	private static Border CreateOptionIcon(global::Windows.UI.Color background, string imageSource)
 	{
 		var icon = new Border
 		{

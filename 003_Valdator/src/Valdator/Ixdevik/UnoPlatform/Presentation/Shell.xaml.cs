@@ -4,13 +4,13 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation;
 
 public class ShellViewModel : CommunityToolkit.Mvvm.ComponentModel.ObservableObject
 {
-	private readonly Uno.Extensions.Navigation.INavigator _navigator;
+	private readonly global::Uno.Extensions.Navigation.INavigator _navigator;
 
 	/// <summary>
 	/// Receives the navigator through dependency injection.
 	/// </summary>
 	public ShellViewModel(
-		Uno.Extensions.Navigation.INavigator navigator
+		global::Uno.Extensions.Navigation.INavigator navigator
 	)
 	{
 		_navigator = navigator;

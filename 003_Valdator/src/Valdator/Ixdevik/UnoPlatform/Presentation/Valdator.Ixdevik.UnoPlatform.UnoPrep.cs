@@ -77,7 +77,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 				));
                 // Sets the base URI before CreationComplete so relative resource paths used by the
                 // control resolve against the application's package.
-                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, Uno.UI.GlobalStaticResources.__baseUri);
+                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, global::Uno.UI.GlobalStaticResources.__baseUri);
                 // Called last, after row, bindings and base URI are all set; moving it earlier
                 // would let the control finish initialising without them.
                 instance.CreationComplete();
@@ -124,7 +124,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 					(object)(__that), 
 					new global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyWithParamHandler((___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => (___ctx as global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage) is {} ___typedCtx && global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage.TryGetInstance_xBind_11(___typedCtx, out var ___value) ? (true, ___value) : ((false, null)), null, new []{"ClearCanvasTooltip", }))
 				));
-                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, Uno.UI.GlobalStaticResources.__baseUri);
+                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, global::Uno.UI.GlobalStaticResources.__baseUri);
                 instance.CreationComplete();
             }
 
@@ -158,7 +158,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                     }
                 }, new []{"BrushSize", }))
 				));
-                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, Uno.UI.GlobalStaticResources.__baseUri);
+                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, global::Uno.UI.GlobalStaticResources.__baseUri);
                 instance.CreationComplete();
             }
 
@@ -197,7 +197,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 					(object)(__that), 
 					new global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyWithParamHandler((___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => (___ctx as global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage) is {} ___typedCtx && global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage.TryGetInstance_xBind_14(___typedCtx, out var ___value) ? (true, ___value) : ((false, null)), null, new []{"ClearLastTooltip", }))
 				));
-                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, Uno.UI.GlobalStaticResources.__baseUri);
+                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, global::Uno.UI.GlobalStaticResources.__baseUri);
                 instance.CreationComplete();
             }
 
@@ -240,7 +240,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 					(object)(__that), 
 					new global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyWithParamHandler((___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => (___ctx as global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage) is {} ___typedCtx && global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage.TryGetInstance_xBind_16(___typedCtx, out var ___value) ? (true, ___value) : ((false, null)), null, new []{"OrangeBrushTooltip", }))
 				));
-                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, Uno.UI.GlobalStaticResources.__baseUri);
+                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, global::Uno.UI.GlobalStaticResources.__baseUri);
                 instance.CreationComplete();
             }
 
@@ -280,7 +280,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 					(object)(__that), 
 					new global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyWithParamHandler((___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => (___ctx as global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage) is {} ___typedCtx && global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage.TryGetInstance_xBind_18(___typedCtx, out var ___value) ? (true, ___value) : ((false, null)), null, new []{"GreenBrushTooltip", }))
 				));
-                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, Uno.UI.GlobalStaticResources.__baseUri);
+                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, global::Uno.UI.GlobalStaticResources.__baseUri);
                 instance.CreationComplete();
             }
 
@@ -320,7 +320,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 					(object)(__that), 
 					new global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyWithParamHandler((___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => (___ctx as global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage) is {} ___typedCtx && global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage.TryGetInstance_xBind_20(___typedCtx, out var ___value) ? (true, ___value) : ((false, null)), null, new []{"BlueBrushTooltip", }))
 				));
-                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, Uno.UI.GlobalStaticResources.__baseUri);
+                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, global::Uno.UI.GlobalStaticResources.__baseUri);
                 instance.CreationComplete();
             }
 
@@ -360,7 +360,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 					(object)(__that), 
 					new global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyWithParamHandler((___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => (___ctx as global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage) is {} ___typedCtx && global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage.TryGetInstance_xBind_22(___typedCtx, out var ___value) ? (true, ___value) : ((false, null)), null, new []{"OsmanliRedTooltip", }))
 				));
-                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, Uno.UI.GlobalStaticResources.__baseUri);
+                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, global::Uno.UI.GlobalStaticResources.__baseUri);
                 instance.CreationComplete();
             }
 
@@ -401,7 +401,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 					(object)(__that), 
 					new global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApplyWithParamHandler((___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => (___ctx as global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage) is {} ___typedCtx && global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage.TryGetInstance_xBind_24(___typedCtx, out var ___value) ? (true, ___value) : ((false, null)), null, new []{"SaveButtonTooltip", }))
 				));
-                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, Uno.UI.GlobalStaticResources.__baseUri);
+                global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, global::Uno.UI.GlobalStaticResources.__baseUri);
                 instance.CreationComplete();
             }
         }

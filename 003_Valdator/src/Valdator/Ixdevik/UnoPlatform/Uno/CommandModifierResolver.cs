@@ -1,6 +1,6 @@
 namespace Valdator.Ixdevik.UnoPlatform.Uno;
 
-using Windows.System;
+using global::Windows.System;
 
 /// <summary>
 /// Resolves the logical command modifier (Edit command) the user first

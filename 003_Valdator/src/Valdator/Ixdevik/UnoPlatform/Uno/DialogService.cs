@@ -419,7 +419,7 @@ public static partial class DialogService
             UpdateThumbs();
         };
 
-        var dragOrigin = new Windows.Foundation.Point();
+        var dragOrigin = new global::Windows.Foundation.Point();
         var isDragging = false;
 
         dragHandle.PointerPressed += (s, e) =>

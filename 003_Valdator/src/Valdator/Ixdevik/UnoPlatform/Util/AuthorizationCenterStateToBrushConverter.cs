@@ -42,9 +42,9 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
 		/// Brushes are static and shared by every binding that uses this converter, so they must
 		/// never be mutated.
 		/// </summary>
-		static readonly SolidColorBrush s_good = new(Windows.UI.Color.FromArgb(255, 0, 117, 28));
-		static readonly SolidColorBrush s_warning = new(Windows.UI.Color.FromArgb(255, 250, 108, 71));
-		static readonly SolidColorBrush s_error = new(Windows.UI.Color.FromArgb(255, 203, 17, 0));
-		static readonly SolidColorBrush s_neutral = new(Windows.UI.Color.FromArgb(255, 48, 49, 98));
+		static readonly SolidColorBrush s_good = new(global::Windows.UI.Color.FromArgb(255, 0, 117, 28));
+		static readonly SolidColorBrush s_warning = new(global::Windows.UI.Color.FromArgb(255, 250, 108, 71));
+		static readonly SolidColorBrush s_error = new(global::Windows.UI.Color.FromArgb(255, 203, 17, 0));
+		static readonly SolidColorBrush s_neutral = new(global::Windows.UI.Color.FromArgb(255, 48, 49, 98));
 	}
 }

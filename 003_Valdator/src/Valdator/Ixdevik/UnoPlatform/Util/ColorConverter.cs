@@ -9,7 +9,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
 			return Color.FromArgb(c.A, c.R, c.G, c.B);
 		}
 
-		public static Valdator.Drawing.Color FromWindowsColor(this Windows.UI.Color c)
+		public static Valdator.Drawing.Color FromWindowsColor(this global::Windows.UI.Color c)
 		{
 			// The fifth constructor argument is passed as null.
 			return new Valdator.Drawing.Color(c.A, c.R, c.G, c.B, null);

@@ -10,11 +10,11 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
 		{
 			if (value is Valdator.Drawing.Color color)
 			{
-				return new SolidColorBrush(Windows.UI.Color.FromArgb(color.A, color.R, color.G, color.B));
+				return new SolidColorBrush(global::Windows.UI.Color.FromArgb(color.A, color.R, color.G, color.B));
 			}
 
 			// Non-colour input gives a fully transparent brush, so nothing is drawn.
-			return new SolidColorBrush(Windows.UI.Color.FromArgb(0, 0, 0, 0));
+			return new SolidColorBrush(global::Windows.UI.Color.FromArgb(0, 0, 0, 0));
 		}
 
 		public object ConvertBack(object value, Type targetType, object parameter, string language)

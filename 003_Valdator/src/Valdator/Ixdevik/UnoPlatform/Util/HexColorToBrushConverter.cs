@@ -23,15 +23,15 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
 					byte g = System.Convert.ToByte(hex[(offset + 2)..(offset + 4)], 16);
 					byte b = System.Convert.ToByte(hex[(offset + 4)..(offset + 6)], 16);
 
-					return new SolidColorBrush(Windows.UI.Color.FromArgb(a, r, g, b));
+					return new SolidColorBrush(global::Windows.UI.Color.FromArgb(a, r, g, b));
 				}
 				catch
 				{
-					return new SolidColorBrush(Windows.UI.Color.FromArgb(255, 0, 0, 0));
+					return new SolidColorBrush(global::Windows.UI.Color.FromArgb(255, 0, 0, 0));
 				}
 			}
 
-			return new SolidColorBrush(Windows.UI.Color.FromArgb(255, 0, 0, 0));
+			return new SolidColorBrush(global::Windows.UI.Color.FromArgb(255, 0, 0, 0));
 		}
 
 		public object ConvertBack(object value, Type targetType, object parameter, string language)

@@ -6,7 +6,7 @@ using Valdator.Ixdevik.Model;
 using CommunityToolkit.Mvvm.Input;
 using System.ComponentModel;
 using System.Windows.Input;
-using Windows.Foundation;
+using global::Windows.Foundation;
 
 public interface IEendraadschemaRenderTargetBindeable : INotifyPropertyChanged, IViewEvents {
   double CanvasScale { get; set; }

@@ -6,7 +6,7 @@ using Valdator.Ixdevik.Symbols;
 using CommunityToolkit.Mvvm.Input;
 using System;
 using System.ComponentModel;
-using Windows.Foundation;
+using global::Windows.Foundation;
 
 public interface IEendraadschemaScreenBindeable : INotifyPropertyChanged {
   IRelayCommand LoadedCommand { get; }

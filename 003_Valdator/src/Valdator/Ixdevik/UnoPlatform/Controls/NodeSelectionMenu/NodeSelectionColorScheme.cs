@@ -447,15 +447,15 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
             SolidColorBrush whiteBrush = new SolidColorBrush(Microsoft.UI.Colors.White);
             // railBrush is shared by RailBackground, CategoryBackground and the hover state of
             // node sets, nodes and expanders.
-            SolidColorBrush railBrush = new SolidColorBrush(Windows.UI.Color.FromArgb(byte.MaxValue, (byte)238, (byte)241, (byte)247));
-            SolidColorBrush hoveredBrush = new SolidColorBrush(Windows.UI.Color.FromArgb(byte.MaxValue, (byte)221, (byte)226, (byte)236));
-            SolidColorBrush separatorBrush = new SolidColorBrush(Windows.UI.Color.FromArgb(byte.MaxValue, (byte)214, (byte)217, (byte)225));
+            SolidColorBrush railBrush = new SolidColorBrush(global::Windows.UI.Color.FromArgb(byte.MaxValue, (byte)238, (byte)241, (byte)247));
+            SolidColorBrush hoveredBrush = new SolidColorBrush(global::Windows.UI.Color.FromArgb(byte.MaxValue, (byte)221, (byte)226, (byte)236));
+            SolidColorBrush separatorBrush = new SolidColorBrush(global::Windows.UI.Color.FromArgb(byte.MaxValue, (byte)214, (byte)217, (byte)225));
             // edgeBrush is shared by RailEdgeBrush and CategorySelectedEdgeBrush.
             // UnoNodeMenuCategory shows one or the other depending on selection, so both edges
             // look the same.
-            SolidColorBrush edgeBrush = new SolidColorBrush(Windows.UI.Color.FromArgb(byte.MaxValue, (byte)0, (byte)1, (byte)62));
+            SolidColorBrush edgeBrush = new SolidColorBrush(global::Windows.UI.Color.FromArgb(byte.MaxValue, (byte)0, (byte)1, (byte)62));
             // selectedBrush is shared by the selected state of node sets and nodes.
-            SolidColorBrush selectedBrush = new SolidColorBrush(Windows.UI.Color.FromArgb(byte.MaxValue, (byte)255, (byte)243, (byte)228));
+            SolidColorBrush selectedBrush = new SolidColorBrush(global::Windows.UI.Color.FromArgb(byte.MaxValue, (byte)255, (byte)243, (byte)228));
             // Each Transparent role below gets its own brush instance rather than a shared one.
             return new NodeSelectionColorScheme()
             {

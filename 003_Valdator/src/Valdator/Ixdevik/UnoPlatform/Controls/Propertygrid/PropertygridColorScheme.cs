@@ -125,18 +125,18 @@ public partial class PropertygridColorScheme : ObservableObject
 		SolidColorBrush blackBrush = new(Colors.White);
 		// One dateBrush instance backs the read-only, default and display backgrounds below, so
 		// changing its Color changes all five at once; assign a new brush to change just one.
-		SolidColorBrush dateBrush = new(Windows.UI.Color.FromArgb(255, 233, 236, 242));
-		SolidColorBrush categoryBrushDark = new(Windows.UI.Color.FromArgb(255, 214, 217, 225));
+		SolidColorBrush dateBrush = new(global::Windows.UI.Color.FromArgb(255, 233, 236, 242));
+		SolidColorBrush categoryBrushDark = new(global::Windows.UI.Color.FromArgb(255, 214, 217, 225));
 		// One instance serves as the category background, expand button background and category
 		// splitter, so those three always look the same.
-		SolidColorBrush categoryBrushLight = new(Windows.UI.Color.FromArgb(255, 225, 228, 234));
-		SolidColorBrush categoryTextColor = new(Windows.UI.Color.FromArgb(255, 0, 1, 62));
-		SolidColorBrush propertyNameColor = new(Windows.UI.Color.FromArgb(255, 43, 46, 54));
-		SolidColorBrush readonlyPropertyNameColor = new(Windows.UI.Color.FromArgb(255, 168, 171, 179));
-		SolidColorBrush editorBorderHoverColor = new(Windows.UI.Color.FromArgb(255, 177, 180, 188));
+		SolidColorBrush categoryBrushLight = new(global::Windows.UI.Color.FromArgb(255, 225, 228, 234));
+		SolidColorBrush categoryTextColor = new(global::Windows.UI.Color.FromArgb(255, 0, 1, 62));
+		SolidColorBrush propertyNameColor = new(global::Windows.UI.Color.FromArgb(255, 43, 46, 54));
+		SolidColorBrush readonlyPropertyNameColor = new(global::Windows.UI.Color.FromArgb(255, 168, 171, 179));
+		SolidColorBrush editorBorderHoverColor = new(global::Windows.UI.Color.FromArgb(255, 177, 180, 188));
 		// This has the same colour as the category text but is a separate instance, so the two can
 		// be changed apart.
-		SolidColorBrush editorBorderFocusColor = new(Windows.UI.Color.FromArgb(255, 0, 1, 62));
+		SolidColorBrush editorBorderFocusColor = new(global::Windows.UI.Color.FromArgb(255, 0, 1, 62));
 		return new()
 		{
 			CategoryBackground = categoryBrushLight,
@@ -164,7 +164,7 @@ public partial class PropertygridColorScheme : ObservableObject
 			StringCollectionDisplayBackground = dateBrush,
 			EditorBorderHoverBrush = editorBorderHoverColor,
 			EditorBorderFocusBrush = editorBorderFocusColor,
-			ReadonlyEditorForeground = new SolidColorBrush(Windows.UI.Color.FromArgb(255, 145, 148, 156)),
+			ReadonlyEditorForeground = new SolidColorBrush(global::Windows.UI.Color.FromArgb(255, 145, 148, 156)),
 		};
 	}
 }

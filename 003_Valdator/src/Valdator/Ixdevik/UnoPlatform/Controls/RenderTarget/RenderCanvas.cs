@@ -176,7 +176,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
             _scrollCalculator.ViewArea = new Valdator.Math.Rectangle2D(0, 0, (float)ActualWidth, (float)ActualHeight);
         }
 
-        protected override void RenderOverride(SKCanvas canvas, Windows.Foundation.Size area)
+        protected override void RenderOverride(SKCanvas canvas, global::Windows.Foundation.Size area)
         {
             if (Render is null) return;
             canvas.Clear(SKColors.White);

@@ -90,7 +90,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
         {
         }
 
-        protected override void RenderOverride(SKCanvas canvas, Windows.Foundation.Size area)
+        protected override void RenderOverride(SKCanvas canvas, global::Windows.Foundation.Size area)
         {
             Rectangle2D pageArea = new(0, 0, PageWidth, PageHeight);
             // Scale that fits the page width into the control, for example a 584.6 pixel wide

@@ -373,11 +373,11 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
         public static SituationPlanSelectionColorScheme Create()
         {
             var background = new SolidColorBrush(Microsoft.UI.Colors.White);
-            var menuBackground = new SolidColorBrush(Windows.UI.Color.FromArgb(0xFF, 0xEE, 0xF1, 0xF7));
-            var categoryHoverBackground = new SolidColorBrush(Windows.UI.Color.FromArgb(0xFF, 0xDD, 0xE2, 0xEC));
-            var separatorBrush = new SolidColorBrush(Windows.UI.Color.FromArgb(0xFF, 0xD6, 0xD9, 0xE1));
-            var edgeBrush = new SolidColorBrush(Windows.UI.Color.FromArgb(0xFF, 0x00, 0x01, 0x3E));
-            var unselectedItemBackground = new SolidColorBrush(Windows.UI.Color.FromArgb(255, 255, 243, 228));
+            var menuBackground = new SolidColorBrush(global::Windows.UI.Color.FromArgb(0xFF, 0xEE, 0xF1, 0xF7));
+            var categoryHoverBackground = new SolidColorBrush(global::Windows.UI.Color.FromArgb(0xFF, 0xDD, 0xE2, 0xEC));
+            var separatorBrush = new SolidColorBrush(global::Windows.UI.Color.FromArgb(0xFF, 0xD6, 0xD9, 0xE1));
+            var edgeBrush = new SolidColorBrush(global::Windows.UI.Color.FromArgb(0xFF, 0x00, 0x01, 0x3E));
+            var unselectedItemBackground = new SolidColorBrush(global::Windows.UI.Color.FromArgb(255, 255, 243, 228));
             // The setters in this initialiser raise PropertyChanged, but no listener can be
             // attached yet, so nothing is actually notified.
             return new SituationPlanSelectionColorScheme()

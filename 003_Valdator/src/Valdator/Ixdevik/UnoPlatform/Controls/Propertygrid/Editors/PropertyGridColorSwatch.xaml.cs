@@ -86,7 +86,7 @@ public sealed partial class PropertyGridColorSwatch : UserControl
         ColorRect.Fill = color is null
             ? null
             : new SolidColorBrush(
-                Windows.UI.Color.FromArgb(
+                global::Windows.UI.Color.FromArgb(
                     color.Value.A,
                     color.Value.R,
                     color.Value.G,

@@ -24,13 +24,13 @@ public sealed partial class PropertyGridValueEditor : UserControl
     {
         // Enter commits and reselects the text so the user can type a replacement at once; marking
         // it handled keeps the key from bubbling to the grid.
-        if (e.Key == Windows.System.VirtualKey.Enter)
+        if (e.Key == global::Windows.System.VirtualKey.Enter)
         {
             Commit();
             ValueTextBox.SelectAll();
             e.Handled = true;
         }
-        else if (e.Key == Windows.System.VirtualKey.Escape)
+        else if (e.Key == global::Windows.System.VirtualKey.Escape)
         {
             // Escape discards the typed text by reloading the displayed value from the model; the
             // binding source is never updated.
