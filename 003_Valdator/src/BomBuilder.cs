@@ -64,11 +64,11 @@ public abstract partial class BomBuilder<T_Item, T_Generator>
         var schemaNode = includeSchemaBom ? node : null;
         // The helper lamp node is built while undo recording is suspended, so creating it does not
         // become an undoable step in the drawing. Resume must always follow Suspend.
-        UndoEngineProvider.GetEngine().SuspendRecording();
+        UndoEngineProvider.GetUndoEngine().SuspendRecord();
         // A stand-alone signal lamp used as the drawing link for extra lamp lines (indicator and
         // signal lamps), so those lines do not point at the switch itself.
         var schemaExtraInfoNode = includeSchemaBom ? new Lichtpunt { Type = LichtpuntType.Signalisatielamp } : null;
-        UndoEngineProvider.GetEngine().ResumeRecording();
+        UndoEngineProvider.GetUndoEngine().ResumeRecord();
 
         switch (node)
         {

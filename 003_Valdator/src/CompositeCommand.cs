@@ -18,11 +18,11 @@ public sealed class CompositeCommand : IUndoable
         return commands;
     }
 
-    public void Execute()
+    public void Run()
     {
         foreach (IUndoable command in commands)
         {
-            command.Execute();
+            command.Run();
         }
     }
 }

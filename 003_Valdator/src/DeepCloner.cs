@@ -18,7 +18,7 @@ public sealed class DeepCloner : CloneBase
         // Any type passed in must be contract-serialisable by protobuf-net, or the round trip
         // fails.
         T clone = (T)(Serializer.DeepClone<T>((T)(source), (object)(null)));
-        InteropScope.Instance.EndGroup();
+        InteropScope.Instance.StopLogging();
         return (T)(clone);;
 
         #endregion

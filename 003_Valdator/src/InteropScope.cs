@@ -8,7 +8,7 @@ using Valdator.UndoRedo;
 /// Keeps the edit history as two stacks of SourceLabel entries. Nested transactions collapse into
 /// one UndoGroup, so a whole group of changes becomes a single history entry.
 /// </summary>
-public sealed class InteropScope : IUndoEngine , INotifyPropertyChanged
+public sealed class InteropScope : IUndoEngine2 , INotifyPropertyChanged
 {
 	#region fields
 	private bool m_isUndoing;
@@ -93,7 +93,7 @@ public sealed class InteropScope : IUndoEngine , INotifyPropertyChanged
 			SourceLabel batch = m_undoStack.Pop();
 			// Running the batch inside a transaction gathers everything it records into one entry.
 			// If it records nothing, nothing is pushed.
-			using ( UndoGroup transaction = BeginTransaction() )
+			using ( UndoGroup transaction = BeginGroup() )
 			{
 				batch.GetSource().Run();
 				transaction.Commit();
@@ -121,7 +121,7 @@ public sealed class InteropScope : IUndoEngine , INotifyPropertyChanged
 		try
 		{
 			SourceLabel batch = m_redoStack.Pop();
-			using ( UndoGroup transaction = BeginTransaction() )
+			using ( UndoGroup transaction = BeginGroup() )
 			{
 				batch.GetSource().Run();
 				transaction.Commit();
@@ -144,6 +144,22 @@ public sealed class InteropScope : IUndoEngine , INotifyPropertyChanged
 		UpdateCanRedoCanUndo();
 		OnUndoStackModified();
 	}
+	public void ClearHistory()
+	{
+		Redo();
+	}
+	public void ClearUndoHistory()
+	{
+		m_undoStack.Clear();
+		UpdateCanRedoCanUndo();
+		OnUndoStackModified();
+	}
+	public void ClearRedoHistory()
+	{
+		m_redoStack.Clear();
+		UpdateCanRedoCanUndo();
+		OnRedoStackModified();
+	}
 	/// <summary>
 	/// Raises a suppression counter. While it is above zero, RecordAction ignores everything,
 	/// including additions to an open transaction.
@@ -158,15 +174,15 @@ public sealed class InteropScope : IUndoEngine , INotifyPropertyChanged
 		// Clamped so that an unmatched call leaves the counter at zero instead of negative.
 		m_performingUndoBatch = Math.Max(0,m_performingUndoBatch);
 	}
-	public UndoGroup BeginTransaction()
+	public UndoGroup BeginGroup()
 	{
-		return BeginTransaction(null);
+		return BeginGroup(null);
 	}
 	/// <summary>
 	/// A nested call returns the same group and only deepens the count. The text is taken from the
 	/// outermost call only.
 	/// </summary>
-	public UndoGroup BeginTransaction(string text)
+	public UndoGroup BeginGroup(string text)
 	{
 		if ( m_cachedUndoBatch == null )
 		{
@@ -319,6 +335,79 @@ public sealed class InteropScope : IUndoEngine , INotifyPropertyChanged
 	}
 
 
+	#endregion
+
+	#region IUndoEngine (Valdator): the same history under the names of Valdator's interface
+	public event EventHandler AfterUndo
+	{
+		add { AddUndoStateHandler(value); }
+		remove { RemoveUndoStateHandler(value); }
+	}
+	public event EventHandler AfterRedo
+	{
+		add { AddRedoStateHandler(value); }
+		remove { RemoveRedoStateHandler(value); }
+	}
+	public void Record(ICommand command, string changeId)
+	{
+		RecordAction(new BoundAction<ICommand>(command, c => c.Do()), changeId);
+	}
+	public void Record(ICommand command)
+	{
+		Record(command, null);
+	}
+	public void Record<T>(T target, Valdator.Action<T> undoAction, string changeId)
+	{
+		RecordValueChange(target, t => undoAction(t), changeId);
+	}
+	public void Record<T>(T target, Valdator.Action<T> undoAction)
+	{
+		Record(target, undoAction, null);
+	}
+	public bool SetPropertyAndRecord<T, P>(T target, ref P memberField, P newValue, Valdator.Action<T, P> propertySetter)
+	{
+		return SetPropertyAndRecord(target, ref memberField, newValue, propertySetter, null);
+	}
+	public bool SetPropertyAndRecord<T, P>(T target, ref P memberField, P newValue, Valdator.Action<T, P> propertySetter, string changeId)
+	{
+		return TrySetValue(target, ref memberField, newValue, (t, p) => propertySetter(t, p), changeId);
+	}
+	public UndoTransaction StartTransaction()
+	{
+		return StartTransaction(null);
+	}
+	public UndoTransaction StartTransaction(string changeId)
+	{
+		return new UndoTransaction(BeginGroup(changeId));
+	}
+	void IUndoEngine.Undo()
+	{
+		CommitGroup();
+	}
+	void IUndoEngine.Redo()
+	{
+		Undo();
+	}
+	public void Reset()
+	{
+		ClearHistory();
+	}
+	public void RemoveLastCommand()
+	{
+		RemoveLast();
+	}
+	public void ResetChangeId()
+	{
+		OnHasChangedUndoableState();
+	}
+	public void SuspendRecord()
+	{
+		CancelGroup();
+	}
+	public void ResumeRecord()
+	{
+		StopLogging();
+	}
 	#endregion
 
 	#region events

@@ -4,7 +4,7 @@ using Valdator.UndoRedo;
 /// <summary>
 /// Undo engine that records nothing: Can* always returns false, and the Undo/Redo calls do nothing.
 /// </summary>
-public sealed class UndoEngine2 : IUndoEngine
+public sealed class UndoEngine2 : IUndoEngine2
 {
     private EventHandler undoRedoChangedHandler;
     private EventHandler canUndoRedoChangedHandler;
@@ -75,17 +75,82 @@ public sealed class UndoEngine2 : IUndoEngine
     /// <summary>
     /// Returns a group built with null; the description is dropped.
     /// </summary>
-    public UndoGroup CreateBatch(string description)
+    public UndoGroup BeginGroup(string description)
     {
         return new UndoGroup(this, null);
     }
 
-    public UndoGroup CreateBatch()
+    public UndoGroup BeginGroup()
     {
         return new UndoGroup(this, null);
     }
 
     public void CommitGroup()
+    { }
+
+    public void ClearUndoHistory()
+    { }
+
+    public void ClearRedoHistory()
+    { }
+
+    public event EventHandler AfterUndo
+    {
+        add { AddUndoStateHandler(value); }
+        remove { RemoveUndoStateHandler(value); }
+    }
+
+    public event EventHandler AfterRedo
+    {
+        add { AddRedoStateHandler(value); }
+        remove { RemoveRedoStateHandler(value); }
+    }
+
+    public void Record(ICommand command, string changeId)
+    { }
+
+    public void Record(ICommand command)
+    { }
+
+    public void Record<T>(T target, Valdator.Action<T> undoAction, string changeId)
+    { }
+
+    public void Record<T>(T target, Valdator.Action<T> undoAction)
+    { }
+
+    public bool SetPropertyAndRecord<T, P>(T target, ref P memberField, P newValue, Valdator.Action<T, P> propertySetter)
+    {
+        return TrySetValue(target, ref memberField, newValue, null);
+    }
+
+    public bool SetPropertyAndRecord<T, P>(T target, ref P memberField, P newValue, Valdator.Action<T, P> propertySetter, string changeId)
+    {
+        return TrySetValue(target, ref memberField, newValue, null);
+    }
+
+    public UndoTransaction StartTransaction(string changeId)
+    {
+        return new UndoTransaction(BeginGroup());
+    }
+
+    public UndoTransaction StartTransaction()
+    {
+        return new UndoTransaction(BeginGroup());
+    }
+
+    public void Reset()
+    { }
+
+    public void RemoveLastCommand()
+    { }
+
+    public void ResetChangeId()
+    { }
+
+    public void SuspendRecord()
+    { }
+
+    public void ResumeRecord()
     { }
 
     /// <summary>

@@ -18,7 +18,7 @@ public static class UndoEngineProvider
     private static float scaleX = 1.0f;
     private static float scaleY = 1.0f;
 
-    public static IUndoEngine GetUndoEngine()
+    public static IUndoEngine2 GetUndoEngine()
     {
         return InteropScope.Instance;
     }

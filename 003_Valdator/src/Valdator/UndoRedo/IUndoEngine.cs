@@ -1,9 +1,10 @@
 namespace Valdator.UndoRedo;
 
 /// <summary>
-/// Undo and redo engine for recording reversible actions and value changes.
+/// Undo and redo engine for recording reversible actions and value changes. It extends the
+/// IUndoEngine of Valdator (006), so one engine serves the callers of both.
 /// </summary>
-public interface IUndoEngine
+public interface IUndoEngine2 : IUndoEngine
 {
     void AddUndoStateHandler(System.EventHandler handler);
 

@@ -79,7 +79,7 @@ namespace Valdator.Ixdevik.Model
         /// </summary>
         public virtual void FillFrom(Adres other)
         {
-            using (var tx = UndoEngine.OpenTransaction())
+            using (var tx = UndoEngine.BeginGroup())
             {
                 Straat = other.Straat;
                 Nummer = other.Nummer;

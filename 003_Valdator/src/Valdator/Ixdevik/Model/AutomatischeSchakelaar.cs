@@ -110,7 +110,7 @@ namespace Valdator.Ixdevik.Model
                 // Setters that change the text lines also invalidate the world area, because the
                 // width, margin and offset all depend on those lines. The notification is raised
                 // only when the undo engine reports a real change.
-                if (UndoEngine.SetRecordablePropertyValue(this, ref m_verliesStroomsterkte, value, (t, p) => t.VerliesStroomsterkte = p))
+                if (UndoEngine.TrySetValue(this, ref m_verliesStroomsterkte, value, (t, p) => t.VerliesStroomsterkte = p))
                 {
                     InvalidateWorldArea();
                     OnPropertyChanged(nameof(VerliesStroomsterkte));
@@ -131,7 +131,7 @@ namespace Valdator.Ixdevik.Model
             get => m_polen;
             set
             {
-                if (UndoEngine.SetRecordablePropertyValue(this, ref m_polen, value, (t, p) => t.AantalPolen = p))
+                if (UndoEngine.TrySetValue(this, ref m_polen, value, (t, p) => t.AantalPolen = p))
                 {
                     InvalidateWorldArea();
                     OnPropertyChanged(nameof(AantalPolen));
@@ -152,7 +152,7 @@ namespace Valdator.Ixdevik.Model
             get => m_kortsluitstroom;
             set
             {
-                if (UndoEngine.SetRecordablePropertyValue(this, ref m_kortsluitstroom, value, (t, p) => t.Kortsluitstroom = p))
+                if (UndoEngine.TrySetValue(this, ref m_kortsluitstroom, value, (t, p) => t.Kortsluitstroom = p))
                 {
                     InvalidateWorldArea();
                     OnPropertyChanged(nameof(Kortsluitstroom));
@@ -173,7 +173,7 @@ namespace Valdator.Ixdevik.Model
             get => m_verliesstroomschakelaarType;
             set
             {
-                if (UndoEngine.SetRecordablePropertyValue(this, ref m_verliesstroomschakelaarType, value, (t, p) => t.VerliesstroomschakelaarType = p))
+                if (UndoEngine.TrySetValue(this, ref m_verliesstroomschakelaarType, value, (t, p) => t.VerliesstroomschakelaarType = p))
                 {
                     InvalidateWorldArea();
                     OnPropertyChanged(nameof(VerliesstroomschakelaarType));
@@ -214,7 +214,7 @@ namespace Valdator.Ixdevik.Model
             get => m_nominaleStroomsterkte;
             set
             {
-                if (UndoEngine.SetRecordablePropertyValue(this, ref m_nominaleStroomsterkte, value, (t, p) => t.NominaleStroomsterkte = p))
+                if (UndoEngine.TrySetValue(this, ref m_nominaleStroomsterkte, value, (t, p) => t.NominaleStroomsterkte = p))
                 {
                     InvalidateWorldArea();
                     OnPropertyChanged(nameof(NominaleStroomsterkte));
@@ -234,7 +234,7 @@ namespace Valdator.Ixdevik.Model
             get => m_normaalGesloten;
             set
             {
-                if (UndoEngine.SetRecordablePropertyValue(this, ref m_normaalGesloten, value, (t, p) => t.NormaalGesloten = p))
+                if (UndoEngine.TrySetValue(this, ref m_normaalGesloten, value, (t, p) => t.NormaalGesloten = p))
                 {
                     InvalidateWorldArea();
                     OnPropertyChanged(nameof(NormaalGesloten));
@@ -282,7 +282,7 @@ namespace Valdator.Ixdevik.Model
             get => m_type;
             set
             {
-                if (UndoEngine.SetRecordablePropertyValue(this, ref m_type, value, (t, p) => t.Type = p))
+                if (UndoEngine.TrySetValue(this, ref m_type, value, (t, p) => t.Type = p))
                 {
                     InvalidateWorldArea();
                     OnPropertyChanged(nameof(Type));

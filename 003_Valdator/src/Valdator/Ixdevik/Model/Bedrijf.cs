@@ -149,7 +149,7 @@ namespace Valdator.Ixdevik.Model
             // Copies every field inside one undo transaction, so a single undo reverts the whole
             // fill. The address is copied into the existing instance, which keeps its event
             // subscription. The transaction is committed only if no assignment throws.
-            using (var undoGroup = UndoEngine.RecordInUndoTransaction())
+            using (var undoGroup = UndoEngine.BeginGroup())
             {
                 Naam = other.Naam;
                 Ondernemingsnummer = other.Ondernemingsnummer;

@@ -262,7 +262,7 @@ public class Boog : Muur, IHasP3
 		}
 		set
 		{
-			using UndoGroup undoGroup = UndoEngineProvider.GetUndoEngine().BeginUndoGroup();
+			using UndoGroup undoGroup = UndoEngineProvider.GetUndoEngine().BeginGroup();
 			// The arc centre lies on the perpendicular bisector of the chord P1 to P2. The dragged
 			// point is projected onto that bisector to find the arc's apex.
 			Valdator.Math.Vector2D vector = (P1 + P2) / 2f;

@@ -56,7 +56,7 @@ namespace Valdator.Ixdevik.Model
             UndoEngine.CancelGroup();
             BuildAdresText();
             d.Adres = AdresText;
-            UndoEngine.ResumeGroup();
+            UndoEngine.ResumeRecord();
           }
           result = clone;
         }
@@ -216,7 +216,7 @@ namespace Valdator.Ixdevik.Model
       // A grid position may hold only one cell.
       if (m_cells.Any(c => c.Row == cell.Row && c.Column == cell.Column))
         throw new InvalidOperationException("There is already a cell that has the same row and column.");
-      IUndoEngine undoEngine = UndoEngineProvider.GetEngine();
+      IUndoEngine2 undoEngine = UndoEngineProvider.GetUndoEngine();
       using (UndoGroup group = undoEngine.BeginGroup())
       {
         // The undo step for adding a cell is removing it, and the reverse holds in RemoveCell.
@@ -237,7 +237,7 @@ namespace Valdator.Ixdevik.Model
       if (m_cells.Remove(cell))
       {
         cell.PropertyChanged -= Cell_PropertyChanged;
-        IUndoEngine undoEngine = UndoEngineProvider.GetEngine();
+        IUndoEngine2 undoEngine = UndoEngineProvider.GetUndoEngine();
         using (UndoGroup group = undoEngine.BeginGroup())
         {
           undoEngine.RecordAction(new BoundAction<CombiNode>(this, (cn) => { cn.AddCell(cell); }));

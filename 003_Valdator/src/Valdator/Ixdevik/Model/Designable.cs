@@ -60,7 +60,7 @@ namespace Valdator.Ixdevik.Model
         }
 
         [Browsable(false)]
-        protected IUndoEngine UndoEngine
+        protected IUndoEngine2 UndoEngine
         {
             get
             {
@@ -68,7 +68,7 @@ namespace Valdator.Ixdevik.Model
                 // applied but never reach the shared undo history.
                 if (!m_recordChanges)
                     return new UndoEngine2();
-                return UndoEngineProvider.GetCurrent();
+                return UndoEngineProvider.GetUndoEngine();
             }
         }
 

@@ -698,7 +698,7 @@ namespace Valdator.Ixdevik.Model
             }
             finally
             {
-                UndoEngineProvider.GetUndoEngine().EndCancelGroup();
+                UndoEngineProvider.GetUndoEngine().ResumeRecord();
             }
         }
 
@@ -1003,7 +1003,7 @@ namespace Valdator.Ixdevik.Model
                     page.GrondplanNodes.Remove(node);
                 }
             }
-            UndoEngine.EndCancelGroup();
+            UndoEngine.ResumeRecord();
         }
 
         /// <summary>
@@ -1242,7 +1242,7 @@ namespace Valdator.Ixdevik.Model
         #region undo / redo support
 
         [System.ComponentModel.Browsable(false)]
-        protected IUndoEngine UndoEngine => UndoEngineProvider.GetUndoEngine();
+        protected IUndoEngine2 UndoEngine => UndoEngineProvider.GetUndoEngine();
 
         #endregion
 

@@ -267,7 +267,7 @@ namespace Valdator.Ixdevik.Model
             {
                 // The change goes through the undo engine, and the property-changed event fires
                 // only when the value actually changed.
-                if (UndoEngine.SetValueT<EmbeddedFile, JaNee>(this, ref m_gespiegeld, value, (t, p) => t.Gespiegeld = p))
+                if (UndoEngine.TrySetValue<EmbeddedFile, JaNee>(this, ref m_gespiegeld, value, (t, p) => t.Gespiegeld = p))
                     OnPropertyChanged(nameof(Gespiegeld));
             }
         }

@@ -57,7 +57,7 @@ namespace Valdator.Ixdevik.Model
             get => m_plaatsing;
             set
             {
-                bool changed = UndoEngine.SetValueT<Figuur, FiguurPlaatsing>(this, ref m_plaatsing, value, (t, p) => t.Plaatsing = p);
+                bool changed = UndoEngine.TrySetValue<Figuur, FiguurPlaatsing>(this, ref m_plaatsing, value, (t, p) => t.Plaatsing = p);
                 if (changed)
                     this.OnPropertyChanged(nameof(this.Plaatsing));
             }
@@ -73,7 +73,7 @@ namespace Valdator.Ixdevik.Model
             get => m_gespiegeld;
             set
             {
-                bool changed = UndoEngine.SetValueT<Figuur, JaNee>(this, ref m_gespiegeld, value, (t, p) => t.Gespiegeld = p);
+                bool changed = UndoEngine.TrySetValue<Figuur, JaNee>(this, ref m_gespiegeld, value, (t, p) => t.Gespiegeld = p);
                 if (changed)
                     this.OnPropertyChanged(nameof(this.Gespiegeld));
             }
@@ -92,7 +92,7 @@ namespace Valdator.Ixdevik.Model
             get { return Path.GetFileName(m_fileName); }
             set
             {
-	            bool changed = UndoEngine.SetValueT<Figuur, string>(this, ref this.m_fileName, value, (t, p) => t.FileName = p);
+	            bool changed = UndoEngine.TrySetValue<Figuur, string>(this, ref this.m_fileName, value, (t, p) => t.FileName = p);
                 if (changed == false)
                     return;
                 // A non-empty path to a missing file keeps the previous image, while an empty
@@ -120,7 +120,7 @@ namespace Valdator.Ixdevik.Model
             get => m_image;
             set
             {
-                bool changed = UndoEngine.SetValueT<Figuur, IMatrix>(this, ref m_image, value, (t, p) => t.Image = p);
+                bool changed = UndoEngine.TrySetValue<Figuur, IMatrix>(this, ref m_image, value, (t, p) => t.Image = p);
                 if (changed)
                 {
                     // The cached Base64 is dropped so ImageAsBase64 re-encodes it from the new

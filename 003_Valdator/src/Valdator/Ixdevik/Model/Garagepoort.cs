@@ -52,7 +52,7 @@ namespace Valdator.Ixdevik.Model
             get => this.m_gespiegeld;
             set
             {
-                if (UndoEngine.SetValueT<Garagepoort, JaNee>(this, ref m_gespiegeld, value, (t, p) => t.Gespiegeld = p))
+                if (UndoEngine.TrySetValue<Garagepoort, JaNee>(this, ref m_gespiegeld, value, (t, p) => t.Gespiegeld = p))
                     OnPropertyChanged(nameof(Gespiegeld));
             }
         }

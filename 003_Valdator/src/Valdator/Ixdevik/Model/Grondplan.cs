@@ -150,7 +150,7 @@ public class Grondplan : INotifyPropertyChanged
     #region helpers
 
     [Browsable(false)]
-    protected Valdator.UndoRedo.IUndoEngine UndoEngine
+    protected Valdator.UndoRedo.IUndoEngine2 UndoEngine
     {
         get
         {

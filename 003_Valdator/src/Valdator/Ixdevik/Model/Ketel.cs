@@ -52,7 +52,7 @@ namespace Valdator.Ixdevik.Model
 
                 // Goes through UndoEngine instead of SetPropertyAndRecord because a count change
                 // alters the drawn area, which must be invalidated before the change is announced.
-                if (UndoEngine.ChangeProperty(this, ref m_aantal, value, (t, p) => t.Aantal = p))
+                if (UndoEngine.TrySetValue(this, ref m_aantal, value, (t, p) => t.Aantal = p))
                 {
                     InvalidateWorldArea();
                     OnPropertyChanged(nameof(Aantal));
@@ -93,7 +93,7 @@ namespace Valdator.Ixdevik.Model
             {
                 // The type can show a heat exchanger, which changes both the margin and the text
                 // offset, so the drawn area is invalidated here too.
-                if (UndoEngine.ChangeProperty(this, ref m_type, value, (t, p) => t.Type = p))
+                if (UndoEngine.TrySetValue(this, ref m_type, value, (t, p) => t.Type = p))
                 {
                     InvalidateWorldArea();
                     OnPropertyChanged(nameof(Type));

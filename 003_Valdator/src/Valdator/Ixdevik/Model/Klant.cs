@@ -61,7 +61,7 @@ namespace Valdator.Ixdevik.Model
             {
                 // Raise the change only when UndoEngine reports a real change, so unchanged values
                 // add no notification.
-                if (UndoEngine.ChangeProperty(this, ref m_plaatsInstallatie, value, (x, v) => x.PlaatsInstallatie = v))
+                if (UndoEngine.TrySetValue(this, ref m_plaatsInstallatie, value, (x, v) => x.PlaatsInstallatie = v))
                     OnPropertyChanged(nameof(PlaatsInstallatie));
             }
         }
@@ -73,7 +73,7 @@ namespace Valdator.Ixdevik.Model
             get { return m_ean; }
             set
             {
-                if (UndoEngine.ChangeProperty(this, ref m_ean, value, (x, v) => x.EAN = v))
+                if (UndoEngine.TrySetValue(this, ref m_ean, value, (x, v) => x.EAN = v))
                     OnPropertyChanged(nameof(EAN));
             }
         }

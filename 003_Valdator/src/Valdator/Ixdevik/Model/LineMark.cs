@@ -32,7 +32,7 @@ namespace Valdator.Ixdevik.Model
         {
             // The copy takes its colour from the main mark of the pair; the compound operation
             // groups the setter's undo record.
-            UndoEngine.BeginCompoundOp();
+            UndoEngine.SuspendRecord();
             var result = new LineMark();
             var main = this;
             if (!this.IsMain && this.Buddy != null)
@@ -41,7 +41,7 @@ namespace Valdator.Ixdevik.Model
             }
             result.Kleur = main.Kleur;
 
-            UndoEngine.EndCompoundOp();
+            UndoEngine.ResumeRecord();
 
             return result;
         }

@@ -27,7 +27,7 @@ namespace Valdator.Ixdevik.Model
         /// </summary>
         public override Node Clone(bool includeChildren = true)
         {
-            UndoEngine.DisableEditPathGuard();
+            UndoEngine.SuspendRecord();
             var newMark = new Mark();
 
             var mainMark = this;
@@ -37,7 +37,7 @@ namespace Valdator.Ixdevik.Model
             }
 
 			newMark.Kleur    = mainMark.Kleur;
-            UndoEngine.EnableEditPathGuard();
+            UndoEngine.ResumeRecord();
             return newMark;
         }
 

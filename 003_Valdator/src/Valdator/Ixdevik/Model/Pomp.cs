@@ -62,7 +62,7 @@ namespace Valdator.Ixdevik.Model
 
 				// The world area is invalidated only on a real change, because the top margin
 				// depends on whether Aantal is above 1.
-				if (UndoEngine.PropertyChangeAndRecord(this, ref m_aantal, value, (t, p) => t.Aantal = p))
+				if (UndoEngine.TrySetValue(this, ref m_aantal, value, (t, p) => t.Aantal = p))
 				{
 					InvalidateWorldArea();
 					OnPropertyChanged(nameof(Aantal));

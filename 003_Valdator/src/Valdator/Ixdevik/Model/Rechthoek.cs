@@ -45,7 +45,7 @@ namespace Valdator.Ixdevik.Model
             {
                 // The change event fires only when the undo engine reports a real change, so
                 // setting the same value records nothing.
-                if (UndoEngine.PropertyChangeAndRecord(this, ref m_vullingType, value, (x, v) => x.VullingType = v))
+                if (UndoEngine.TrySetValue(this, ref m_vullingType, value, (x, v) => x.VullingType = v))
                     OnPropertyChanged(nameof(VullingType));
             }
         }

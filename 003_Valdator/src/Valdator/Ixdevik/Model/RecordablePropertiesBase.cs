@@ -12,7 +12,7 @@ public class RecordablePropertiesBase : System.ComponentModel.INotifyPropertyCha
 	}
 
 	[global::System.ComponentModel.Browsable(false)]
-	protected IUndoEngine UndoEngine => UndoEngineProvider.GetUndoEngine();
+	protected IUndoEngine2 UndoEngine => UndoEngineProvider.GetUndoEngine();
 
 	protected bool SetPropertyAndRecordInTransaction<T, P>(T target, ref P memberField, P newValue, ValueChangedHandler<T, P> propertySetter, string transactionId, [CallerMemberName] string? propertyName = null)
 	{

@@ -22,7 +22,7 @@ public class Vlak
         get => m_color;
         set
         {
-            if (UndoEngine.SetValue(this, ref m_color, value, (t, p) => t.Kleur = p))
+            if (UndoEngine.TrySetValue(this, ref m_color, value, (t, p) => t.Kleur = p))
             {
                 OnPropertyChanged("Kleur");
             }
@@ -49,7 +49,7 @@ public class Vlak
         {
             value = global::System.Math.Max(0, value);
             value = global::System.Math.Min(90, value);
-            if (UndoEngine.SetValue(this, ref m_transparantie, value, (t, p) => t.Transparantie = p))
+            if (UndoEngine.TrySetValue(this, ref m_transparantie, value, (t, p) => t.Transparantie = p))
             {
                 OnPropertyChanged("Transparantie");
             }

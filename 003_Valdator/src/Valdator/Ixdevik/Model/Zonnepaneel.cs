@@ -45,7 +45,7 @@ public class Zonnepaneel
         get => m_symbool;
         set
         {
-            if (UndoEngine.SetValue(this, ref m_symbool, value, (x, v) => x.Symbool = v))
+            if (UndoEngine.TrySetValue(this, ref m_symbool, value, (x, v) => x.Symbool = v))
             {
                 SetSize();
                 OnPropertyChanged("Symbool");

@@ -427,7 +427,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
         // The target index can fall outside the siblings, and then the node moves out into a
         // neighbouring board or line instead.
         int d = node.ChildIndex + offset;
-        using (var undoTransaction = UndoEngineProvider.GetEngine().Begin())
+        using (var undoTransaction = UndoEngineProvider.GetUndoEngine().BeginGroup())
         {
             if (d < 0 || d >= parent.Children.Count)
             {
@@ -582,7 +582,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
         {
             return;
         }
-        var actions = new EendraadschemaActions(UndoEngineProvider.GetEngine());
+        var actions = new EendraadschemaActions(UndoEngineProvider.GetUndoEngine());
         actions.DeleteNode(this.SelectedNode, this.m_selectTree);
         ClearSelection();
         BuildLayout(true);
@@ -605,12 +605,12 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
         using (m_drawingMarksTransaction)
         {
             m_drawingMarksTransaction.Commit();
-            UndoEngineProvider.GetEngine().UndoLastTransaction();
+            UndoEngineProvider.GetUndoEngine().CommitGroup();
             m_drawingMarksTransaction = null;
         }
 
         ClearSelection();
-        UndoEngineProvider.GetEngine().UndoRedoEnabled = true;
+        UndoEngineProvider.GetUndoEngine().UndoRedoEnabled = true;
     }
 
     /// <summary>
@@ -957,7 +957,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
                      && clickedNode is IAantal clickedAantal)
             {
                 // Clicking an identical node changes its quantity instead of adding a new one
-                using (UndoGroup transaction = UndoEngineProvider.GetEngine().Begin())
+                using (UndoGroup transaction = UndoEngineProvider.GetUndoEngine().BeginGroup())
                 {
                     int delta;
                     if (shiftPressed)
@@ -992,7 +992,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
                                     {
                                         Guid oldId = grondplanNode.NodeId;
                                         grondplanNode.NodeId = clickedNode.Id;
-                                        UndoEngineProvider.GetEngine().AddUndoAction(grondplanNode,
+                                        UndoEngineProvider.GetUndoEngine().RecordValueChange(grondplanNode,
                                             new ValueCallback<GrondplanNode>((n) => n.NodeId = oldId));
                                     }
                                 }
@@ -1019,7 +1019,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
                                         d.AddLooseNode(looseNode);
                                     }
                                 }));
-                                UndoEngineProvider.GetEngine().AddUndoAction(restoreLooseNode);
+                                UndoEngineProvider.GetUndoEngine().RecordAction(restoreLooseNode);
                             }
                         }
                     }
@@ -1096,7 +1096,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
         Node newParent = FindParentForSatellite(SelectedNode, worldVector);
         // Reuses the open mark-drawing transaction when one exists, so the buddy mark's placement
         // and its drag end in one undo step; otherwise a fresh transaction is begun.
-        using (UndoGroup transaction = m_drawingMarksTransaction ?? UndoEngineProvider.GetEngine().Begin())
+        using (UndoGroup transaction = m_drawingMarksTransaction ?? UndoEngineProvider.GetUndoEngine().BeginGroup())
         {
             // The drag start is stored in world space, so the old parent's position is subtracted
             // to get the parent-relative position that undo restores.
@@ -1111,11 +1111,11 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
                     nn.Position = previousPos;
                     nn.FirePositionChanged();
                 });
-                UndoEngineProvider.GetEngine().AddUndoAction(n, redoMove);
+                UndoEngineProvider.GetUndoEngine().RecordValueChange(n, redoMove);
                 n.Position = oldPos;
                 n.FirePositionChanged();
             });
-            UndoEngineProvider.GetEngine().AddUndoAction(SelectedNode, undoMove);
+            UndoEngineProvider.GetUndoEngine().RecordValueChange(SelectedNode, undoMove);
 
             if (newParent != null && newParent != SelectedNode.Parent)
             {
@@ -1134,7 +1134,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
             // The mark-drawing transaction ends here in both cases, so undo and redo are turned
             // back on together with it.
             m_drawingMarksTransaction = null;
-            UndoEngineProvider.GetEngine().UndoRedoEnabled = true;
+            UndoEngineProvider.GetUndoEngine().UndoRedoEnabled = true;
         }
 
         // Clearing both drag anchors stops later pointer moves from dragging the satellite after
@@ -1279,7 +1279,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
         Node newNode = null;
         // The transaction is not wrapped in a using block because a new mark must keep it open
         // until the second mark is pinned on mouse up.
-        var transaction = UndoEngineProvider.GetEngine().Begin();
+        var transaction = UndoEngineProvider.GetUndoEngine().BeginGroup();
         bool keepTransactionOpen = false;
         try
         {
@@ -1310,7 +1310,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
                 keepTransactionOpen = true;
                 // Undo and redo stay disabled while the half-drawn mark pair holds an open
                 // transaction; PinDraggedSatellite and CancelDrawingMark enable them again.
-                UndoEngineProvider.GetEngine().UndoRedoEnabled = false;
+                UndoEngineProvider.GetUndoEngine().UndoRedoEnabled = false;
             }
             else
             {
@@ -1748,7 +1748,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
 
         //Selects the newNode or a subnode of the newNode for use in further operatoins.
         var id = newNode.IterateDownInclusive.Last().Id;
-        using (var actions = UndoEngineProvider.GetEngine().Begin())
+        using (var actions = UndoEngineProvider.GetUndoEngine().BeginGroup())
         {
             List<Node> nodesToRemove = new List<Node>();
             if (IsCut)

@@ -78,7 +78,7 @@ namespace Valdator.Ixdevik.ViewModels
             {
                 // Layout and list changes while loading must not be recorded as undo steps. Resume
                 // sits in finally so the engine is restarted even on early return or an exception.
-                UndoEngineProvider.GetInstance().Suspend();
+                UndoEngineProvider.GetUndoEngine().SuspendRecord();
 
                 // The list is cleared before loading. A missing or null store then leaves it empty
                 // rather than stale.
@@ -117,7 +117,7 @@ namespace Valdator.Ixdevik.ViewModels
             }
             finally
             {
-                UndoEngineProvider.GetInstance().Resume();
+                UndoEngineProvider.GetUndoEngine().ResumeRecord();
             }
         }
 

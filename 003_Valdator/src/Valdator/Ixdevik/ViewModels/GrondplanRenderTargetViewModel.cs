@@ -158,7 +158,7 @@ public partial class GrondplanRenderTargetViewModel : RenderTargetBaseViewModel,
         m_addTwoPointElementBehaviour.SetElement(null);
         m_currentPageIndex = index;
         OnPropertyChanged(ResourceStrings.GetString(-1795103258));
-        UndoEngineProvider.GetInstance().NotifyPageSwitched();
+        UndoEngineProvider.GetUndoEngine().ResetChangeId();
         Refresh();
         Invalidate();
     }
@@ -541,7 +541,7 @@ public partial class GrondplanRenderTargetViewModel : RenderTargetBaseViewModel,
 
         // All moves and additions of one paste go into a single undo group, so one undo removes
         // the whole paste.
-        using (UndoGroup undoGroup = UndoEngineProvider.GetInstance().BeginGroup())
+        using (UndoGroup undoGroup = UndoEngineProvider.GetUndoEngine().BeginGroup())
         {
             if (!screenOffset.IsNullVector)
             {
@@ -604,7 +604,7 @@ public partial class GrondplanRenderTargetViewModel : RenderTargetBaseViewModel,
         {
             return;
         }
-        using (UndoGroup undoGroup = UndoEngineProvider.GetInstance().BeginGroup())
+        using (UndoGroup undoGroup = UndoEngineProvider.GetUndoEngine().BeginGroup())
         {
             ServiceRegistry.GetInstance().ApplyTo(designable);
             undoGroup.Commit();

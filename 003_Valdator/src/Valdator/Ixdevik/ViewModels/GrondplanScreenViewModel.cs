@@ -338,7 +338,7 @@ namespace Valdator.Ixdevik.ViewModels
         /// </summary>
         private void ApplyLock(Designable target, bool locked)
         {
-            var actions = new GrondplanActions(UndoEngineProvider.GetEngine());
+            var actions = new GrondplanActions(UndoEngineProvider.GetUndoEngine());
             actions.SetLocked([target], locked);
 
             // A newly locked element is removed from the selection, and an unlocked one is
@@ -784,14 +784,14 @@ namespace Valdator.Ixdevik.ViewModels
             bool saved;
             // All changes made in the pages editor fall into one undo transaction; finally closes
             // it even if the dialog throws.
-            UndoEngineProvider.GetEngine().BeginTransaction();
+            UndoGroup dialogGroup = UndoEngineProvider.GetUndoEngine().BeginGroup();
             try
             {
                 saved = await _applicationDialogService!.ShowGrondplanPagesEditorAsync(Document);
             }
             finally
             {
-                UndoEngineProvider.GetEngine().EndTransaction();
+                dialogGroup.Commit();
             }
 
             if (saved == false)
@@ -1128,7 +1128,7 @@ namespace Valdator.Ixdevik.ViewModels
 
             // All changes from the scale dialog form one undo transaction, closed in finally even
             // if the dialog throws.
-            UndoEngineProvider.GetEngine().BeginTransaction();
+            UndoGroup dialogGroup = UndoEngineProvider.GetUndoEngine().BeginGroup();
             try
             {
                 if (await _applicationDialogService!.ShowGrondplanPageSchaalDialogAsync(page))
@@ -1143,7 +1143,7 @@ namespace Valdator.Ixdevik.ViewModels
             }
             finally
             {
-                UndoEngineProvider.GetEngine().EndTransaction();
+                dialogGroup.Commit();
             }
         }
 
@@ -1746,7 +1746,7 @@ namespace Valdator.Ixdevik.ViewModels
                 elementsInSelection = new List<Designable?>();
             }
 
-            GrondplanActions actions = new GrondplanActions(UndoEngineProvider.GetEngine());
+            GrondplanActions actions = new GrondplanActions(UndoEngineProvider.GetUndoEngine());
             actions.ApplyColor(elementsInSelection, DefaultColor);
 
             RenderTargetViewModel.DoInvalidate();
@@ -1774,7 +1774,7 @@ namespace Valdator.Ixdevik.ViewModels
             directInSelection.Add(RenderTargetViewModel.CurrentTwoPointElement);
             float width = GetDefaultWidth();
 
-            GrondplanActions actions = new GrondplanActions(UndoEngineProvider.GetEngine());
+            GrondplanActions actions = new GrondplanActions(UndoEngineProvider.GetUndoEngine());
             actions.ApplyWidth(directInSelection, width);
 
             RenderTargetViewModel.SetSelection(elementsInSelection, true);
@@ -1794,7 +1794,7 @@ namespace Valdator.Ixdevik.ViewModels
             directInSelection.Add(RenderTargetViewModel.CurrentTwoPointElement);
             float lineThickness = GetDefaultLineThickness();
 
-            GrondplanActions actions = new GrondplanActions(UndoEngineProvider.GetEngine());
+            GrondplanActions actions = new GrondplanActions(UndoEngineProvider.GetUndoEngine());
             actions.ApplyLineThickness(directInSelection, lineThickness);
 
             RenderTargetViewModel.SetSelection(elementsInSelection, true);
@@ -1813,7 +1813,7 @@ namespace Valdator.Ixdevik.ViewModels
             float angle = (rotationAngleInDegrees * MathF.PI) / 180; // Radialen (voor fysici: eentje = 180˚ / PI)
 
             List<Designable?> designables = RenderTargetViewModel.IterateAllSelectedDesignablesOnCurrentPage?.ToList() ?? new();
-            GrondplanActions actions = new GrondplanActions(UndoEngineProvider.GetEngine());
+            GrondplanActions actions = new GrondplanActions(UndoEngineProvider.GetUndoEngine());
             actions.Rotate(designables, angle);
 
             // The rotated elements are selected again so the selection follows the transformed
@@ -1833,7 +1833,7 @@ namespace Valdator.Ixdevik.ViewModels
         private void FlipSelectedHorizontal()
         {
             List<Designable?> designables = RenderTargetViewModel.IterateAllSelectedDesignablesOnCurrentPage?.ToList() ?? new();
-            GrondplanActions actions = new GrondplanActions(UndoEngineProvider.GetEngine());
+            GrondplanActions actions = new GrondplanActions(UndoEngineProvider.GetUndoEngine());
             actions.MirrorHorizontally(designables);
 
             RenderTargetViewModel.SetSelection(designables, true);
@@ -1844,7 +1844,7 @@ namespace Valdator.Ixdevik.ViewModels
         private void FlipSelectedVertical()
         {
             List<Designable?> designables = RenderTargetViewModel.IterateAllSelectedDesignablesOnCurrentPage?.ToList() ?? new();
-            GrondplanActions actions = new GrondplanActions(UndoEngineProvider.GetEngine());
+            GrondplanActions actions = new GrondplanActions(UndoEngineProvider.GetUndoEngine());
             actions.MirrorVertically(designables);
 
             RenderTargetViewModel.SetSelection(designables, true);

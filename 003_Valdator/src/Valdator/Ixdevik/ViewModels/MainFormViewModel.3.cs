@@ -101,11 +101,11 @@ namespace Valdator.Ixdevik.ViewModels
             catch (Exception ex)
             {
                 s_log.Error($"Fout bij openen bestand '{fileName}'\n{ex.ToString()}");
-                this.UndoEngine.ResumeCapturing();
+                this.UndoEngine.ResumeRecord();
                 MessageDialogService.ShowMessage("VVgBL5H7PX", "Fout bij openen van het document.", MessageButtons.Ok, MessageIcon.Error);
                 return false;
             }
-            this.UndoEngine.ResumeCapturing();
+            this.UndoEngine.ResumeRecord();
             if (loadedDocument == null) return false;
             var newDocument = loadedDocument;
             string docVersion = newDocument.Version;

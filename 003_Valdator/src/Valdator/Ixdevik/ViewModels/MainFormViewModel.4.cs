@@ -119,7 +119,7 @@ namespace Valdator.Ixdevik.ViewModels
         /// <summary>
         /// Fetched from the provider on every access, not cached.
         /// </summary>
-        public IUndoEngine UndoEngine
+        public IUndoEngine2 UndoEngine
         {
             get
             {

@@ -251,7 +251,7 @@ namespace Valdator.Ixdevik.ViewModels
 
 			// The copies are bracketed by Enter and Exit. The finally block makes sure Exit runs
 			// even if a copy throws.
-			UndoEngineProvider.GetInstance().Enter();
+			UndoEngineProvider.GetUndoEngine().SuspendRecord();
 			try
 			{
 				_liveInstellingen.Taal = Draft.Taal;
@@ -303,7 +303,7 @@ namespace Valdator.Ixdevik.ViewModels
 				dB.Leiding_Brandklasse          = sB.Leiding_Brandklasse;
 				dB.Leiding_BrandklasseKabel     = sB.Leiding_BrandklasseKabel;
 			}
-			finally { UndoEngineProvider.GetInstance().Exit(); }
+			finally { UndoEngineProvider.GetUndoEngine().ResumeRecord(); }
 			// Runs only after Exit and only when every copy succeeded; an exception skips the
 			// save.
 			_liveInstellingen.Save();

@@ -10,9 +10,9 @@ namespace Valdator.Ixdevik.Model.Actions
         /// <summary>
         /// All edits made here go through this engine, so they can be undone.
         /// </summary>
-        IUndoEngine m_undoEngine;
+        IUndoEngine2 m_undoEngine;
 
-        public EendraadschemaActions(IUndoEngine undoEngine)
+        public EendraadschemaActions(IUndoEngine2 undoEngine)
         {
             m_undoEngine = undoEngine;
         }
@@ -30,7 +30,7 @@ namespace Valdator.Ixdevik.Model.Actions
             {
 
                 // Removing a mark and its buddy in one group makes a single undo restore both.
-                using (var undo = m_undoEngine.BeginGroepAction())
+                using (var undo = m_undoEngine.BeginGroup())
                 {
                     nodeToDelete.Parent.RemoveSatellite(nodeToDelete);
                     if (nodeToDelete is BaseMark mark)

@@ -13,8 +13,8 @@ namespace Valdator.Ixdevik.Model.Actions
     /// </summary>
     public class GrondplanActions : IGrondplanActions
     {
-        private IUndoEngine m_undoEngine;
-        public GrondplanActions(IUndoEngine undoEngine)
+        private IUndoEngine2 m_undoEngine;
+        public GrondplanActions(IUndoEngine2 undoEngine)
         {
             m_undoEngine = undoEngine;
         }
@@ -25,7 +25,7 @@ namespace Valdator.Ixdevik.Model.Actions
         /// </summary>
         public void ApplyColor(System.Collections.Generic.IEnumerable<Designable> designables, Color color)
         {
-            using (var tx = m_undoEngine.OpenTransaction())
+            using (var tx = m_undoEngine.BeginGroup())
             {
                 // The input is materialised once, so the emptiness check and the loop walk the
                 // same snapshot.
@@ -51,7 +51,7 @@ namespace Valdator.Ixdevik.Model.Actions
         /// </summary>
         public void ApplyWidth(System.Collections.Generic.IEnumerable<Designable> designables, float breedte)
         {
-            using (var tx = m_undoEngine.OpenTransaction())
+            using (var tx = m_undoEngine.BeginGroup())
             {
                 var items = designables?.ToList();
 
@@ -81,7 +81,7 @@ namespace Valdator.Ixdevik.Model.Actions
         /// </summary>
         public void ApplyLineThickness(IEnumerable<Designable> designables, float thickness)
         {
-            using (var tx = UndoEngineProvider.GetUndoEngine().OpenTransaction())
+            using (var tx = UndoEngineProvider.GetUndoEngine().BeginGroup())
             {
                 var items = designables?.ToList();
 
@@ -122,7 +122,7 @@ namespace Valdator.Ixdevik.Model.Actions
                 return;
             }
 
-            using (var tx = m_undoEngine.OpenTransaction(name))
+            using (var tx = m_undoEngine.BeginGroup(name))
             {
                 foreach (var designable in items)
                 {
@@ -161,7 +161,7 @@ namespace Valdator.Ixdevik.Model.Actions
 
             JaNee value = locked ? JaNee.Ja : JaNee.Nee;
 
-            using (var tx = m_undoEngine.OpenTransaction())
+            using (var tx = m_undoEngine.BeginGroup())
             {
                 foreach (var designable in items.Where(d => d.Vergrendelbaar == JaNee.Ja))
                 {
@@ -263,7 +263,7 @@ namespace Valdator.Ixdevik.Model.Actions
                 return;
             }
 
-            using (var tx = m_undoEngine.OpenTransaction(Guid.NewGuid().ToString()))
+            using (var tx = m_undoEngine.BeginGroup(Guid.NewGuid().ToString()))
             {
                 foreach (var designable in items)
                 {

@@ -131,7 +131,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
             IHasAbbreviation model = m_editable;
             string originalText = m_originalText;
 
-            IUndoEngine engine = UndoEngineProvider.UndoEngine();
+            IUndoEngine2 engine = UndoEngineProvider.GetUndoEngine();
             engine.CancelGroup();
 
             try
@@ -142,7 +142,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
             }
             finally
             {
-                engine.EndIgnoring();
+                engine.ResumeRecord();
             }
 
             // Notifies only when the box holds text different from the original, compared in
@@ -150,7 +150,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
             // something.
             if (!string.Equals(originalText, TextBoxLineEndings.ForStorage(EditorTextBox.Text), StringComparison.Ordinal))
             {
-                engine.NotifyPropertyChanged();
+                engine.RemoveLastCommand();
             }
 
             TextEdited?.Invoke(this, EventArgs.Empty);
@@ -168,7 +168,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 
             m_closing = true;
             // Runs before the fields are cleared and the control is hidden.
-            UndoEngineProvider.UndoEngine().BindPropertyValues();
+            UndoEngineProvider.GetUndoEngine().ResetChangeId();
 
             m_editable = null;
             m_geometry = null;

@@ -229,7 +229,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
             }
             finally
             {
-                InteropScope.Instance.EndGroup();
+                InteropScope.Instance.StopLogging();
             }
         }
 
@@ -294,7 +294,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
             }
             finally
             {
-                InteropScope.Instance.EndGroup();
+                InteropScope.Instance.StopLogging();
             }
 
             data = null;
