@@ -34,7 +34,7 @@ internal sealed class InverterRenderer : NodeElement<Omvormer>
         }
 
         // Compact symbols scale the corner offsets and the AC/DC glyphs to 60%.
-        float size = GetNode().CompactSymbool ? 0.6f : 1.0f;
+        float size = GetNode().CompactSymbool == JaNee.Ja ? 0.6f : 1.0f;
         float s1x = -w / 2 + 2.5f * size;
         float s1y = -h / 2 + 2.0f * size;
         // The output position is the input position mirrored through the origin, so the two glyphs
