@@ -31,7 +31,7 @@ namespace Valdator.Ixdevik.Model
             {
                 // Goes through SetPropertyAndRecord so the change is recorded for undo; the lambda
                 // is how the old value gets written back.
-                SetPropertyAndRecord(this, ref m_tekst, value, (x, v) => x.Tekst = v, MODIFY_ERROR);
+                SetPropertyAndRecord(this, ref m_tekst, value, (x, v) => x.Tekst = v);
             }
         }
 
@@ -42,7 +42,7 @@ namespace Valdator.Ixdevik.Model
             get { return m_toonOpGrondplan; }
             set
             {
-                SetPropertyAndRecord(this, ref m_toonOpGrondplan, value, (x, v) => x.ToonOpGrondplan = v, MODIFY_ERROR);
+                SetPropertyAndRecord(this, ref m_toonOpGrondplan, value, (x, v) => x.ToonOpGrondplan = v);
             }
         }
 

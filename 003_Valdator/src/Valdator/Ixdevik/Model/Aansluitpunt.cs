@@ -54,7 +54,7 @@ namespace Valdator.Ixdevik.Model
             get { return m_tekst; }
             set
             {
-                SetPropertyAndRecord(this, ref m_tekst, value, (x, v) => x.Tekst = v, MODIFY_ERROR);
+                SetPropertyAndRecord(this, ref m_tekst, value, (x, v) => x.Tekst = v);
             }
         }
 
@@ -65,7 +65,7 @@ namespace Valdator.Ixdevik.Model
             get { return m_toonOpGrondplan; }
             set
             {
-                SetPropertyAndRecord(this, ref m_toonOpGrondplan, value, (x, v) => x.ToonOpGrondplan = v, MODIFY_ERROR);
+                SetPropertyAndRecord(this, ref m_toonOpGrondplan, value, (x, v) => x.ToonOpGrondplan = v);
             }
         }
 

@@ -31,7 +31,7 @@ namespace Valdator.Ixdevik.Model
             get { return m_tekst;}
             set
             {
-                SetPropertyAndRecord(this, ref m_tekst, value, (t, p) => t.Tekst = p, MODIFY_ERROR);
+                SetPropertyAndRecord(this, ref m_tekst, value, (t, p) => t.Tekst = p);
             }
         }
 

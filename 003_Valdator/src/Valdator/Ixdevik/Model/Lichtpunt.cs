@@ -61,7 +61,7 @@ public class Lichtpunt : Node, IAantal, IDomotica
         }
         set
         {
-            if (this.SetPropertyAndRecord(ref m_halfWaterdicht, value, (x, v) => x.HalfWaterdicht = v))
+            if (this.SetPropertyAndRecord(this, ref m_halfWaterdicht, value, (x, v) => x.HalfWaterdicht = v))
             {
                 OnPropertyChanged("HalfWaterdicht");
                 InvalidateWorldArea();
@@ -99,7 +99,7 @@ public class Lichtpunt : Node, IAantal, IDomotica
         }
         set
         {
-            if (this.SetPropertyAndRecord(ref m_ingebouwdeSensorType, value, (x, v) => x.IngebouwdeSensor = v))
+            if (this.SetPropertyAndRecord(this, ref m_ingebouwdeSensorType, value, (x, v) => x.IngebouwdeSensor = v))
             {
                 OnPropertyChanged("IngebouwdeSensor");
                 InvalidateWorldArea();
@@ -122,7 +122,7 @@ public class Lichtpunt : Node, IAantal, IDomotica
         {
             // The type drives the size, so SetSize must run before listeners are notified and the
             // area is redrawn.
-            if (this.SetPropertyAndRecord(ref m_type, value, (x, v) => x.Type = v))
+            if (this.SetPropertyAndRecord(this, ref m_type, value, (x, v) => x.Type = v))
             {
                 SetSize();
                 OnPropertyChanged("Type");
@@ -150,7 +150,7 @@ public class Lichtpunt : Node, IAantal, IDomotica
             {
                 return;
             }
-            if (this.SetPropertyAndRecord(ref m_aantal, value, (x, v) => x.Aantal = v))
+            if (this.SetPropertyAndRecord(this, ref m_aantal, value, (x, v) => x.Aantal = v))
             {
                 OnPropertyChanged("Aantal");
                 InvalidateWorldArea();
@@ -171,7 +171,7 @@ public class Lichtpunt : Node, IAantal, IDomotica
         }
         set
         {
-            if (this.SetPropertyAndRecord(ref m_aantalBuislampen, value, (x, v) => x.AantalBuislampen = v))
+            if (this.SetPropertyAndRecord(this, ref m_aantalBuislampen, value, (x, v) => x.AantalBuislampen = v))
             {
                 OnPropertyChanged("AantalBuislampen");
                 InvalidateWorldArea();

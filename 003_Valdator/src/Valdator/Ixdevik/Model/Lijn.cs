@@ -39,7 +39,7 @@ namespace Valdator.Ixdevik.Model
             }
             set
             {
-                if (this.SetPropertyAndRecord(ref m_color, value, (t, p) => t.Kleur = p))
+                if (UndoEngine.TrySetValue(this, ref m_color, value, (t, p) => t.Kleur = p))
                     OnPropertyChanged("Kleur");
             }
         }
@@ -100,7 +100,7 @@ namespace Valdator.Ixdevik.Model
                 {
                     lijndikte = 20;
                 }
-                if (this.SetPropertyAndRecord(ref m_lijndikte, lijndikte, (t, p) => t.Lijndikte = p))
+                if (UndoEngine.TrySetValue(this, ref m_lijndikte, lijndikte, (t, p) => t.Lijndikte = p))
                 {
                     OnPropertyChanged("Lijndikte");
                 }

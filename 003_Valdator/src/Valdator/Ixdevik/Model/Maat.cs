@@ -118,7 +118,7 @@ namespace Valdator.Ixdevik.Model
 			get => m_color;
 			set
 			{
-				if (this.SetProperty(ref m_color, value, (t, p) => t.Kleur = p))
+				if (UndoEngine.TrySetValue(this, ref m_color, value, (t, p) => t.Kleur = p))
 				{
 					this.OnPropertyChanged(nameof(Kleur));
 				}
@@ -133,7 +133,7 @@ namespace Valdator.Ixdevik.Model
 			get => m_hoogte; 
 			set
 			{
-				if (this.SetProperty(ref m_hoogte, value, (t, p) => t.Hoogte = p))
+				if (UndoEngine.TrySetValue(this, ref m_hoogte, value, (t, p) => t.Hoogte = p))
 				{
 					InvalidateCalculatedInfo();
 					OnPropertyChanged(nameof(Hoogte));
@@ -153,7 +153,7 @@ namespace Valdator.Ixdevik.Model
                 value = System.Math.Max(0, value);
                 value = System.Math.Min(5, value);
 
-                if(this.SetProperty(ref m_decimalen, value, (t, p) => t.Decimalen = p))
+                if(UndoEngine.TrySetValue(this, ref m_decimalen, value, (t, p) => t.Decimalen = p))
                 {
                     OnPropertyChanged(nameof(Decimalen));
                     InvalidateCalculatedInfo();
@@ -173,7 +173,7 @@ namespace Valdator.Ixdevik.Model
                 // stored as 0.1.
                 float p = System.Math.Max(0.1f, value);
 
-                if (this.SetProperty(ref m_delenDoor, p, (t, v) => t.DelenDoor = v))
+                if (UndoEngine.TrySetValue(this, ref m_delenDoor, p, (t, v) => t.DelenDoor = v))
                 {
                     OnPropertyChanged(nameof(DelenDoor));
                     InvalidateCalculatedInfo();
@@ -190,7 +190,7 @@ namespace Valdator.Ixdevik.Model
             get => m_suffix;
             set
             {
-                if (this.SetProperty(ref m_suffix, value, (t, p) => t.Suffix = p))
+                if (UndoEngine.TrySetValue(this, ref m_suffix, value, (t, p) => t.Suffix = p))
                 {
                     OnPropertyChanged(nameof(Suffix));
                     InvalidateCalculatedInfo();
@@ -206,7 +206,7 @@ namespace Valdator.Ixdevik.Model
             get => m_vasteTekst;
             set
             {
-                if (this.SetProperty(ref m_vasteTekst, value, (t, p) => t.VasteTekst = p))
+                if (UndoEngine.TrySetValue(this, ref m_vasteTekst, value, (t, p) => t.VasteTekst = p))
                 {
                     OnPropertyChanged(nameof(VasteTekst));
                     InvalidateCalculatedInfo();

@@ -24,7 +24,7 @@ namespace Valdator.Ixdevik.Model
             get => m_adres;
             set
             {
-                this.SetPropertyAndRecord(ref m_adres, value, (t, p) => t.Adres = p, nameof(Adres));
+                this.SetPropertyAndRecord(this, ref m_adres, value, (t, p) => t.Adres = p, nameof(Adres));
             }
         }
 
@@ -37,7 +37,7 @@ namespace Valdator.Ixdevik.Model
             get => m_domoticaFunctie;
             set
             {
-                this.SetPropertyAndRecord(ref m_domoticaFunctie, value, (t, p) => t.DomoticaFunctie = p, nameof(DomoticaFunctie));
+                this.SetPropertyAndRecord(this, ref m_domoticaFunctie, value, (t, p) => t.DomoticaFunctie = p, nameof(DomoticaFunctie));
             }
         }
 
@@ -53,7 +53,7 @@ namespace Valdator.Ixdevik.Model
             {
                 // Values below 1 are ignored, not clamped; the old count stays.
                 if (value < 1) return;
-                this.SetPropertyAndRecord(ref m_aantal, value, (t, p) => t.Aantal = p, nameof(Aantal));
+                this.SetPropertyAndRecord(this, ref m_aantal, value, (t, p) => t.Aantal = p, nameof(Aantal));
             }
         }
 
@@ -66,7 +66,7 @@ namespace Valdator.Ixdevik.Model
             get => m_selectief;
             set
             {
-                this.SetPropertyAndRecord(ref m_selectief, value, (t, p) => t.Selectief = p, nameof(Selectief));
+                this.SetPropertyAndRecord(this, ref m_selectief, value, (t, p) => t.Selectief = p, nameof(Selectief));
             }
         }
 

@@ -20,7 +20,7 @@ string? m_adres;
 [XmlAttribute, ProtoMember(32001), LocalizedCategory("Text.Model.Monitor"), TranslatedDisplayName("Text.Model.Adres")] 
 public string? Adres {
 	get { return m_adres; }
-	set { this.SetPropertyAndRecord(ref m_adres, value, new ValueChangedHandler<Monitor, string?>((t, p) => t.Adres = p), ResourceStrings.GetString(-1794917179)); }
+	set { this.SetPropertyAndRecord(this, ref m_adres, value, new ValueChangedHandler<Monitor, string?>((t, p) => t.Adres = p), ResourceStrings.GetString(-1794917179)); }
 }
 
 #endregion
@@ -38,7 +38,7 @@ DomoticaFunctie m_domoticaFunctie = DomoticaFunctie.Input;
 public DomoticaFunctie DomoticaFunctie
 {
 	get { return m_domoticaFunctie; }
-	set { this.SetPropertyAndRecord(ref m_domoticaFunctie, value, new ValueChangedHandler<Monitor, DomoticaFunctie>((t, p) => t.DomoticaFunctie = p), ResourceStrings.GetString(-1794917175)); }
+	set { this.SetPropertyAndRecord(this, ref m_domoticaFunctie, value, new ValueChangedHandler<Monitor, DomoticaFunctie>((t, p) => t.DomoticaFunctie = p), ResourceStrings.GetString(-1794917175)); }
 }
 
 #endregion
@@ -56,7 +56,7 @@ public int Aantal
 	{
 	// Values below 1 are dropped without recording, so Aantal never falls under 1.
 	if (value < 1) return;
-	this.SetPropertyAndRecord(ref m_aantal, value, new ValueChangedHandler<Monitor, int>((t, p) => t.Aantal = p), ResourceStrings.GetString(-1794916945));
+	this.SetPropertyAndRecord(this, ref m_aantal, value, new ValueChangedHandler<Monitor, int>((t, p) => t.Aantal = p), ResourceStrings.GetString(-1794916945));
 	}
 }
 

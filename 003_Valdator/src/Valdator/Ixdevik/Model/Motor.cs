@@ -24,7 +24,7 @@ namespace Valdator.Ixdevik.Model
             get => m_adres;
             set
             {
-                this.SetPropertyAndRecord(ref m_adres, value, (t, p) => t.Adres = p, nameof(Adres));
+                this.SetPropertyAndRecord(this, ref m_adres, value, (t, p) => t.Adres = p, nameof(Adres));
             }
         }
 
@@ -37,7 +37,7 @@ namespace Valdator.Ixdevik.Model
             get => m_domoticaFunctie;
             set
             {
-                this.SetPropertyAndRecord(ref m_domoticaFunctie, value, (t, p) => t.DomoticaFunctie = p, nameof(DomoticaFunctie));
+                this.SetPropertyAndRecord(this, ref m_domoticaFunctie, value, (t, p) => t.DomoticaFunctie = p, nameof(DomoticaFunctie));
             }
         }
 
@@ -50,7 +50,7 @@ namespace Valdator.Ixdevik.Model
             get => m_tekst;
             set
             {
-                this.SetPropertyAndRecord(ref m_tekst, value, (t, p) => t.Tekst = p, nameof(Tekst));
+                this.SetPropertyAndRecord(this, ref m_tekst, value, (t, p) => t.Tekst = p, nameof(Tekst));
             }
         }
 
@@ -68,7 +68,7 @@ namespace Valdator.Ixdevik.Model
                 if (value < 1) return;
                 // Uses SetProperty rather than SetPropertyAndRecord because the world area must be
                 // invalidated before listeners are notified.
-                if(this.SetProperty(ref m_aantal, value, (t, p) => t.Aantal = p))
+                if(UndoEngine.TrySetValue(this, ref m_aantal, value, (t, p) => t.Aantal = p))
                 {
                     InvalidateWorldArea(); // De boorjes raken soms buiten m'n bounding box
                     OnPropertyChanged(nameof(Aantal));

@@ -49,8 +49,8 @@ namespace Valdator.Ixdevik.Model
             get { return m_type; }
             set
             {
-                this.SetPropertyAndRecord(ref m_type, value,
-                        (t, p) => t.Type = p, UndoRedoKeys.Type
+                this.SetPropertyAndRecord(this, ref m_type, value,
+                        (t, p) => t.Type = p, nameof(Type)
                 );
             }
         }
@@ -63,8 +63,8 @@ namespace Valdator.Ixdevik.Model
             get { return m_adres; }
             set
             {
-                this.SetPropertyAndRecord(ref m_adres, value,
-                        (t, p) => t.Adres = p, UndoRedoKeys.Adres
+                this.SetPropertyAndRecord(this, ref m_adres, value,
+                        (t, p) => t.Adres = p, nameof(Adres)
                 );
             }
         }
@@ -78,8 +78,8 @@ namespace Valdator.Ixdevik.Model
             get { return m_domoticaFunctie; }
             set
             {
-                this.SetPropertyAndRecord(ref m_domoticaFunctie, value,
-                        (t, p) => t.DomoticaFunctie = p, UndoRedoKeys.DomoticaFunctie
+                this.SetPropertyAndRecord(this, ref m_domoticaFunctie, value,
+                        (t, p) => t.DomoticaFunctie = p, nameof(DomoticaFunctie)
                 );
             }
         }
@@ -104,8 +104,8 @@ namespace Valdator.Ixdevik.Model
                     return;
                 }
 
-                this.SetPropertyAndRecord(ref m_aantal, value,
-                        (t, p) => t.Aantal = p, UndoRedoKeys.Aantal
+                this.SetPropertyAndRecord(this, ref m_aantal, value,
+                        (t, p) => t.Aantal = p, nameof(Aantal)
                 );
             }
         }

@@ -52,10 +52,10 @@ namespace Valdator.Ixdevik.Model
 			{
 				// These setters use SetProperty and then invalidate the drawn area, because the
 				// label text, and so the node's margin, depends on the value.
-				if (this.SetProperty(ref m_nominaleStroomsterkte, value, (x, v) => x.NominaleStroomsterkte = v))
+				if (UndoEngine.TrySetValue(this, ref m_nominaleStroomsterkte, value, (x, v) => x.NominaleStroomsterkte = v))
 				{
 					InvalidateWorldArea();
-					OnPropertyChanged(UndoRedoKeys.NominaleStroomsterkte);
+					OnPropertyChanged(nameof(NominaleStroomsterkte));
 				}
 			}
 		}
@@ -70,8 +70,8 @@ namespace Valdator.Ixdevik.Model
 			get { return m_stroomsterkteEenheid; }
 			set
 			{
-				this.SetPropertyAndRecord(ref m_stroomsterkteEenheid, value,
-						(t, p) => t.StroomsterkteEenheid = p, UndoRedoKeys.StroomsterkteEenheid
+				this.SetPropertyAndRecord(this, ref m_stroomsterkteEenheid, value,
+						(t, p) => t.StroomsterkteEenheid = p, nameof(StroomsterkteEenheid)
 				);
 			}
 		}
@@ -86,10 +86,10 @@ namespace Valdator.Ixdevik.Model
 			get { return m_polen; }
 			set
 			{
-				if (this.SetProperty(ref m_polen, value, (x, v) => x.AantalPolen = v))
+				if (UndoEngine.TrySetValue(this, ref m_polen, value, (x, v) => x.AantalPolen = v))
 				{
 					InvalidateWorldArea();
-					OnPropertyChanged(UndoRedoKeys.AantalPolen);
+					OnPropertyChanged(nameof(AantalPolen));
 				}
 			}
 		}
@@ -103,10 +103,10 @@ namespace Valdator.Ixdevik.Model
 			get { return m_type; }
 			set
 			{
-				if (this.SetProperty(ref m_type, value, (x, v) => x.Type = v))
+				if (UndoEngine.TrySetValue(this, ref m_type, value, (x, v) => x.Type = v))
 				{
 					InvalidateWorldArea();
-					OnPropertyChanged(UndoRedoKeys.Type);
+					OnPropertyChanged(nameof(Type));
 				}
 			}
 		}
@@ -121,8 +121,8 @@ namespace Valdator.Ixdevik.Model
 			get { return m_fase; }
 			set
 			{
-				this.SetPropertyAndRecord(ref m_fase, value,
-						(t, p) => t.Fase = p, UndoRedoKeys.Fase
+				this.SetPropertyAndRecord(this, ref m_fase, value,
+						(t, p) => t.Fase = p, nameof(Fase)
 				);
 			}
 		}

@@ -40,8 +40,8 @@ namespace Valdator.Ixdevik.Model
             get { return m_tekst; }
             set
             {
-                this.SetPropertyAndRecord(ref m_tekst, value,
-                        (t, p) => t.Tekst = p, UndoRedoKeys.Tekst
+                this.SetPropertyAndRecord(this, ref m_tekst, value,
+                        (t, p) => t.Tekst = p, nameof(Tekst)
                 );
             }
         }

@@ -16,7 +16,7 @@ namespace Valdator.Ixdevik.Model
         public string Adres
         {
             get => this.m_adres;
-            set => SetPropertyAndRecord(ref this.m_adres, value, (t, p) => t.Adres = p);
+            set => this.SetPropertyAndRecord(this, ref this.m_adres, value, (t, p) => t.Adres = p);
         }
 
         [LocalizedCategory("Text.Model.Toestel")]
@@ -27,7 +27,7 @@ namespace Valdator.Ixdevik.Model
         public DomoticaFunctie DomoticaFunctie
         {
             get => this.m_domoticaFunctie;
-            set => SetPropertyAndRecord(ref this.m_domoticaFunctie, value, (t, p) => t.DomoticaFunctie = p);
+            set => this.SetPropertyAndRecord(this, ref this.m_domoticaFunctie, value, (t, p) => t.DomoticaFunctie = p);
         }
 
         [LocalizedCategory("Text.Model.Toestel")]
@@ -37,7 +37,7 @@ namespace Valdator.Ixdevik.Model
         public string Tekst
         {
             get => this.m_tekst;
-            set => SetPropertyAndRecord(ref this.m_tekst, value, (t, p) => t.Tekst = p);
+            set => this.SetPropertyAndRecord(this, ref this.m_tekst, value, (t, p) => t.Tekst = p);
         }
 
         [LocalizedCategory("Text.Model.Toestel")]
@@ -50,7 +50,7 @@ namespace Valdator.Ixdevik.Model
             set
             {
                 if (value < 1) return;
-                if (this.SetProperty(ref this.m_aantal, value, (t, p) => t.Aantal = p))
+                if (UndoEngine.TrySetValue(this, ref this.m_aantal, value, (t, p) => t.Aantal = p))
                 {
                     InvalidateWorldArea();
                     OnPropertyChanged(nameof(Aantal));

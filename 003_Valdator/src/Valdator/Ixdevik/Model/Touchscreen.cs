@@ -16,7 +16,7 @@ namespace Valdator.Ixdevik.Model
         public string Adres
         {
             get => this.m_adres;
-            set => SetPropertyAndRecord(ref this.m_adres, value, (t, p) => t.Adres = p);
+            set => this.SetPropertyAndRecord(this, ref this.m_adres, value, (t, p) => t.Adres = p);
         }
 
         [LocalizedCategory("")]
@@ -27,7 +27,7 @@ namespace Valdator.Ixdevik.Model
         public DomoticaFunctie DomoticaFunctie
         {
             get => this.m_domoticaFunctie;
-            set => SetPropertyAndRecord(ref this.m_domoticaFunctie, value, (t, p) => t.DomoticaFunctie = p);
+            set => this.SetPropertyAndRecord(this, ref this.m_domoticaFunctie, value, (t, p) => t.DomoticaFunctie = p);
         }
 
         [LocalizedCategory("")]
@@ -40,7 +40,7 @@ namespace Valdator.Ixdevik.Model
             set
             {
                 if (value < 1) return;
-                SetPropertyAndRecord(ref this.m_aantal, value, (t, p) => t.Aantal = p);
+                this.SetPropertyAndRecord(this, ref this.m_aantal, value, (t, p) => t.Aantal = p);
             }
         }
 

@@ -16,7 +16,7 @@ namespace Valdator.Ixdevik.Model
         public string Adres
         {
             get => this.m_adres;
-            set => SetPropertyAndRecord(ref this.m_adres, value, (t, p) => t.Adres = p);
+            set => this.SetPropertyAndRecord(this, ref this.m_adres, value, (t, p) => t.Adres = p);
         }
 
         [LocalizedCategory("Text.Model.Transformator")]
@@ -27,7 +27,7 @@ namespace Valdator.Ixdevik.Model
         public DomoticaFunctie DomoticaFunctie
         {
             get => m_domoticaFunctie;
-            set => SetPropertyAndRecord(ref m_domoticaFunctie, value, (t, p) => t.DomoticaFunctie = p);
+            set => this.SetPropertyAndRecord(this, ref m_domoticaFunctie, value, (t, p) => t.DomoticaFunctie = p);
         }
 
         [Browsable(true)]
@@ -39,7 +39,7 @@ namespace Valdator.Ixdevik.Model
         public override JaNee ToonOpGrondplan
         {
             get => this.m_toonOpGrondplan;
-            set => SetPropertyAndRecord(ref this.m_toonOpGrondplan, value, (t, p) => t.ToonOpGrondplan = p, nameof(ToonOpGrondplan));
+            set => this.SetPropertyAndRecord(this, ref this.m_toonOpGrondplan, value, (t, p) => t.ToonOpGrondplan = p, nameof(ToonOpGrondplan));
         }
 
         [LocalizedCategory("Text.Model.Transformator")]
@@ -49,7 +49,7 @@ namespace Valdator.Ixdevik.Model
         public string Tekst
         {
             get => this.m_tekst;
-            set => SetPropertyAndRecord(ref this.m_tekst, value, (t, p) => t.Tekst = p);
+            set => this.SetPropertyAndRecord(this, ref this.m_tekst, value, (t, p) => t.Tekst = p);
         }
 
         [LocalizedCategory("Text.Model.Transformator")]
@@ -60,7 +60,7 @@ namespace Valdator.Ixdevik.Model
         public JaNee Beschermingstransformator
         {
             get => this.m_beschermingstransformator;
-            set => SetPropertyAndRecord(ref this.m_beschermingstransformator, value, (t, p) => t.Beschermingstransformator = p);
+            set => this.SetPropertyAndRecord(this, ref this.m_beschermingstransformator, value, (t, p) => t.Beschermingstransformator = p);
         }
 
         [LocalizedCategory("Text.Model.Transformator")]
@@ -71,7 +71,7 @@ namespace Valdator.Ixdevik.Model
         public JaNee Kortsluitvast
         {
             get => this.m_kortsluitvast;
-            set => SetPropertyAndRecord(ref this.m_kortsluitvast, value, (t, p) => t.Kortsluitvast = p);
+            set => this.SetPropertyAndRecord(this, ref this.m_kortsluitvast, value, (t, p) => t.Kortsluitvast = p);
         }
 
         [LocalizedCategory("Text.Model.Transformator")]
@@ -82,7 +82,7 @@ namespace Valdator.Ixdevik.Model
         public VeiligheidstransformatorType Veiligheidstransformator
         {
             get => this.m_veiligheidstransformator;
-            set => SetPropertyAndRecord(ref this.m_veiligheidstransformator, value, (t, p) => t.Veiligheidstransformator = p);
+            set => this.SetPropertyAndRecord(this, ref this.m_veiligheidstransformator, value, (t, p) => t.Veiligheidstransformator = p);
         }
 
         public Transformator()

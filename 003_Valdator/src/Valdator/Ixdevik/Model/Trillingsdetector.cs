@@ -16,7 +16,7 @@ namespace Valdator.Ixdevik.Model
         public TrillingsdetectorType Type
         {
             get => m_type;
-            set => SetPropertyAndRecord(ref m_type, value, (t, p) => t.Type = p);
+            set => this.SetPropertyAndRecord(this, ref m_type, value, (t, p) => t.Type = p);
         }
 
         [LocalizedCategory("Text.Model.Trillingsdetector")]
@@ -26,7 +26,7 @@ namespace Valdator.Ixdevik.Model
         public string Adres
         {
 			get => this.m_adres;
-			set => SetPropertyAndRecord(ref this.m_adres, value, (t, p) => t.Adres = p);
+			set => this.SetPropertyAndRecord(this, ref this.m_adres, value, (t, p) => t.Adres = p);
 		}
 
 		[LocalizedCategory("Text.Model.Trillingsdetector")]
@@ -37,7 +37,7 @@ namespace Valdator.Ixdevik.Model
 		public DomoticaFunctie DomoticaFunctie
 		{
 			get => this.m_domoticaFunctie;
-			set => SetPropertyAndRecord(ref this.m_domoticaFunctie, value, (t, p) => t.DomoticaFunctie = p);
+			set => this.SetPropertyAndRecord(this, ref this.m_domoticaFunctie, value, (t, p) => t.DomoticaFunctie = p);
 		}
 
 		[LocalizedCategory("Text.Model.Trillingsdetector")]
@@ -50,7 +50,7 @@ namespace Valdator.Ixdevik.Model
 			set
 			{
 				if (value < 1) return;
-                SetPropertyAndRecord(ref this.m_aantal, value, (t, p) => t.Aantal = p);
+                this.SetPropertyAndRecord(this, ref this.m_aantal, value, (t, p) => t.Aantal = p);
             }
 		}
 
@@ -62,7 +62,7 @@ namespace Valdator.Ixdevik.Model
 		public JaNee Actief
 		{
 			get => m_actief;
-			set => SetPropertyAndRecord(ref m_actief, value, (t, p) => t.Actief = p);
+			set => this.SetPropertyAndRecord(this, ref m_actief, value, (t, p) => t.Actief = p);
 		}
 
 		public Trillingsdetector()

@@ -46,7 +46,7 @@ namespace Valdator.Ixdevik.Model
 			{
 				// The setter records the change for undo and raises the change notification only
 				// when the value actually changed.
-				if (this.SetPropertyAndRecord(ref m_p1, value, (@this, v) => @this.P1 = v))
+				if (UndoEngine.TrySetValue(this, ref m_p1, value, (@this, v) => @this.P1 = v))
 					OnPropertyChanged(nameof(P1));
 			}
 		}
@@ -61,7 +61,7 @@ namespace Valdator.Ixdevik.Model
 			get => m_p2;
 			set
 			{
-				if (this.SetPropertyAndRecord(ref m_p2, value, (@this, v) => @this.P2 = v))
+				if (UndoEngine.TrySetValue(this, ref m_p2, value, (@this, v) => @this.P2 = v))
 					OnPropertyChanged(nameof(P2));
 			}
 		}
@@ -100,7 +100,7 @@ namespace Valdator.Ixdevik.Model
 				// Only an upper limit of 100000 mm is applied; zero and negative widths pass
 				// through unchanged.
 				var v = System.Math.Min(value, 100000);
-				if (this.SetPropertyAndRecord(ref m_breedte, v, (@this, v) => @this.Breedte = v))
+				if (UndoEngine.TrySetValue(this, ref m_breedte, v, (@this, v) => @this.Breedte = v))
 					OnPropertyChanged(nameof(Breedte));
 			}
 		}

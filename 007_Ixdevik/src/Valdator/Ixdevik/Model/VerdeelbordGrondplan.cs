@@ -25,7 +25,7 @@ namespace Valdator.Ixdevik.Model
 		[GlobalDisplayName("Text.Model.Nummer")]
 		[XmlAttribute]
 		[ProtoMember(53001)]
-		public string Nummer { get => m_nummer; set => this.SetPropertyAndRecord(ref m_nummer, value, (@this, v) => @this.Nummer = v); }
+		public string Nummer { get => m_nummer; set => this.SetPropertyAndRecord(this, ref m_nummer, value, (@this, v) => @this.Nummer = v); }
 
 		/// <summary>
 		/// When mirrored, this symbol flips orthogonally, unlike the heater and ballast, which flip
