@@ -12,7 +12,7 @@ public static class XmlCloner
         }
 
         var stream = new MemoryStream();
-        var serializer = new XmlSerializer(typeof(T));
+        var serializer = new XmlSerializer(source.GetType());
         var writerSettings = new XmlWriterSettings { CheckCharacters = false };
         using (var writer = XmlWriter.Create(stream, writerSettings))
         {

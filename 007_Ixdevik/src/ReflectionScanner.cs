@@ -17,7 +17,7 @@ internal sealed class ReflectionScanner
     private static readonly Type[] _StaticResourceTypes = new Type[]
     {
         typeof(Valdator.Ixdevik.Statistics.Collector),
-        typeof(Valdator.VersionHelper)
+        typeof(VersionComparer)
         // Add new types that should be validated
     };
 

@@ -84,7 +84,7 @@ namespace Valdator.Ixdevik
                     streamWriter.WriteLine("Systeem informatie");
                     streamWriter.WriteLine();
                     streamWriter.Write("Ixdevik: ");
-                    streamWriter.WriteLine(VersionHelper.ExecutingAssemblyVersion);
+                    streamWriter.WriteLine(VersionComparer.GetEntryVersion());
                     streamWriter.Write("Besturingssysteem: ");
                     streamWriter.WriteLine(Environment.OSVersion.ToString());
                     // Licence details are only added when the licence content exists. Missing

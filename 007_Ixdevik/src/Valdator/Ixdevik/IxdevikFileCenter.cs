@@ -230,7 +230,7 @@ namespace Valdator.Ixdevik
 			string validFromVersion = LicenseContent.ValidFromVersion;
 			// The running version must be at least ValidFromVersion; a null or empty value sets no
 			// lower bound.
-			if (!string.IsNullOrEmpty(validFromVersion) && VersionHelper.Compare(VersionHelper.ExecutingAssemblyVersion, validFromVersion) < 0)
+			if (!string.IsNullOrEmpty(validFromVersion) && VersionComparer.CompareVersions(VersionComparer.GetEntryVersion(), validFromVersion) < 0)
 				return false;
 
 			if (IsReferenceBlocked())
@@ -351,7 +351,7 @@ namespace Valdator.Ixdevik
 			User m = new User();
 
 			m.Application = "IXDEVIK";
-			m.ApplicationVersion = VersionHelper.ExecutingAssemblyVersion;
+			m.ApplicationVersion = VersionComparer.GetEntryVersion();
 
 			if (LicenseContent != null)
 			{

@@ -300,8 +300,8 @@ namespace Valdator.Ixdevik.Authorization
                 // An empty ValidFromVersion places no lower bound on the version.
                 if (!string.IsNullOrEmpty(validFromVersion))
                 {
-                    var executingAssemblyVersion = VersionHelper.ExecutingAssemblyVersion;
-                    if (VersionHelper.Compare(executingAssemblyVersion, validFromVersion) < 0)
+                    var executingAssemblyVersion = VersionComparer.GetEntryVersion();
+                    if (VersionComparer.CompareVersions(executingAssemblyVersion, validFromVersion) < 0)
                         return false;
                 }
 

@@ -1117,7 +1117,7 @@ namespace Valdator.Ixdevik.BOM
 						// the copy is made with recording suspended and resumed before the copy
 						// goes into the cache.
 						Globals.UndoEngine.SuspendRecord();
-						nodeCopy = ObjectCopier.CopyOverXml(node);
+						nodeCopy = XmlCloner.CloneViaXml(node);
 						// The copy is only a picture of one item, so child trees are dropped and
 						// the id is blanked to keep it apart from the drawn node it came from.
 						nodeCopy.ClearChildTrees();

@@ -182,7 +182,7 @@ namespace Valdator.Ixdevik.Backups
                 XmlSerializer ser = new XmlSerializer(typeof(Document));
                 ms = new MemoryStream(100000);
                 // Version and user are stamped on the live document before serializing.
-                m_document.Version = VersionHelper.ExecutingAssemblyVersion;
+                m_document.Version = VersionComparer.GetEntryVersion();
                 if (m_instellingen != null)
                     m_document.Gebruiker = m_instellingen.Gebruiker;
                 ser.Serialize(ms, m_document);

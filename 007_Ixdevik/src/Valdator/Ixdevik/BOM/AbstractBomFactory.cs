@@ -1025,7 +1025,7 @@ namespace Valdator.Ixdevik.BOM
 					// lands in the undo history; it is resumed before the copy is cached.
 					Globals.UndoEngine.SuspendRecord();
 
-					node2 = ObjectCopier.CopyOverXml(node);
+					node2 = XmlCloner.CloneViaXml(node);
 					// The copy is detached from the drawing: child trees are cleared and the Id
 					// set to Guid.Empty, so it can be shown as a symbol without pointing back at
 					// the original component.

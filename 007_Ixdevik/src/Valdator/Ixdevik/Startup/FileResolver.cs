@@ -92,7 +92,7 @@ namespace Valdator.Ixdevik.Startup {
 				return;
 			}
 			foreach (DirectoryInfo directory in parentDir.EnumerateDirectories()) {
-				if (VersionHelper.Compare(currentVersion, directory.Name) >= 0) {
+				if (VersionComparer.CompareVersions(currentVersion, directory.Name) >= 0) {
 					try {
 						directory.Delete(true);
 					} catch (Exception ex) {

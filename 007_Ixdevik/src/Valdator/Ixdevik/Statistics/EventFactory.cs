@@ -62,7 +62,7 @@ namespace Valdator.Ixdevik.Statistics
                     Data = data,
                     Timestamp = System.DateTime.Now,
                     OsVersion = System.Environment.OSVersion.ToString(),
-                    IxdevikVersion = Valdator.VersionHelper.ExecutingAssemblyVersion,
+                    IxdevikVersion = VersionComparer.GetEntryVersion(),
                     ComputerId = System.Environment.MachineName,
                     UserName = System.Environment.UserName,
                     Fingerprint = fingerprint,
