@@ -109,7 +109,7 @@ public sealed class AppBootstrap
             provider => provider.GetRequiredService<LicenseManager>());
         services.AddSingleton<IAnimationSource, ScaleSettings>(
             _ => new ScaleSettings());
-        services.AddSingleton<CloneBase, DeepCloner>(
+        services.AddSingleton<Valdator.Util.IObjectCloner, DeepCloner>(
             _ => new DeepCloner());
         services.AddSingleton<IPropertyAdapterStore, PropertyAdapterStore>(
             _ => new PropertyAdapterStore());

@@ -1,16 +1,17 @@
 using Valdator.Ixdevik;
+using Valdator.Util;
 
 using ProtoBuf;
 
 /// <summary>
 /// Deep-copies model objects by running a protobuf-net serialise and deserialise round trip.
 /// </summary>
-public sealed class DeepCloner : CloneBase
+public sealed class DeepCloner : IObjectCloner
 {
     #region Methods
 
     //------------------------------------------------------------
-    public T DeepClone<T>(T source)
+    public T Clone<T>(T source)
     {
         #region Method ctBlock
 
