@@ -908,6 +908,76 @@ namespace Valdator.Ixdevik.Model
             return this.Grondplan.Pages.Any(p => p.GrondplanNodes.Any(n => n.NodeId == nodeId));
         }
 
+        /// <summary>
+        /// Gives a new document its standard single-line diagram: the supply cable from the start
+        /// node, the main residual-current breaker, the distribution board with its earthing, and
+        /// the extra sensitive breakers the settings ask for. The loose-parts root is added after
+        /// it, so the document always holds both roots.
+        /// </summary>
+        public void AddStandardNodes(InstellingenBib? instellingenBib = null)
+        {
+            Node eendraad;
+            if (m_rootNodes.Count > 0)
+            {
+                eendraad = m_rootNodes[EendraadSchemaRootNodeIndex];
+            }
+            else
+            {
+                eendraad = new StartNode();
+                m_rootNodes.Add(eendraad);
+            }
+
+            var voedingsleiding = new Leiding
+            {
+                GeleiderType = instellingenBib?.Leiding_GeleiderTypeKabel ?? "epr/dy/pvc 3g6",
+                Brandklasse = instellingenBib?.Leiding_BrandklasseKabel,
+                GeleiderDoorsnede = "6",
+                Beschermingsgeleider = JaNee.Nee,
+                AantalGeleiders = 4
+            };
+            Node voedingsleidingAansluiting = eendraad.AddChild(voedingsleiding);
+
+            var automatischeSchakelaar = new AutomatischeSchakelaar
+            {
+                AantalPolen = instellingenBib?.AutomatischeSchakelaar_AantalPolen_NieuwDocument ?? Polen.Dubbelpolig,
+                Kortsluitstroom = instellingenBib?.AutomatischeSchakelaar_Kortsluitstroom,
+                NominaleStroomsterkte = System.Math.Max(instellingenBib?.AutomatischeSchakelaar_NominaleStroomsterkte_NieuwDocument ?? 40, 40),
+                VerliesStroomsterkte = 300,
+                VerliesstroomschakelaarType = "300 mA"
+            };
+            Node verdeelbord = voedingsleidingAansluiting
+                .AddChild(automatischeSchakelaar)
+                .AddChild(new Verdeelbord());
+
+            verdeelbord.AddChild(new Aardingsstrip()).AddChild(new Aarding());
+
+            if (instellingenBib != null)
+            {
+                for (int k = 0; k < instellingenBib.GevoeligeVerliesstroomschakelaars_NieuwDocument; k++)
+                {
+                    var gevoeligeSchakelaar = new AutomatischeSchakelaar
+                    {
+                        AantalPolen = instellingenBib.AutomatischeSchakelaar_AantalPolen_NieuwDocument,
+                        Kortsluitstroom = instellingenBib.AutomatischeSchakelaar_Kortsluitstroom,
+                        NominaleStroomsterkte = System.Math.Max(instellingenBib.AutomatischeSchakelaar_NominaleStroomsterkte_NieuwDocument, 40),
+                        VerliesStroomsterkte = 30,
+                        VerliesstroomschakelaarType = "300 mA"
+                    };
+                    verdeelbord.AddChild(gevoeligeSchakelaar).AddChild(new Verdeelbord());
+                }
+            }
+
+            if (Globals.IsRuntime)
+            {
+                DIContainer.Instance.Get<Valdator.Ixdevik.Rendering.Model.External.IExternalModelFactory>().CreatePoempBak();
+            }
+
+            while (m_rootNodes.Count < 2)
+            {
+                m_rootNodes.Add(new StartNode());
+            }
+        }
+
         public void AddLooseNode(Node node)
         {
             // ensure enough root nodes exist to hold a loose node

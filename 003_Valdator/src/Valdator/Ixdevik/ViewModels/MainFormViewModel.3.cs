@@ -40,6 +40,65 @@ namespace Valdator.Ixdevik.ViewModels
             InitializeNewDocument();
         }
 
+        /// <summary>
+        /// Makes a blank document the current one: customer and inspection-body defaults, the
+        /// standard nodes, one empty floor-plan page and the defaults from the settings. Setting
+        /// these is no user change, so the document starts clean and with an empty undo history.
+        /// </summary>
+        private void InitializeNewDocument()
+        {
+            FileName = null;
+            var details = new LabelPair();
+            details.SetFirst(ResourceStore.GetString("Text.NewDocumentName"));
+            DocumentDetails = details;
+
+            DisposeDocumentEmbeddedFiles(Document);
+            var document = new Document();
+            document.Klant.Adres.Land = ResourceStore.GetString("Text.België");
+            document.Klant.Werfadres.Land = ResourceStore.GetString("Text.België");
+            document.Klant.PlaatsInstallatie = ResourceStore.GetString(ResourceKeysDocument.DefaultPlaatsInstallatie);
+            document.Controleorganisme.Adres.Land = ResourceStore.GetString("Text.België");
+            document.AddStandardNodes(Instellingen?.Bib);
+            document.Grondplan.Pages.Add(new GrondplanPage());
+
+            if (Instellingen != null)
+            {
+                if (Instellingen.Taal != null)
+                {
+                    document.Taal = Instellingen.Taal;
+                }
+
+                if (Instellingen.Gebruiker != null)
+                {
+                    document.Gebruiker = Instellingen.Gebruiker;
+                }
+            }
+
+            // Copied so that later edits to the signature in the settings leave this document alone.
+            document.HandtekeningInstallateur = XmlCloner.CloneViaXml(Instellingen?.Installateur?.Handtekening);
+            document.Installateur.Bijschrift = ResourceStore.GetString("Controls.m_txtBijschrift.Text");
+
+            if (AuthorizationCenter.IsControleOrganisme)
+            {
+                document.PrintDatum = true;
+            }
+            else if (Instellingen?.StandaardControleOrganisme != null && !string.IsNullOrEmpty(Instellingen.StandaardControleOrganisme.Naam))
+            {
+                document.Controleorganisme = XmlCloner.CloneViaXml(Instellingen.StandaardControleOrganisme);
+            }
+
+            document.ClearDirty();
+            this.Document = document;
+            CollectReleasedDocumentMemory();
+            Document.PropertyChanged += m_document_PropertyChanged;
+
+            UndoEngine.Redo();
+            UpdateWindowTitle();
+            DistributeDocument();
+
+            DocumentChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         public async Task OpenDocument()
         {
             if (m_busy_filedialog)
