@@ -378,7 +378,8 @@ public sealed class InteropScope : IUndoEngine2 , INotifyPropertyChanged
 	}
 	public UndoTransaction StartTransaction(string changeId)
 	{
-		return new UndoTransaction(BeginGroup(changeId));
+		UndoGroup group = BeginGroup(changeId);
+		return new UndoTransaction(t => group.Commit(), t => group.Dispose());
 	}
 	void IUndoEngine.Undo()
 	{

@@ -130,12 +130,14 @@ public sealed class UndoEngine2 : IUndoEngine2
 
     public UndoTransaction StartTransaction(string changeId)
     {
-        return new UndoTransaction(BeginGroup());
+        UndoGroup group = BeginGroup();
+        return new UndoTransaction(t => group.Commit(), t => group.Dispose());
     }
 
     public UndoTransaction StartTransaction()
     {
-        return new UndoTransaction(BeginGroup());
+        UndoGroup group = BeginGroup();
+        return new UndoTransaction(t => group.Commit(), t => group.Dispose());
     }
 
     public void Reset()
