@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Globalization;
 using System.Linq;
 
-internal sealed class IntegerOrDefaultConverter : Int32Converter
+internal sealed class GroupedIntConverter : Int32Converter
 {
 	/// <summary>
 	/// Returns false unless the input holds the group separator in valid positions, e.g. "1 234
