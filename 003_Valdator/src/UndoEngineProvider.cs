@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 using Valdator.Drawing;
-using Valdator.KNX;
 using Valdator.Math;
 using Valdator.Ixdevik.Rendering;
-using Valdator.Ixdevik.Rendering.Printing;
 using Valdator.UndoRedo;
 using CommunityToolkit.Mvvm.ComponentModel;
 

@@ -1,8 +1,4 @@
-using Valdator.Ixdevik.Compatible;
-using Valdator.Ixdevik.Core;
-using Valdator.Ixdevik.DependencyInjection;
 using Valdator.UndoRedo;
-using Valdator.Utility.Extensions;
 using System.Linq;
 using System.Text.Json.Serialization;
 using System.Xml.Serialization;

@@ -1,13 +1,6 @@
 using Valdator.Drawing;
 using Valdator.Math;
-using Valdator.Ixdevik.Compatible;
-using Valdator.Ixdevik.CoreMath;
-using Valdator.Ixdevik.DependencyInjection;
-using Valdator.Ixdevik.Geom;
-using Valdator.Ixdevik.IO;
-using Valdator.Ixdevik.Model.Domotica;
 using Valdator.UndoRedo;
-using Valdator.Utility.Extensions;
 using ProtoBuf;
 using System;
 using System.ComponentModel;

@@ -26,7 +26,7 @@ namespace Valdator.Ixdevik.Model
         [XmlAttribute]
         [DefaultValue(1)]
         [ProtoMember(9001)]
-        [TypeConverter(typeof(IntegerOrDefaultConverter))]
+        [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
         [LocalizedCategory("Text.Model.Batterij")]
         [TranslatedDisplayName("Text.Model.Aantal")]
         public int Aantal

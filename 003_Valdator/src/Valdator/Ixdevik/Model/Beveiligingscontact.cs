@@ -89,7 +89,7 @@ public class Beveiligingscontact : Node, IAantal, IDomotica
 
 	[DefaultValue(1)]
 	[XmlAttribute]
-	[TypeConverter(typeof(IntegerOrDefaultConverter))]
+	[TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
 	[ProtoMember(11004)]
 	[LocalizedCategory("Text.Model.Beveiligingscontact")]
 	[TranslatedDisplayName("Text.Model.Aantal")]

@@ -159,7 +159,7 @@ public class Bewegingsdetector : Node, IAantal, IDomotica
 
 	[DefaultValue(1)]
 	[XmlAttribute]
-	[TypeConverter(typeof(IntegerOrDefaultConverter))]
+	[TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
 	[ProtoMember(12007)]
 	[LocalizedCategory("Text.Model.Bewegingsdetector")]
 	[TranslatedDisplayName("Text.Model.Aantal")]

@@ -66,7 +66,7 @@ public class BewegingsdetectorActief : Node, IAantal, IDomotica
 
 	[DefaultValue(1)]
 	[XmlAttribute]
-	[TypeConverter(typeof(IntegerOrDefaultConverter))]
+	[TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
 	[ProtoMember(13003)]
 	[LocalizedCategory("Text.Model.BewegingsdetectorActief")]
 	[TranslatedDisplayName("Text.Model.Aantal")]

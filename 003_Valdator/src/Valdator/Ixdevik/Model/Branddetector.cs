@@ -85,7 +85,7 @@ public class Branddetector : Node, IAantal, IDomotica
 
 	[DefaultValue(1)]
 	[XmlAttribute]
-	[TypeConverter(typeof(IntegerOrDefaultConverter))]
+	[TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
 	[ProtoMember(15004)]
 	[LocalizedCategory("Text.Model.Branddetector")]
 	[TranslatedDisplayName("Text.Model.Aantal")]

@@ -86,7 +86,7 @@ namespace Valdator.Ixdevik.Model
 
         [DefaultValue(1)]
         [XmlAttribute]
-        [TypeConverter(typeof(IntegerOrDefaultConverter))]
+        [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
         [ProtoMember(16004)]
         [LocalizedCategory("Text.Model.Camera")]
         [TranslatedDisplayName("Text.Model.Aantal")]

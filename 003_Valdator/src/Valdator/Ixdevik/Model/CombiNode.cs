@@ -93,7 +93,7 @@ namespace Valdator.Ixdevik.Model
     [ProtoMember(1002)]
     [LocalizedCategory("Text.Model.CombiNode")]
     [TranslatedDisplayName("Text.Model.Aantal")]
-		[TypeConverter(typeof(IntegerOrDefaultConverter))]
+		[TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
     public int Aantal
     {
       get

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Bedriegen.Bedrijvengegevens;
 
 namespace Valdator.Ixdevik.Model
 {

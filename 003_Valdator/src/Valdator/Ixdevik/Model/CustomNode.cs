@@ -56,7 +56,7 @@ namespace Valdator.Ixdevik.Model
         private int m_aantal = 1;
         [DefaultValue(1)]
         [XmlAttribute]
-        [TypeConverter(typeof(IntegerOrDefaultConverter))]
+        [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
         [LocalizedCategory("Text.Model.CustomNode")]
         [TranslatedDisplayName("Text.Model.Aantal")]
         public int Aantal

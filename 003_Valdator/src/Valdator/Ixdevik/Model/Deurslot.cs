@@ -47,7 +47,7 @@ namespace Valdator.Ixdevik.Model
         private int m_aantal = 1;
         [DefaultValue(1)]
         [XmlAttribute]
-        [TypeConverter(typeof(IntegerOrDefaultConverter))]
+        [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
         [ProtoMember(19003)]
         [LocalizedCategory("Text.Model.Deurslot")]
         [TranslatedDisplayName("Text.Model.Aantal")]

@@ -1,4 +1,3 @@
-using Valdator.Ixdevik.Model.AddonGrondplan;
 using Valdator.UndoRedo;
 using System;
 using System.Collections;

@@ -58,7 +58,7 @@ namespace Valdator.Ixdevik.Model
 
 		[System.ComponentModel.DefaultValue(1)]
 		[XmlAttribute]
-		[TypeConverter(typeof(IntegerOrDefaultConverter))]
+		[TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
 		[ProtoBuf.ProtoMember(22002)] [LocalizedCategory("Text.Model.Drukknop")] [TranslatedDisplayName("Text.Model.Aantal")]
         public int Aantal
         {

@@ -1,7 +1,5 @@
 using Valdator.Drawing;
-using Valdator.Exceptions;
 using Valdator.Math;
-using Valdator.MultiThreading;
 using log4net;
 using ProtoBuf;
 using System;

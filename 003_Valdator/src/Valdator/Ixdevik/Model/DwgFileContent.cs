@@ -1,4 +1,3 @@
-using Valdator.Extensions;
 using log4net;
 using ProtoBuf;
 using System;

@@ -1,7 +1,6 @@
 using Valdator.Math;
 using log4net;
 using Svg;
-using Svg.ExtendedClasses.Polygon;
 
 namespace Valdator.Ixdevik.Model
 {

@@ -102,7 +102,7 @@ public class Geluidsbron : Node, IAantal, IDomotica
 
     [DefaultValue(1)]
     [XmlAttribute()]
-    [TypeConverter(typeof(IntegerOrDefaultConverter))]
+    [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
     [ProtoMember(23005)]
     [LocalizedCategory("Text.Model.Geluidsbron")]
     [TranslatedDisplayName("Text.Model.Aantal")]

@@ -172,7 +172,7 @@ namespace Valdator.Ixdevik.Model
 
         [DefaultValue("XVB")]
         [XmlAttribute]
-        [TypeConverter(typeof(OptionListConverter))]
+        [TypeConverter(typeof(ChoiceConverter))]
         [LocalizedCategory("Text.Model.Leiding")]
         [TranslatedDisplayName("Text.Model.GeleiderTypeKabel")]
         public string Leiding_GeleiderTypeKabel

@@ -28,7 +28,7 @@ namespace Valdator.Ixdevik.Model
 
         [DefaultValue(1)]
         [XmlAttribute]
-        [TypeConverter(typeof(IntegerOrDefaultConverter))]
+        [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
         [LocalizedCategory("Text.Model.Intercom")]
         [TranslatedDisplayName("Text.Model.Aantal")]
         [ProtoMember(24001)]

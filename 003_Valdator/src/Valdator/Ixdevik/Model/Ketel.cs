@@ -38,7 +38,7 @@ namespace Valdator.Ixdevik.Model
 
         [DefaultValue(1)]
         [XmlAttribute]
-        [TypeConverter(typeof(IntegerOrDefaultConverter))]
+        [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
         [LocalizedCategory("Text.Model.Ketel")]
         [TranslatedDisplayName("Text.Model.Aantal")]
         [ProtoMember(25001)]

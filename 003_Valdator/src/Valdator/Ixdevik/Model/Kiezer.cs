@@ -53,7 +53,7 @@ namespace Valdator.Ixdevik.Model
 
         [DefaultValue(1)]
         [XmlAttribute]
-        [TypeConverter(typeof(IntegerOrDefaultConverter))]
+        [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
         [LocalizedCategory("Text.Model.Kiezer")]
         [TranslatedDisplayName("Text.Model.Aantal")]
         [ProtoMember(26003)]

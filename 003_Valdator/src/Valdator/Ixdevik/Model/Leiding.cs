@@ -8,7 +8,6 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 using Valdator.Globalization;
-using Valdator.Ixdevik.Converter;
 using ProtoBuf;
 using WW.Cad.Geometry;
 using WW.Cad.Model;
@@ -47,7 +46,7 @@ public class Leiding : Node
     /// </summary>
     [DefaultValue("")]
     [XmlAttribute]
-    [TypeConverter(typeof(OptionListConverter))]
+    [TypeConverter(typeof(ChoiceConverter))]
     [LocalizedCategory("Text.Model.Leiding")]
     [TranslatedDisplayName("Text.Model.GeleiderType")]
     [ProtoMember(27001)]

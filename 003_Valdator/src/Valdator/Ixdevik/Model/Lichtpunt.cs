@@ -133,7 +133,7 @@ public class Lichtpunt : Node, IAantal, IDomotica
 
     [DefaultValue(1)]
     [XmlAttribute]
-    [TypeConverter(typeof(IntegerOrDefaultConverter))]
+    [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
     [ProtoMember(28005)]
     [LocalizedCategory("Text.Model.Lichtpunt")]
     [TranslatedDisplayName("Text.Model.Aantal")]

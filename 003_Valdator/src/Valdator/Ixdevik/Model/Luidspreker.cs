@@ -26,7 +26,7 @@ public class Luidspreker : Node, IAantal, IDomotica
 
     [DefaultValue(1)]
     [XmlAttribute]
-    [TypeConverter(typeof(IntegerOrDefaultConverter))]
+    [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
     [ProtoMember(29001)]
     [LocalizedCategory("Text.Model.Luidspreker")]
     [TranslatedDisplayName("Text.Model.Aantal")]

@@ -183,7 +183,7 @@ namespace Valdator.Ixdevik.Model
 
         private string m_suffix;
         [XmlAttribute]
-        [TypeConverter(typeof(ChoiceListConverter))] [ProtoMember(7003)]
+        [TypeConverter(typeof(AlternateThreeChoiceListConverter))] [ProtoMember(7003)]
         [LocalizedCategory("Text.Model.MaatWaarde")   , TranslatedDisplayName("Text.Model.Suffix")]
         public string Suffix
         {

@@ -43,7 +43,7 @@ namespace Valdator.Ixdevik.Model
 
         private int m_aantal = 1;
         [XmlAttribute]
-        [TypeConverter(typeof(IntegerOrDefaultConverter))]
+        [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
         [DefaultValue(1)]                                   [ProtoMember(31002)]
         [LocalizedCategory("Text.Model.Microfoon")       , TranslatedDisplayName("Text.Model.Aantal")]
         public int Aantal

@@ -47,7 +47,7 @@ public DomoticaFunctie DomoticaFunctie
 
 int m_aantal = 1;
 
-[System.ComponentModel.DefaultValue(1 ), XmlAttribute, System.ComponentModel.TypeConverter(typeof(IntegerOrDefaultConverter))] 
+[System.ComponentModel.DefaultValue(1 ), XmlAttribute, System.ComponentModel.TypeConverter(typeof(Converters.EmptyIs1IntConverter))] 
 [ProtoMember(32003), LocalizedCategory("Text.Model.Monitor"), TranslatedDisplayName("Text.Model.Aantal")] 
 public int Aantal
 {

@@ -56,7 +56,7 @@ namespace Valdator.Ixdevik.Model
 
         private int m_aantal = 1;
         [DefaultValue(1)]                                                  
-        [TypeConverter(typeof(IntegerOrDefaultConverter))]
+        [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
         [XmlAttribute]                                                     [ProtoMember(33004)]
         [LocalizedCategory("Text.Model.Motor")          , TranslatedDisplayName("Text.Model.Aantal")]
         public int Aantal

@@ -34,7 +34,7 @@ namespace Valdator.Ixdevik.Model
 
         [XmlAttribute]
         [DefaultValue(1)]
-        [TypeConverter(typeof(IntegerOrDefaultConverter))]
+        [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
         [LocalizedCategory("Text.Model.Omvormer")]
         [TranslatedDisplayName("Text.Model.Aantal")]
         [ProtoMember(37001)]

@@ -46,7 +46,7 @@ namespace Valdator.Ixdevik.Model
 		int m_aantal = 1;
 		[DefaultValue(1)]
 		[XmlAttribute]
-		[TypeConverter(typeof(IntegerOrDefaultConverter))]
+		[TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
 		[ProtoBuf.ProtoMember(38003)]
 		[LocalizedCategory("Text.Model.Pomp")]
 		[TranslatedDisplayName("Text.Model.Aantal")]

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using log4net;
 using ProtoBuf;
-using Valdator.Common.Properties;
 
 namespace Valdator.Ixdevik.Model
 {
@@ -90,7 +89,7 @@ namespace Valdator.Ixdevik.Model
         [LocalizedCategory("Text.Model.Slot")]
         [TranslatedDisplayName("Text.Model.Aantal")]
         [ProtoMember(41004)]
-        [TypeConverter(typeof(IntegerOrDefaultConverter))]
+        [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
         public int Aantal
         {
             get { return m_aantal; }

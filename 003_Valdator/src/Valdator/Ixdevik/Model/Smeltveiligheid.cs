@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using Valdator.Common.Properties;
 using ProtoBuf;
 using log4net;
 

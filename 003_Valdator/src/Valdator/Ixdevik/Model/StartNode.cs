@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using ProtoBuf;
-using Valdator.Common.Properties;
 
 namespace Valdator.Ixdevik.Model
 {

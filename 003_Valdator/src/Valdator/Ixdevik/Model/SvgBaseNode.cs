@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using ProtoBuf;
 
 using Valdator.Math;
-using Valdator.Common.Properties;
 using log4net;
 
 namespace Valdator.Ixdevik.Model

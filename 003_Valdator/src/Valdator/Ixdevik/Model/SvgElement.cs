@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using ProtoBuf;
 
 using Valdator.Math;
-using Valdator.Common.Properties;
 
 namespace Valdator.Ixdevik.Model
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using Valdator.Common.Properties;
 using ProtoBuf;
 
 namespace Valdator.Ixdevik.Model

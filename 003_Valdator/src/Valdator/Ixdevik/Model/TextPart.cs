@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Valdator.Common.Properties;
 using log4net;
 using ProtoBuf;
 

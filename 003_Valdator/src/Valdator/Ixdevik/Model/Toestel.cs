@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Valdator.Common.Properties;
 using ProtoBuf;
 using System.Xml.Serialization;
 

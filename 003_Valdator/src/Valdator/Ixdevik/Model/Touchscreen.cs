@@ -32,7 +32,7 @@ namespace Valdator.Ixdevik.Model
 
         [LocalizedCategory("")]
         [TranslatedDisplayName("Text.Model.Aantal")]
-        [XmlAttribute, TypeConverter(typeof(IntegerOrDefaultConverter))]
+        [XmlAttribute, TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
         [ProtoMember(48003), DefaultValue(1)]
         public int Aantal
         {

@@ -42,7 +42,7 @@ namespace Valdator.Ixdevik.Model
 
 		[LocalizedCategory("Text.Model.Trillingsdetector")]
 		[TranslatedDisplayName("Text.Model.Aantal")]
-		[XmlAttribute, TypeConverter(typeof(IntegerOrDefaultConverter))]
+		[XmlAttribute, TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
 		[ProtoMember(50004), DefaultValue(1)]
 		public int Aantal
 		{

@@ -32,7 +32,7 @@ public class Ventiel
     [TranslatedDisplayName("Text.Model.Aantal")]
     [global::System.ComponentModel.DefaultValue(1)]
     [global::System.Xml.Serialization.XmlAttribute]
-    [global::System.ComponentModel.TypeConverter(typeof(IntegerOrDefaultConverter))]
+    [global::System.ComponentModel.TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
     [global::ProtoBuf.ProtoMember(51002)]
     public int Aantal
     {

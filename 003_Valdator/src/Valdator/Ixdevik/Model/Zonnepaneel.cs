@@ -19,7 +19,7 @@ public class Zonnepaneel
     [TranslatedDisplayName("Text.Model.Aantal")]
     [global::System.ComponentModel.DefaultValue(1)]
     [global::System.Xml.Serialization.XmlAttribute]
-    [global::System.ComponentModel.TypeConverter(typeof(IntegerOrDefaultConverter))]
+    [global::System.ComponentModel.TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
     [global::ProtoBuf.ProtoMember(56001)]
     public int Aantal
     {

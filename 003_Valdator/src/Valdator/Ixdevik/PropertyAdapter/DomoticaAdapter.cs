@@ -67,7 +67,7 @@ public class DomoticaAdapter<T>
     [LocalizedCategory("Text.Model.DomoticaSturing")]
     [TranslatedDisplayName("Text.Model.Aantal")]
     [global::System.ComponentModel.DefaultValue(1)]
-    [global::System.ComponentModel.TypeConverter(typeof(IntegerOrDefaultConverter))]
+    [global::System.ComponentModel.TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
     public int Aantal
     {
         get => m_combiNode.Aantal;

@@ -1,11 +1,7 @@
 using System.Xml.Serialization;
-using Valdator.Ixdevik.SDK.Common;
-using Valdator.MVC;
-using Valdator.Ixdevik.Helpers;
 using System.ComponentModel;
 using Valdator.Drawing;
 using Valdator;
-using Valdator.Ixdevik.DocumentModel;
 
 namespace Valdator.Ixdevik.Model
 {

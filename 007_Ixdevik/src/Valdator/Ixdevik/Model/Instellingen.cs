@@ -5,12 +5,7 @@ using System.Linq;
 using System.Windows;
 using System.Xml.Serialization;
 using Valdator.Drawing;
-using Valdator.Ixdevik.Common.Messages;
-using Valdator.Ixdevik.Common.Views.Documents;
-using Valdator.Ixdevik.SDK.Common;
-using Valdator.Ixdevik.Microsoft;
 using System.ComponentModel;
-using Valdator.Ixdevik.Helpers;
 
 namespace Valdator.Ixdevik.Model
 {

@@ -1,11 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Valdator.Ixdevik.Common.Messages;
-using Valdator.Ixdevik.Common.Views.Documents;
-using Valdator.Ixdevik.SDK.Common;
-using Valdator.Ixdevik.Microsoft;
-using Valdator.Ixdevik.Helpers;
 
 namespace Valdator.Ixdevik.Model
 {
