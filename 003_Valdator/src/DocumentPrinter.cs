@@ -198,17 +198,17 @@ public sealed partial class DocumentPrinter
     /// Warms the print rasters of all embedded images on the given pages in parallel,
     /// so that drawing the pages afterwards finds them ready.
     /// </summary>
-    private static void WarmEmbeddedImages(IReadOnlyList<GrondplanPage> pages, ProgressReporter2 progress)
+    private static void WarmEmbeddedImages(IReadOnlyList<GrondplanPage> pages, ProgressReporter progress)
     {
         var files = pages.SelectMany(p => p.GrondplanElementen).OfType<EmbeddedFile>().ToList();
         // With fewer than two images or fewer than two cores the warm-up is skipped and the images
         // are prepared while drawing instead.
         if (files.Count < 2 || ParallelRunner.GetDegreeOfParallelism() < 2) return;
         int done = 0;
-        progress?.ProgressText("Preparing print images", 0, files.Count);
+        progress?.Report(new ProgressSnapshot("Preparing print images", 0, files.Count));
         var sw = Stopwatch.StartNew();
         ParallelRunner.ForEachParallel(files,
-            f => { try { f.WarmPrintRaster(); } catch (Exception ex) { log.Warn("Image warm-up failed for '" + f.FileName + "'", ex); } progress?.ProgressText("Preparing print images", Interlocked.Increment(ref done), files.Count); });
+            f => { try { f.WarmPrintRaster(); } catch (Exception ex) { log.Warn("Image warm-up failed for '" + f.FileName + "'", ex); } progress?.Report(new ProgressSnapshot("Preparing print images", Interlocked.Increment(ref done), files.Count)); });
         log.Debug($"Raster warm-up: {files.Count} images across {ParallelRunner.GetDegreeOfParallelism()} cores in {sw.ElapsedMilliseconds}ms");
     }
 
@@ -218,7 +218,7 @@ public sealed partial class DocumentPrinter
     }
 
     /// <summary>Draws every requested page on a fresh canvas, under the culture of the print language when one is set.</summary>
-    public void Print(Document doc, Func<float, float, Canvas2> createCanvas, Action pageCompleted, ProgressReporter2 progress)
+    public void Print(Document doc, Func<float, float, Canvas2> createCanvas, Action pageCompleted, ProgressReporter progress)
     {
         // When no culture resolves, printing runs in the caller's culture unchanged.
         CultureInfo printCulture = ResolveCulture();
@@ -242,7 +242,7 @@ public sealed partial class DocumentPrinter
         }
     }
 
-    private void PrintCore(Document doc, Func<float, float, Canvas2> createCanvas, Action pageCompleted, ProgressReporter2 progress)
+    private void PrintCore(Document doc, Func<float, float, Canvas2> createCanvas, Action pageCompleted, ProgressReporter progress)
     {
         PrintContext context = BuildContext(doc);
         float pageWidth = m_printsettings.Size.Width;
@@ -260,7 +260,7 @@ public sealed partial class DocumentPrinter
                     // The counter is increased only after the page is drawn, because the title
                     // block shows it plus one as the current page number.
                     m_NumberPdfPagesProcessed++;
-                    progress?.ProgressText(ResourceStrings.GetString(-1795012078), m_NumberPdfPagesProcessed, m_numPdfPages);
+                    progress?.Report(new ProgressSnapshot(ResourceStrings.GetString(-1795012078), m_NumberPdfPagesProcessed, m_numPdfPages));
                     // The caller is notified after the canvas is disposed, so the page is complete
                     // when it is told.
                     pageCompleted();
@@ -278,7 +278,7 @@ public sealed partial class DocumentPrinter
                     DrawGrondplanPdfpage(canvas, doc, context.GetInnerArea(), page);
                     canvas.Dispose();
                     m_NumberPdfPagesProcessed++;
-                    progress?.ProgressText(ResourceStrings.GetString(-1795012078), m_NumberPdfPagesProcessed, m_numPdfPages);
+                    progress?.Report(new ProgressSnapshot(ResourceStrings.GetString(-1795012078), m_NumberPdfPagesProcessed, m_numPdfPages));
                     pageCompleted();
                 }
             }
@@ -293,7 +293,7 @@ public sealed partial class DocumentPrinter
                     DrawListKringPdfPage(canvas, doc, context.GetInnerArea(), context.GetCircuits(), curPageIndex);
                     canvas.Dispose();
                     m_NumberPdfPagesProcessed++;
-                    progress?.ProgressText(ResourceStrings.GetString(-1795012078), m_NumberPdfPagesProcessed, m_numPdfPages);
+                    progress?.Report(new ProgressSnapshot(ResourceStrings.GetString(-1795012078), m_NumberPdfPagesProcessed, m_numPdfPages));
                     pageCompleted();
                 }
             }
@@ -308,7 +308,7 @@ public sealed partial class DocumentPrinter
                     DrawMateriaalLijstPdfPage(canvas, doc, context.GetInnerArea(), context.GetMaterials(), curPageIndex);
                     canvas.Dispose();
                     m_NumberPdfPagesProcessed++;
-                    progress?.ProgressText(ResourceStrings.GetString(-1795012078), m_NumberPdfPagesProcessed, m_numPdfPages);
+                    progress?.Report(new ProgressSnapshot(ResourceStrings.GetString(-1795012078), m_NumberPdfPagesProcessed, m_numPdfPages));
                     pageCompleted();
                 }
             }

@@ -69,7 +69,7 @@ public static class DocumentSerializer
 	/// <summary>
 	/// Deserializes a fresh copy of the document, so printing never touches the one being edited.
 	/// </summary>
-	public static void Print(string s, PrintSettings settings, Func<float, float, Canvas2> pageSizeProvider, Action progress, ProgressReporter2 reporter)
+	public static void Print(string s, PrintSettings settings, Func<float, float, Canvas2> pageSizeProvider, Action progress, ProgressReporter reporter)
 	{
 		ArgumentNullException.ThrowIfNull(s, "s");
 		ArgumentNullException.ThrowIfNull(settings, "settings");

@@ -736,7 +736,7 @@ namespace Valdator.Ixdevik.Model
             AfterDeserialized(null);
         }
 
-        public void AfterDeserialized(ProgressReporter2? progress)
+        public void AfterDeserialized(ProgressReporter? progress)
         {
             // Recreate tree son/parent links
             foreach (Node rootNode in m_rootNodes)

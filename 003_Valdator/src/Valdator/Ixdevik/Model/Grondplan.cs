@@ -40,7 +40,7 @@ public class Grondplan : INotifyPropertyChanged
         AfterDeserialized(null);
     }
 
-    public void AfterDeserialized(ProgressReporter2 progress)
+    public void AfterDeserialized(ProgressReporter progress)
     {
         // Pages and elements are flattened first so that preparation runs in parallel across all
         // pages, not one page at a time.
@@ -62,7 +62,7 @@ public class Grondplan : INotifyPropertyChanged
         }
 
         int prepared = 0;
-        progress?.Report(Infrastructure.UiTaal.Text_Model_Grondplan_VoorbereidenTekeningenVanDeUnderlays, 0, underlays);
+        progress?.Report(new ProgressSnapshot("Text.Model.Grondplan.VoorbereidenTekeningenVanDeUnderlays", 0, underlays));
 
         ParallelRunner.ForEachParallel(allElements, item =>
         {
@@ -71,7 +71,7 @@ public class Grondplan : INotifyPropertyChanged
             {
                 // The counter is shared by parallel workers, hence Interlocked. Reports can still
                 // arrive out of order.
-                progress.Report(Infrastructure.UiTaal.Text_Model_Grondplan_VoorbereidenTekeningenVanDeUnderlays, System.Threading.Interlocked.Increment(ref prepared), underlays);
+                progress.Report(new ProgressSnapshot("Text.Model.Grondplan.VoorbereidenTekeningenVanDeUnderlays", System.Threading.Interlocked.Increment(ref prepared), underlays));
             }
         });
     }

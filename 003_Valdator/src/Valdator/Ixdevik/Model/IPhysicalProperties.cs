@@ -16,4 +16,9 @@ namespace Valdator.Ixdevik.Model {
     public interface ISnappable { SnappableType Type { get; set; } float SnapSize { get; } }
 
     public interface ISnappableLine { Vector2D Reference { get; } }
+
+    /// <summary>
+    /// A wall-like element drawn from P1 to P2 whose ends can be swapped while its length is typed.
+    /// </summary>
+    public interface IConnectableWall { bool StartAndEndSwitched { get; set; } }
 }

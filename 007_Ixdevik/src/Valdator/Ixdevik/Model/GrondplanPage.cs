@@ -1,6 +1,7 @@
 using Valdator.Math;
 using Valdator.UndoRedo;
 using log4net;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;

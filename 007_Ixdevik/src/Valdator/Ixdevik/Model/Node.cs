@@ -656,7 +656,7 @@ namespace Valdator.Ixdevik.Model
 		
 		[System.ComponentModel.Browsable(false)]
 		[System.ComponentModel.Category("Debug")]
-		internal virtual WorldAreaMargin WorldMargin {
+		internal virtual WorldAreaMargin WorldAreaMargin {
 			get {
 				return Renderers.NodeRendererBase.WorldAreaMargin(this);
 			}
@@ -678,7 +678,7 @@ namespace Valdator.Ixdevik.Model
 		{
 			this.m_worldArea = new ValueCache<Valdator.Math.Rectangle2D>(() => {
 			                                                             	
-			                                                             	WorldAreaMargin margin = this.WorldMargin;
+			                                                             	WorldAreaMargin margin = this.WorldAreaMargin;
 			                                                             	
 			                                                             	Valdator.Math.Vector2D topLeft =
 			                                                             		new Valdator.Math.Vector2D(-this.Width / 2 - margin.Left, -this.Height / 2 - margin.Top);

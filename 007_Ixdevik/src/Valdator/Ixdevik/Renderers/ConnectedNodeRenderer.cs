@@ -90,7 +90,7 @@ namespace Valdator.Ixdevik.Renderers {
                         else {
                             top = (node.Position.Y);
                             if (node.Parent != null && node.Parent is Leiding && node.Rotation != 0) {
-                                x = (node.Position.X) - (node.Height / 2f) - node.WorldMargin.Top + 0.2f;
+                                x = (node.Position.X) - (node.Height / 2f) - node.WorldAreaMargin.Top + 0.2f;
                             }
                             else if (node.Parent != null && node.Parent is Leiding && node.Parent.Rotation == 0 && node.Rotation == 0) {
                                 //zoek dichtbij parent knooppunt met rotatie naar de linkerkant
