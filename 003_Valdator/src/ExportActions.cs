@@ -27,12 +27,12 @@ internal static class ExportActions
 		if (exportResult)
 		{
 			_logger.Info(ResourceStrings.GetString(-1794987310));
-			ixdevikStore.ShowMessage(ResourceStrings.GetString(-1794987390), ResourceStrings.GetString(-1794987339), MessageButtons.Ok, MessageIcon.Information);
+			ixdevikStore.ShowMessage(ResourceStrings.GetString(-1794987390), ResourceStrings.GetString(-1794987339), MessageButtons.OK, MessageIcon.Information);
 		}
 		else
 		{
 			_logger.Info(ResourceStrings.GetString(-1794987176) + options.LastActionDetails);
-			ixdevikStore.ShowMessage(ResourceStrings.GetString(-1794987246), new[] { lang.PreventFilenameConflicts(options.LastActionDetails) } , ResourceStrings.GetString(-1794987071), MessageButtons.Ok, MessageIcon.Error);
+			ixdevikStore.ShowMessage(ResourceStrings.GetString(-1794987246), new[] { lang.PreventFilenameConflicts(options.LastActionDetails) } , ResourceStrings.GetString(-1794987071), MessageButtons.OK, MessageIcon.Error);
 		}
 
 		return true;

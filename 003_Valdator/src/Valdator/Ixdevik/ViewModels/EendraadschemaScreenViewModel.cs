@@ -883,7 +883,7 @@ namespace Valdator.Ixdevik.ViewModels
             // shown.
             if (!ToolboxViewModel.CanAddFavorite)
             {
-                MessageDialogService?.ShowMessage(EendraadschemaStrings.MSG_OnvoldoendeRuimteVoorToevoegenMessageText, EendraadschemaStrings.CBX_ToolBoxSelectorPageHeaderText, MessageButtons.Ok, MessageIcon.Exclamation);
+                MessageDialogService?.ShowMessage(EendraadschemaStrings.MSG_OnvoldoendeRuimteVoorToevoegenMessageText, EendraadschemaStrings.CBX_ToolBoxSelectorPageHeaderText, MessageButtons.OK, MessageIcon.Exclamation);
                 return false;
             }
 

@@ -161,7 +161,7 @@ namespace Valdator.Ixdevik.ViewModels
             {
                 s_log.Error($"Fout bij openen bestand '{fileName}'\n{ex.ToString()}");
                 this.UndoEngine.ResumeRecord();
-                MessageDialogService.ShowMessage("VVgBL5H7PX", "Fout bij openen van het document.", MessageButtons.Ok, MessageIcon.Error);
+                MessageDialogService.ShowMessage("VVgBL5H7PX", "Fout bij openen van het document.", MessageButtons.OK, MessageIcon.Error);
                 return false;
             }
             this.UndoEngine.ResumeRecord();
@@ -400,7 +400,7 @@ namespace Valdator.Ixdevik.ViewModels
             catch (Exception ex)
             {
                 s_log.Error("Fout bij het opslaan bestand '" + fileName + "'\n" + ex.ToString());
-                MessageDialogService.ShowMessage("bM5Oj_3pmb", "Fout bij het opslaan van het document.", MessageButtons.Ok, MessageIcon.Error);
+                MessageDialogService.ShowMessage("bM5Oj_3pmb", "Fout bij het opslaan van het document.", MessageButtons.OK, MessageIcon.Error);
                 return false;
             }
         }

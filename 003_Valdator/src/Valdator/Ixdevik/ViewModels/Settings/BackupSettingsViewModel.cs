@@ -122,7 +122,7 @@ public partial class BackupSettingsViewModel : ObservableObject, IBackupSettings
         {
             // Any failure opening the folder becomes a fixed error message instead of an unhandled
             // exception from the command.
-            _messageDialogService.ShowMessage("open folder not possible", "Fail", MessageButtons.Ok, MessageIcon.Error);
+            _messageDialogService.ShowMessage("open folder not possible", "Fail", MessageButtons.OK, MessageIcon.Error);
         }
     }
 }
