@@ -362,7 +362,7 @@ namespace Valdator.Ixdevik.Model {
             );
         }
 
-        public override (byte[] Svg, Rectangle2D Rect) GetPrintSvgIgnoringDensityCap() {
+        public override (byte[] svgBytes, Rectangle2D renderArea) GetPrintSvgIgnoringDensityCap() {
             // The flag is reset in finally, so an exception cannot leave the density caps
             // suppressed.
             m_suppressDensityCaps = true;
@@ -373,7 +373,7 @@ namespace Valdator.Ixdevik.Model {
             }
         }
 
-        public override (byte[] Svg, Rectangle2D Rect) GetPrintSvg() {
+        public override (byte[] svgBytes, Rectangle2D renderArea) GetPrintSvg() {
             CreateMetadata();
             EnsureNativeSize();
 
