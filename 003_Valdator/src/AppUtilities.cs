@@ -36,6 +36,17 @@ public static class AppUtilities
 	}
 
 	/// <summary>
+	/// The inverse of SerializeToBase64: decodes the image stored as Base64; null or empty text
+	/// gives no image.
+	/// </summary>
+	public static IMatrix DeserializeFromBase64(string base64)
+	{
+		if (string.IsNullOrEmpty(base64))
+			return null;
+		return RasterImage.FromBytes(Convert.FromBase64String(base64));
+	}
+
+	/// <summary>
 	/// Null rotation counts as not pointing left.
 	/// </summary>
 	public static bool IsPointingLeft(float? rotatie)

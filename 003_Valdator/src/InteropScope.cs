@@ -354,7 +354,7 @@ public sealed class InteropScope : IUndoEngine2 , INotifyPropertyChanged
 	}
 	public void Record(ICommand command)
 	{
-		Record(command, null);
+		Record(command, (string)null);
 	}
 	public void Record<T>(T target, Valdator.Action<T> undoAction, string changeId)
 	{

@@ -470,7 +470,7 @@ namespace Valdator.Ixdevik.Model
             // The builder is reused for the last line. Clearing it here keeps the residual text
             // from leaking into the poles line.
             builder.Clear();
-            if (m_polen != Polen.Onbepaald)
+            if (m_polen != Polen.NietGespecifieerd)
             {
                 // The poles line prints the enum's numeric value, so it relies on the enum values
                 // equalling the pole count.

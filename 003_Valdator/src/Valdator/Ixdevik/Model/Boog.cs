@@ -40,7 +40,7 @@ public class Boog : Muur, IHasP3
 		{
 			// Radii outside 0 to 500000 are ignored without error. The cache is cleared only when
 			// the stored value actually changed.
-			if (!(value < 0f) && !(value > 500000f) && this.SetPropertyAndRecord(this, ref m_straal, value, delegate(Boog x, float v)
+			if (!(value < 0f) && !(value > 500000f) && UndoEngine.TrySetValue(this, ref m_straal, value, delegate(Boog x, float v)
 			{
 				x.Straal = v;
 			}))
@@ -63,7 +63,7 @@ public class Boog : Muur, IHasP3
 		}
 		set
 		{
-			if (this.SetPropertyAndRecord(this, ref m_gespiegeld, value, delegate(Boog x, JaNee v)
+			if (UndoEngine.TrySetValue(this, ref m_gespiegeld, value, delegate(Boog x, JaNee v)
 			{
 				x.Gespiegeld = v;
 			}))
@@ -86,7 +86,7 @@ public class Boog : Muur, IHasP3
 		}
 		set
 		{
-			if (this.SetPropertyAndRecord(this, ref m_groot, value, delegate(Boog x, JaNee v)
+			if (UndoEngine.TrySetValue(this, ref m_groot, value, delegate(Boog x, JaNee v)
 			{
 				x.Groot = v;
 			}))

@@ -742,8 +742,8 @@ namespace Valdator.Ixdevik.Model
             foreach (Node rootNode in m_rootNodes)
             {
                 rootNode.ReconnectChildrenToParent();
-                rootNode.CalculateKringen();
-                rootNode.CalculateAdressen();
+                rootNode.RecomputeKringen();
+                rootNode.RebuildAdresTexts();
             }
 
             // Runs after the parent links are restored, because marks are found by walking the

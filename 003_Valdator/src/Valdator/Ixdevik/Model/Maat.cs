@@ -336,7 +336,7 @@ namespace Valdator.Ixdevik.Model
             {
                 var thisInfo = base.ElementInfo;
                 var calculatedInfo = CalculatedInfo;
-                return new ElementInfo(angle: thisInfo.Angle, length: calculatedInfo.Length);
+                return new ElementInfo(null, calculatedInfo.Length, thisInfo.Angle, null);
             }
         }
     }

@@ -1,7 +1,6 @@
 using Valdator.Math;
 using Valdator.UndoRedo;
 using log4net;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
@@ -326,16 +325,21 @@ public class GrondplanPage : INotifyPropertyChanged
 	{
 		foreach (GrondplanElement element in m_grondplanElementen)
 		{
-			// One failing element is logged and skipped, so the remaining elements are still
-			// restored.
-			try
-			{
-				element.AfterDeserialized();
-			}
-			catch (Exception x) //GDI+ errors
-			{
-				log.Warn($"AfterDeserialized {element.GetType().Name} {x.GetType().Name}: {x.Message}");
-			}
+			AfterDeserializedFor(element);
+		}
+	}
+
+	public void AfterDeserializedFor(GrondplanElement element)
+	{
+		// One failing element is logged and skipped, so the remaining elements are still
+		// restored.
+		try
+		{
+			element.AfterDeserialized();
+		}
+		catch (Exception x) //GDI+ errors
+		{
+			log.Warn($"AfterDeserialized {element.GetType().Name} {x.GetType().Name}: {x.Message}");
 		}
 	}
 

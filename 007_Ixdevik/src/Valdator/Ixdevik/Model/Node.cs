@@ -692,10 +692,10 @@ namespace Valdator.Ixdevik.Model
 			                                                             	Valdator.Math.Vector2D bottomRight =
 			                                                             		new Valdator.Math.Vector2D(this.Width / 2 + margin.Right, +this.Height / 2 + margin.Bottom);
 			                                                             	
-			                                                             	Valdator.Math.Vector2D transformedTopLeft = Renderers.NodeRendererBase.TransformLocalSpaceToWorldSpace(this, topLeft);
-			                                                             	Valdator.Math.Vector2D transformedBottomLeft = Renderers.NodeRendererBase.TransformLocalSpaceToWorldSpace(this, bottomLeft);
-			                                                             	Valdator.Math.Vector2D transformedTopRight = Renderers.NodeRendererBase.TransformLocalSpaceToWorldSpace(this, topRight);
-			                                                             	Valdator.Math.Vector2D transformedBottomRight =Renderers.NodeRendererBase.TransformLocalSpaceToWorldSpace(this, bottomRight);
+			                                                             	Valdator.Math.Vector2D transformedTopLeft = global::NodeLayout.TransformPoint(this, topLeft);
+			                                                             	Valdator.Math.Vector2D transformedBottomLeft = global::NodeLayout.TransformPoint(this, bottomLeft);
+			                                                             	Valdator.Math.Vector2D transformedTopRight = global::NodeLayout.TransformPoint(this, topRight);
+			                                                             	Valdator.Math.Vector2D transformedBottomRight =global::NodeLayout.TransformPoint(this, bottomRight);
 			                                                             	
 			                                                             	float? minX = null;
 			                                                             	float? minY = null;
@@ -729,7 +729,7 @@ namespace Valdator.Ixdevik.Model
 		[System.ComponentModel.Category("Debug")]
 		public ConnectionPoint InPoint {
 			get {
-				return Renderers.NodeRendererBase.TransformLocalSpaceToWorldSpace(this, this.InPointLocalSpace);
+				return global::NodeLayout.TransformConnectionPoint(this, this.InPointLocalSpace);
 			}
 		}
 		
@@ -739,7 +739,7 @@ namespace Valdator.Ixdevik.Model
 			get {
 				List<ConnectionPoint> transformedPoints = new List<ConnectionPoint>();
 				foreach (ConnectionPoint unTransformedPoint in this.OutPointsLocalSpace) {
-					transformedPoints.Add(Renderers.NodeRendererBase.TransformLocalSpaceToWorldSpace(this, unTransformedPoint));
+					transformedPoints.Add(global::NodeLayout.TransformConnectionPoint(this, unTransformedPoint));
 				}
 				return transformedPoints.AsReadOnly();
 			}

@@ -70,7 +70,7 @@ namespace Valdator.Ixdevik.Model
 		/// Length and angle come from P2 minus P1, e.g. P1 (0,0), P2 (300,400) gives length 500.
 		/// </summary>
 		[Browsable(false)]
-		public virtual ElementInfo ElementInfo => new ElementInfo(Breedte, (P2 - P1).Magnitude, (P2 - P1).RotationDegrees);
+		public virtual ElementInfo ElementInfo => new ElementInfo(Breedte, (P2 - P1).Magnitude, (P2 - P1).RotationDegrees, null);
 
 
 		public virtual bool ShouldSerializeP1()
