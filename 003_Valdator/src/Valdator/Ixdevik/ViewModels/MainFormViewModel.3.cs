@@ -624,6 +624,27 @@ namespace Valdator.Ixdevik.ViewModels
         }
 
         /// <summary>
+        /// The title names the document, marks unsaved changes with the dirty indication of the
+        /// settings and ends with the program's title.
+        /// </summary>
+        private void UpdateWindowTitle()
+        {
+            var title = new System.Text.StringBuilder();
+            string documentName = DocumentDetails?.GetFirst();
+            if (!string.IsNullOrEmpty(documentName))
+            {
+                title.Append(documentName);
+                if (Document != null && Document.Dirty)
+                {
+                    title.Append(ServiceHost.GetServiceLocator().GetRequiredService<IFileInfo>().GetFilePath());
+                }
+                title.Append(" - ");
+            }
+            title.Append(ResourceStore.GetString("TitleText"));
+            Title = title.ToString();
+        }
+
+        /// <summary>
         /// A null document is ignored. A floor plan without pages skips element disposal.
         /// </summary>
         private static void DisposeDocumentEmbeddedFiles(Valdator.Ixdevik.Model.Document doc)
