@@ -1,5 +1,4 @@
 using System;
-using System.Windows;
 using Valdator.Ixdevik.Model;
 using System.ComponentModel;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using Valdator.Ixdevik.Model;
 using System.Drawing.Drawing2D;
-using System.Windows.Forms;
 
 namespace Valdator.Ixdevik
 {
@@ -94,7 +93,7 @@ namespace Valdator.Ixdevik
         /// reported color stay in step.
         /// </summary>
         private static Brush m_brushToolBoxSelectionBackground =
-            new SolidBrush(ControlPaint.LightLight(Color.DarkOrange));
+            new SolidBrush(ColorToolboxSelectionFill);
         private static Pen m_penSelectionBorder = new Pen(Color.DarkOrange, 0.35f);
 
         private static Pen m_penToolBoxSeparator =
@@ -111,7 +110,8 @@ namespace Valdator.Ixdevik
 
         public static Color ColorToolboxSelectionFill
         {
-            get { return ControlPaint.LightLight(Color.DarkOrange); }
+            // WinForms' ControlPaint.LightLight(Color.DarkOrange), the colour this fill was taken from.
+            get { return Color.FromArgb(255, 198, 128); }
         }
         public static Color ColorToolboxSelectionBorder
         {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using System.Windows.Forms;
 using Valdator.Math;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.Renderers;

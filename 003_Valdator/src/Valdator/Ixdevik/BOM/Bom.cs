@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Linq;
 using System.Text;
-using System.Windows;
 using Valdator.Globalization;
 using Valdator.Resources;
 using Valdator.Ixdevik.Model;

@@ -6,14 +6,11 @@ using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
-using System.Windows.Threading;
 using System.Xml.Serialization;
 
 using Valdator.Ixdevik.Model;
 
 using log4net;
-
-using BackupSettings = Valdator.Ixdevik.Model.BackupSettings;
 
 namespace Valdator.Ixdevik.Backups
 {
@@ -38,10 +35,10 @@ namespace Valdator.Ixdevik.Backups
         Thread m_backupThread = null;
 
         /// <summary>
-        /// DispatcherTimer ticks on the UI thread, so serialization in DoBackup runs there and only
-        /// the file write goes to the background thread.
+        /// The timer ticks on a thread-pool thread, where DoBackup serializes the document; only
+        /// the file write goes to the backup thread.
         /// </summary>
-        DispatcherTimer m_timer = new DispatcherTimer();
+        Timer m_timer;
 
         object m_lock = new object();
 
@@ -59,7 +56,7 @@ namespace Valdator.Ixdevik.Backups
 
         public Backup()
         {
-            m_timer.Tick += m_timer_Tick;
+            m_timer = new Timer(m_timer_Tick);
             this.ConfigureTimer();
 
             // Background thread so it never keeps the process alive on exit.
@@ -223,7 +220,7 @@ namespace Valdator.Ixdevik.Backups
         {
             if (m_instellingen == null)
             {
-                m_timer.IsEnabled = false;
+                m_timer.Change(Timeout.Infinite, Timeout.Infinite);
                 return;
             }
 
@@ -236,11 +233,11 @@ namespace Valdator.Ixdevik.Backups
             // The interval is at least one minute, so zero or negative settings do not make the
             // timer spin.
             int minutes = System.Math.Max(1, m_instellingen.Backup.IntervalMinuten);
-            m_timer.Interval = TimeSpan.FromMinutes(minutes);
-            m_timer.IsEnabled = m_instellingen.Backup.Ingeschakeld;
+            TimeSpan interval = m_instellingen.Backup.Ingeschakeld ? TimeSpan.FromMinutes(minutes) : Timeout.InfiniteTimeSpan;
+            m_timer.Change(interval, interval);
         }
 
-        private void m_timer_Tick(object sender, EventArgs e)
+        private void m_timer_Tick(object state)
         {
             this.DoBackup();
         }

@@ -1,6 +1,4 @@
-using System.Windows.Forms;
 using Valdator.Ixdevik.Model;
-using System.Windows.Forms.Design;
 using System.Drawing.Drawing2D;
 using Valdator.Math;
 

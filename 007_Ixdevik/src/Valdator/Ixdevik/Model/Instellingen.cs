@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Windows;
 using System.Xml.Serialization;
 using Valdator.Drawing;
 using Valdator.Ixdevik.Common.Messages;

@@ -11,7 +11,6 @@ using Uno.Logging;
 using Microsoft.UI.Xaml.Media;
 using Valdator.Ixdevik.UnoPlatform;
 using Microsoft.UI.Xaml;
-using System.Windows;
 using Microsoft.UI.Xaml.Controls;
 
 namespace Valdator.Ixdevik.UnoPlatform.Controls
