@@ -91,7 +91,11 @@ namespace Valdator.Ixdevik.WinForms
 				minified.SetResolution(300f, 300f);
 
 				Graphics gfx = Graphics.FromImage(minified);
-				Utilities.SetGraphicsRenderingModeHighQuality(gfx);
+				gfx.CompositingMode = CompositingMode.SourceOver;
+				gfx.CompositingQuality = CompositingQuality.HighQuality;
+				gfx.InterpolationMode = InterpolationMode.HighQualityBicubic;
+				gfx.PixelOffsetMode = PixelOffsetMode.HighQuality;
+				gfx.SmoothingMode = SmoothingMode.HighQuality;
 				gfx.DrawImage(result, 0, 0, minified.Width, minified.Height);
 				result.Dispose();
 				m_cachedResult = minified;
