@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using Valdator.Math;
 using Valdator.Ixdevik.Model;
+using Valdator.Ixdevik.Renderers;
 
 namespace Valdator.Ixdevik
 {
@@ -22,8 +23,8 @@ namespace Valdator.Ixdevik
 		/// <param name="context">De context waarin de layouter uitgevoerd wordt.</param>
 		public void BuildLayout(IEnumerable<Node> rootNodes, float marginForNameKring, LayouterContext context)
 		{
-			// A null collection is ignored here, but null entries would make
-			// GetWorldAreaExcludingSatellites(...).Value fail further down.
+			// A null collection is ignored here, but null entries would make the
+			// GetWorldAreaExcludingSatellites(...) bounds fail further down.
 			if (rootNodes == null)
 			{
 				return;
@@ -34,7 +35,7 @@ namespace Valdator.Ixdevik
 			float offset = 0;
 			foreach (Node root in rootNodes)
 			{
-				RectangleF rect = Valdator.Ixdevik.Model.Node.GetWorldAreaExcludingSatellites(root.IterateDownInclusive).Value;
+				Rectangle2D rect = NodeRendererBase.GetWorldAreaExcludingSatellites(root.IterateDownInclusive);
 				// Each root is centred horizontally on x = 0.
 				float moveX = -rect.Left - rect.Width / 2;
 				// The roots are stacked downwards with a gap of 3 between them. Only the root's
