@@ -454,6 +454,12 @@ namespace Valdator.Ixdevik.Model
         public void AfterDeserializedFull() => CreateBitmaps();
 
         /// <summary>
+        /// The preview bitmaps are for the screens of the running program; elsewhere (printing
+        /// alone, tests) loading only prepares the content.
+        /// </summary>
+        protected virtual bool BuildPreviewBitmapsOnLoad() => Globals.IsRuntime;
+
+        /// <summary>
         /// Fills widthPx/heightPx with the pixel size of the selection and
         /// scale = min(pWidth/wPx, pHeight/hPx).
         ///

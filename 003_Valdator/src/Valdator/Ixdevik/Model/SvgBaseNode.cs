@@ -332,6 +332,26 @@ namespace Valdator.Ixdevik.Model
 			CreateSvgModel(ResolveFileAsBase64());
 		}
 
+		/// <summary>
+		/// Parses the SVG of the file (Base64) into the renderer, unless it is parsed already.
+		/// </summary>
+		protected void CreateSvgModel(string svgAsBase64)
+		{
+			if (m_svgRenderer != null || string.IsNullOrEmpty(svgAsBase64))
+				return;
+			m_svgRenderer = new ReportLoader().Load(svgAsBase64);
+		}
+
+		/// <summary>
+		/// Replaces the renderer by one for the given SVG, as made from a PDF page or a DWG layout.
+		/// </summary>
+		protected void CreateSvgModel(byte[] svgBytes)
+		{
+			DisposeRenderer();
+			using var stream = new System.IO.MemoryStream(svgBytes, writable: false);
+			m_svgRenderer = new ReportLoader().Load(stream);
+		}
+
 		#endregion
 	}
 }
