@@ -1,5 +1,4 @@
 using Valdator.Ixdevik.Model;
-using Valdator.Ixdevik.Rendering.Printing;
 using System;
 using System.IO;
 using System.Linq;
