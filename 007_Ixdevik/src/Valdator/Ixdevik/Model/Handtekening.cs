@@ -8,7 +8,7 @@ namespace Valdator.Ixdevik.Model;
 /// Signature image: a source bitmap, a pixel selection inside it, and the placement offset, scale
 /// and rotation.
 /// </summary>
-public class Handtekening
+public class Handtekening : IDisposable
 {
 	#region Static
 
@@ -250,6 +250,17 @@ public class Handtekening
 		this.SelectionSourceTop = (int)(topMargin * scaleOrg);
 		this.SelectionSourceRight = (int)(resultImage.Width - 1 - rightMargin * scaleOrg);
 		this.SelectionSourceBottom = (int)(resultImage.Height - 1 - bottomMargin * scaleOrg);
+	}
+
+	/// <summary>
+	/// Releases the source and result images; the Base64 forms stay, so they can be read again.
+	/// </summary>
+	public void Dispose()
+	{
+		(m_imageSource as IDisposable)?.Dispose();
+		m_imageSource = null;
+		(m_imageResult as IDisposable)?.Dispose();
+		m_imageResult = null;
 	}
 
 	#endregion
