@@ -83,6 +83,6 @@ public sealed class BackgroundTaskRunner : BackgroundTaskRunner2
     {
         // Both strings are keys resolved through the text store. Note that the dialog service
         // takes the message first and the title second.
-        return _dialogService.Show(_textStore.GetText(message), _textStore.GetText(title));
+        return _dialogService.Show(_textStore.GetString(message), _textStore.GetString(title));
     }
 }

@@ -76,7 +76,7 @@ public sealed class ServiceHost
             this._serviceProvider = serviceProvider;
         }
 
-        public T Get<T>()
+        public T GetRequiredService<T>()
         {
             // GetRequiredService throws for unregistered services, while GetService below returns
             // null for them.
@@ -107,7 +107,7 @@ public sealed class ServiceHost
             _services.AddSingleton(typeof(I), instance);
         }
 
-        public void RegisterInstance<I, T>(Func<IServiceProvider, T> instance) where I : class where T : class, I
+        public void AddSingleton<I, T>(Func<IServiceProvider, T> instance) where I : class where T : class, I
         {
             _services.AddSingleton<I, T>(sp => instance(sp));
         }
@@ -158,7 +158,7 @@ public sealed class ServiceHost
             services[interfaceName] = instance;
         }
 
-        public void RegisterInstance<I, T>(Func<IServiceProvider, T> instance) where I : class where T : class, I
+        public void AddSingleton<I, T>(Func<IServiceProvider, T> instance) where I : class where T : class, I
         {
             var interfaceName = typeof(I).FullName;
 
@@ -189,7 +189,7 @@ public sealed class ServiceHost
             throw new NotSupportedException("ServiceManager is still ours not ASP.Net Core, so no support for transient services or singletons");
         }
 
-        public T Get<T>()
+        public T GetRequiredService<T>()
         {
             return (T)GetService(typeof(T));
         }

@@ -9,6 +9,7 @@ using Valdator.Math;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.Rendering.Printing;
 using Valdator.Ixdevik.ViewModels;
+using Valdator.Ixdevik.Cloud.Dto;
 
 /// <summary>
 /// Two loaders for a CableLabel by key. The Cached variant is the one named for caching.
@@ -55,8 +56,9 @@ public interface IMessageBoxService
 }
 
 /// <summary>
-/// Change notification uses add and remove methods, not a C# event. The GetLocalizedText overload
-/// takes a fallback string, and FormatTextArgs takes its arguments as an object array.
+/// Change notification uses add and remove methods, not a C# event. GetText and SetText read and
+/// set the language; FindString answers null for an unknown key, GetString the key itself. The
+/// GetString overload takes a language, and FormatTextArgs takes its arguments as an object array.
 /// </summary>
 public interface ITextStore
 {
@@ -64,9 +66,9 @@ public interface ITextStore
     void RemoveTextChangedListener(EventHandler handler);
     string GetText();
     void SetText(string text);
-    string LookupText(string key);
-    string GetLocalizedText(string key);
-    string GetLocalizedText(string key, string fallback);
+    string FindString(string key);
+    string GetString(string key);
+    string GetString(string key, string language);
     string FormatTextArgs(string format, object[] args);
 }
 
@@ -184,11 +186,11 @@ public interface ISelectionContext
 public interface IAsyncLoader
 {
     Task<ResourceHandle<StatusInfo>> LoadDocumentAsync(string path);
-    Task<ResourceHandle<UpdateInfo>> LoadLicenseAsync(LicenseDetails details);
+    Task<ResourceHandle<UpdateInfo>> LoadLicenseAsync(User details);
     Task<ResourceHandle<string>> ReadClipboardAsync();
     Task<ResourceHandle<string>> ReadSelectionAsync(JsonPayload payload);
     Task<ResourceHandle<DataPayload>> ReadPreviewAsync(JsonPayload payload);
-    Task<ResourceHandle<ItemHolder>> LoadSettingsAsync(LicenseDetails details);
+    Task<ResourceHandle<ItemHolder>> LoadSettingsAsync(User details);
     Task<ResourceHandle<FilePayload>> PrintAsync(string path, PrintSettings settings, string title, bool preview, bool landscape, CancellationToken cancellationToken);
     Task<ResourceHandle<FilePayload>> PrintWithProgressAsync(string path, PrintSettings settings, string title, bool preview, bool landscape, IProgress<ProgressSnapshot> progress, CancellationToken cancellationToken);
 }
