@@ -82,7 +82,7 @@ public sealed class ApiClient : ApiClientBase
         return await ParseResponseAsync<T>(response, cancellationToken);
     }
 
-    public async Task<ResourceHandle<string>> PostWithHandlerAsync(string uri, object obj, ValueCallback<string> receiver, string bearerToken = null, string knownLanguages = null, CancellationToken cancellationToken = default)
+    public async Task<ResourceHandle<string>> PostWithHandlerAsync(string uri, object obj, Func<string, CancellationToken, Task> receiver, string bearerToken = null, string knownLanguages = null, CancellationToken cancellationToken = default)
     {
         ApplyHeaders(client, knownLanguages, bearerToken);
 

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Text;
 using System.Text.Json;
 using System.Threading.Tasks;
+using Valdator.Ixdevik.Cloud.Dto;
 
 [Priority(128)]
 public sealed partial class LicenseManager : INotifyPropertyChanged, ILicenseState, ILicenseViewState
@@ -32,10 +33,10 @@ public sealed partial class LicenseManager : INotifyPropertyChanged, ILicenseSta
         }
     }
     /// <summary>
-    /// Keeps the last settled state: Unknown and Checking are transient and never overwrite it, so
+    /// Keeps the last settled state: NotStarted and Checking are transient and never overwrite it, so
     /// the view can show the previous outcome while a check runs.
     /// </summary>
-    private LicenseState LastKnownState { get => field; set { if (value != LicenseState.Unknown && value != LicenseState.Checking) field = value; } }
+    private LicenseState LastKnownState { get => field; set { if (value != LicenseState.NotStarted && value != LicenseState.Checking) field = value; } }
     LicenseState ILicenseViewState.GetState() => LastKnownState;
 
     private string? _lastLicenseSource = null;
@@ -51,9 +52,9 @@ public sealed partial class LicenseManager : INotifyPropertyChanged, ILicenseSta
 
     async Task ILicenseViewState.ReloadLicenseAsync()
     {
-        // Only a manager still in Unknown starts this load; once any state is set, later calls
+        // Only a manager still in NotStarted starts this load; once any state is set, later calls
         // return without doing anything.
-        if (State != LicenseState.Unknown) return;
+        if (State != LicenseState.NotStarted) return;
         State = LicenseState.Checking;
         UpdateInternalState(null);
         LastActionDetails = null;
@@ -68,7 +69,7 @@ public sealed partial class LicenseManager : INotifyPropertyChanged, ILicenseSta
 
     public string GetLicenseSummary()
     {
-        return _adminCenterClient.GetLicenseSummary();
+        return _adminCenterClient.GetLicenseKey();
     }
 
     public async Task RefreshLicenseAsync()
@@ -88,7 +89,7 @@ public sealed partial class LicenseManager : INotifyPropertyChanged, ILicenseSta
         }
     }
 
-    async Task<bool> ILicenseViewState.ValidateLicenseAsync(string licenseJson)
+    public async Task<bool> ValidateLicenseAsync(string licenseJson)
     {
         return await LoadActivationKey(licenseJson);
     }
@@ -112,7 +113,7 @@ public sealed partial class LicenseManager : INotifyPropertyChanged, ILicenseSta
         try
         {
             PathGuard.ValidateFileName(filePath, ResourceStrings.GetString(-1794918874));
-            await _adminCenterClient.EnsureLicenseFolderAsync();
+            await _adminCenterClient.DeleteLicenseAsync();
             var keyContent = File.ReadAllText(filePath);
             // Only reports whether the file content matches the key store; nothing is written to
             // the store here.
@@ -129,11 +130,11 @@ public sealed partial class LicenseManager : INotifyPropertyChanged, ILicenseSta
         try
         {
             PathGuard.ValidateFileName(filePath, ResourceStrings.GetString(-1794918874));
-            await _adminCenterClient.EnsureLicenseFolderAsync();
+            await _adminCenterClient.DeleteLicenseAsync();
             // Web defaults give camel-case, case-insensitive property names. Malformed JSON throws
             // and ends as false in the catch below.
             var lease = JsonSerializer.Deserialize<LeaseRecord>(File.ReadAllText(filePath), new JsonSerializerOptions(JsonSerializerDefaults.Web));
-            return await _adminCenterClient.ImportLeaseAsync(lease);
+            return await _adminCenterClient.SaveLicenseAsync(lease);
         }
         catch (Exception)
         {
@@ -203,7 +204,7 @@ public sealed partial class LicenseManager : INotifyPropertyChanged, ILicenseSta
 
     private async Task SyncLicenseState()
     {
-        await _adminCenterClient.StartAsync();
+        await _adminCenterClient.CheckLicenseAtApplicationLaunchAsync();
         switch (_adminCenterClient.State)
         {
             case LicenseStatus.Unlicensed_LicenseNotRenewed:
@@ -229,7 +230,7 @@ public sealed partial class LicenseManager : INotifyPropertyChanged, ILicenseSta
 
     private async Task LoadLicense()
     {
-        var activationKey = _keyStore.GetValue();
+        var activationKey = _keyStore.GetName();
 
         // A null or empty stored key means demo with no licence content, and the backend is not
         // contacted.
@@ -252,9 +253,9 @@ public sealed partial class LicenseManager : INotifyPropertyChanged, ILicenseSta
         LicenseContent = ReadLicenseContent(activationKey);
     }
 
-    public LicenseDetails GetLicenseDetails()
+    public User GetLicenseDetails()
     {
-        var details = new LicenseDetails();
+        var details = new User();
         details.Application = ResourceStrings.GetString(-1795011818);
         details.ApplicationVersion = VersionComparer.GetEntryVersion();
         if (LicenseContent is not null)
@@ -285,10 +286,10 @@ public sealed partial class LicenseManager : INotifyPropertyChanged, ILicenseSta
         try
         {
             var sr = new StringReader(activationKey);
-            if (new System.Xml.Serialization.XmlSerializer(typeof(License)).Deserialize(sr) is License activation)
+            if (new System.Xml.Serialization.XmlSerializer(typeof(Valdator.Licening.License)).Deserialize(sr) is Valdator.Licening.License activation)
             {
-                if (string.IsNullOrEmpty(activation?.dje_zAS4B64QU_ejd)) return null;
-                sr = new StringReader(activation.dje_zAS4B64QU_ejd);
+                if (string.IsNullOrEmpty(activation?.Content)) return null;
+                sr = new StringReader(activation.Content);
                 if (new System.Xml.Serialization.XmlSerializer(typeof(LicenseContent)).Deserialize(sr) is LicenseContent license)
                 {
                     return license;
@@ -346,7 +347,7 @@ public sealed partial class LicenseManager : INotifyPropertyChanged, ILicenseSta
         _stopLeaseRetrieval = true;
     }
 
-    private bool IsReferenceListed() => NameLookup.IsListed(LicenseContent?.Reference);
+    private bool IsReferenceListed() => WordBlocklist.IsBlockedHash(LicenseContent?.Reference);
 
     private void OnPropertyChanged(string propertyName)
     {

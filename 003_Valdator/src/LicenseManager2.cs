@@ -162,7 +162,7 @@ internal sealed class LicenseManager2 : LicenseCheckerBase, INotifyPropertyChang
         if (result != null && !result.HasTarget() && result.GetKind() == 403)
         {
             SaveLicenseCode(licenseCode);
-            ResetDetails(null, LicenseStatus.Unlicensed_LicenseNotRenewed, result.GetSource()?.ErrorMessage, result.IsUnresolved(), result.GetSource()?.ErrorMessage);
+            ResetDetails(null, LicenseStatus.Unlicensed_LicenseNotRenewed, result.GetSource()?.Detail, result.IsUnresolved(), result.GetSource()?.Detail);
             return true;
         }
 
@@ -184,7 +184,7 @@ internal sealed class LicenseManager2 : LicenseCheckerBase, INotifyPropertyChang
             }
 
             Log.Warn("License code found in app settings, but it is not valid.");
-            ResetDetails(null, LicenseStatus.Unlicensed_LeaseInvalid, _stringResources.GetMessageFromStringResource("Licensing_LicenseCodeInvalidMessage"), contactWithAdminCenterFailed, null);
+            ResetDetails(null, LicenseStatus.Unlicensed_LeaseInvalid, _stringResources.GetString("Licensing_LicenseCodeInvalidMessage"), contactWithAdminCenterFailed, null);
             return;
         }
 
@@ -208,18 +208,18 @@ internal sealed class LicenseManager2 : LicenseCheckerBase, INotifyPropertyChang
         if (_deviceFingerprintService.Fingerprint != licenseCode.GetTarget().Device?.Fingerprint)
         {
             Log.Warn($"License is not valid. Invalid fingerprint in license code.");
-            ResetDetails(null, LicenseStatus.Unlicensed_LeaseInvalid, _stringResources.GetMessageFromStringResource("Licensing_LicenseCodeFingerprintNotMatchMessage"), contactWithAdminCenterFailed, null);
+            ResetDetails(null, LicenseStatus.Unlicensed_LeaseInvalid, _stringResources.GetString("Licensing_LicenseCodeFingerprintNotMatchMessage"), contactWithAdminCenterFailed, null);
             return;
         }
 
-        if (_machineService.IsRemoteSession && !licenseCode.GetTarget().License.Options.IsRemoteAppLicenseAllowed)
+        if (_machineService.IsRemoteSession && !licenseCode.GetTarget().License.Options.AllowRemoteSessions)
         {
             Log.Warn("License is disabled for Remote App");
-            ResetDetails(null, LicenseStatus.Unlicensed_LeaseInvalid, _stringResources.GetMessageFromStringResource("Licensing_LicenseDisabledForRemoteApp"), contactWithAdminCenterFailed, null);
+            ResetDetails(null, LicenseStatus.Unlicensed_LeaseInvalid, _stringResources.GetString("Licensing_LicenseDisabledForRemoteApp"), contactWithAdminCenterFailed, null);
             return;
         }
 
-        LicenseStatus state = IsInWarningPeriod(licenseCode.GetTarget()) ? LicenseStatus.Demo_Licensed : LicenseStatus.Licensed;
+        LicenseStatus state = IsInWarningPeriod(licenseCode.GetTarget()) ? LicenseStatus.Licensed_LeaseWarning : LicenseStatus.Licensed_LeaseOK;
         Log.Info($"Lease code found and applied to license: '{state}'");
         ResetDetails(licenseCode.GetTarget(), state, null, contactWithAdminCenterFailed, null);
     }
@@ -264,7 +264,7 @@ internal sealed class LicenseManager2 : LicenseCheckerBase, INotifyPropertyChang
         if (_deviceFingerprintService.Fingerprint != license.GetTarget().Device?.Fingerprint)
         {
             Log.Warn($"License is not valid. Invalid fingerprint in license code.");
-            ResetDetails(null, LicenseStatus.Unlicensed_LeaseInvalid, _stringResources.GetMessageFromStringResource("Licensing_LicenseCodeFingerprintNotMatchMessage"), false, _stringResources.GetMessageFromStringResource("Licensing_LicenseCodeFingerprintNotMatchMessage"));
+            ResetDetails(null, LicenseStatus.Unlicensed_LeaseInvalid, _stringResources.GetString("Licensing_LicenseCodeFingerprintNotMatchMessage"), false, _stringResources.GetString("Licensing_LicenseCodeFingerprintNotMatchMessage"));
 
             if (deviceHasBeenActivated)
             {
@@ -273,14 +273,14 @@ internal sealed class LicenseManager2 : LicenseCheckerBase, INotifyPropertyChang
             return;
         }
 
-        if (_machineService.IsRemoteSession && !license.GetTarget().License.Options.IsRemoteAppLicenseAllowed)
+        if (_machineService.IsRemoteSession && !license.GetTarget().License.Options.AllowRemoteSessions)
         {
             Log.Warn("License is disabled for Remote App");
-            ResetDetails(null, LicenseStatus.Unlicensed_LeaseInvalid, _stringResources.GetMessageFromStringResource("Licensing_LicenseDisabledForRemoteApp"), false, _stringResources.GetMessageFromStringResource("Licensing_LicenseDisabledForRemoteApp"));
+            ResetDetails(null, LicenseStatus.Unlicensed_LeaseInvalid, _stringResources.GetString("Licensing_LicenseDisabledForRemoteApp"), false, _stringResources.GetString("Licensing_LicenseDisabledForRemoteApp"));
             return;
         }
 
-        var state = IsInWarningPeriod(license.GetTarget()) ? LicenseStatus.Demo_Licensed : LicenseStatus.Licensed;
+        var state = IsInWarningPeriod(license.GetTarget()) ? LicenseStatus.Licensed_LeaseWarning : LicenseStatus.Licensed_LeaseOK;
         Log.Info($"License persisted: '{state}'");
         ResetDetails(license.GetTarget(), state, null, false, null);
     }
@@ -299,23 +299,23 @@ internal sealed class LicenseManager2 : LicenseCheckerBase, INotifyPropertyChang
         // Change the license state to checking.
         ResetDetails(contactAdminCenterLease, LicenseStatus.Checking, null, false, null);
 
-        var adminCenterResult = await _adminCenterService.GetLicenseCodeFromCode(licenseCode, _deviceFingerprintService.Fingerprint, _deviceFingerprintService.FriendlyName);
+        var adminCenterResult = await _adminCenterService.ExportPdfAsync(licenseCode, _deviceFingerprintService.Fingerprint, _deviceFingerprintService.FriendlyName);
 
         // If there is an error, inform the admin user.
         if (!adminCenterResult.HasTarget())
         {
-            if (adminCenterResult.GetSource() != null && !string.IsNullOrEmpty(adminCenterResult.GetSource().ErrorKey))
+            if (adminCenterResult.GetSource() != null && !string.IsNullOrEmpty(adminCenterResult.GetSource().LogInformation))
             {
-                Log.Error(adminCenterResult.GetSource().ErrorKey);
+                Log.Error(adminCenterResult.GetSource().LogInformation);
             }
 
             if (adminCenterResult.GetKind() == 403)
             {
-                ResetDetails(null, LicenseStatus.Unlicensed_LicenseNotRenewed, adminCenterResult.GetSource()?.ErrorMessage, adminCenterResult.IsUnresolved(), adminCenterResult.GetSource()?.ErrorMessage);
+                ResetDetails(null, LicenseStatus.Unlicensed_LicenseNotRenewed, adminCenterResult.GetSource()?.Detail, adminCenterResult.IsUnresolved(), adminCenterResult.GetSource()?.Detail);
                 return true;
             }
 
-            ResetDetails(contactAdminCenterLease, contactAdminCenterLicenseState, contactAdminCenterDetails, adminCenterResult.IsUnresolved(), adminCenterResult.GetSource()?.ErrorMessage);
+            ResetDetails(contactAdminCenterLease, contactAdminCenterLicenseState, contactAdminCenterDetails, adminCenterResult.IsUnresolved(), adminCenterResult.GetSource()?.Detail);
             return false;
         }
 
@@ -323,7 +323,7 @@ internal sealed class LicenseManager2 : LicenseCheckerBase, INotifyPropertyChang
         var updatedLicense = GetLicenseNonEnforcing(lease);
         if (updatedLicense == null)
         {
-            ResetDetails(null, LicenseStatus.Unlicensed_LeaseInvalid, _stringResources.GetMessageFromStringResource("Licensing_ProductLicenseNotFoundAdminCenterMessage"), adminCenterResult.IsUnresolved(), null);
+            ResetDetails(null, LicenseStatus.Unlicensed_LeaseInvalid, _stringResources.GetString("Licensing_ProductLicenseNotFoundAdminCenterMessage"), adminCenterResult.IsUnresolved(), null);
             return false;
         }
 
@@ -357,7 +357,7 @@ internal sealed class LicenseManager2 : LicenseCheckerBase, INotifyPropertyChang
         }
 
         UpdateLicenseStateAfterContactingAdminCenter(adminCenterResult.IsUnresolved());
-        StateDetails = LastActionDetails = adminCenterResult.GetSource()?.ErrorMessage;
+        StateDetails = LastActionDetails = adminCenterResult.GetSource()?.Detail;
         return false;
     }
 

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Threading.Tasks;
 using Valdator.Ixdevik.Model;
+using Valdator.Ixdevik.Cloud.Dto;
 
 /// <summary>
 /// Public licence states. Here LocalActivationKeyNotVerified is 7, which pushes Licensed_LeaseOK to
@@ -64,7 +65,7 @@ public interface ILicenseState
     int RetryReadFileNumberOfRetries { get; }
     int RetryReadFileTimeoutSeconds { get; }
     string LastActionDetails { get; }
-    LicenseDetails GetLicenseDetails();
+    User GetLicenseDetails();
     Task<bool> ValidateLicenseAsync(string licenseKey);
     Task RefreshLicenseAsync();
     string GetLicenseSummary();
@@ -86,7 +87,7 @@ internal interface ILicenseViewState
     LicenseState State { get; }
     internal Valdator.Ixdevik.LicenseContent LicenseContent { get; }
     internal Task RefreshLicenseAsync();
-    internal LicenseDetails GetLicenseDetails();
+    internal User GetLicenseDetails();
     internal Task ReloadLicenseAsync();
     internal string GetDisplayName();
     internal Task<bool> ValidateLicenseAsync(string licenseKey);

@@ -33,4 +33,13 @@ internal static partial class RenderFactory
 	{
 		return new RsaSignatureVerifier(ResourceStrings.GetString(-1795006268));
 	}
+
+	/// <summary>
+	/// The clock of the lease and licence dates: the network time, so turning the local clock back
+	/// does not help.
+	/// </summary>
+	private static IClock CreateLeaseValidator()
+	{
+		return new NetworkTimeProvider();
+	}
 }

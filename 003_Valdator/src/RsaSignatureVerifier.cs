@@ -6,13 +6,24 @@ using System.Text;
 internal sealed class RsaSignatureVerifier : IStringComparer, IDisposable
 {
 	private readonly RSA rsa;
+	/// <summary>
+	/// Without a readable public key no signature verifies.
+	/// </summary>
+	private readonly bool hasKey;
 	public int FormatVersion = 261;
 
 	public RsaSignatureVerifier(string rsaPublicKeyXml)
 	{
 		// The 2048 size is replaced by the key loaded from the XML.
 		this.rsa = RSA.Create(2048);
-		this.rsa.FromXmlString(rsaPublicKeyXml ?? throw new ArgumentNullException(nameof(rsaPublicKeyXml)));
+		try
+		{
+			this.rsa.FromXmlString(rsaPublicKeyXml ?? throw new ArgumentNullException(nameof(rsaPublicKeyXml)));
+			this.hasKey = true;
+		}
+		catch (Exception ex) when (ex is CryptographicException || ex is System.Xml.XmlException)
+		{
+		}
 	}
 
 	/// <summary>
@@ -23,6 +34,10 @@ internal sealed class RsaSignatureVerifier : IStringComparer, IDisposable
 	{
 		payloadJson = payloadJson ?? throw new ArgumentNullException(nameof(payloadJson));
 		signature = signature ?? throw new ArgumentNullException(nameof(signature));
+		if (!this.hasKey)
+		{
+			return false;
+		}
 		byte[] data = Encoding.UTF8.GetBytes(payloadJson);
 		byte[] sig = Convert.FromBase64String(signature);
 		return this.rsa.VerifyData(data, sig, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);

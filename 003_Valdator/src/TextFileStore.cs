@@ -36,7 +36,7 @@ internal sealed class TextFileStore : INamedValue
 	/// <summary>
 	/// A missing or unreadable file gives null instead of an exception.
 	/// </summary>
-	public string ReadText()
+	public string GetName()
 	{
 		try
 		{

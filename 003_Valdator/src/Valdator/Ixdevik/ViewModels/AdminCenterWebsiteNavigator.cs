@@ -15,17 +15,17 @@ public partial class AdminCenterWebsiteNavigator : IWebNavigator
 
   public Task NavigateToLicenseManagementAsync(string licenseId)
   {
-    return NavigateToPath(e => e?.LicenseDetails ?? Fallback($"/#/licenses/{licenseId}/details"));
+    return NavigateToPath(e => e?.Licenses ?? Fallback($"/#/licenses/{licenseId}/details"));
   }
 
   public Task NavigateToLicenseeDetailsAsync()
   {
-    return NavigateToPath(e => e?.LicenseeDetails ?? Fallback("/#/licensee/details"));
+    return NavigateToPath(e => e?.Account ?? Fallback("/#/licensee/details"));
   }
 
   public Task NavigateToWebshopAsync()
   {
-    return NavigateToPath(e => e?.Webshop ?? Fallback("/#/webshop"));
+    return NavigateToPath(e => e?.Shop ?? Fallback("/#/webshop"));
   }
   
   public Task NavigateToManualAsync()
@@ -35,7 +35,7 @@ public partial class AdminCenterWebsiteNavigator : IWebNavigator
 
   public async Task<string> GetUrlToControleOrganismenAsync()
   {
-    return await GetUrl(e => e.ControleOrganismenPerSC);
+    return await GetUrl(e => e.ControlOrganismInfo);
   }
 
   public async Task<string> GetUrlToDisclaimerAsync(string language = null)
@@ -45,7 +45,7 @@ public partial class AdminCenterWebsiteNavigator : IWebNavigator
 
   public async Task<string> GetUrlToPrivacyConsentsAsync(string language = null)
   {
-    return await GetUrl(e => e.PrivacyConsentsOverview, language);
+    return await GetUrl(e => e.PrivacyConsents, language);
   }
 
   private async Task<string> GetUrl(Func<StatusInfo, string> urlSelector, string language = null)
