@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Threading;
@@ -292,6 +293,58 @@ public sealed class AppBootstrap
         }
     }
 
+    /// <summary>
+    /// The start's checks, in order: a failed library load is reported, a newer version is
+    /// offered, the end of support is checked, an activation file given as argument is imported,
+    /// the licence manager starts (lease check, then the local activation key), and the notice and
+    /// the privacy consents are asked for. Renderers are registered only after all of them. The
+    /// start stops when the user takes the update, support has ended or the notice is declined.
+    /// </summary>
+    public static async Task<StartupValidation> ValidateLicenseAsync(IServiceResolver resolver, string[] args)
+    {
+        IMessageBoxService messageBox = resolver.GetRequiredService<IMessageBoxService>();
+        LicenseManager licenseManager = resolver.GetRequiredService<LicenseManager>();
+        if (GetScheduler() is ItemRecord loadFailure)
+        {
+            await messageBox.ShowMessageAsync(loadFailure.GetDescription(), loadFailure.GetName(), loadFailure.GetCategory(), loadFailure.GetStatus());
+        }
+
+        UpdateInfo update = await StartupChecks.ExecuteAsync(AdminCenterFactory.CreateAsDefault(), licenseManager.GetLicenseDetails());
+        if (update != null && await resolver.GetRequiredService<IApplicationDialogService>().ShowUpdateForm(update, false) == true)
+        {
+            return new StartupValidation(false, null, false);
+        }
+
+        EditorState endOfSupport = StartupChecks.CheckLicense(resolver.GetRequiredService<IClock>(), resolver.GetRequiredService<ITextStore>());
+        if (endOfSupport.GetSelectedItem() != CheckStatus.Valid)
+        {
+            ItemRecord message = endOfSupport.GetActiveTool();
+            await messageBox.ShowMessageAsync(message.GetDescription(), message.GetTags(), message.GetName(), message.GetCategory(), message.GetStatus());
+            if (endOfSupport.GetSelectedItem() == CheckStatus.Expired)
+            {
+                return new StartupValidation(false, null, false);
+            }
+        }
+
+        string filename = ParseCommandline.GetFilenameFromArgs(args.ToList());
+        bool imported = await TryImportActivationFileAsync(filename, licenseManager);
+        await ((ILicenseViewState)licenseManager).ReloadLicenseAsync();
+        if (IsUnlicensed(licenseManager.State))
+        {
+            Log.Warn("Unlicensed: " + licenseManager.State);
+        }
+
+        IActivationService consents = resolver.GetRequiredService<IActivationService>();
+        if (!await consents.ActivateAsync())
+        {
+            return new StartupValidation(false, null, false);
+        }
+
+        await consents.DeactivateAsync();
+        RegisterAssemblies();
+        return new StartupValidation(true, imported ? null : filename, consents.IsActive());
+    }
+
     private static async Task<bool> TryImportActivationFileAsync(string filePath, LicenseManager licenseManager)
     {
         // Null, empty or wrongly extended paths return false without touching the licence manager;
@@ -306,3 +359,9 @@ public sealed class AppBootstrap
         return true;
     }
 }
+
+/// <summary>
+/// The outcome of AppBootstrap.ValidateLicenseAsync: whether the start goes on, the document
+/// named on the command line and whether usage statistics may be sent.
+/// </summary>
+public sealed record StartupValidation(bool Continue, string DocumentPath, bool TelemetrieActief);

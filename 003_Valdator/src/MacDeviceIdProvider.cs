@@ -4,7 +4,7 @@ using DeviceId;
 [global::System.Runtime.Versioning.SupportedOSPlatform("macos")]
 internal sealed class MacDeviceIdProvider : FingerprintProvider
 {
-    public string ComputeDeviceId(string prefix)
+    public string GetFingerprint(string prefix)
     {
         // Falls back to the prefix plus a separator and the default id, so a failed serial read
         // still yields a string.

@@ -4,8 +4,8 @@ using System.Runtime.InteropServices;
 public static class PlatformProvider
 {
     /// <summary>
-    /// Chooses the device identification provider once at startup from the running OS. Only Windows
-    /// and macOS are handled.
+    /// Chooses the device identification provider once at startup from the running OS. Windows,
+    /// macOS and Linux are handled.
     /// </summary>
     public static FingerprintProvider CreatePlatform()
     {
@@ -16,6 +16,10 @@ public static class PlatformProvider
         else if (OperatingSystem.IsMacOS())
         {
             return new MacDeviceIdProvider();
+        }
+        else if (OperatingSystem.IsLinux())
+        {
+            return new LinuxMachineIdProvider();
         }
 
         // Any other OS fails at startup instead of running without a provider. The OS description

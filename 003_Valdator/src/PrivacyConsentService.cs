@@ -198,6 +198,17 @@ public bool IsAiTrainingAllowed()
     return settings.AllowAiTraining;
 }
 
+Task<bool> IActivationService.ActivateAsync()
+{
+    // Activation means the notice is acknowledged.
+    return RequireNoticeAsync();
+}
+
+bool IActivationService.IsActive()
+{
+    return IsUsageAnalysisAllowed();
+}
+
 bool IActivationService.CanActivate()
 {
     // Activation depends on the AI training consent alone.

@@ -15,11 +15,11 @@ public sealed class RenderSettings : IFileInfo
 
     public string GetFileName() => _spellingPath;
 
-    public void set_PrimaryText(string value) => _spellingPath = value;
+    public string PrimaryText { set => _spellingPath = value; }
 
     public string GetFilePath() => _filetype;
 
-    public void set_SecondaryText(string value) => _filetype = value;
+    public string SecondaryText { set => _filetype = value; }
 
     public long GetFileSize() => _maximumSize;
 

@@ -166,9 +166,14 @@ public static class StartupChecks
 		return record;
 	}
 
-	public static async Task<UpdateInfo> ExecuteAsync(IAdminCenter source, IFileExporter exporter)
+	/// <summary>
+	/// Answers the newest version the admin centre offers this user, or null when the running
+	/// version is as new.
+	/// </summary>
+	public static async Task<UpdateInfo> ExecuteAsync(IAsyncLoader source, Valdator.Ixdevik.Cloud.Dto.User user)
 	{
-		return (await exporter.ImportAsync(source)).Value;
+		UpdateInfo info = (await source.LoadLicenseAsync(user)).GetTarget();
+		return info?.Version != null && VersionComparer.CompareVersions(VersionComparer.GetEntryVersion(), info.Version) < 0 ? info : null;
 	}
 
 	public static async Task<bool> ValidateAsync(UpdateInfo? input, IFileExporter exporter)

@@ -25,7 +25,7 @@ internal class SvgRenderer<T> : EmbeddedFileRenderer<T> where T : SvgBaseNode<T>
         var stream = new MemoryStream(data, writable: false);
         try
         {
-            DrawableBase reader = repository.ReadDrawable(stream);
+            DrawableBase reader = repository.Load(stream);
             Logger.Debug($"xsvg read time: {sw.ElapsedMilliseconds} ms");
 
             try

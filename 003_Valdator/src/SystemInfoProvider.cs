@@ -21,7 +21,7 @@ internal sealed class SystemInfoProvider : FingerprintProvider
     /// Joins the prefix, the product name and the provider value with the same separator string.
     /// Neither read can throw out of here, because SafeInvoke maps a failure to a fixed text.
     /// </summary>
-    public string BuildSystemDescription(string prefix)
+    public string GetFingerprint(string prefix)
     {
         return $"{prefix}{ResourceStrings.GetString(-1794986459)}{SafeInvoke(ReadProductName)}{ResourceStrings.GetString(-1794986459)}{SafeInvoke(ReadProvider)}";
     }

@@ -101,6 +101,12 @@ internal static class ResourceStringLoader
                work = (-1598825695 ^ seedA) + seedB;
                builder.Append((char)(byte)work);
                Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(builder.ToString());
+               // Where the table is absent, each id answers a placeholder that names it.
+               if (manifestResourceStream == null)
+               {
+                  return "[" + id + "]";
+               }
+
                reader = new ResourceReader(manifestResourceStream);
                short sharedKeyLength = (short)(reader.ReadInt16() ^ (short)(-~-~-~~-~(-1622187496 - seedA - seedB)));
                // A zero length here means the entries carry their own keys, described by a fixed

@@ -33,24 +33,20 @@ using Windows.Storage.Streams;
 using Valdator.Ixdevik.Configuration;
 using Valdator.Ixdevik.Diagnostics;
 using Valdator.Ixdevik;
-using Valdator.Ixdevik.History.Context;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.Statistics;
-using Valdator.Ixdevik.Import;
-using Valdator.Ixdevik.UnoPlatform.Models.LegacyImport;
-using Valdator.Ixdevik.Import.Services;
 using Valdator.Ixdevik.UnoPlatform;
-using Valdator.Ixdevik.UnoPlatform.Exceptions;
 using Valdator.Ixdevik.UnoPlatform.Models;
 using Valdator.Ixdevik.UnoPlatform.Models.External;
 using Valdator.Ixdevik.UnoPlatform.Platform;
 using Valdator.Ixdevik.UnoPlatform.Presentation;
-using Valdator.Ixdevik.UnoPlatform.Services.LegacyImport;
 using Valdator.Ixdevik.UnoPlatform.Statistics;
 using Valdator.Ixdevik.UnoPlatform.Uno;
 using Valdator.Ixdevik.UnoPlatform.Util;
 using Valdator.Ixdevik.Util;
 using Valdator.Ixdevik.ViewModels;
+using Valdator.Ixdevik.Platform;
+using Valdator.Ixdevik.Windows.DeviceInfo;
 using DeviceId;
 using log4net;
 using Path = System.IO.Path;
@@ -147,7 +143,7 @@ namespace Valdator.Ixdevik.UnoPlatform
                 Directory.CreateDirectory(outDir);
 
                 var win = MainWindow?.AppWindow;
-                win?.Resize(new Windows.Graphics.SizeInt32
+                win?.Resize(new global::Windows.Graphics.SizeInt32
                 {
                     Width = CatalogWindowWidth,
                     Height = CatalogWindowHeight
@@ -313,8 +309,8 @@ namespace Valdator.Ixdevik.UnoPlatform
                     Child = content
                 };
                 // Measure and Arrange force a layout pass at the mount size before rendering.
-                mount.Measure(new Windows.Foundation.Size(mount.Width, mount.Height));
-                mount.Arrange(new Windows.Foundation.Rect(0, 0, mount.Width, mount.Height));
+                mount.Measure(new global::Windows.Foundation.Size(mount.Width, mount.Height));
+                mount.Arrange(new global::Windows.Foundation.Rect(0, 0, mount.Width, mount.Height));
 
                 // A shorter extra wait follows the forced layout before capture.
                 await System.Threading.Tasks.Task.Delay(250);
@@ -368,8 +364,9 @@ namespace Valdator.Ixdevik.UnoPlatform
         protected Window? MainWindow { get; private set; }
         protected IHost? Host { get; private set; }
 
-        public App()
+        public App(Valdator.Ixdevik.UnoPlatform.Platform.IDesktopPlatformService desktopPlatformService)
         {
+            _desktopPlatformService = desktopPlatformService;
             this.InitializeComponent();
             // Alpha 153 of 255 makes this brush about 60% opaque black.
             Resources[ResourceStrings.GetString(-1794915936)] =
@@ -401,7 +398,8 @@ namespace Valdator.Ixdevik.UnoPlatform
                 var commandlineArgs = Environment.GetCommandLineArgs();
                 var visualCatalog = TryGetVisualCatalogArgs(out var visualCatalogSample, out var visualCatalogOut);
 
-                var instellingen = new Instellingen();
+                var instellingen = AppBootstrap.LoadSettings();
+                AppBootstrap.CreateLocalized<DerivedMarker>(instellingen);
                 var resourceStore = SingletonHolder<DerivedMarker>.Get();
                 // The local functions below capture these locals. startupDocumentRequest is
                 // written by RunStartupAsync, and closingConfirmed is shared by both exit paths.
@@ -435,7 +433,8 @@ namespace Valdator.Ixdevik.UnoPlatform
                 {
                     mainVm.PropertyChanged += OnMainTitleChanged;
                     mainVm.GrondplanScreen.PropertyChanged += OnTransparencyModeChanged;
-                    mainVm.ExitRequested += OnExitRequested;
+                    mainVm.ApplicationCloseRequested += OnExitRequested;
+                    _externalDocumentHandler.ShowMainForm(mainVm);
                 }
 
                 if (visualCatalog)
@@ -453,7 +452,7 @@ namespace Valdator.Ixdevik.UnoPlatform
                 {
                     if (e.PropertyName == ResourceStrings.GetString(-1794919351))
                     {
-                        Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = instellingen.Taal;
+                        global::Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = instellingen.Taal;
                         resourceStore.SetText(instellingen.Taal);
                     }
                 }
@@ -535,38 +534,32 @@ namespace Valdator.Ixdevik.UnoPlatform
                         sp.GetRequiredService<IUnoUserInterfaceService>()
                             .Init(navigator, MainWindow!);
 
-                        if (visualCatalog)
+                        // Skip(1) drops the executable path, which is the first element
+                        // returned by GetCommandLineArgs. The licence check runs in catalog mode
+                        // too; only the startup document is left out there.
+                        var initPipeline = AppBootstrap.ValidateLicenseAsync(resolver, commandlineArgs.Skip(1).ToArray());
+                        var initResult = await initPipeline;
+                        // When validation says not to continue, the app exits before the
+                        // document path is looked at.
+                        if (!initResult.Continue)
                         {
-                            // Catalog mode skips licence validation and startup-document handling
-                            // and only registers assemblies.
-                            AppBootstrap.RegisterAssemblies();
+                            Microsoft.UI.Xaml.Application.Current.Exit();
+                            return;
                         }
-                        else
+                        // A request is queued only when ConfirmAction accepts the path. Its
+                        // task is then awaited in OnLaunched after navigation.
+                        if (!visualCatalog && _externalDocumentHandler.ConfirmAction(initResult.DocumentPath!))
                         {
-                            // Skip(1) drops the executable path, which is the first element
-                            // returned by GetCommandLineArgs.
-                            var initPipeline = AppBootstrap.ValidateLicenseAsync(resolver, commandlineArgs.Skip(1).ToArray());
-                            var initResult = await initPipeline;
-                            // When validation says not to continue, the app exits before the
-                            // document path is looked at.
-                            if (!initResult.Continue)
-                            {
-                                Microsoft.UI.Xaml.Application.Current.Exit();
-                                return;
-                            }
-                            // A request is queued only when ConfirmAction accepts the path. Its
-                            // task is then awaited in OnLaunched after navigation.
-                            if (_externalDocumentHandler.ConfirmAction(initResult.DocumentPath!))
-                            {
-                                startupDocumentRequest = _externalDocumentHandler.ConfirmActionAsync(initResult.DocumentPath!);
-                            }
-                            AppState.SetLoaded(initResult.TelemetrieActief);
+                            startupDocumentRequest = _externalDocumentHandler.ConfirmActionAsync(initResult.DocumentPath!);
                         }
+                        AppState.SetLoaded(initResult.TelemetrieActief);
                     }
                     catch (Exception e)
                     {
+                        // A start whose checks failed does not go on to the main window.
                         s_log.Error("Fout bij initialiseren van instellingen", e);
                         AppBootstrap.GetServiceContainer()?.WriteReport("Fout bij initialiseren van instellingen", e, ReportKind.Error);
+                        Microsoft.UI.Xaml.Application.Current.Exit();
                     }
                 }
 
@@ -626,9 +619,8 @@ namespace Valdator.Ixdevik.UnoPlatform
             }
         }
 
-        protected override async void OnActivated(IActivatedEventArgs args)
+        private async void OnActivated(IActivatedEventArgs args)
         {
-            base.OnActivated(args);
             if (args is FileActivatedEventArgs fileArgs)
             {
                 MainWindow?.Activate();

@@ -5,7 +5,7 @@ using Microsoft.Win32;
 
 namespace Valdator.Ixdevik.Windows.DeviceInfo
 {
-    public class LocalDeviceInfo : IDeviceInfo
+    public class LocalDeviceInfo : IDeviceInfo, IFingerprintInfo
     {
         /// <summary>
         /// Three parts joined by dots; a part that fails becomes a marker text instead of failing
@@ -48,6 +48,6 @@ namespace Valdator.Ixdevik.Windows.DeviceInfo
             }
         }
 
-        private string SysIdForPublisher => Platform.GetSysIdPub()?.ValueString;
+        private string SysIdForPublisher => Valdator.UWP.Platform.GetSysIdPub()?.ValueString;
     }
 }

@@ -4,7 +4,7 @@ using Valdator.Ixdevik.Authorization.Online.DeviceInfo;
 
 namespace Valdator.Ixdevik.Windows.DeviceInfo
 {
-    public class RemoteDesktopDeviceInfo : IDeviceInfo
+    public class RemoteDesktopDeviceInfo : IDeviceInfo, IFingerprintInfo
     {
         private readonly Lazy<string> m_friendlyName;
 
@@ -35,14 +35,14 @@ namespace Valdator.Ixdevik.Windows.DeviceInfo
                     IntPtr buffer;
                     int nBytes;
                     // Session id -1 queries the current session.
-                    if (NativeMethods.WTSQuerySessionInformation(NativeMethods.WTS_CURRENT_SERVER_HANDLE, -1,
-                        NativeMethods.WTS_INFO_CLASS.WTSClientName, out buffer, out nBytes))
+                    if (WtsSessionNative.WTSQuerySessionInformation(WtsSessionNative.NullHandle, -1,
+                        WtsSessionNative.SessionInfoClass.WTSClientName, out buffer, out nBytes))
                     {
                         // nBytes counts bytes of a UTF-16 string, so halving it gives the
                         // character count; the trailing null is trimmed next.
                         clientName = Marshal.PtrToStringUni(buffer, nBytes / 2);
                         clientName = clientName.TrimEnd('\0');
-                        NativeMethods.WTSFreeMemory(buffer);
+                        WtsSessionNative.WTSFreeMemory(buffer);
                     }
 
                     // An empty name counts as unknown so the environment variable fallback
