@@ -43,7 +43,7 @@ public sealed class DialogService2 : IApplicationDialogService
         // empty selection.
         await svm.InitializeAsync();
 
-        var result = await presenter.PresentAsync(svm, DialogChrome2.Navigate, textStore.Localize(ResourceStrings.GetString(-1794986963)), DialogSizing.Default);
+        var result = await presenter.PresentAsync(svm, DialogChrome2.Navigate, textStore.GetString(ResourceStrings.GetString(-1794986963)), DialogSizing.Default);
 
         // Any result other than OK, including a dismissed dialog, gives null.
         if (result != MessageResult.Ok)
@@ -65,7 +65,7 @@ public sealed class DialogService2 : IApplicationDialogService
         var vm = new ConductorColorEditorViewModel(this, textStore);
         vm.Initialize(colors);
 
-        var r = await presenter.PresentAsync(vm, DialogChrome2.Overlay, textStore.Localize(ResourceStrings.GetString(-1794986926)), DialogSizing.Default);
+        var r = await presenter.PresentAsync(vm, DialogChrome2.Overlay, textStore.GetString(ResourceStrings.GetString(-1794986926)), DialogSizing.Default);
 
         // Cancel returns the input list unchanged. Only OK hands back the view model's result.
         return r == MessageResult.Ok ? vm.Result : colors;
@@ -80,7 +80,7 @@ public sealed class DialogService2 : IApplicationDialogService
         var vm = new ConductorColorPickerViewModel(textStore);
         vm.Initialize(color);
 
-        var r = await presenter.PresentAsync(vm, DialogChrome2.Overlay, textStore.Localize(ResourceStrings.GetString(-1794986886)), DialogSizing.Default);
+        var r = await presenter.PresentAsync(vm, DialogChrome2.Overlay, textStore.GetString(ResourceStrings.GetString(-1794986886)), DialogSizing.Default);
 
         return r == MessageResult.Ok ? vm.Result : null;
     }
@@ -97,7 +97,7 @@ public sealed class DialogService2 : IApplicationDialogService
 
         var vm = new GrondplanPageSchaalViewModel(page, textStore);
 
-        var r = await presenter.PresentAsync(vm, DialogChrome2.Navigate, textStore.Localize(ResourceStrings.GetString(-1794986851)), DialogSizing.Default);
+        var r = await presenter.PresentAsync(vm, DialogChrome2.Navigate, textStore.GetString(ResourceStrings.GetString(-1794986851)), DialogSizing.Default);
 
         if (r != MessageResult.Ok)
             return false;
@@ -117,7 +117,7 @@ public sealed class DialogService2 : IApplicationDialogService
     {
         var vm = new ImportSymbolConfigPageViewModel(node, textStore);
 
-        var r = await presenter.PresentAsync(vm, DialogChrome2.Navigate, textStore.Localize(ResourceStrings.GetString(-1794986532)), DialogSizing.Default);
+        var r = await presenter.PresentAsync(vm, DialogChrome2.Navigate, textStore.GetString(ResourceStrings.GetString(-1794986532)), DialogSizing.Default);
 
         if (r != MessageResult.Ok)
             return false;
@@ -139,7 +139,7 @@ public sealed class DialogService2 : IApplicationDialogService
             return false;
         var vm = new GrondplanPagesEditorViewModel(document, textStore);
 
-        var r = await presenter.PresentAsync(vm, DialogChrome2.Overlay, textStore.Localize(ResourceStrings.GetString(-1794986687)), DialogSizing.Default);
+        var r = await presenter.PresentAsync(vm, DialogChrome2.Overlay, textStore.GetString(ResourceStrings.GetString(-1794986687)), DialogSizing.Default);
         if (r != MessageResult.Ok)
             return false;
 
@@ -159,7 +159,7 @@ public sealed class DialogService2 : IApplicationDialogService
     {
         var disclaimerVm = new DisclaimerViewModel(textStore, disclaimerData, accept);
 
-        var result = (await presenter.PresentAsync(disclaimerVm, DialogChrome2.Modal, textStore.Localize(ResourceStrings.GetString(-1794986787)), DialogSizing.Default));
+        var result = (await presenter.PresentAsync(disclaimerVm, DialogChrome2.Modal, textStore.GetString(ResourceStrings.GetString(-1794986787)), DialogSizing.Default));
 
         return result == MessageResult.Ok ? disclaimerVm.Result : null;
     }
@@ -178,7 +178,7 @@ public sealed class DialogService2 : IApplicationDialogService
         // out of this method and no dialog is shown.
         await privacyVm.LoadConsentTextAsync();
 
-        var result = await presenter.PresentAsync(privacyVm, DialogChrome2.Modal, textStore.Localize(ResourceStrings.GetString(-1794986504)), DialogSizing.Default);
+        var result = await presenter.PresentAsync(privacyVm, DialogChrome2.Modal, textStore.GetString(ResourceStrings.GetString(-1794986504)), DialogSizing.Default);
 
         // Returns true only on OK. What the consent view model writes into the settings object is
         // left to that view model.
@@ -201,7 +201,7 @@ public sealed class DialogService2 : IApplicationDialogService
         // is stored.
         svm.BeginEdit();
 
-        var r = await presenter.PresentAsync(svm, DialogChrome2.Navigate, textStore.Localize(ResourceStrings.GetString(-1794986589)), DialogSizing.Default);
+        var r = await presenter.PresentAsync(svm, DialogChrome2.Navigate, textStore.GetString(ResourceStrings.GetString(-1794986589)), DialogSizing.Default);
 
         if (r != MessageResult.Ok)
             return;
@@ -228,7 +228,7 @@ public sealed class DialogService2 : IApplicationDialogService
 
             // With a blank document name the title is only the localized caption. Otherwise the
             // name comes first, for example "Plan A" plus the separator plus the caption.
-            return await presenter.PresentAsync(ppvm, DialogChrome2.Modal, JoinNonEmpty(documentName, textStore.Localize(ResourceStrings.GetString(-1794986057))), DialogSizing.Maximized);
+            return await presenter.PresentAsync(ppvm, DialogChrome2.Modal, JoinNonEmpty(documentName, textStore.GetString(ResourceStrings.GetString(-1794986057))), DialogSizing.Maximized);
         });
     }
 
@@ -257,7 +257,7 @@ public sealed class DialogService2 : IApplicationDialogService
         // item itself is added by the view model.
         var vm = new SignaturePageViewModel() { Document = document, Handtekening = ondertekenaar, DefaultOffset = start };
 
-        return await presenter.PresentAsync(vm, DialogChrome2.Navigate, textStore.Localize(ResourceStrings.GetString(-1794986646)), DialogSizing.Default);
+        return await presenter.PresentAsync(vm, DialogChrome2.Navigate, textStore.GetString(ResourceStrings.GetString(-1794986646)), DialogSizing.Default);
     }
 
     public async Task<MessageResult> ShowImportFileDialog(EmbeddedFile? file, bool isNew)
@@ -269,7 +269,7 @@ public sealed class DialogService2 : IApplicationDialogService
         var vm = new ImportFileDialogViewModel(textStore);
         vm.Initialize(file, isNew); 
 
-        var r = await presenter.PresentAsync(vm, DialogChrome2.Overlay, textStore.Localize(ResourceStrings.GetString(-1794986742)), DialogSizing.Default);
+        var r = await presenter.PresentAsync(vm, DialogChrome2.Overlay, textStore.GetString(ResourceStrings.GetString(-1794986742)), DialogSizing.Default);
 
         // Any non-OK result is passed back unchanged, so callers can tell its exact kind.
         if (r != MessageResult.Ok)
@@ -288,7 +288,7 @@ public sealed class DialogService2 : IApplicationDialogService
     {
         var vm = new ImportPictureSelectionPageViewModel();
         vm.Init(o);
-        var r = await presenter.PresentAsync(vm, DialogChrome2.Navigate, textStore.Localize(ResourceStrings.GetString(-1794986699)), DialogSizing.Default);
+        var r = await presenter.PresentAsync(vm, DialogChrome2.Navigate, textStore.GetString(ResourceStrings.GetString(-1794986699)), DialogSizing.Default);
         // Gives null on any result other than OK, even though the declared return type is not
         // nullable.
         var p = r == MessageResult.Ok ? vm.Result : null;
@@ -299,7 +299,7 @@ public sealed class DialogService2 : IApplicationDialogService
     {
         var strokeViewModel = new StrokeDrawingPageViewModel(brushFactory, textStore);
 
-        var result = await presenter.PresentAsync(strokeViewModel, DialogChrome2.Navigate, textStore.Localize(ResourceStrings.GetString(-1794986755)), DialogSizing.Default);
+        var result = await presenter.PresentAsync(strokeViewModel, DialogChrome2.Navigate, textStore.GetString(ResourceStrings.GetString(-1794986755)), DialogSizing.Default);
 
         return result == MessageResult.Ok ? strokeViewModel.Result : null;
     }

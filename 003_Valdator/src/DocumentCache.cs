@@ -148,7 +148,7 @@ public sealed class DocumentCache : IRemoteLoader
     {
         try
         {
-            string version = _textStore?.GetCurrentVersion();
+            string version = _textStore?.GetText();
             return string.IsNullOrWhiteSpace(version) ? "0000-00-00" : version;
         }
         catch

@@ -80,8 +80,8 @@ public sealed class MessageDialogService : IMessageBoxService
 	{
 		// The raw keys are also passed on as message and caption, while the localized texts go in
 		// as header and footer.
-		string footer = textStore.GetText(message);
-		string header = textStore.GetText(title);
+		string footer = textStore.GetString(message);
+		string header = textStore.GetString(title);
 		return await ShowDialogAsync(message, title, header, footer, buttons);
 	}
 
@@ -94,7 +94,7 @@ public sealed class MessageDialogService : IMessageBoxService
 	public async Task<MessageResult> ShowMessageAsync(string message, string[] choices, string title, MessageButtons buttons, MessageIcon icon)
 	{
 		string v = textStore.FormatTextArgs(message, choices);
-		string v2 = textStore.GetText(title);
+		string v2 = textStore.GetString(title);
 		return await ShowDialogAsync(message, title, v2, v, buttons);
 	}
 
@@ -109,7 +109,7 @@ public sealed class MessageDialogService : IMessageBoxService
 		string[] labels = new string[choices.Count];
 		for (int i = 0; i < choices.Count; i++)
 		{
-			labels[i] = textStore.GetText(choices[i].Item2);
+			labels[i] = textStore.GetString(choices[i].Item2);
 		}
 		string selected = await dialogHost.ShowMessageDialogAsync(message, caption, header, footer, labels);
 		// With no buttons, an unknown MessageButtons value, the dialog still shows, and closing it

@@ -164,8 +164,8 @@ namespace Valdator.Ixdevik.Diagnostics
                     {
                         ITextStore store = ResolveResourceStore();
                         await m_presenter.PresentMessageAsync(
-                            store?.GetText(diagException.GetName()) ?? string.Empty,
-                            store?.GetText(diagException.GetDescription()) ?? string.Empty);
+                            store?.GetString(diagException.GetName()) ?? string.Empty,
+                            store?.GetString(diagException.GetDescription()) ?? string.Empty);
                     }
 
                     return;

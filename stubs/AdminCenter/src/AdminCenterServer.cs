@@ -1,0 +1,84 @@
+// Stand-in of the admin centre (the licence and website server of the program), for runs and
+// tests on this machine. Licence and lease calls always refuse with 403; the other calls the
+// start makes get the plainest answer the program accepts.
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Hosting.Server;
+using Microsoft.AspNetCore.Hosting.Server.Features;
+using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+
+namespace AdminCenter
+{
+    public static class AdminCenterServer
+    {
+        /// <summary>
+        /// Starts the server at url ("http://127.0.0.1:0" takes a free port) and answers the address
+        /// it listens on.
+        /// </summary>
+        public static async Task<(WebApplication App, string Url)> StartAsync(string url)
+        {
+            WebApplicationBuilder builder = WebApplication.CreateSlimBuilder();
+            builder.WebHost.UseUrls(url);
+            builder.Logging.SetMinimumLevel(LogLevel.Warning);
+            WebApplication app = builder.Build();
+            Map(app);
+            await app.StartAsync();
+            string address = app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First();
+            return (app, address.TrimEnd('/') + "/");
+        }
+
+        private static void Map(WebApplication app)
+        {
+            app.MapPost("/v1/devices/activated", () => Refuse("The activation key is not known to this admin centre."));
+            app.MapGet("/v1/devices/lease", () => Refuse("This admin centre grants no lease."));
+            app.MapGet("/v1/urls", (HttpRequest request) =>
+            {
+                string site = $"{request.Scheme}://{request.Host}/pages/";
+                return Results.Json(new
+                {
+                    shop = site + "shop",
+                    account = site + "account",
+                    licenses = site + "licenses",
+                    manual = site + "manual",
+                    controleOrganismenInfo = site + "controleorganismen.xml",
+                    disclaimer = site + "notice",
+                    privacyConsents = site + "privacy",
+                });
+            });
+            app.MapPost("/v1/version", () => Results.Json(new { }));
+            app.MapGet("/v1/events/ping", () => Results.Json("pong"));
+            app.MapPost("/v1/events/log", () => Results.Ok());
+            app.MapPost("/v1/events/log2", () => Results.Json(new { data = Array.Empty<string>() }));
+            app.MapPost("/v1/partner/getnews", () => Results.Json(new { data = Array.Empty<object>() }));
+            app.MapGet("/pages/notice", () => Results.Content(Page("Notice", "The notice of the local admin-centre stand-in."), "text/html"));
+            app.MapGet("/pages/privacy", () => Results.Content(Page("Privacy", "The privacy statement of the local admin-centre stand-in."), "text/html"));
+            app.MapGet("/pages/controleorganismen.xml", () => Results.Content("<?xml version=\"1.0\" encoding=\"utf-8\"?><ControleOrganismenInfo />", "application/xml"));
+            app.MapGet("/pages/{name}", (string name) => Results.Content(Page(name, "A page of the local admin-centre stand-in."), "text/html"));
+        }
+
+        /// <summary>
+        /// A refusal as the program reads it: RFC 7807 problem details with status 403.
+        /// </summary>
+        private static IResult Refuse(string detail)
+        {
+            return Results.Json(new
+            {
+                type = "https://tools.ietf.org/html/rfc9110#section-15.5.4",
+                title = "Forbidden",
+                status = StatusCodes.Status403Forbidden,
+                detail,
+                traceId = Guid.NewGuid().ToString("N"),
+            }, statusCode: StatusCodes.Status403Forbidden);
+        }
+
+        private static string Page(string title, string text)
+        {
+            return $"<html><body><h2>{title}</h2><p>{text}</p><p>Laatst gewijzigd: 2026-01-01</p></body></html>";
+        }
+    }
+}

@@ -1,0 +1,15 @@
+// Runs the admin-centre stand-in until stopped: dotnet run --project stubs/AdminCenter -- [url]
+using System.Threading.Tasks;
+
+namespace AdminCenter
+{
+    public static class Program
+    {
+        public static async Task Main(string[] args)
+        {
+            var (app, url) = await AdminCenterServer.StartAsync(args.Length > 0 ? args[0] : "http://127.0.0.1:5178");
+            System.Console.WriteLine("Admin-centre stand-in listening on " + url);
+            await app.WaitForShutdownAsync();
+        }
+    }
+}
