@@ -26,6 +26,12 @@ public sealed class NtpTimeClient : IClock
             // 27 is 0x1B: NTP leap indicator 0, version 3, mode 3 (client). The rest of the
             // 48-byte request stays zero.
             data[0] = 27;
+            // A time server set in IXDEVIK_TIME_SERVER is asked instead of the one named here.
+            string server = Environment.GetEnvironmentVariable("IXDEVIK_TIME_SERVER");
+            if (!string.IsNullOrEmpty(server))
+            {
+                address = Dns.GetHostAddresses(server)[0];
+            }
             if (address == null)
             {
                 // The host is resolved once and the first address is cached for later calls.

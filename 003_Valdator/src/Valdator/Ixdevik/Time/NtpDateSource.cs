@@ -32,6 +32,12 @@ namespace Valdator.Ixdevik.Time
                     var ntpData = new byte[48];
                     ntpData[0] = 0x1B; // LI = 0 (no warning), VN = 3 (IPv4 only), Mode = 3 (Client Mode)
 
+                    // A time server set in IXDEVIK_TIME_SERVER is asked instead of the one named here.
+                    string server = Environment.GetEnvironmentVariable("IXDEVIK_TIME_SERVER");
+                    if (!string.IsNullOrEmpty(server))
+                    {
+                        m_ntpServerIPAddress = Dns.GetHostAddresses(server)[0];
+                    }
                     if (m_ntpServerIPAddress == null)
                     {
                         // The host name is resolved once and the first address is reused
