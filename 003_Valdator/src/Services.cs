@@ -115,7 +115,7 @@ public interface IDialogService
 
 public interface ILogSink
 {
-    void WriteInfo(string message);
+    void WriteMessage(string message);
     void WriteError(string message);
 }
 

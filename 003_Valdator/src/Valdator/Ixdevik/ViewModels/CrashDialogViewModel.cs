@@ -78,7 +78,7 @@ public partial class CrashDialogViewModel
         // launch failure is swallowed rather than raised again.
         try
         {
-            _shellLauncher?.Open("mailto:" + SupportMailAddress);
+            _shellLauncher?.WriteMessage("mailto:" + SupportMailAddress);
         }
         catch
         {
