@@ -7,8 +7,8 @@ using Valdator.Ixdevik.Model;
 /// Draws a monitor node: a screen body with three indicator dots and, when several are
 /// present, a count label above it.
 /// </summary>
-[TargetTypeAttribute2(typeof(Monitor))]
-internal sealed class MonitorDrawer : NodeElement<Monitor>
+[TargetTypeAttribute2(typeof(Valdator.Ixdevik.Model.Monitor))]
+internal sealed class MonitorDrawer : NodeElement<Valdator.Ixdevik.Model.Monitor>
 {
     public override void RenderNode(IDrawingContext context, Color color, DrawMode mode, bool highlight, float? angle, GrondplanNodeAdresPlaatsing? addressPlacement, RenderOptions options, IRenderPalette palette)
     {
@@ -34,11 +34,11 @@ internal sealed class MonitorDrawer : NodeElement<Monitor>
         {
             float x = -width / 2f + (i + 1) * spacing + i * dotSize;
             float y = (height - bottomMargin) / 2f - dotSize / 2f;
-            context.FillRectangle(linePaint, x, y, dotSize, dotSize);
+            context.DrawLine(linePaint, x, y, dotSize, dotSize);
         }
 
         // The count label appears only in Normal mode and only for more than one unit.
-        if (mode == DrawMode.Normal && GetNode().Aantal > 1)
+        if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)
         {
             // The label box is twice the node width, centred on it, and sits above the body.
             Rectangle2D bounds = new Rectangle2D(-GetNode().Width, -GetNode().Height / 2f - 1f, 2f * GetNode().Width, GetNode().Height / 2f);

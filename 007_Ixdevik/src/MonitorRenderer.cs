@@ -9,8 +9,8 @@ using Valdator.Ixdevik.Renderers;
 /// Draws a monitor as a 6-unit-high case containing a screen and three evenly spaced LEDs
 /// underneath.
 /// </summary>
-[Renders(typeof(Monitor))]
-internal sealed class MonitorRenderer : NodeRenderer<Monitor> {
+[Renders(typeof(Valdator.Ixdevik.Model.Monitor))]
+internal sealed class MonitorRenderer : NodeRenderer<Valdator.Ixdevik.Model.Monitor> {
     public MonitorRenderer() {
     }
 
@@ -46,7 +46,7 @@ internal sealed class MonitorRenderer : NodeRenderer<Monitor> {
 
         // The count text goes in a band above the case that is twice the node width, so long
         // counts stay centred.
-        if (renderContext == NodeRenderContext.KnooppuntView && Node.Aantal > 1) {
+        if (renderContext == NodeRenderContext.Grondplan && Node.Aantal > 1) {
             Rectangle2D textRect = new Rectangle2D(-Node.Width, -Node.Height / 2.0f - 1.0f, (2 * Node.Width), (Node.Height / 2.0f));
             graphics.TryDrawString("× " + Node.Aantal.ToString(CultureInfo.InvariantCulture), font, symbolBrush, textRect, textFormating);
         }
