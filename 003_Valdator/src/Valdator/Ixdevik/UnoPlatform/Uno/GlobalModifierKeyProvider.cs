@@ -3,6 +3,7 @@ using System.Runtime.InteropServices;
 using Microsoft.UI.Input;
 using Windows.System;
 using Windows.UI.Core;
+using Valdator.Ixdevik.Platform;
 
 namespace Valdator.Ixdevik.UnoPlatform.Uno;
 
