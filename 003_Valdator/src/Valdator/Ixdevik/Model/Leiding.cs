@@ -9,7 +9,6 @@ using System.Text;
 using System.Xml.Serialization;
 using Valdator.Globalization;
 using ProtoBuf;
-using WW.Cad.Geometry;
 using WW.Cad.Model;
 
 /// <summary>
