@@ -1,16 +1,17 @@
 using Valdator.Ixdevik;
+using Valdator.Util;
 
 using ProtoBuf;
 
 /// <summary>
 /// Deep-copies model objects by running a protobuf-net serialise and deserialise round trip.
 /// </summary>
-public sealed class DeepCloner : CloneBase
+public sealed class DeepCloner : IObjectCloner
 {
     #region Methods
 
     //------------------------------------------------------------
-    public T DeepClone<T>(T source)
+    public T Clone<T>(T source)
     {
         #region Method ctBlock
 
@@ -18,7 +19,7 @@ public sealed class DeepCloner : CloneBase
         // Any type passed in must be contract-serialisable by protobuf-net, or the round trip
         // fails.
         T clone = (T)(Serializer.DeepClone<T>((T)(source), (object)(null)));
-        InteropScope.Instance.EndGroup();
+        InteropScope.Instance.StopLogging();
         return (T)(clone);;
 
         #endregion
