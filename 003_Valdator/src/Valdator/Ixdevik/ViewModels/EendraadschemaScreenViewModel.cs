@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
-using Valdator.Ixdevik.Globalization;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.PropertyAdapter;
 using Valdator.Ixdevik.ViewModels.BindingInterfaces;

@@ -8,8 +8,6 @@ using System.Windows.Input;
 using Valdator.Drawing;
 using Valdator.Math;
 using Valdator.Platform;
-using Valdator.SinglePageBC.Model;
-using Valdator.SinglePageBC.ViewModel;
 using Valdator.Ixdevik.Model;
 
 using CommunityToolkit.Mvvm.Input;

@@ -1,4 +1,3 @@
-using Valdator.Ixdevik.Network;
 using Valdator.Ixdevik.ViewModels.BindingInterfaces;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;

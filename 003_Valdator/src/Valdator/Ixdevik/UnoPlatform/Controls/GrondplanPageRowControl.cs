@@ -16,12 +16,9 @@ using Windows.Foundation.Collections;
 using Windows.Storage;
 using Microsoft.UI.Xaml.Media.Imaging;
 
-using Valdator.Ixdevik.Core;
-using Valdator.Ixdevik.Core.Models;
 using Valdator.Ixdevik.UiTestBridge;
 using Uno.Foundation.Extensibility;
 using System.Buffers;
-using Valdator.Ixdevik.IonTrap;
 
 
 namespace Valdator.Ixdevik.UnoPlatform.Controls;

@@ -6,7 +6,6 @@ using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Navigation;
 using Valdator.Ixdevik;
-using Valdator.Ixdevik.Assets.I18N;
 using Valdator.Ixdevik.UnoPlatform.Controls;
 using Valdator.Ixdevik.UiTestBridge;
 using Valdator.Ixdevik.ViewModels.BindingInterfaces;

@@ -1,5 +1,4 @@
 #pragma warning disable 105
-using Valdator.Ixdevik.UnoPlatform.Helpers;
 using Windows.Foundation;
 using Windows.UI;
 using Microsoft.UI.Xaml;
@@ -13,7 +12,6 @@ using Valdator.Ixdevik.UnoPlatform.Behaviours;
 using Microsoft.Xaml.Interactivity;
 using Valdator.Ixdevik.ViewModels;
 using Microsoft.UI.Xaml.Shapes;
-using Valdator.Ixdevik.Controls;
 using Valdator.Ixdevik.UiTestBridge;
 using Valdator.Ixdevik.ViewModels.BindingInterfaces;
 #pragma warning restore 105

@@ -7,8 +7,6 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
 using Valdator.Math;
 using Valdator.Ixdevik.Model;
-using Valdator.Ixdevik.Model.Constraints;
-using Valdator.Ixdevik.Model.Tekeningen;
 using Valdator.Ixdevik.ViewModels;
 using System;
 using Windows.Foundation;

@@ -14,7 +14,6 @@ using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.PropertyScrollers;
 using Valdator.Ixdevik.UnoPlatform.Behaviours;
 using Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget;
-using Valdator.Ixdevik.UnoPlatform.Sys;
 using Valdator.Ixdevik.UnoPlatform.Util;
 using Valdator.Ixdevik.ViewModels;
 using Valdator.Ixdevik.ViewModels.BindingInterfaces;

@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using Valdator.Drawing;
 using Valdator.Math;
 using Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget;
-using Valdator.Ixdevik.UnoPlatform.Services.Drawings;
 using Valdator.Ixdevik.UnoPlatform.Uno;
 using Valdator.Ixdevik.ViewModels.BindingInterfaces;
 using Uno.Extensions.Navigation;

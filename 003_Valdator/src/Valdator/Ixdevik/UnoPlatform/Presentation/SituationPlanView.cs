@@ -12,7 +12,6 @@ using Microsoft.UI.Xaml.Media.Animation;
 using Windows.Foundation;
 using Valdator.Ixdevik.ViewModels.BindingInterfaces;
 using Valdator.Ixdevik.UnoPlatform.Controls;
-using Valdator.Ixdevik.UnoPlatform.Controls.EditableValueField;
 using Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu;
 
 namespace Valdator.Ixdevik.UnoPlatform.Presentation

@@ -1,6 +1,5 @@
 namespace Valdator.Ixdevik.ViewModels.BindingInterfaces;
 using CommunityToolkit.Mvvm.Input;
-using Valdator.Model.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System;

@@ -1,5 +1,4 @@
 namespace Valdator.Ixdevik.ViewModels.BindingInterfaces;
-using Valdator.Model.Collections;
 using CommunityToolkit.Mvvm.Input;
 using System.ComponentModel;
 

@@ -1,7 +1,6 @@
 namespace Valdator.Ixdevik.ViewModels.BindingInterfaces;
 using Valdator.Drawing;
 using Valdator.Math;
-using Valdator.Ixdevik.Drawing;
 using Valdator.Ixdevik.Model;
 using CommunityToolkit.Mvvm.Input;
 using System.ComponentModel;

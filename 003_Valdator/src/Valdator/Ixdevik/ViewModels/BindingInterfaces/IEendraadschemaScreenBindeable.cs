@@ -2,7 +2,6 @@ namespace Valdator.Ixdevik.ViewModels.BindingInterfaces;
 using Valdator.Drawing;
 using Valdator.Math;
 using Valdator.Ixdevik.Model;
-using Valdator.Ixdevik.Symbols;
 using CommunityToolkit.Mvvm.Input;
 using System;
 using System.ComponentModel;

@@ -1,7 +1,6 @@
 namespace Valdator.Ixdevik.ViewModels.BindingInterfaces;
 using Valdator.Drawing;
 using Valdator.Ixdevik.Model;
-using Valdator.Ixdevik.Symbols;
 using CommunityToolkit.Mvvm.Input;
 using System;
 using System.Collections.ObjectModel;

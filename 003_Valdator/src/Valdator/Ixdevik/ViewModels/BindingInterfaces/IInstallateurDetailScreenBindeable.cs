@@ -59,7 +59,7 @@ namespace Valdator.Ixdevik.ViewModels.BindingInterfaces
         [ResourceKey("Controls.m_lblEmail.Text")]
         string LabelEmail { get; }
 
-        [ResourceKey(Resources.LanguageKeys.LblBijschrift)]
+        [ResourceKey("Text_Label")]
         string LabelBijschrift { get; }
 
         string LabelEan { get; }

@@ -1,5 +1,3 @@
-using Valdator.Ixdevik.UnoPlatform.GraphRender;
-using Valdator.Ixdevik.UnoPlatform.NetPlay;
 using Valdator.Ixdevik.UnoPlatform.Util;
 using System;
 using System.Text;

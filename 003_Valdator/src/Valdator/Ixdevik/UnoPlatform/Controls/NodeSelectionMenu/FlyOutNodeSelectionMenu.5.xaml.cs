@@ -1,6 +1,5 @@
 using System;
 using System.Numerics;
-using Valdator.Ixdevik.UnoPlatform.Controls.Settings;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Automation.Peers;
 using Microsoft.UI.Xaml.Controls;

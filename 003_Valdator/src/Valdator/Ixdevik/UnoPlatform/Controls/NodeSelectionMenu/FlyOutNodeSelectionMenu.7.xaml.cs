@@ -12,9 +12,6 @@ using System.Numerics;
 using Windows.Foundation;
 using Windows.UI;
 using Windows.UI.Text;
-using Valdator.Ixdevik.Architecture.Interfaces;
-using Valdator.Ixdevik.Architecture.Structs;
-using Valdator.Ixdevik.UnoPlatform.Controls.Structures;
 using Microsoft.UI.Dispatching;
 using Microsoft.UI.Composition;
 

@@ -1,5 +1,4 @@
 using System;
-using Valdator.Ixdevik.Logic.MenuBuilder;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Automation;
 using Microsoft.UI.Xaml.Controls;

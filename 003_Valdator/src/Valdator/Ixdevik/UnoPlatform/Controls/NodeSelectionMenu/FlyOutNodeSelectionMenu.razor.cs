@@ -1,4 +1,3 @@
-using Valdator.Ixdevik.Nodes;
 using Microsoft.UI;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

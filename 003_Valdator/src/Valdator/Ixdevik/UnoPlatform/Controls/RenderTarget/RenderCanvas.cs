@@ -1,5 +1,4 @@
 using Valdator.Math;
-using Valdator.Ixdevik.Controllers;
 using Valdator.Ixdevik.UnoPlatform.Uno;
 using Valdator.Ixdevik.UnoPlatform.Util;
 using Microsoft.UI.Input;

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Valdator.Ixdevik.UnoPlatform.Controls.Objecthighlights.Highlights;
 
 namespace Valdator.Ixdevik.UnoPlatform.Controls.Propertygrid.Editors.StringCollection;
 
