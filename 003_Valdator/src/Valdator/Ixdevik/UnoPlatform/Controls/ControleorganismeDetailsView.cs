@@ -5,6 +5,7 @@ using Microsoft.UI.Xaml.Controls.Primitives;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Shapes;
+using Path = Microsoft.UI.Xaml.Shapes.Path;
 
 namespace Valdator.Ixdevik.UnoPlatform.Controls
 {
@@ -268,7 +269,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 					b,
 					t,
 					ctx => ctx is ControleorganismeDetailsView view && getter(view, out var value) ? (true, value) : (false, null),
-					setter == null ? null : new Action<object, object>((ctx, value) => { if (ctx is ControleorganismeDetailsView view) { setter(view, value); } }),
+					setter == null ? null : new global::System.Action<object, object>((ctx, value) => { if (ctx is ControleorganismeDetailsView view) { setter(view, value); } }),
 					path == null ? null : new[] { path })));
 		}
 
