@@ -37,7 +37,7 @@ public sealed partial class GrondplanPageRowControl : global::Microsoft.UI.Xaml.
 		});
 		metroTextBoxStyle.Setters.Add(new Setter
 		{
-			Property = FrameworkElement.BackgroundProperty,
+			Property = Control.BackgroundProperty,
 			Value = new SolidColorBrush(global::Microsoft.UI.Colors.Transparent),
 		});
 		metroTextBoxStyle.Setters.Add(new Setter

@@ -68,6 +68,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
     {
         public GrondplanPageRowControl()
         {
+            Bindings = new GrondplanPageRowControl_Bindings(this);
             this.InitializeComponent();
         }
     }
