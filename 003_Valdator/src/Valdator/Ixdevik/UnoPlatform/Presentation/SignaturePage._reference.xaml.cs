@@ -299,7 +299,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 
         private void SetXBind(FrameworkElement target, DependencyProperty property, BindingMode mode, XBindGetter getter, Action<SignaturePage, object> setter, string[] propertyPaths)
         {
-            Action<object, object> writeBack = null;
+            global::System.Action<object, object> writeBack = null;
             if (setter != null)
             {
                 // Two-way bindings write back only when the binding context is this page; any
