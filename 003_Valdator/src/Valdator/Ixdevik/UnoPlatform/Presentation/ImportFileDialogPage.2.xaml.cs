@@ -78,7 +78,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                         (global::Microsoft.UI.Xaml.Controls.Border __p1) =>
                         {
                             _component_1 = __p1;
-                            global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, ResourceStrings.GetString(-1795041348), true, false, GlobalStaticResources.__ParseContext_);
+                            global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, ResourceStrings.GetString(-1795041348), true, false, GlobalStaticResources.__ParseContext_);
                             global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795041434));
                             __p1.CreationComplete();
                         })));
@@ -91,7 +91,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                             IsParsing = true,
                             HorizontalAlignment = global::Microsoft.UI.Xaml.HorizontalAlignment.Stretch,
                             ItemTemplate = global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties(
-                                new global::Microsoft.UI.Xaml.DataTemplate(this, new global::Microsoft.UI.Xaml.NewFrameworkTemplateBuilder(Build_PagΞ0_GriΞ0_GriΞ0_BorΞ0_ScrVieΞ0_StaPanΞ2_ComBox_IteTemΞ0_DatTem)))
+                                global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(this, new global::Uno.UI.FrameworkTemplateBuilder(Build_PagΞ0_GriΞ0_GriΞ0_BorΞ0_ScrVieΞ0_StaPanΞ2_ComBox_IteTemΞ0_DatTem)))
                         },
                         (global::Microsoft.UI.Xaml.Controls.ComboBox __p1) =>
                         {
@@ -143,7 +143,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                         (global::Microsoft.UI.Xaml.Controls.Border __p1) =>
                         {
                             _component_3 = __p1;
-                            global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, ResourceStrings.GetString(-1795041348), true, false, GlobalStaticResources.__ParseContext_);
+                            global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, ResourceStrings.GetString(-1795041348), true, false, GlobalStaticResources.__ParseContext_);
                             global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795041434));
                             __p1.CreationComplete();
                         })));
@@ -245,7 +245,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                                         IsParsing = true,
                                         Name = ResourceStrings.GetString(-1795042220),
                                         ItemTemplate = global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties(
-                                            new global::Microsoft.UI.Xaml.DataTemplate(this, new global::Microsoft.UI.Xaml.NewFrameworkTemplateBuilder(Build_PagΞ0_GriΞ0_GriΞ0_BorΞ0_ScrVieΞ0_StaPanΞ5_ScrVieΞ0_IteRep_IteTemΞ0_DatTem)))
+                                            global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(this, new global::Uno.UI.FrameworkTemplateBuilder(Build_PagΞ0_GriΞ0_GriΞ0_BorΞ0_ScrVieΞ0_StaPanΞ5_ScrVieΞ0_IteRep_IteTemΞ0_DatTem)))
                                     },
                                     (global::Microsoft.UI.Xaml.Controls.ItemsRepeater __p1) =>
                                     {
@@ -288,7 +288,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                         (global::Microsoft.UI.Xaml.Controls.Border __p1) =>
                         {
                             _component_8 = __p1;
-                            global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, ResourceStrings.GetString(-1795041348), true, false, GlobalStaticResources.__ParseContext_);
+                            global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, ResourceStrings.GetString(-1795041348), true, false, GlobalStaticResources.__ParseContext_);
                             global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795041434));
                             __p1.CreationComplete();
                         })));
@@ -366,7 +366,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                             _component_10 = __p1;
                             global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 1);
                             __p1.SetBinding(
-                                global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty,
+                                global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty,
                                 global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
                                 {
                                     Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay,

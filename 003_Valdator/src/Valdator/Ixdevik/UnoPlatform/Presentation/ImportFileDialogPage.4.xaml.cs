@@ -18,33 +18,15 @@ public sealed partial class ImportFileDialogPage : Page
     private const int SwatchBorderBrushKey = -1795126160;
     private const int LayerRowBackgroundPathKey = -1795042248;
 
-    public ImportFileDialogPage()
-    {
-        this.InitializeComponent();
-        // Set after InitializeComponent so the templates and bindings resolve against this view
-        // model once the page is built.
-        ViewModel = new ImportFileDialogViewModel();
-    }
-
-    /// <summary>
-    /// Hides Page's own member and reads straight from DataContext; replacing DataContext with
-    /// another type makes this getter throw an invalid cast.
-    /// </summary>
-    public new ImportFileDialogViewModel ViewModel
-    {
-        get { return (ImportFileDialogViewModel)DataContext; }
-       private set { DataContext = value; }
-    }
-
     /// <summary>
     /// Item template of the layout selection: the layout name drawn in the layout's own colour.
     /// </summary>
-    public DataTemplate LayoutItemTemplate { get; } = new DataTemplate(() => BuildLayoutItem());
+    public DataTemplate LayoutItemTemplate { get; } = global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(null, (_, _) => BuildLayoutItem());
 
     /// <summary>
     /// Item template of the layer list: a check box, a colour swatch and the layer name.
     /// </summary>
-    public DataTemplate LayerItemTemplate { get; } = new DataTemplate(() => BuildLayerItem());
+    public DataTemplate LayerItemTemplate { get; } = global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(null, (_, _) => BuildLayerItem());
 
     private static UIElement BuildLayoutItem()
     {
