@@ -59,6 +59,26 @@ namespace Valdator.Ixdevik.UiTestBridge
             public string Text_ScrollHint => "DisclaimerDialog.Text_ScrollHint";
         }
 
+        public static ExportFormatSelectionIds ExportFormatSelection { get; } = new ExportFormatSelectionIds();
+
+        public sealed class ExportFormatSelectionIds
+        {
+            public string Btn_Cancel => "ExportFormatSelection.Btn_Cancel";
+            public string Btn_HomeCenter => "ExportFormatSelection.Btn_HomeCenter";
+            public string Btn_Nhc1 => "ExportFormatSelection.Btn_Nhc1";
+            public string Btn_Nhc2 => "ExportFormatSelection.Btn_Nhc2";
+            public string Lbl_HomeCenter => "ExportFormatSelection.Lbl_HomeCenter";
+            public string Lbl_HomeCenterDescription => "ExportFormatSelection.Lbl_HomeCenterDescription";
+            public string Lbl_Nhc1 => "ExportFormatSelection.Lbl_Nhc1";
+            public string Lbl_Nhc1Description => "ExportFormatSelection.Lbl_Nhc1Description";
+            public string Lbl_Nhc2 => "ExportFormatSelection.Lbl_Nhc2";
+            public string Lbl_Nhc2Description => "ExportFormatSelection.Lbl_Nhc2Description";
+            public string Lbl_SectionBackgroundImage => "ExportFormatSelection.Lbl_SectionBackgroundImage";
+            public string Lbl_SectionProjectFile => "ExportFormatSelection.Lbl_SectionProjectFile";
+            public string Lbl_Subtitle => "ExportFormatSelection.Lbl_Subtitle";
+            public string Lbl_Title => "ExportFormatSelection.Lbl_Title";
+        }
+
         public static ExtraIds Extra { get; } = new ExtraIds();
 
         public sealed class ExtraIds

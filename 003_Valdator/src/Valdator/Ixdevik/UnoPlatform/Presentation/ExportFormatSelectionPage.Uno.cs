@@ -34,7 +34,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 			borderBrushSetter.Value = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(ResourceStrings.GetString(-1795039683), typeof(object), GlobalStaticResources.__ParseContext_);
 			style.Setters.Add(borderBrushSetter);
 
-			var backgroundSetter = global::Uno.UI.Helpers.Xaml.SetterExtensions.ApplyThemeResourceUpdateValues(new Setter { Property = FrameworkElement.BackgroundProperty }, ResourceStrings.GetString(-1795104895), GlobalStaticResources.__ParseContext_, true, false);
+			var backgroundSetter = global::Uno.UI.Helpers.Xaml.SetterExtensions.ApplyThemeResourceUpdateValues(new Setter { Property = Control.BackgroundProperty }, ResourceStrings.GetString(-1795104895), GlobalStaticResources.__ParseContext_, true, false);
 			_component_1 = backgroundSetter;
 			backgroundSetter.Value = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(ResourceStrings.GetString(-1795104895), typeof(object), GlobalStaticResources.__ParseContext_);
 			style.Setters.Add(backgroundSetter);
@@ -147,7 +147,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 			Child = firstOptionBadgeText
 		};
 		_component_7 = firstOptionBadge;
-		ApplyResourceValue(firstOptionBadge, FrameworkElement.BackgroundProperty, ResourceStrings.GetString(-1795099305), true);
+		ApplyResourceValue(firstOptionBadge, Border.BackgroundProperty, ResourceStrings.GetString(-1795099305), true);
 		firstOptionHeader.Children.Add(firstOptionBadge);
 		firstOptionText.Children.Add(firstOptionHeader);
 		var firstOptionDescription = new TextBlock
@@ -226,7 +226,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 			Child = secondOptionBadgeText
 		};
 		_component_14 = secondOptionBadge;
-		ApplyResourceValue(secondOptionBadge, FrameworkElement.BackgroundProperty, ResourceStrings.GetString(-1795099305), true);
+		ApplyResourceValue(secondOptionBadge, Border.BackgroundProperty, ResourceStrings.GetString(-1795099305), true);
 		secondOptionHeader.Children.Add(secondOptionBadge);
 		secondOptionText.Children.Add(secondOptionHeader);
 		var secondOptionDescription = new TextBlock
@@ -291,7 +291,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 			Child = thirdOptionBadgeText
 		};
 		_component_20 = thirdOptionBadge;
-		ApplyResourceValue(thirdOptionBadge, FrameworkElement.BackgroundProperty, ResourceStrings.GetString(-1795099305), true);
+		ApplyResourceValue(thirdOptionBadge, Border.BackgroundProperty, ResourceStrings.GetString(-1795099305), true);
 		thirdOptionHeader.Children.Add(thirdOptionBadge);
 		thirdOptionHeader.Children.Add(new Border
 		{
