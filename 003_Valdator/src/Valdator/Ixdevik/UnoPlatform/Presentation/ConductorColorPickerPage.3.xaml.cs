@@ -241,7 +241,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 				private object __ResourceOwner_1;
 				private global::Microsoft.UI.Xaml.UIElement __rootInstance;
 				private global::Microsoft.UI.Xaml.NameScope __nameScope = new global::Microsoft.UI.Xaml.NameScope();
-				private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isInlineTemplate: true);
+				private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(true);
 				public __PagΞ0_GriΞ0_GriΞ1_GriΞ0_LisVie_IteTemΞ0_DatTem()
 				{
 				}
@@ -258,7 +258,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 						// IConductorColorItemBindeable give (false, null), which leaves
 						// DataContext unset.
 						__p1.SetBinding(
-							global::Microsoft.UI.Xaml.UIElement.DataContextProperty,
+							global::Microsoft.UI.Xaml.FrameworkElement.DataContextProperty,
 							global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay }, static (___b) =>
 							{
 								return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, default(object), static (___ctx) =>
@@ -351,7 +351,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 				private object __ResourceOwner_1;
 				private global::Microsoft.UI.Xaml.UIElement __rootInstance;
 				private global::Microsoft.UI.Xaml.NameScope __nameScope = new global::Microsoft.UI.Xaml.NameScope();
-				private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isInlineTemplate: true);
+				private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(true);
 				public __PagΞ0_GriΞ0_GriΞ1_GriΞ1_LisVie_IteTemΞ0_DatTem()
 				{
 				}
@@ -365,7 +365,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 						// Like the first list, the item itself becomes the swatch's DataContext,
 						// and items of any other type leave it unset.
 						__p1.SetBinding(
-							global::Microsoft.UI.Xaml.UIElement.DataContextProperty,
+							global::Microsoft.UI.Xaml.FrameworkElement.DataContextProperty,
 							global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay }, static (___b) =>
 							{
 								return global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, default(object), static (___ctx) =>

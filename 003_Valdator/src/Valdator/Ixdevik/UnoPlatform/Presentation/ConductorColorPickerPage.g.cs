@@ -121,7 +121,7 @@ __p1.CreationComplete();
 			__child_7_ItemContainerStyle.Setters.Add(global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Setter>(new global::Microsoft.UI.Xaml.Setter ()
 			{Property = global::Microsoft.UI.Xaml.FrameworkElement.MinHeightProperty, Value = (double)0}));
 			__child_7.ItemContainerStyle = global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Style>(__child_7_ItemContainerStyle);
-			__child_7.ItemTemplate = global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.DataTemplate>(new global::Microsoft.UI.Xaml.DataTemplate(this, Build_PagΞ0_GriΞ0_GriΞ1_GriΞ0_LisVie_IteTemΞ0_DatTem));
+			__child_7.ItemTemplate = global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.DataTemplate>(global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(this, Build_PagΞ0_GriΞ0_GriΞ1_GriΞ0_LisVie_IteTemΞ0_DatTem));
 			__child_6_Children.Add(global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Controls.ListView>(ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2XamlApplyExtensions.ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2_XamlApply(__child_7, (__p1) => {
 _component_4 = __p1;
 __nameScope.RegisterName("StandardPanel", __p1);
@@ -153,7 +153,7 @@ __p1.CreationComplete();
 			__child_9_ItemContainerStyle.Setters.Add(global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Setter>(new global::Microsoft.UI.Xaml.Setter ()
 			{Property = global::Microsoft.UI.Xaml.FrameworkElement.MinHeightProperty, Value = (double)0}));
 			__child_9.ItemContainerStyle = global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Style>(__child_9_ItemContainerStyle);
-			__child_9.ItemTemplate = global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.DataTemplate>(new global::Microsoft.UI.Xaml.DataTemplate(this, Build_PagΞ0_GriΞ0_GriΞ1_GriΞ1_LisVie_IteTemΞ0_DatTem));
+			__child_9.ItemTemplate = global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.DataTemplate>(global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(this, Build_PagΞ0_GriΞ0_GriΞ1_GriΞ1_LisVie_IteTemΞ0_DatTem));
 			__child_6_Children.Add(global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Controls.ListView>(ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2XamlApplyExtensions.ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2_XamlApply(__child_9, (__p1) => {
 _component_6 = __p1;
 __nameScope.RegisterName("UtpPanel", __p1);
