@@ -7,10 +7,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
         /// element in a component field so later binding updates can reach it, sets its layout,
         /// binds it, then marks it complete.
         /// </summary>
-        private sealed class ComponentBinder
+        private sealed partial class ComponentBinder
         {
-            public SituationPlanSelectionMenu __that;
-            public SituationPlanSelectionMenu Host;
 
             internal void ApplyBackgroundGrid(global::Microsoft.UI.Xaml.Controls.Grid __p1)
             {
@@ -107,7 +105,7 @@ var __this = new global::Microsoft.UI.Xaml.Controls.GridView();
 __this.IsParsing = true;
 // Selection is off, so tapping a sub-item does not leave it selected.
 __this.SelectionMode = global::Microsoft.UI.Xaml.Controls.ListViewSelectionMode.None;
-__this.ItemTemplate = global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties(new global::Microsoft.UI.Xaml.DataTemplate(__ResourceOwner_1, Build_UseCon_ResΞ0_DatTemΞ0_GriVie_IteTemΞ0_DatTem));
+__this.ItemTemplate = global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties(global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(__ResourceOwner_1, Build_UseCon_ResΞ0_DatTemΞ0_GriVie_IteTemΞ0_DatTem));
 __rootInstance = global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties(SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7XamlApplyExtensions.SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7_XamlApply(__this, __p1 => { __that._component_0 = __p1;
 // The binding casts the data context to ISituationPlanMenuItemBindable; any other context,
 // including null, yields no value and leaves ItemsSource unset.

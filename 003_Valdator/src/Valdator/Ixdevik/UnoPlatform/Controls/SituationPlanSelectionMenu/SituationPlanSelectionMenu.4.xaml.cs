@@ -406,9 +406,9 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 									// separate them.
 									Spacing = 0D
 								}),
-								ItemTemplate = global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties(new global::Microsoft.UI.Xaml.DataTemplate(
+								ItemTemplate = global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties(global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(
 									__ResourceOwner_1,
-									new global::Microsoft.UI.Xaml.NewFrameworkTemplateBuilder(Build_UseCon_ResΞ1_DatTemΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem)))
+									new global::Uno.UI.FrameworkTemplateBuilder(Build_UseCon_ResΞ1_DatTemΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem)))
 							},
 							new SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7XamlApplyExtensions.XamlApplyHandler8((global::Microsoft.UI.Xaml.Controls.ItemsRepeater __p1) =>
 							{

@@ -23,9 +23,9 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			global::Microsoft.UI.Xaml.NameScope.SetNameScope(this, this.__nameScope);
 			var __that = this;
 			this.IsParsing = true;
-			this.Resources[ResourceStrings.GetString(-1795104327)] = new global::Uno.UI.Xaml.WeakResourceInitializer(this, __ResourceOwner => global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.DataTemplate>(new global::Microsoft.UI.Xaml.DataTemplate(__ResourceOwner, Build_UseCon_ResΞ0_DatTem)));
+			this.Resources[ResourceStrings.GetString(-1795104327)] = new global::Uno.UI.Xaml.WeakResourceInitializer(this, __ResourceOwner => global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.DataTemplate>(global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(__ResourceOwner, Build_UseCon_ResΞ0_DatTem)));
 			this.Resources[ResourceStrings.GetString(-1795105194)] = new global::Uno.UI.Xaml.WeakResourceInitializer(this, __ResourceOwner =>
-				 global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.DataTemplate>(new global::Microsoft.UI.Xaml.DataTemplate(__ResourceOwner, Build_UseCon_ResΞ1_DatTem))
+				 global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.DataTemplate>(global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(__ResourceOwner, Build_UseCon_ResΞ1_DatTem))
 			);
 			this.Resources[ResourceStrings.GetString(-1795105032)] = new global::Uno.UI.Xaml.WeakResourceInitializer(this, __ResourceOwner =>
 				global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.ContentArrangementDataTemplateSelector>(new global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.ContentArrangementDataTemplateSelector()
@@ -188,7 +188,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			var railCanvas = new global::Microsoft.UI.Xaml.Controls.Canvas();
 			railCanvas.IsParsing = true;
 			railCanvas.Children.Add(global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Controls.ItemsRepeater>(new global::Microsoft.UI.Xaml.Controls.ItemsRepeater() { IsParsing = true, Name = ResourceStrings.GetString(-1795129295), Margin = new global::Microsoft.UI.Xaml.Thickness(0), Layout = global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Controls.StackLayout>(new global::Microsoft.UI.Xaml.Controls.StackLayout() { Spacing = 0
-				}), ItemTemplate = (object)global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.DataTemplate>(new global::Microsoft.UI.Xaml.DataTemplate(this, Build_UseConΞ0_GriΞ4_GriΞ0_CanΞ0_IteRep_IteTemΞ0_DatTem))
+				}), ItemTemplate = (object)global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.DataTemplate>(global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(this, Build_UseConΞ0_GriΞ4_GriΞ0_CanΞ0_IteRep_IteTemΞ0_DatTem))
 			}
 			.SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7_XamlApply(__p1 =>
 			{

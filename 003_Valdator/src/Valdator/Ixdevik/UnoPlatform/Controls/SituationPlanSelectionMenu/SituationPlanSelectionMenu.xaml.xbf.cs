@@ -722,7 +722,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			/// Static members are shared by every instance of the menu, so whatever is assigned
 			/// here applies to all of them.
 			/// </summary>
-			public static global::System.Func<SituationPlanMenuCategory, int, Pair2<string, int>> CategoryRowSelector;
+			public static global::System.Func<SituationPlanMenuCategory, int, Pair<string, int>> CategoryRowSelector;
 			public static global::Uno.UI.Xaml.WeakResourceInitializer.ResourceInitializerWithOwner PrimaryResourceInitializer;
 			public static global::Uno.UI.Xaml.WeakResourceInitializer.ResourceInitializerWithOwner SecondaryResourceInitializer;
 			public static global::System.Func<object, (bool, object)> FirstForegroundGetter;
@@ -775,13 +775,13 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			{
 				// Each call wraps Build_UseCon_ResΞ0_DatTem in a new DataTemplate owned by
 				// resourceOwner, so repeated calls yield distinct template objects.
-				return GlobalStaticResources.__PreserveProperties(new global::Microsoft.UI.Xaml.DataTemplate(resourceOwner, new global::Microsoft.UI.Xaml.NewFrameworkTemplateBuilder(Build_UseCon_ResΞ0_DatTem)));
+				return GlobalStaticResources.__PreserveProperties(global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(resourceOwner, new global::Uno.UI.FrameworkTemplateBuilder(Build_UseCon_ResΞ0_DatTem)));
 			}
 
 			internal object CreateSecondDataTemplate(object resourceOwner)
 			{
 				// Same as CreateFirstDataTemplate, but built from the second resource template.
-				return GlobalStaticResources.__PreserveProperties(new global::Microsoft.UI.Xaml.DataTemplate(resourceOwner, new global::Microsoft.UI.Xaml.NewFrameworkTemplateBuilder(Build_UseCon_ResΞ1_DatTem)));
+				return GlobalStaticResources.__PreserveProperties(global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(resourceOwner, new global::Uno.UI.FrameworkTemplateBuilder(Build_UseCon_ResΞ1_DatTem)));
 			}
 
 			internal void InitializeCanvas(global::Microsoft.UI.Xaml.Controls.Canvas canvas)
