@@ -60,7 +60,7 @@ namespace Valdator.Ixdevik.ViewModels
         { get { return this.aaxx; } set { this.aaxx = value; this.ImageRasterScale = UndoEngineProvider.dso(); } }
 
         /// <summary>The <see cref="UndoEngineProvider.dso"/> value at which <see cref="Image"/> was last set.</summary>
-        protected float ImageRasterScale { get; private set; }
+        public float ImageRasterScale { get; private set; }
         /// <summary>The element's name.</summary>
         public string Name { get; set; }
         /// <summary>Supplies the text for <see cref="Description"/>.</summary>

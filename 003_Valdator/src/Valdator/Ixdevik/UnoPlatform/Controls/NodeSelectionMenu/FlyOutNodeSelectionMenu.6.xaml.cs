@@ -362,7 +362,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                 global::Microsoft.UI.Xaml.Controls.Grid.SetColumnSpan(__p1, 3);
                 // Background and BorderBrush are bound separately, each OneWay and each with its
                 // own change path.
-                __p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
+                __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
                 {
                     Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
                 }, __that, static (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx =>
@@ -434,7 +434,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                 __that._component_1 = __p1;
                 Owner7.__nameScope.RegisterName("Container", __p1);
                 __that.Container = __p1;
-                __p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
+                __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
                 {
                     Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
                 }, __that, static (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx =>

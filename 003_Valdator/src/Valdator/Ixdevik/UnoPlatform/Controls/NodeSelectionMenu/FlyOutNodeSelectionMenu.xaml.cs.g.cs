@@ -96,7 +96,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 
                     _component_1 = fph_image_logo_container;
                     fph_image_logo_container.SetBinding(FrameworkElement.TagProperty, CreateXBind(BindingMode.OneTime, TryGetInstance_xBind_31, null));
-                    fph_image_logo_container.SetBinding(FrameworkElement.BackgroundProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_32, ResourceStrings.GetString(-1795128925)));
+                    fph_image_logo_container.SetBinding(Panel.BackgroundProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_32, ResourceStrings.GetString(-1795128925)));
 
                     var owner = (__ResourceOwner_1 as global::Uno.UI.DataBinding.IWeakReferenceProvider).WeakReference;
                     fph_image_logo_container.Tapped += new __UseConΞ0_GriΞ2_IteRep_IteTemΞ0_DatTemΞ0_Gri_Tap_Tapped_Handler(owner).Invoke;

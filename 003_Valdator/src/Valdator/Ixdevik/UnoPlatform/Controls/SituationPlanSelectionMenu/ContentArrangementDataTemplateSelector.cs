@@ -27,7 +27,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
         /// </summary>
         protected override DataTemplate SelectTemplateCore(object o)
         {
-            if (((o as SituationPlanMenuItem)?.ListType == Ixdevik.ViewModels.GrondplanToolBoxItemsListType.FlowContent))
+            if (((o as SituationPlanMenuItem)?.ListType == Ixdevik.ViewModels.GrondplanToolBoxItemsListType.Flow))
             {
                 return FlowContentTemplate;
             }

@@ -147,7 +147,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
                 if (m_unoIconImage == null && TabInfo?.IconImage != null)
                 {
                     using var ms = new MemoryStream();
-                    TabInfo.IconImage.Save(ms, ImageFormat.Png);
+                    TabInfo.IconImage.SaveToStream(ms, Valdator.Drawing.ImageFormat.Png);
                     // Rewinds so SetSource reads the encoded PNG from its start and not from the
                     // end, where Save left the position.
                     ms.Seek(0, SeekOrigin.Begin);

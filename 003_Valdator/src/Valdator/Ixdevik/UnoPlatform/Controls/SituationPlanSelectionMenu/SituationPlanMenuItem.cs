@@ -49,7 +49,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
         public Ixdevik.ViewModels.GrondplanToolBoxItemsListType ListType { get; set; }
 
         public Microsoft.UI.Xaml.Media.Brush ContainerBackground =>
-            ListType == Ixdevik.ViewModels.GrondplanToolBoxItemsListType.FlowContent
+            ListType == Ixdevik.ViewModels.GrondplanToolBoxItemsListType.Flow
             ? _colorScheme.FlowContainerBackground
             : _colorScheme.ListContainerBackground;
     }

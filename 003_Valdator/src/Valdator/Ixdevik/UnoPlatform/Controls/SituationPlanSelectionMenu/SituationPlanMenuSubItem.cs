@@ -102,19 +102,19 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
             {
                 // The cache is keyed by ImageScale. For example, a bitmap built at 1.0 and read
                 // with 2.0 is rebuilt and kept for 2.0.
-                if (m_unoIconImage != null && m_unoIconImageScale != Item.ImageScale)
+                if (m_unoIconImage != null && m_unoIconImageScale != Item.ImageRasterScale)
                 {
                     m_unoIconImage = null;
                 }
                 if (m_unoIconImage == null && Item.Image != null)
                 {
                     using var ms = new MemoryStream();
-                    Item.Image.Save(ms, ImageFormat.Png);
+                    Item.Image.SaveToStream(ms, Valdator.Drawing.ImageFormat.Png);
                     // Rewinds after Save so SetSource reads the PNG from its start.
                     ms.Seek(0, SeekOrigin.Begin);
                     m_unoIconImage = new Microsoft.UI.Xaml.Media.Imaging.BitmapImage();
                     m_unoIconImage.SetSource(ms.AsRandomAccessStream());
-                    m_unoIconImageScale = Item.ImageScale;
+                    m_unoIconImageScale = Item.ImageRasterScale;
                 }
                 return m_unoIconImage;
             }

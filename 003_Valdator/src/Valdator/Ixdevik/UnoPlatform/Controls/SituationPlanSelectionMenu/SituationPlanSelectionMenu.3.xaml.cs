@@ -20,7 +20,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
                 global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 4);
                 // The x:Bind getter returns (false, default) when the context is not this menu or
                 // the instance lookup fails, so the binding reports no value instead of throwing.
-                __p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay }, __that, static (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, static (___ctx) => { var ___tctx = ___ctx as SituationPlanSelectionMenu;
+                __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay }, __that, static (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, static (___ctx) => { var ___tctx = ___ctx as SituationPlanSelectionMenu;
 if (___tctx == null) { return (false, default); }
 if (!SituationPlanSelectionMenu.TryGetInstance_xBind_17(___tctx, out var o)) { return (false, default); }
 return (true, o);
@@ -59,7 +59,7 @@ return (true, o);
                 // Registering in the host's name scope lets FindName on the menu return this grid.
                 Host.__nameScope.RegisterName(ResourceStrings.GetString(-1795129045), __p1);
                 __that.Container = __p1;
-                __p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay }, __that, static (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, static (___ctx) => { var ___tctx = ___ctx as SituationPlanSelectionMenu;
+                __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay }, __that, static (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, static (___ctx) => { var ___tctx = ___ctx as SituationPlanSelectionMenu;
 if (___tctx == null) { return (false, default); }
 if (!SituationPlanSelectionMenu.TryGetInstance_xBind_19(___tctx, out var o)) { return (false, default); }
 return (true, o);
@@ -86,7 +86,7 @@ return (true, o);
                 private object __ResourceOwner_1;
                 private global::Microsoft.UI.Xaml.UIElement __rootInstance;
                 private global::Microsoft.UI.Xaml.NameScope __nameScope = new global::Microsoft.UI.Xaml.NameScope();
-                private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isSelfHolding: true);
+                private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(true);
 
                 /// <summary>
                 /// Builds one menu entry: a GridView whose items are the entry's SubItems and whose
@@ -114,7 +114,7 @@ if (___tctx == null) { return (false, default); }
 if (!TryGetInstance_xBind_20(___tctx, out var o)) { return (false, default); }
 return (true, o);
 }, null, new[] { "SubItems" })));
-__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay }, static (___b) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, null, static (___ctx) => { var ___tctx = ___ctx as global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.ISituationPlanMenuItemBindable;
+__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, (global::Microsoft.UI.Xaml.Data.BindingBase)global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay }, static (___b) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, null, static (___ctx) => { var ___tctx = ___ctx as global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.ISituationPlanMenuItemBindable;
 if (___tctx == null) { return (false, default); }
 if (!TryGetInstance_xBind_21(___tctx, out var o)) { return (false, default); }
 return (true, o);
@@ -222,8 +222,8 @@ return true;
                 private object __ResourceOwner_1;
                 private global::Microsoft.UI.Xaml.UIElement __rootInstance;
                 private global::Microsoft.UI.Xaml.NameScope __nameScope = new global::Microsoft.UI.Xaml.NameScope();
-                private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isSelfHolding: true);
-                private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_1_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isSelfHolding: true);
+                private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(true);
+                private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_1_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(true);
             }
         }
     }

@@ -128,7 +128,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 					// In WinUI a panel with a null background is not hit-testable, so this bound
 					// brush must be non-null for the tile to react to the pointer outside the
 					// icon.
-					grid.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, CreateXBind(ResourceStrings.GetString(-1795128925), item => TryGetInstance_xBind_45(item, out var value) ? (true, value) : (false, null)));
+					grid.SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, CreateXBind(ResourceStrings.GetString(-1795128925), item => TryGetInstance_xBind_45(item, out var value) ? (true, value) : (false, null)));
 					// The handlers hold the owner only through a weak reference, so a tile left
 					// alive elsewhere does not keep the whole menu in memory.
 					var __UseConΞ0_GriΞ4_GriΞ0_CanΞ0_IteRep_IteTemΞ0_DatTemΞ0_Gri_PoiEnt_PointerEntered_Handler = new __SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7.__UseConΞ0_GriΞ4_GriΞ0_CanΞ0_IteRep_IteTemΞ0_DatTemΞ0_Gri_PoiEnt_PointerEntered_Handler((__ResourceOwner_1 as global::Uno.UI.DataBinding.IWeakReferenceProvider).WeakReference);

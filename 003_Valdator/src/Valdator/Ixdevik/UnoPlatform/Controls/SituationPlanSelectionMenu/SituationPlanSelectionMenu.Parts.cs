@@ -41,6 +41,10 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 		private readonly global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_19_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isWeak: true);
 		private readonly global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_20_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isWeak: true);
 
+		/// <summary>The list content's sub-item tiles are the tiles of the flow content (its GridView item template).</summary>
+		private static UIElement Build_UseCon_ResΞ1_DatTemΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem(object __owner, global::Uno.UI.TemplateMaterializationSettings __settings)
+			=> new __SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7.__UseCon_ResΞ0_DatTemΞ0_GriVie_IteTemΞ0_DatTem().Build(__owner, __settings);
+
 		private interface ISituationPlanSelectionMenu_Bindings
 		{
 			void Initialize();
@@ -52,6 +56,48 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 
 		private partial class __SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7
 		{
+			public partial class __UseCon_ResΞ1_DatTem
+			{
+				private static bool TryGetInstance_xBind_27(ISituationPlanMenuItemBindable item, out object o)
+				{
+					o = item.SubItems;
+					return true;
+				}
+
+				private static bool TryGetInstance_xBind_28(ISituationPlanMenuItemBindable item, out object o)
+				{
+					o = item.ContainerBackground;
+					return true;
+				}
+
+				private static bool TryGetInstance_xBind_29(ISituationPlanMenuItemBindable item, out object o) => TryGetInstance_xBind_28(item, out o);
+
+				private ComponentBindings Components => new ComponentBindings(() => new DependencyObject[] { _component_0, _component_1 });
+
+				private void __UpdateBindingsAndResources(FrameworkElement s, object e)
+				{
+					Components.Update();
+					Components.UpdateResources();
+				}
+
+				private void __StopTracking(object s, RoutedEventArgs e)
+				{
+					Components.StopTracking();
+				}
+			}
+
+			public class __UseConΞ0_GriΞ4_Gri_PoiWheCha_PointerWheelChanged_Handler
+			{
+				private readonly ManagedWeakReference _target;
+
+				public __UseConΞ0_GriΞ4_Gri_PoiWheCha_PointerWheelChanged_Handler(ManagedWeakReference target)
+				{
+					_target = target;
+				}
+
+				public void Invoke(object sender, PointerRoutedEventArgs e) => (_target.Target as SituationPlanSelectionMenu)?.CategoryRailViewport_PointerWheelChanged(sender, e);
+			}
+
 			public partial class __UseConΞ0_GriΞ4_GriΞ0_CanΞ0_IteRep_IteTemΞ0_DatTem
 			{
 				private object __ResourceOwner_1;
@@ -242,6 +288,12 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 	/// </summary>
 	internal static class SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7XamlApplyExtensions
 	{
+		public static ScrollViewer SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7_XamlApply(this ScrollViewer instance, XamlApplyHandler14 handler)
+		{
+			handler(instance);
+			return instance;
+		}
+
 		public delegate void XamlApplyHandler0(ContentArrangementDataTemplateSelector instance);
 		public delegate void XamlApplyHandler1(ColumnDefinition instance);
 		public delegate void XamlApplyHandler2(global::Microsoft.UI.Xaml.Shapes.Path instance);
@@ -253,6 +305,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 		public delegate void XamlApplyHandler8(ItemsRepeater instance);
 		public delegate void XamlApplyHandler10(GridView instance);
 		public delegate void XamlApplyHandler13(Image instance);
+		public delegate void XamlApplyHandler14(ScrollViewer instance);
 		public delegate void XamlApplyHandler9(DependencyObject instance);
 		public delegate void XamlApplyHandler11(DependencyObject instance);
 

@@ -93,7 +93,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)ResourceStrings.GetString(-1795105159)
 				});
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 0);
-				__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_2(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104551) })));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
@@ -128,7 +128,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)ResourceStrings.GetString(-1795105228)
 				});
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 1);
-				__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_4(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104551) })));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
@@ -138,7 +138,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			{
 				this._component_7 = __p1;
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 0);
-				__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_5(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104638) })));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
@@ -213,7 +213,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				__that.CategoryRailViewport = __p1;
 				global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 0);
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 2);
-				__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_10(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104440) })));
 				__p1.PointerWheelChanged += new global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu.__SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7.__UseConΞ0_GriΞ4_Gri_PoiWheCha_PointerWheelChanged_Handler(((global::Uno.UI.DataBinding.IWeakReferenceProvider)this).WeakReference).Invoke;
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
@@ -237,7 +237,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				this._component_13 = __p1;
 				__nameScope.RegisterName(ResourceStrings.GetString(-1794923871), __p1);
 				__that.Children = __p1;
-				__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_11(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104379) })));
 				global::Microsoft.UI.Xaml.Controls.ScrollViewer.SetVerticalScrollBarVisibility(__p1, global::Microsoft.UI.Xaml.Controls.ScrollBarVisibility.Auto);
 				global::Microsoft.UI.Xaml.Controls.ScrollViewer.SetHorizontalScrollBarVisibility(__p1, global::Microsoft.UI.Xaml.Controls.ScrollBarVisibility.Disabled);
@@ -295,7 +295,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)ResourceStrings.GetString(-1795105127)
 				});
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 0);
-				__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_14(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104551) })));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
@@ -330,7 +330,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)ResourceStrings.GetString(-1795104931)
 				});
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 1);
-				__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_16(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104551) })));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
@@ -340,7 +340,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			{
 				this._component_19 = __p1;
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 4);
-				__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_17(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104638) })));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
@@ -364,7 +364,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				this._component_2 = __p1;
 				__nameScope.RegisterName(ResourceStrings.GetString(-1795129045), __p1);
 				__that.Container = __p1;
-				__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_19(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104348) })));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();

@@ -130,8 +130,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
                     case nameof(Behaviour.SelectedItem):
                         SelectedItem = Behaviour.SelectedItem;
                         break;
-                    case nameof(Behaviour.SelectedCategoryChanged):
-                    case nameof(Behaviour.InteractionNeedChanged):
+                    case nameof(Behaviour.SelectedCategoryId):
+                    case nameof(Behaviour.HoveredElementId):
                         QueueCategoryRailUpdate();
                         break;
                     default:

@@ -896,7 +896,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(button, 0);
 				// Background uses a one-way binding over TryGetInstance_xBind_2. With no behaviour
 				// attached, it stays at its default.
-				button.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(
+				button.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(
 					new global::Microsoft.UI.Xaml.Data.Binding { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay },
 					__that,
 					(binding, target) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(binding, target, context =>

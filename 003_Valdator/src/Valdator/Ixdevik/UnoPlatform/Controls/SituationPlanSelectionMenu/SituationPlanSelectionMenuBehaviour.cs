@@ -6,6 +6,7 @@ using System.Linq;
 using Valdator.Ixdevik.ViewModels;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
+using RelayCommand = CommunityToolkit.Mvvm.Input.RelayCommand;
 using Uno.Extensions;
 
 namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
@@ -177,7 +178,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 		/// <summary>
 		/// This is -1 when there are no categories.
 		/// </summary>
-		private int CurrentIndex => EnumerableHelpers.IsEmpty(Categories) ? -1 : Categories.Select(c => c.CategoryId).IndexOf(SelectedCategoryId);
+		private int CurrentIndex => EnumerableHelpers.IsEmpty(Categories) ? -1 : Categories.Select(c => c.CategoryId).ToList().IndexOf(SelectedCategoryId);
 		/// <summary>
 		/// Clamped so Previous never goes below the first category. With 5 categories and index 0,
 		/// this stays 0.
