@@ -19,5 +19,5 @@ internal sealed class LengteSchemaProperty : ListPropertyScroller<Leiding, decim
     {
     }
 
-    protected override bool IsCircular => false;
+    protected override bool IsCircular() { return false; }
 }

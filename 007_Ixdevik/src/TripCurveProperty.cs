@@ -10,6 +10,6 @@ internal sealed class TripCurveProperty : ListPropertyScroller<AutomatischeSchak
     /// lists stay in sync.
     /// </summary>
     public TripCurveProperty(AutomatischeSchakelaar schakelaar)
-        :base(schakelaar, a => a.Uitschakelcurve, (a, b) => a.Uitschakelcurve = b, StandardValues.UitschakelcurveStandardValues.ScrollerValues, ResourceStringLoader.GetString(12634728))
+        :base(schakelaar, a => a.Uitschakelcurve, (a, b) => a.Uitschakelcurve = b, Valdator.Ixdevik.Model.StandardValues.UitschakelcurveStandardValues.ScrollerValues, ResourceStringLoader.GetString(12634728))
     { }
 }

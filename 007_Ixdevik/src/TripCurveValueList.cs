@@ -7,5 +7,5 @@ internal sealed class TripCurveValueList : ValidatedStringConverter
     /// The accepted strings are taken from the trip curve standard values shown in the property
     /// editor.
     /// </summary>
-    public TripCurveValueList() : base(StandardValues.UitschakelcurveStandardValues.PropertyEditorValues.ToList()) { }
+    public TripCurveValueList() : base(Valdator.Ixdevik.Model.StandardValues.UitschakelcurveStandardValues.PropertyEditorValues.ToList()) { }
 }

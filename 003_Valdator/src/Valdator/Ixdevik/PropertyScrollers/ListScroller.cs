@@ -82,4 +82,20 @@ partial class ListScroller<T, P> : IPropertyScroller
         var value = Peek(offset);
         m_propertySetter(m_subject, value);
     }
+
+    /// <summary>
+    /// The value offset steps from the current one. A current value missing from the list counts as
+    /// index -1, so the next value is the first entry. Without Wrap the index stops at both ends.
+    /// </summary>
+    private P? Peek(int offset)
+    {
+        int index = m_propertyList.IndexOf(m_propertyGetter(m_subject)) + offset;
+        if (!Wrap)
+        {
+            return m_propertyList[Utilities.Clip(index, 0, m_propertyList.Count - 1)];
+        }
+
+        index %= m_propertyList.Count;
+        return m_propertyList[index < 0 ? index + m_propertyList.Count : index];
+    }
 }

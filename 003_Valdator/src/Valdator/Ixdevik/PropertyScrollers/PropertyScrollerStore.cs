@@ -64,9 +64,9 @@ namespace Valdator.Ixdevik.PropertyScrollers
             }
             else if (subject is Schakelaar)
             {
-                yield return new SchakelaarTypeScroller((Schakelaar)subject);
-                yield return new SchakelaarAantalPolenScroller((Schakelaar)subject);
-                yield return new SchakelaarVerklikkerlampScroller((Schakelaar)subject);
+                yield return new SchakelaarTypeProperty((Schakelaar)subject);
+                yield return new PolesEditor((Schakelaar)subject);
+                yield return new SwitchIndicatorLampEditor((Schakelaar)subject);
             }
         }
     }
