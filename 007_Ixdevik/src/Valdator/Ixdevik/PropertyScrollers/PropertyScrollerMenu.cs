@@ -15,14 +15,14 @@ namespace Valdator.Ixdevik.PropertyScrollers
 		private Vector2D? m_mousePosition;
 		private Vector2D m_subjectPosition;
 		private Vector2D m_menuPosition;
-		private IResourceStore m_resourceStore;
+		private ITextStore m_resourceStore;
 		
 		public event EventHandler MenuInvalidated;
 		
 		private List<IPropertyScroller> m_propertyScrollers;
 		private IMouseButtonProvider m_mouseButtonProvider;
 		
-		public PropertyScrollerMenu(IEnumerable<IPropertyScroller> propertyScrollers, IMouseButtonProvider globalButtonProvider, IResourceStore resourceStore)
+		public PropertyScrollerMenu(IEnumerable<IPropertyScroller> propertyScrollers, IMouseButtonProvider globalButtonProvider, ITextStore resourceStore)
 		{
 			if (propertyScrollers == null)
 			{
@@ -32,7 +32,7 @@ namespace Valdator.Ixdevik.PropertyScrollers
 			// Layout2 is static, so this width choice applies to every menu until the next one is
 			// constructed. A label longer than 30 characters switches to the 265-unit width. This
 			// line throws if resourceStore is null.
-			if (propertyScrollers != null && propertyScrollers.FirstOrDefault(a => resourceStore.GetSafe(a.PropertyName).Length > 30) != null)
+			if (propertyScrollers != null && propertyScrollers.FirstOrDefault(a => resourceStore.GetString(a.PropertyName).Length > 30) != null)
 			{
 				Layout2.PropertyLabelWidth = Layout2.ExpandedWidth;
 			}
@@ -192,7 +192,7 @@ namespace Valdator.Ixdevik.PropertyScrollers
 					// The property
 					g.FillRectangle(bg, new Rectangle2D(left, top, Layout2.PropertyLabelWidth, Layout2.RowHeight));
 					g.FillRectangle(bg, new Rectangle2D(left + Layout2.PropertyLabelWidth + Layout2.Spacing, top, Layout2.ValueWidth, Layout2.RowHeight));
-					g.TryDrawString(this.m_resourceStore.GetSafe(propertyScroller.PropertyName), fontProperty, brushText, left + Layout2.TextPadding, top + Layout2.RowHeight / 2F, StringFormating.LeftVerticalCenter);
+					g.TryDrawString(this.m_resourceStore.GetString(propertyScroller.PropertyName), fontProperty, brushText, left + Layout2.TextPadding, top + Layout2.RowHeight / 2F, StringFormating.LeftVerticalCenter);
 					
 					var value = this.GetPropertyValue(propertyScroller.PeekCurrentValue);
 					g.TryDrawString(value, fontValue, brushText, left + Layout2.PropertyLabelWidth + Layout2.Spacing + Layout2.TextPadding, top + Layout2.RowHeight / 2F, StringFormating.LeftVerticalCenter);
@@ -205,6 +205,15 @@ namespace Valdator.Ixdevik.PropertyScrollers
 					i++;
 				}
 			}
+		}
+		
+		/// <summary>
+		/// The text shown for a value: through its type's converter (an enum shows its display text), empty
+		/// for no value.
+		/// </summary>
+		private string GetPropertyValue(object value)
+		{
+			return value == null ? string.Empty : System.ComponentModel.TypeDescriptor.GetConverter(value).ConvertToString(value);
 		}
 		
 		private void DrawButton(IGraphics g, Rectangle2D rect, bool previous, PropertyScrollerDrawingResources drawingResources)

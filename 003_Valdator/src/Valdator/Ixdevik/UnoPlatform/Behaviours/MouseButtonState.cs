@@ -5,7 +5,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Behaviours {
     /// Mutable snapshot of left, middle and right mouse buttons; the static helpers build or update
     /// it from pointer properties.
     /// </summary>
-    internal class MouseButtonState : IMouseButtons {
+    internal class MouseButtonState : IMouseButtons, Valdator.Ixdevik.Platform.IMouseButtonProvider {
 
         #region "Constructors - Destructors"
 
