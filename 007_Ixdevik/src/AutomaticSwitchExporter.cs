@@ -24,7 +24,7 @@ internal sealed class AutomaticSwitchExporter : ExportComponentFactory
         {
             contactor.InomIn = automatischeSchakelaar.NominaleStroomsterkte;
         }
-        if (automatischeSchakelaar.AantalPolen != AantalPolen.Onbekend)
+        if (automatischeSchakelaar.AantalPolen != Polen.NietGespecifieerd)
         {
             contactor.NrOfPoles = (int)automatischeSchakelaar.AantalPolen;
         }

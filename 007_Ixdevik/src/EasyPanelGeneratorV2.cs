@@ -23,7 +23,7 @@ internal sealed class CircuitBreakerConverter : ExportComponentFactory
 		AutomatischeSchakelaar next = node as AutomatischeSchakelaar;
 		if ( next == null )
 			return null;
-		if ( next.Type != Model.AutomatischeSchakelaarType.Mini || next.VerliesStroomsterkte > 0 )
+		if ( next.Type != Model.AutomatischeSchakelaarType.Automaat || next.VerliesStroomsterkte > 0 )
 			return null;
 
 		EasyPanel.CircuitBreaker nextTyped = new EasyPanel.CircuitBreaker();

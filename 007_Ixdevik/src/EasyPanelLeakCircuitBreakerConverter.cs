@@ -18,7 +18,7 @@ internal sealed class EasyPanelLeakCircuitBreakerConverter : ExportComponentFact
 		{
 			return null;
 		}
-		if (component.Type != ComponentType.Automatisch || component.VerliesStroomsterkte <= 0 || component.MaximumstroomBeveiliging == MaximumstroomBeveiliging.Selecteer)
+		if (component.Type != AutomatischeSchakelaarType.Automaat || component.VerliesStroomsterkte <= 0 || component.MaximumstroomBeveiliging == JaNee.Nee)
 		{
 			return null;
 		}
@@ -29,7 +29,7 @@ internal sealed class EasyPanelLeakCircuitBreakerConverter : ExportComponentFact
 		{
 			leakCurrentCircuitBreaker.InomIn = component.NominaleStroomsterkte;
 		}
-		if (component.AantalPolen != AantalPolen.Selecteer)
+		if (component.AantalPolen != Polen.NietGespecifieerd)
 		{
 			leakCurrentCircuitBreaker.NrOfPoles = (int)component.AantalPolen;
 		}

@@ -24,14 +24,14 @@ internal static class FileRegistrationHelper
         if (await fileService.Register(path))
         {
             _logger.Info("Registered ixdevikDocument file extension");
-            userInterface.ShowMessage("Registreren bestanden", "Ixdevik kan vanaf nu gestart worden door te dubbelklikken op bestanden met extensie " + Constants.FileExtension, UserInterfaceButtons.Ok, UserInterfaceIcon.Information);
+            userInterface.ShowMessage("Registreren bestanden", "Ixdevik kan vanaf nu gestart worden door te dubbelklikken op bestanden met extensie " + Constants.FileExtension, UserInterfaceButtons.OK, UserInterfaceIcon.Information);
         }
         else
         {
             _logger.Info("Error registring file association: " + fileService.LastActionDetails);
             // LastActionDetails is passed through the resource store, so a resource key reported
             // by the file service appears as readable text.
-            userInterface.ShowMessage("Registreren bestandstype mislukt", new [] { resourceStore.GetSafe(fileService.LastActionDetails)}, "Probeer Ixdevik als administrator op te starten en voer deze actie opnieuw uit." , UserInterfaceButtons.Ok, UserInterfaceIcon.Error);
+            userInterface.ShowMessage("Registreren bestandstype mislukt", new [] { resourceStore.GetSafe(fileService.LastActionDetails)}, "Probeer Ixdevik als administrator op te starten en voer deze actie opnieuw uit." , UserInterfaceButtons.OK, UserInterfaceIcon.Error);
         }
         return true;
     }

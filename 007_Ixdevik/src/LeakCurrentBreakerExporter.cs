@@ -9,7 +9,7 @@ internal sealed class LeakCurrentBreakerExporter : ExportComponentFactory
         if (node is not AutomatischeSchakelaar automatischeSchakelaar) return null;
         // Only earth-leakage breakers with a positive leakage current are exported, and never
         // those that also have overcurrent protection.
-        if (automatischeSchakelaar.Type != AutomatischeSchakelaarType.Aardlek || automatischeSchakelaar.VerliesStroomsterkte <= 0 || automatischeSchakelaar.MaximumstroomBeveiliging == JaNee.Ja) return null;
+        if (automatischeSchakelaar.Type != AutomatischeSchakelaarType.Automaat || automatischeSchakelaar.VerliesStroomsterkte <= 0 || automatischeSchakelaar.MaximumstroomBeveiliging == JaNee.Ja) return null;
         LeakCurrentBreaker breaker = new LeakCurrentBreaker();
         // Rated current and pole count are set only when they are not zero, so the breaker keeps
         // its own default otherwise.

@@ -7,5 +7,8 @@ namespace Valdator.Ixdevik
 
         // Scale value for converting millimeters to graphicdevice units (which are assumed to be hundredths of an inch).
         public const float MmToDevice = 3.937008f;
+
+        // Extension of the activation file that FileRegistrationHelper registers (AppBootstrap imports the same file).
+        public const string FileExtension = ".c05db4";
     }
 }

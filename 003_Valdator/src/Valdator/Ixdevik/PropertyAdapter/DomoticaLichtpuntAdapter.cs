@@ -58,7 +58,7 @@ namespace Valdator.Ixdevik.PropertyAdapter
             set { m_node.Type = value; }
         }
 
-        [DefaultValue(Aantal.Een)]
+        [DefaultValue(Model.Aantal.Een)]
         [XmlAttribute]
         [LocalizedCategory("Text.Model.Lichtpunt")]
         [TranslatedDisplayName("Text.Model.AantalBuislampen")]

@@ -6,7 +6,7 @@ namespace Valdator.Ixdevik.RenderBehaviours.Util {
         /// Auto mode or no page falls back to a fixed scale of 0.02.
         /// </summary>
         public static float PrintScale(GrondplanPage grondplanPage) {
-            if (grondplanPage == null || grondplanPage.PrintSchaalMode == GrondplanSchaal.Auto) {
+            if (grondplanPage == null || grondplanPage.PrintSchaalMode == AutomatischManueel.Automatisch) {
                 return 0.02f;
             }
             return grondplanPage.PrintSchaal;
