@@ -2,7 +2,7 @@ using Valdator.Ixdevik.Export.EasyPanel;
 using Valdator.Ixdevik.Model;
 using System;
 
-internal sealed class AutomaticSwitchConverter : NodeComponentMapper
+internal sealed class AutomaticSwitchConverter : ExportComponentFactory
 {
 	/// <summary>
 	/// Only automatic switches of type Contact become a Contactor; anything else gives null.

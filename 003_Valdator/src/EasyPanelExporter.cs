@@ -3,14 +3,14 @@ using System.Linq;
 
 internal sealed class EasyPanelExporter
 {
-	private global::System.Collections.Generic.List<NodeComponentMapper> mappers = new ();
+	private global::System.Collections.Generic.List<ExportComponentFactory> mappers = new ();
 
 	public EasyPanelExporter()
 	{
 		// Order matters here: GetComponents stops at the first mapper that returns a component, so
 		// more specific mappers must come before UnknownComponentFactory.
 		mappers.Add(new LeakCurrentBreakerFactory());
-		mappers.Add(new CircuitBreakerMapper());
+		mappers.Add(new CircuitBreakerConverter());
 		mappers.Add(new LeakCurrentBreakerBuilder());
 		mappers.Add(new FuseExporter());
 		mappers.Add(new ImpulsRelayFactory());
@@ -163,9 +163,9 @@ internal sealed class EasyPanelExporter
 			global::Valdator.Ixdevik.Export.EasyPanel.BaseComponent me = null;
 			// The first mapper that returns a non-null component wins, so the order of the list
 			// set up in the constructor decides which mapper handles a node.
-			foreach (NodeComponentMapper n in mappers)
+			foreach (ExportComponentFactory n in mappers)
 			{
-				global::Valdator.Ixdevik.Export.EasyPanel.BaseComponent toMe = n.ToComponent(node);
+				global::Valdator.Ixdevik.Export.EasyPanel.BaseComponent toMe = n.CreateComponent(node);
 				if (toMe != null)
 				{
 					me = toMe;

@@ -2,9 +2,9 @@ using Valdator.Ixdevik.Export.EasyPanel;
 using Valdator.Ixdevik.Model;
 using SmeltVeiligheid = Valdator.Ixdevik.Export.EasyPanel.Fuse;
 
-internal sealed class FuseExporter : NodeComponentMapper
+internal sealed class FuseExporter : ExportComponentFactory
 {
-	public override BaseComponent? Map(Node node)
+	public override BaseComponent? CreateComponent(Node node)
 	{
 		// Returns null for any node that is not a Smeltveiligheid, so callers can try each mapper
 		// in turn.

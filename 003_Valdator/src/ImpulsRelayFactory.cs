@@ -1,6 +1,6 @@
 using Valdator.Ixdevik.Export.EasyPanel;
 
-internal sealed class ImpulsRelayFactory : NodeComponentMapper
+internal sealed class ImpulsRelayFactory : ExportComponentFactory
 {
 	public override BaseComponent? CreateComponent(Valdator.Ixdevik.Model.Node node)
 	{

@@ -1,16 +1,16 @@
 using Valdator.Ixdevik.Export.EasyPanel;
 using Valdator.Ixdevik.Model;
 
-internal sealed class LeakCurrentBreakerBuilder : NodeComponentMapper
+internal sealed class LeakCurrentBreakerBuilder : ExportComponentFactory
 {
-    public override BaseComponent? CreateComponentStadIfNotNull(Node node)
+    public override BaseComponent? CreateComponent(Node node)
     {
         if (node is not AutomatischeSchakelaar automatischeSchakelaar)
         {
             return null;
         }
 
-        if ((automatischeSchakelaar.Type == AutomatischeSchakelaarType.Differentieel) &&
+        if ((automatischeSchakelaar.Type == AutomatischeSchakelaarType.Automaat) &&
             (automatischeSchakelaar.VerliesStroomsterkte > 0) &&
             (automatischeSchakelaar.MaximumstroomBeveiliging != 0))
         {

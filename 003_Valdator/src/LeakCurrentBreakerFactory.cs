@@ -2,7 +2,7 @@ using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.Export.EasyPanel;
 
 internal sealed class LeakCurrentBreakerFactory
-: NodeComponentMapper
+: ExportComponentFactory
 {
 	public LeakCurrentBreakerFactory()
 	{
@@ -12,18 +12,18 @@ internal sealed class LeakCurrentBreakerFactory
 	/// Maps only differential breakers that have a positive leakage current and where
 	/// MaximumstroomBeveiliging is not Ja; all other nodes give null.
 	/// </summary>
-	public override BaseComponent CreateFor(Node input)
+	public override BaseComponent CreateComponent(Node input)
 	{
 		if (input is not AutomatischeSchakelaar switch_input)
 			return null;
-		if (switch_input.Type == AutomatischeSchakelaarType.Differentieel && switch_input.VerliesStroomsterkte > 0 && switch_input.MaximumstroomBeveiliging != JaNee.Ja)
+		if (switch_input.Type == AutomatischeSchakelaarType.Automaat && switch_input.VerliesStroomsterkte > 0 && switch_input.MaximumstroomBeveiliging != JaNee.Ja)
 		{
 			LeakCurrentBreaker leakCurrentBreaker = new LeakCurrentBreaker();
 			// A zero rating or the Original pole count leaves the component's own default in
 			// place.
 			if (switch_input.NominaleStroomsterkte != 0)
 			{ leakCurrentBreaker.InomIn = switch_input.NominaleStroomsterkte; }
-			if (switch_input.AantalPolen != AantalPolen.Original)
+			if (switch_input.AantalPolen != Polen.NietGespecifieerd)
 			{ leakCurrentBreaker.NrOfPoles = (int)switch_input.AantalPolen; }
 			leakCurrentBreaker.Value = switch_input.VerliesStroomsterkte;
 			return leakCurrentBreaker;

@@ -1,7 +1,7 @@
 using Valdator.Ixdevik.Export.EasyPanel;
 using Valdator.Ixdevik.Model;
 
-internal sealed class UnknownComponentFactory : NodeComponentMapper
+internal sealed class UnknownComponentFactory : ExportComponentFactory
 {
     public UnknownComponentFactory()
     {

@@ -4,7 +4,7 @@ using Valdator.Ixdevik.Model;
 namespace Valdator.Ixdevik.Export.EasyPanel.Converters
 {
     /// <summary>
-    /// Maps an Ldg12345 automatic switch without leak current to a plain circuit breaker. Empty,
+    /// Maps an Automaat automatic switch without leak current to a plain circuit breaker. Empty,
     /// zero or None fields keep the component defaults.
     /// </summary>
     class ToCircuitBreaker : ToBaseComponent
@@ -15,7 +15,7 @@ namespace Valdator.Ixdevik.Export.EasyPanel.Converters
             if (automaatInn == null)
                 return null;
 
-            if (automaatInn.Type != AutomatischeSchakelaarType.Ldg12345)
+            if (automaatInn.Type != AutomatischeSchakelaarType.Automaat)
                 return null;
 
             // Any positive leak current belongs to the leak-current converters instead.
@@ -34,7 +34,7 @@ namespace Valdator.Ixdevik.Export.EasyPanel.Converters
                 circBreaker.InomIn = automaatInn.NominaleStroomsterkte;
             }
 
-            if (automaatInn.AantalPolen != AantalPolen.None)
+            if (automaatInn.AantalPolen != Polen.NietGespecifieerd)
             {
                 circBreaker.NrOfPoles = (int)automaatInn.AantalPolen;
             }

@@ -22,7 +22,7 @@ namespace Valdator.Ixdevik.Export.EasyPanel.Converters
                 contactor.InomIn = schakelInn.NominaleStroomsterkte;
             }
 
-            if (schakelInn.AantalPolen != AantalPolen.None)
+            if (schakelInn.AantalPolen != Polen.NietGespecifieerd)
             {
                 contactor.NrOfPoles = (int)schakelInn.AantalPolen;
             }

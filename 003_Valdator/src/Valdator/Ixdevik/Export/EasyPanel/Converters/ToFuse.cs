@@ -21,7 +21,7 @@ namespace Valdator.Ixdevik.Export.EasyPanel.Converters
                 fuse.InomIn = smeltInn.NominaleStroomsterkte;
             }
 
-            if (smeltInn.AantalPolen != AantalPolen.None)
+            if (smeltInn.AantalPolen != Polen.NietGespecifieerd)
             {
                 fuse.NrOfPoles = (int)smeltInn.AantalPolen;
             }

@@ -4,8 +4,8 @@ using Valdator.Ixdevik.Model;
 namespace Valdator.Ixdevik.Export.EasyPanel.Converters
 {
     /// <summary>
-    /// Ldg12345 with a positive leak current and overcurrent protection other than Ja. Both Nee and
-    /// None land here, because this converter is tried before the combined one.
+    /// An Automaat with a positive leak current and overcurrent protection other than Ja (Nee); this
+    /// converter is tried before the combined one.
     /// </summary>
     class ToLeakCurrentBreaker : ToBaseComponent
     {
@@ -15,7 +15,7 @@ namespace Valdator.Ixdevik.Export.EasyPanel.Converters
             if (digital == null)
                 return null;
 
-            if (digital.Type != AutomatischeSchakelaarType.Ldg12345)
+            if (digital.Type != AutomatischeSchakelaarType.Automaat)
                 return null;
 
             if (digital.VerliesStroomsterkte <= 0)
@@ -33,7 +33,7 @@ namespace Valdator.Ixdevik.Export.EasyPanel.Converters
                 lfb.InomIn = digital.NominaleStroomsterkte;
             }
 
-            if (digital.AantalPolen != AantalPolen.None)
+            if (digital.AantalPolen != Polen.NietGespecifieerd)
             {
                 lfb.NrOfPoles = (int)digital.AantalPolen;
             }

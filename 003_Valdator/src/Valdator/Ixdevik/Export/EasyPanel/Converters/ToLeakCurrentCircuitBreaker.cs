@@ -4,8 +4,8 @@ using Valdator.Ixdevik.Model;
 namespace Valdator.Ixdevik.Export.EasyPanel.Converters
 {
     /// <summary>
-    /// Ldg12345 with leak current and overcurrent protection Ja. None is rejected here, and Nee is
-    /// already taken by the earlier leak-current converter.
+    /// An Automaat with leak current and overcurrent protection Ja. Nee is rejected here; the earlier
+    /// leak-current converter takes it.
     /// </summary>
     class ToLeakCurrentCircuitBreaker : ToBaseComponent
     {
@@ -15,13 +15,13 @@ namespace Valdator.Ixdevik.Export.EasyPanel.Converters
             if (digital == null)
                 return null;
 
-            if (digital.Type != AutomatischeSchakelaarType.Ldg12345)
+            if (digital.Type != AutomatischeSchakelaarType.Automaat)
                 return null;
 
             if (digital.VerliesStroomsterkte <= 0)
                 return null;
 
-            if (digital.MaximumstroomBeveiliging == JaNee.None)
+            if (digital.MaximumstroomBeveiliging == JaNee.Nee)
                 return null;
 
             LeakCurrentCircuitBreaker lfb = new LeakCurrentCircuitBreaker();
@@ -31,7 +31,7 @@ namespace Valdator.Ixdevik.Export.EasyPanel.Converters
                 lfb.InomIn = digital.NominaleStroomsterkte;
             }
 
-            if (digital.AantalPolen != AantalPolen.None)
+            if (digital.AantalPolen != Polen.NietGespecifieerd)
             {
                 lfb.NrOfPoles = (int)digital.AantalPolen;
             }
