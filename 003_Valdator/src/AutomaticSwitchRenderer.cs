@@ -17,12 +17,12 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
         var node = GetNode();
         var textStyle = palette.BodyShape(context, selected);
         // The return values of SmallTextStyle and ThinPaint are not used here.
-        palette.SmallTextStyle(context, selected);
+        palette.SmallShape(context, selected);
         var outline = palette.OutlinePaint(color);
         var line = palette.LinePaint(color);
         palette.ThinPaint(color);
         var fill = palette.FillPaint(color);
-        var textBrush = palette.TextBrush(color);
+        var textBrush = palette.SolidBrush(color);
 
         context.DrawEllipse(line, -node.Width / 2f, 0f, -2f, 0f);
         // Draaischakelaar draws a small circle and bar between x = 2 and 4, so its right lead

@@ -24,7 +24,7 @@ internal sealed class BranddetectorRenderer : NodeElement<Branddetector>
         TextStyle symbollabel = ctx.BodyShape(g, isJustOutput);
         IStyleProvider penofill = ctx.FillPaint(tekstkleur);
         IStyleProvider pen = ctx.LinePaint(tekstkleur);
-        Brush2 brush = ctx.GetNormalTextInnerBrush(tekstkleur);
+        Brush2 brush = ctx.SolidBrush(tekstkleur);
         const TextAlignment rthe = TextAlignment.Center;
 
         // The filled body is a circle of diameter Width, centred on the origin.

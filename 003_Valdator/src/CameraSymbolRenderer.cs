@@ -12,7 +12,7 @@ internal sealed class CameraSymbolRenderer : NodeElement<Camera>
         TextStyle textStyle = palette.BodyShape(context, alsSymbool);
         IStyleProvider fillStyle = palette.FillPaint(color);
         IStyleProvider lineStyle = palette.LinePaint(color);
-        Brush2 textBrush = palette.TextBrush(color);
+        Brush2 textBrush = palette.SolidBrush(color);
         TextAlignment alignment = TextAlignment.Center;
         GraphicsState state = context.SaveState();
         switch (GetNode().Type)

@@ -21,7 +21,7 @@ internal sealed class ContactdoosCommunicatieDrawer : NodeElement<ContactdoosCom
 			return;
 		}
 		TextStyle textOptions = documentContext.BodyShape(renderer, selected);
-		Brush2 textBrush = documentContext.GetTextBrush(lineColor);
+		Brush2 textBrush = documentContext.SolidBrush(lineColor);
 		TextAlignment textAlignment = default;
 		Rectangle2D layoutFrame = new Rectangle2D(0f, 0f, GetNode().Width * 3f, 20f);
 		GraphicsState oldTransform = renderer.SaveState();

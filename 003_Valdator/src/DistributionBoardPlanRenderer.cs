@@ -26,7 +26,7 @@ internal sealed class DistributionBoardPlanRenderer : NodeElement<VerdeelbordGro
                 context.Rotate(180);
             }
             var textStyle = palette.BodyShape(context, highlighted);
-            var textBrush = palette.TextBrush(color);
+            var textBrush = palette.SolidBrush(color);
 
             TextSanitizer.AddText(context, GetNode().Nummer, textStyle, textBrush, 0, 0.25f, TextAlignment.Center);
 

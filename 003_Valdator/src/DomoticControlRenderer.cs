@@ -12,7 +12,7 @@ internal sealed class DomoticControlRenderer : NodeElement<DomoticaSturing>
     {
         var node = GetNode();
         palette.StrokeShape(context, selected);
-        palette.TextBrush(color);
+        palette.SolidBrush(color);
 
         // Centres the icons, which are spaced 2.5 apart. With 3 icons the first goes at x = -2.5,
         // then 0, then 2.5. This needs CountIcons to match the number of flags checked below.

@@ -32,7 +32,7 @@ internal sealed class DomoticaModuleRenderer : NodeElement<DomoticaModule>
     {
         IStyleProvider omtrek = palet.OutlinePaint(kleur);
         IStyleProvider lijn = palet.LinePaint(kleur);
-        Brush2 tekstKleur = palet.TextBrush(kleur);
+        Brush2 tekstKleur = palet.SolidBrush(kleur);
         TextStyle lettertype = palet.BodyShape(context, editswitch);
         TextAlignment uitlijning = TextAlignment.Center;
 

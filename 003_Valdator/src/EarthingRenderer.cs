@@ -20,7 +20,7 @@ internal sealed class EarthingRenderer : NodeElement<Aarding>
 		if (!string.IsNullOrEmpty(GetNode().Tekst))
 		{
 			TextStyle font = palette.BodyShape(g, forBom);
-			Brush2 textBrush = palette.TextBrush(color);
+			Brush2 textBrush = palette.SolidBrush(color);
 			GraphicsState previousState = g.SaveState();
 			// When the export rotation points left the text is turned 180 degrees so it does not
 			// read upside down.

@@ -19,28 +19,28 @@ public sealed class GroundPlanPaints(IBrushFactory brushFactory)
     {
         // Every tint paint uses alpha 220 of 255, about 86 percent opaque, except the primary tint
         // at 150.
-        return brushFactory.CreateBrush(Valdator.Drawing.Color.FromArgb(220, accentColor));
+        return brushFactory.CreateBrushHandle(Valdator.Drawing.Color.FromArgb(220, accentColor));
     }
 
     public BrushHandle BaseTintPaint()
     {
-        return brushFactory.CreateBrush(Valdator.Drawing.Color.FromArgb(220, baseColor));
+        return brushFactory.CreateBrushHandle(Valdator.Drawing.Color.FromArgb(220, baseColor));
     }
 
     public BrushHandle PrimaryTintPaint()
     {
-        return brushFactory.CreateBrush(Valdator.Drawing.Color.FromArgb(150, primaryColor));
+        return brushFactory.CreateBrushHandle(Valdator.Drawing.Color.FromArgb(150, primaryColor));
     }
 
     public StrokeStyle PrimaryStroke()
     {
         // The stroke width scales with the scale factor, so a factor of 1.5 gives a 3-unit pen.
-        return brushFactory.CreatePen(Valdator.Drawing.Color.FromArgb(150, primaryColor), 2 * UndoEngineProvider.ScaleFactor());
+        return brushFactory.CreatePen(Valdator.Drawing.Color.FromArgb(150, primaryColor), 2 * UndoEngineProvider.GetScaleY());
     }
 
     public BrushHandle DefaultPaint()
     {
-        return brushFactory.CreateBrush(Valdator.Drawing.Color.Black);
+        return brushFactory.CreateBrushHandle(Valdator.Drawing.Color.Black);
     }
 
     public TextFont PrimaryFont()
@@ -56,27 +56,27 @@ public sealed class GroundPlanPaints(IBrushFactory brushFactory)
 
     public BrushHandle SecondaryTintPaint()
     {
-        return brushFactory.CreateBrush(Valdator.Drawing.Color.FromArgb(220, secondaryColor));
+        return brushFactory.CreateBrushHandle(Valdator.Drawing.Color.FromArgb(220, secondaryColor));
     }
 
     public BrushHandle WhitePaint()
     {
-        return brushFactory.CreateBrush(Valdator.Drawing.Color.FromArgb(220, whiteColor));
+        return brushFactory.CreateBrushHandle(Valdator.Drawing.Color.FromArgb(220, whiteColor));
     }
 
     public BrushHandle LightGreyPaint()
     {
-        return brushFactory.CreateBrush(Valdator.Drawing.Color.FromArgb(220, lightGreyColor));
+        return brushFactory.CreateBrushHandle(Valdator.Drawing.Color.FromArgb(220, lightGreyColor));
     }
 
     public StrokeStyle MutedStroke()
     {
-        return brushFactory.CreatePen(mutedStrokeColor, UndoEngineProvider.ScaleFactor());
+        return brushFactory.CreatePen(mutedStrokeColor, UndoEngineProvider.GetScaleY());
     }
 
     public StrokeStyle DarkNavyStroke()
     {
         // Made with CreateOutline rather than CreatePen, unlike the other strokes.
-        return brushFactory.CreateOutline(darkNavyColor, 2 * UndoEngineProvider.ScaleFactor());
+        return brushFactory.CreateOutline(darkNavyColor, 2 * UndoEngineProvider.GetScaleY());
     }
 }

@@ -12,7 +12,7 @@ internal sealed class HeaterRenderer : NodeElement<Verwarmingstoestel>
 	{
 		IStyleProvider linePen = palette.FillPaint(color);
 		IStyleProvider thinLinePen = palette.LinePaint(color);
-		palette.TextBrush(color);
+		palette.SolidBrush(color);
 		Valdator.Math.Rectangle2D rectangle2D = new Valdator.Math.Rectangle2D(-GetNode().Width / 2f, -GetNode().Height / 2f, GetNode().Width, GetNode().Height);
 		// Storage heaters hatch a smaller inset area: with a fan it takes only the left part so
 		// the fan circles fit on the right, without one it is inset 1.5 by 1 on each side.

@@ -13,7 +13,7 @@ internal sealed class IntercomRenderer : NodeElement<Intercom>
     {
         TextStyle textStyle = dispatcher.BodyShape(dc, inSelectie);
         IStyleProvider lampColor = dispatcher.FillPaint(color);
-        Brush2 tempColor = dispatcher.TextBrush(color);
+        Brush2 tempColor = dispatcher.SolidBrush(color);
         TextAlignment status = TextAlignment.Center;
         dc.FillEllipse(lampColor, -4f, -2f, 6f, 4f);
         dc.FillEllipse(lampColor, -1f, -1f, 1f, 2f);

@@ -25,7 +25,7 @@ internal sealed class MaatRenderer : ElementHolder<Maat>
 		CalculatedMaatInfo calculated = GetElement().CalculatedInfo;
 
 		var pen = documentContext.PaintWithOpacity( lineColor, GetElement().PrintScale );
-		var darkBrush = documentContext.GetTextBrush( lineColor );
+		var darkBrush = documentContext.SolidBrush( lineColor );
 		// Text and end markers are sized inversely to the scale. Example: a scale of 0.02 gives a
 		// font factor of 100 and a marker side of 50.
 		var textOptions = documentContext.SectorShape( renderer, forExport, 2f / GetElement().PrintScale );

@@ -14,7 +14,7 @@ internal sealed class MicrophoneRenderer : NodeElement<Microfoon>
 		TextStyle font = palette.BodyShape(g, forBom);
 		IStyleProvider linePen = palette.FillPaint(color);
 		IStyleProvider thinLinePen = palette.LinePaint(color);
-		Brush2 textBrush = palette.TextBrush(color);
+		Brush2 textBrush = palette.SolidBrush(color);
 		TextAlignment alignment = TextAlignment.Center;
 		g.DrawLine(linePen, -3f, -2f, 4f, 4f);
 		g.DrawEllipse(linePen, 1f, -2f, 1f, 2f);

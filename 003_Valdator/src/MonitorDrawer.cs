@@ -17,7 +17,7 @@ internal sealed class MonitorDrawer : NodeElement<Valdator.Ixdevik.Model.Monitor
         TextStyle textStyle = palette.BodyShape(context, highlight);
         IStyleProvider fillPaint = palette.FillPaint(color);
         IStyleProvider linePaint = palette.LinePaint(color);
-        Brush2 textBrush = palette.TextBrush(color);
+        Brush2 textBrush = palette.SolidBrush(color);
         TextAlignment alignment = TextAlignment.Center;
         // The body is 6 high. The inner ellipse is inset 0.5 at the top and sides and 1.5 at the
         // bottom, giving an inner height of 4.

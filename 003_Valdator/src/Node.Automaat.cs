@@ -35,7 +35,7 @@ internal sealed class CustomNodeRenderer : NodeElement<CustomNode>
         // node's top edge.
         if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)
         {
-            TextSanitizer.AddText(context, "x" + GetNode().Aantal.ToString(System.Globalization.CultureInfo.InvariantCulture), palette.BodyShape(context, outline), palette.GetDefaultDrawBrush(color), 0f, -GetNode().Height / 2f - 1f, TextAlignment.CENTERBOTTOM);
+            TextSanitizer.AddText(context, "x" + GetNode().Aantal.ToString(System.Globalization.CultureInfo.InvariantCulture), palette.BodyShape(context, outline), palette.SolidBrush(color), 0f, -GetNode().Height / 2f - 1f, TextAlignment.CENTERBOTTOM);
         }
 
         // The address label is drawn whether or not the count label was drawn.
@@ -50,7 +50,7 @@ internal sealed class StekkerRenderer : NodeElement<Stekker>
 
     public override void RenderNode(IDrawingContext context, Color color, DrawMode mode, bool outline, float? rotationOverrideDegrees, GrondplanNodeAdresPlaatsing? adres, RenderOptions arguments, IRenderPalette palette)
     {
-        Brush2 brush = palette.GetDefaultDrawBrush(color);
+        Brush2 brush = palette.SolidBrush(color);
         // Draws a bar 1.5 units tall, centred on the origin, across the full node width.
         context.StrokeEllipse(brush, -GetNode().Width / 2f, -0.75f, GetNode().Width, 1.5f);
     }

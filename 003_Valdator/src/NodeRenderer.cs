@@ -248,7 +248,7 @@ public sealed class NodeRenderer
                 if (_drawNodeNames && NodeLayout.TryGetLabelPlacement(n, out Valdator.Math.Vector2D location, out Rectangle2D labelRect))
                 {
                     TextStyle nodealphabet = ctx.CreateSpecialSmallAlphabet(g, isJustOutput);
-                    Brush2 naambrush = ctx.GetNormalTextInnerBrush(IRenderPalette.DefaultStroke);
+                    Brush2 naambrush = ctx.SolidBrush(IRenderPalette.DefaultStroke);
                     if (labelRect != null)
                     {
                         TextSanitizer.AddText(g, n.NaamKring, nodealphabet, naambrush, labelRect, TextAlignment.Right);

@@ -29,7 +29,7 @@ internal sealed class NoteRenderer : NodeElement<Nota>
 
         Rectangle2D drawArea;
 
-        Brush2 brush = painter.GetBrush(kleur);
+        Brush2 brush = painter.SolidBrush(kleur);
 
         // Measuring needs a screen context, so blueprint rendering uses the stored size as it
         // stands.

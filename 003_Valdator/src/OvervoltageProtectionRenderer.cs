@@ -14,7 +14,7 @@ internal sealed class OvervoltageProtectionRenderer : NodeElement<Overspanningsb
         var fill = palette.FillPaint(color);
         var line = palette.LinePaint(color);
         var textStyle = palette.BodyShape(context, selected);
-        var textBrush = palette.TextBrush(color);
+        var textBrush = palette.SolidBrush(color);
         var alignment = TextAlignment.BottomCenter;
 
         // Base line across the full node width at y = 5. The other strokes are built on this base

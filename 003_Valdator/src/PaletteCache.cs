@@ -37,7 +37,7 @@ public sealed class PaletteCache : IRenderPalette
     {
         if (!cache_TextPens.ContainsKey(kleur))
         {
-            var pen = resources.CreateSolidBrush(kleur);
+            var pen = resources.CreateBrushHandle(kleur);
             cache_TextPens.Add(kleur, pen);
         }
         return cache_TextPens[kleur];
@@ -47,7 +47,7 @@ public sealed class PaletteCache : IRenderPalette
     /// </summary>
     public BrushHandle HandleBrush(Valdator.Drawing.Color kleur)
     {
-        return resources.CreateSolidBrush(kleur);
+        return resources.CreateBrushHandle(kleur);
     }
     #region Text/Font
 
@@ -121,7 +121,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     private TextStyle GetLightTextStyle(IDrawingContext d, bool geenHoverEffect, float benodigdeDikte)
     {
-        Func<string, float, TextStyle> maakFont = resources.CreateFontLight;
+        Func<string, float, TextStyle> maakFont = resources.CreateFontVariant;
         return GetCachedFont(lightFontCache, d, IRenderPalette.TextStyleOne, benodigdeDikte, geenHoverEffect, maakFont);
     }
 
@@ -295,7 +295,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     public BrushHandle DefaultOutline()
     {
-        return resources.CreateSolidBrush(IRenderPalette.ShadowFill);
+        return resources.CreateBrushHandle(IRenderPalette.ShadowFill);
     }
     public StrokeStyle BrushForScale(float schaal)
     {
@@ -305,7 +305,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     public BrushHandle AltOutline()
     {
-        return resources.CreateSolidBrush(IRenderPalette.HighlightStroke);
+        return resources.CreateBrushHandle(IRenderPalette.HighlightStroke);
     }
     public IStyleProvider PaintForWidth(float schaal)
     {
@@ -323,7 +323,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     public BrushHandle BaseOutline()
     {
-        return resources.CreateSolidBrush(IRenderPalette.ShadowStroke);
+        return resources.CreateBrushHandle(IRenderPalette.ShadowStroke);
     }
     /// <summary>
     /// maakt font bij rasterpunten
@@ -382,7 +382,7 @@ public sealed class PaletteCache : IRenderPalette
     public StrokeStyle BrushForSegment(Valdator.Drawing.Color k, TwoPointGrondplanElement den, float schaal)
     {
         float sqsDkt = 1.5f / schaal;
-        return resources.CreateSegmentPen(k, sqsDkt);
+        return resources.CreateStroke(k, sqsDkt);
     }
     public IStyleProvider PaintForSegmentWidth(Valdator.Drawing.Color k, TwoPointGrondplanElement den, float schaal)
     {
@@ -392,7 +392,7 @@ public sealed class PaletteCache : IRenderPalette
     public BrushHandle OutlineForSegment(Valdator.Drawing.Color k, TwoPointGrondplanElement den)
     {
         // An alpha of 35 out of 255 keeps the hue but makes the fill mostly transparent.
-        return resources.CreateSolidBrush(Valdator.Drawing.Color.FromArgb(35, k));
+        return resources.CreateBrushHandle(Valdator.Drawing.Color.FromArgb(35, k));
     }
     public IStyleProvider ShadowPaint(Valdator.Drawing.Color k)
     {
@@ -416,7 +416,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     public BrushHandle DashedOutlineForTwoPoint(Valdator.Drawing.Color? k, TwoPointGrondplanElement den)
     {
-        return resources.CreateSolidBrush(k ?? Valdator.Drawing.Color.FromArgb(255, 255, 255, 255));
+        return resources.CreateBrushHandle(k ?? Valdator.Drawing.Color.FromArgb(255, 255, 255, 255));
     }
     public IStyleProvider PaintForArrow(Valdator.Drawing.Color k, TwoPointGrondplanElement den)
     {
@@ -435,7 +435,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     public BrushHandle OutlineForTwoPoint(Valdator.Drawing.Color? k, TwoPointGrondplanElement den)
     {
-        return resources.CreateSolidBrush(k ?? Valdator.Drawing.Color.FromArgb(255, 255, 255, 255));
+        return resources.CreateBrushHandle(k ?? Valdator.Drawing.Color.FromArgb(255, 255, 255, 255));
     }
     public IStyleProvider PaintForHandle(Valdator.Drawing.Color k, TwoPointGrondplanElement den)
     {
@@ -451,7 +451,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     public BrushHandle OutlineForHandle(Valdator.Drawing.Color k)
     {
-        return resources.CreateSolidBrush(k);
+        return resources.CreateBrushHandle(k);
     }
     public IStyleProvider PaintForLine(Valdator.Drawing.Color k, Lijn den)
     {
@@ -477,7 +477,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     public BrushHandle EmptyOutline()
     {
-        return resources.CreateSolidBrush(IRenderPalette.DangerGlow);
+        return resources.CreateBrushHandle(IRenderPalette.DangerGlow);
     }
     #endregion
 }

@@ -13,7 +13,7 @@ internal sealed class PushButtonRenderer : NodeElement<Drukknop>
         TextStyle compactTextStyle = palette.StrokeShape(context, alsSymbool);
         IStyleProvider fillStyle = palette.FillPaint(color);
         IStyleProvider lineStyle = palette.LinePaint(color);
-        Brush2 textBrush = palette.TextBrush(color);
+        Brush2 textBrush = palette.SolidBrush(color);
         TextAlignment labelAlignment = TextAlignment.Center;
         TextAlignment countAlignment = TextAlignment.BaselineLeft;
         float schaal = GetNode().Schaal;

@@ -16,7 +16,7 @@ internal sealed class RelaisRenderer : NodeElement<Relais>
     {
         IStyleProvider fill = palette.FillPaint(color);
         IStyleProvider line = palette.LinePaint(color);
-        Brush2 textBrush = palette.TextBrush(color);
+        Brush2 textBrush = palette.SolidBrush(color);
         TextStyle textStyle = palette.BodyShape(context, selected);
         TextAlignment alignment = TextAlignment.Center;
 

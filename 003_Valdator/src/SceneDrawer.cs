@@ -177,7 +177,7 @@ public sealed class SceneDrawer
 		context.Scale(options.GetOption().RenderScale, options.GetOption().RenderScale);
 		foreach (Node node in nodes)
 		{
-			using (StrokeStyle connectorStyle = palette.SelectionBrush(lineColor))
+			using (StrokeStyle connectorStyle = palette.ThinStroke(lineColor))
 			{
 				// A selected satellite gets only its link to the parent; its area is covered by
 				// the bounds below.
@@ -196,7 +196,7 @@ public sealed class SceneDrawer
 						baseMark.SetScaledWorldArea(options.GetScale(), options.GetOption().RenderScale);
 						area = baseMark.ScaledWorldArea;
 					}
-					using (BrushHandle areaBrush = palette.SelectionFill(fillColor))
+					using (BrushHandle areaBrush = palette.HandleBrush(fillColor))
 					using (StrokeStyle fadedStyle = palette.FadedBrush(lineColor, options.GetOption().RenderScale))
 					using (StrokeStyle scaledStyle = palette.ScaledBrush(lineColor, options.GetOption().RenderScale))
 					{
@@ -216,7 +216,7 @@ public sealed class SceneDrawer
 		// Bounds can be null, for example when there are no nodes, and then nothing is filled.
 		if (bounds != null)
 		{
-			using (BrushHandle boundsBrush = palette.SelectionFill(fillColor))
+			using (BrushHandle boundsBrush = palette.HandleBrush(fillColor))
 			using (StrokeStyle fadedStyle = palette.FadedBrush(lineColor, options.GetOption().RenderScale))
 			using (StrokeStyle scaledStyle = palette.ScaledBrush(lineColor, options.GetOption().RenderScale))
 			{

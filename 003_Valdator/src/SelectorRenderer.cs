@@ -14,7 +14,7 @@ internal sealed class SelectorRenderer : NodeElement<Kiezer>
         TextStyle font = painter.BodyShape(d, vanWereldBlauwdruk);
         IStyleProvider brushColor = painter.FillPaint(color);
         IStyleProvider pen = painter.LinePaint(color);
-        Brush2 textBrush = painter.GetBrush(color);
+        Brush2 textBrush = painter.SolidBrush(color);
         
         TextAlignment tekstAlignment = TextAlignment.TopCenter;
         

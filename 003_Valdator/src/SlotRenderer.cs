@@ -16,7 +16,7 @@ internal sealed class SlotRenderer : NodeElement<Slot>
         TextStyle paintTekst = renderContext.BodyShape(renderDetails, print);
         IStyleProvider paintSchijf = renderContext.FillPaint(color);
         IStyleProvider paintStreep = renderContext.LinePaint(color);
-        Brush2 compKruis = renderContext.PathBrush(color);
+        Brush2 compKruis = renderContext.SolidBrush(color);
         TextAlignment alignment = TextAlignment.Center;
         // The disc is drawn first so the glyph and text that follow paint over it.
         renderDetails.FillEllipse(paintSchijf, -GetNode().Width / 2, -GetNode().Width / 2, GetNode().Width, GetNode().Width);

@@ -20,7 +20,7 @@ internal sealed class SoundSourceRenderer : NodeElement<Geluidsbron>
         var text = elsCad.BodyShape(dc, recordChanges);
         var path = elsCad.FillPaint(brush);
         var pen = elsCad.LinePaint(brush);
-        var textBrush = elsCad.TextBrush(brush);
+        var textBrush = elsCad.SolidBrush(brush);
         var alignment = TextAlignment.MiddleCenter;
 
         switch (GetNode().Type)

@@ -13,7 +13,7 @@ internal sealed class SpeakerRenderer : NodeElement<Luidspreker>
 	{
 		TextStyle font = palette.BodyShape(g, forBom);
 		IStyleProvider linePen = palette.FillPaint(color);
-		Brush2 textBrush = palette.TextBrush(color);
+		Brush2 textBrush = palette.SolidBrush(color);
 		TextAlignment alignment = TextAlignment.Center;
 		g.FillEllipse(linePen, -2.5f, -2f, 2.5f, 4f);
 		g.DrawEllipse(linePen, 0f, -2f, 2.5f, -4f);

@@ -22,7 +22,7 @@ internal sealed class TerminalRenderer : NodeElement<Aansluitklem>
 			return;
 		}
 		TextStyle textStyle = palette.BodyShape(context, isPreview);
-		Brush2 textBrush = palette.TextBrush(color);
+		Brush2 textBrush = palette.SolidBrush(color);
 		TextAlignment alignment = TextAlignment.Center;
 		GraphicsState state = context.SaveState();
 		// Turns the label 180 degrees for left-pointing nodes so it does not read upside down;

@@ -15,7 +15,7 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 		palette.OutlinePaint(color);
 		IStyleProvider fillPaint = palette.FillPaint(color);
 		IStyleProvider linePaint = palette.LinePaint(color);
-		Brush2 fillBrush = palette.FillBrush(color);
+		Brush2 fillBrush = palette.SolidBrush(color);
 		TextAlignment alignment = TextAlignment.Center;
 		TextStyle textStyle = palette.FillShape(context, preview);
 

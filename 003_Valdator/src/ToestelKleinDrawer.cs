@@ -15,7 +15,7 @@ internal sealed class ToestelKleinDrawer : NodeElement<ToestelKlein>
         TextStyle textStyle = palette.BodyShape(context, highlight);
         Brush2 textBrush;
         IStyleProvider fillPaint = palette.FillPaint(color);
-        textBrush = palette.TextBrush(color);
+        textBrush = palette.SolidBrush(color);
         TextAlignment textAlignment = TextAlignment.MiddleCenter;
         TextAlignment countAlignment = TextAlignment.BottomCenter;
         // The body is 4 high and centred on the origin, so its top edge is at y = -2.

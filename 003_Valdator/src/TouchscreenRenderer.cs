@@ -15,7 +15,7 @@ internal sealed class TouchscreenRenderer : NodeElement<Touchscreen>
 		TextStyle font = palette.BodyShape(g, forBom);
 		IStyleProvider linePen = palette.FillPaint(color);
 		IStyleProvider thinLinePen = palette.LinePaint(color);
-		Brush2 textBrush = palette.TextBrush(color);
+		Brush2 textBrush = palette.SolidBrush(color);
 		TextAlignment alignment = TextAlignment.Center;
 		// The finger outlines step down and to the right, each 0.7 units wide with a half-circle
 		// arc for the tip.

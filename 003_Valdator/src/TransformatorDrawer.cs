@@ -9,7 +9,7 @@ internal sealed class TransformatorDrawer : NodeElement<Transformator>
 		IStyleProvider bestFont = palette.FillPaint(color);
 		IStyleProvider bestFontThin = palette.LinePaint(color);
 		TextStyle textStyle = palette.BodyShape(context, preview);
-		Brush2 textBrush = palette.FillBrush(color);
+		Brush2 textBrush = palette.SolidBrush(color);
 		TextAlignment alignment = TextAlignment.Right;
 		context.DrawLine(bestFont, -3.5f, -2f, 4f, 4f);
 		context.DrawLine(bestFont, -0.5f, -2f, 4f, 4f);

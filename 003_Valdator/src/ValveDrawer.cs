@@ -45,7 +45,7 @@ internal sealed class ValveDrawer : NodeElement<Ventiel>
                 context.Rotate(180f);
             }
             TextStyle textStyle = (TextStyle)(palette.BodyShape(context, selected));
-            Brush2 textBrush = (Brush2)(palette.TextBrush(color));
+            Brush2 textBrush = (Brush2)(palette.SolidBrush(color));
             TextSanitizer.AddText(context, this.GetNode().Tekst, textStyle, textBrush, (float)(0), (float)(0), TextAlignment.Center);
             if (savedState != null)
             {
@@ -86,7 +86,7 @@ internal sealed class ValveDrawer : NodeElement<Ventiel>
             if ((this.GetNode().Aantal > 1))
             {
                 TextStyle countStyle = (TextStyle)(palette.BodyShape(context, selected));
-                Brush2 countBrush = (Brush2)(palette.TextBrush(color));
+                Brush2 countBrush = (Brush2)(palette.SolidBrush(color));
                 TextSanitizer.AddText(context, ResourceStrings.GetString(-1794985977) + this.GetNode().Aantal.ToString((IFormatProvider)(CultureInfo.InvariantCulture)), countStyle, countBrush, (float)(0), (float)(-2), TextAlignment.BottomCenter);
             }
 

@@ -14,7 +14,7 @@ internal sealed class VibrationDetectorRenderer : NodeElement<Trillingsdetector>
 		var text = context.BodyShape(padTekening, render);
 		var pen = context.FillPaint(penkleur);
 		context.LinePaint(penkleur);
-		var tekstpen = context.TextBrush(penkleur);
+		var tekstpen = context.SolidBrush(penkleur);
 		var extentie = TextAlignment.Center;
 		var detector = GetNode();
 

@@ -15,7 +15,7 @@ internal sealed class SecurityContactRenderer : NodeElement<Beveiligingscontact>
         TextStyle label = drawer.BodyShape(pictogram, forceReset);
         IStyleProvider pictogramDrawer = drawer.FillPaint(activationColor);
         IStyleProvider cijferlijns = drawer.LinePaint(activationColor);
-        Brush2 pencil = drawer.PencilBrush(activationColor);
+        Brush2 pencil = drawer.SolidBrush(activationColor);
         TextAlignment alignment = TextAlignment.Center;
         switch (this.GetNode().Type)
         {
