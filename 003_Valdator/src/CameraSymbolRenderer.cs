@@ -28,7 +28,7 @@ internal sealed class CameraSymbolRenderer : NodeElement<Camera>
                 context.Translate(-0.2f, -1f);
                 break;
             default:
-                if (mode == DrawMode.Normal || mode == DrawMode.Highlighted)
+                if (mode == DrawMode.Grondplan || mode == DrawMode.EendraadschemaToolboxNode)
                 {
                     context.DrawEllipse(lineStyle, -GetNode().Width / 2f, 0f, -GetNode().Width / 2f + 0.5f, 0f);
                 }

@@ -94,7 +94,7 @@ internal sealed class CombiNodePainter : NodeElement<CombiNode>
         var uitlijning = TextAlignment.Center;
 
         // The count is shown only in Normal mode and only when it is more than 1.
-        if (modus == DrawMode.Normal && cn.Aantal > 1)
+        if (modus == DrawMode.Grondplan && cn.Aantal > 1)
         {
             // A band twice the node width, centred on the node, ending 3 units above the bottom
             // edge of the top half.

@@ -31,7 +31,7 @@ internal sealed class ContactdoosCommunicatieDrawer : NodeElement<ContactdoosCom
 		{
 			renderer.Rotate(180f);
 			renderer.Translate(GetNode().Width / 2f - 0.5f - GetNode().Width * 3f, 3f);
-			textAlignment = TextAlignment.Right;
+			textAlignment = TextAlignment.RightTop;
 		}
 		else
 		{

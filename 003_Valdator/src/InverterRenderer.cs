@@ -88,7 +88,7 @@ internal sealed class InverterRenderer : NodeElement<Omvormer>
                 break;
         }
 
-        if (mode == DrawMode.Normal)
+        if (mode == DrawMode.Grondplan)
         {
             // The count label appears only in normal mode and only for quantities above one, for
             // example "x3".

@@ -13,7 +13,7 @@ internal sealed class LineMarkRenderer : NodeElement<LineMark>
 		}
 		switch (mode)
 		{
-		case DrawMode.Normal:
+		case DrawMode.Grondplan:
 			// The scaled area must be refreshed before the check and the fill, which both use it.
 			GetNode().SetScaledWorldArea(options.GetOpacity(), options.GetScale());
 			// When either mark has left the main tree nothing is drawn on screen.
@@ -25,8 +25,8 @@ internal sealed class LineMarkRenderer : NodeElement<LineMark>
 			// A circle whose diameter is the scaled area width, centred on the origin.
 			context.FillEllipse(markerStyle, (0f - GetNode().ScaledWorldArea.Width) / 2f, (0f - GetNode().ScaledWorldArea.Width) / 2f, GetNode().ScaledWorldArea.Width, GetNode().ScaledWorldArea.Width);
 			return;
-		case DrawMode.Print:
-		case DrawMode.Export:
+		case DrawMode.Eendraadschema:
+		case DrawMode.EendraadschemaToolboxNode:
 		{
 			using StrokeStyle accentStyle = palette.AccentBrush(GetNode().Kleur);
 			context.DrawEllipse(accentStyle, -3f, -2f, 3f, 2f);

@@ -20,9 +20,9 @@ internal sealed class MarkRenderer : NodeElement<Mark>
     {
         if (isHighlighted)
             return;
-        if (forWhat != DrawMode.Plattegrond)
+        if (forWhat != DrawMode.Grondplan)
         {
-            if (forWhat != DrawMode.Schema && forWhat != DrawMode.Waypoint)
+            if (forWhat != DrawMode.Eendraadschema && forWhat != DrawMode.EendraadschemaToolboxNode)
                 return;
             using (StrokeStyle ka = tekenTools.MutedBrush(this.GetNode().Kleur))
             {

@@ -20,7 +20,7 @@ sealed class MotionDetectorRenderer : NodeElement<BewegingsdetectorActief>
         var fillPaint = resourceIndex.FillPaint(color);
         var linePaint = resourceIndex.LinePaint(color);
         var textBrush = resourceIndex.SolidBrush(color);
-        var textAlignment = TextAlignment.BottomMiddle;
+        var textAlignment = TextAlignment.CenterCenter;
 
         // Left end: two flat ellipses above and below the centre line, closed by a 60 degree arc
         // about the left edge.

@@ -33,7 +33,7 @@ internal sealed class MotorRenderer : NodeElement<Motor>
 		// above the centre. Invariant culture keeps the digits the same in every locale.
 		if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)
 		{
-			TextSanitizer.AddText(context, "aantal: " + GetNode().Aantal.ToString(CultureInfo.InvariantCulture), textStyle, textBrush, 0f, -2.5f, TextAlignment.Top);
+			TextSanitizer.AddText(context, "aantal: " + GetNode().Aantal.ToString(CultureInfo.InvariantCulture), textStyle, textBrush, 0f, -2.5f, TextAlignment.BottomCenter);
 		}
 		// The address label is drawn last so it lies on top of the body and text.
 		NodeLayout.DrawAddressLabel(GetNode(), context, color, mode, isPreview, rotation, placement, options, palette);

@@ -35,7 +35,7 @@ internal sealed class CustomNodeRenderer : NodeElement<CustomNode>
         // node's top edge.
         if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)
         {
-            TextSanitizer.AddText(context, "x" + GetNode().Aantal.ToString(System.Globalization.CultureInfo.InvariantCulture), palette.BodyShape(context, outline), palette.SolidBrush(color), 0f, -GetNode().Height / 2f - 1f, TextAlignment.CENTERBOTTOM);
+            TextSanitizer.AddText(context, "x" + GetNode().Aantal.ToString(System.Globalization.CultureInfo.InvariantCulture), palette.BodyShape(context, outline), palette.SolidBrush(color), 0f, -GetNode().Height / 2f - 1f, TextAlignment.CenterBottom);
         }
 
         // The address label is drawn whether or not the count label was drawn.

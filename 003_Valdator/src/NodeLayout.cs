@@ -57,6 +57,41 @@ public abstract class NodeLayout
     return false;
   }
 
+  /// <summary>
+  /// Succeeds for a node that starts a circuit. The circuit letter is bold Arial 3, handed out for
+  /// the caller to dispose; its box depends on the letter placement, the rotation and whether the
+  /// node is an AutomatischeSchakelaar.
+  /// </summary>
+  public static bool TryGetKringPlacement(Node n, out TextFont font, out Rectangle2D area, out bool vertical, IDrawingContext g, bool printer)
+  {
+    font = null;
+    area = null;
+    vertical = false;
+    if (!n.IsStartOfNewKring)
+      return false;
+    font = ServiceHost.GetServiceLocator().Get<IRenderPalette>().CreateCaption(g, "Arial", 3f, printer);
+    var size = g.MeasureText(n.Kring, font);
+    var asa = n as AutomatischeSchakelaar;
+    if (n.KringLetterPlaatsing == HorizontaalVerticaal.Verticaal)
+    {
+      // Width and height are swapped because the letter runs vertically.
+      vertical = true;
+      area = n.Rotation == 0
+        ? new Rectangle2D(-n.Width / 2, -size.Width - 0.5f, size.Height, size.Width + 0.5f)
+        : new Rectangle2D(-size.Height - 2.5f, n.Width / 2 - size.Width, size.Height, size.Width + 0.5f);
+    }
+    else if (n.Rotation == 0)
+    {
+      // A switch that carries a circuit name lowers the letter by 0.5.
+      area = new Rectangle2D(-size.Width - 0.5f, asa != null && !string.IsNullOrEmpty(asa.NaamKring) ? -size.Height + 0.5f : -size.Height, size.Width, size.Height);
+    }
+    else
+    {
+      area = new Rectangle2D(asa != null ? -size.Width - 0.5f : -size.Width - 2, 0, size.Width, size.Height);
+    }
+    return true;
+  }
+
   public static bool IsDomoticaNode(Node n) => n is IDomotica;
 
   /// <summary>
@@ -66,7 +101,7 @@ public abstract class NodeLayout
   /// </summary>
   public static void DrawAddressLabel(Node n, IDrawingContext canvas, Color txtColor, DrawMode teken, bool invert, float? iAngle, GrondplanNodeAdresPlaatsing? adres, RenderOptions prefs, IRenderPalette tools)
   {
-    if (teken == DrawMode.Silhouet || adres.GetValueOrDefault() == GrondplanNodeAdresPlaatsing.Verbergen || string.IsNullOrEmpty(n.AdresText))
+    if (teken == DrawMode.GrondplanToolboxNode || adres.GetValueOrDefault() == GrondplanNodeAdresPlaatsing.Verbergen || string.IsNullOrEmpty(n.AdresText))
       return;
     var state = canvas.SaveState();
     bool flag = iAngle.HasValue && adres.HasValue;
@@ -75,8 +110,8 @@ public abstract class NodeLayout
     // keeps the text a constant size regardless of plan scaling.
     var num1 = !flag ? 1f : 0.8f / (prefs.GetSize() * prefs.GetLineWidth());
     var tpAdres = tools.ArcShape(canvas, invert, 2f * num1);
-    var kwAdres = tools.GetKwast(txtColor);
-    TextAlignment alignment = TextAlignment.Left;
+    var kwAdres = tools.SolidBrush(txtColor);
+    TextAlignment alignment = TextAlignment.RightCenter;
     var num2 = 40f * num1;
     var num3 = 16f * num1;
     var textOffset = n.GetTextOffset(iAngle);
@@ -119,22 +154,22 @@ public abstract class NodeLayout
         // Quadrants 1 and 4 rotate +90° and right-align. Quadrants 2 and 3 rotate -90° and
         // left-align, with the box mirrored to the negative side.
         case >= 0.0 and < 1.5707963267948966:
-          alignment = TextAlignment.Right;
+          alignment = TextAlignment.LeftCenter;
           area = new Rectangle2D(y, (float)-(num2 / 2.0), num3, num2);
           canvas.Rotate(90f);
           break;
         case >= 1.5707963267948966 and < 3.141592653589793:
-          alignment = TextAlignment.Left;
+          alignment = TextAlignment.RightCenter;
           area = new Rectangle2D((float)-(y + (double)num3), (float)-(num2 / 2.0), num3, num2);
           canvas.Rotate(-90f);
           break;
         case >= 3.141592653589793 and < 4.71238898038469:
-          alignment = TextAlignment.Left;
+          alignment = TextAlignment.RightCenter;
           area = new Rectangle2D((float)-(y + (double)num3), (float)-(num2 / 2.0), num3, num2);
           canvas.Rotate(-90f);
           break;
         default:
-          alignment = TextAlignment.Right;
+          alignment = TextAlignment.LeftCenter;
           area = new Rectangle2D(y, (float)-(num2 / 2.0), num3, num2);
           canvas.Rotate(90f);
           break;
@@ -145,14 +180,14 @@ public abstract class NodeLayout
       if (n.Rotation == 0.0)
       {
         y = textOffset.Bottom;
-        alignment = TextAlignment.Left;
+        alignment = TextAlignment.RightCenter;
         area = new Rectangle2D((float)-(y + (double)num3), (float)-(num2 / 2.0), num3, num2);
         canvas.Rotate(-90f);
       }
       else
       {
         y = textOffset.Bottom;
-        alignment = TextAlignment.Right;
+        alignment = TextAlignment.LeftCenter;
         area = new Rectangle2D(y, (float)-(num2 / 2.0), num3, num2);
         canvas.Rotate(90f);
       }
@@ -160,7 +195,7 @@ public abstract class NodeLayout
     else
     {
       y = textOffset.Bottom;
-      alignment = TextAlignment.Center;
+      alignment = TextAlignment.CenterTop;
       // Any other placement keeps the text horizontal, centred under the node.
       area = new Rectangle2D(-num3 / 2f, y, num3, num2);
     }

@@ -102,7 +102,7 @@ public sealed class NodeRenderer
                 var modState = g.SaveState();
                 if (n.IsStartOfNewSubKring)
                 {
-                    TextAlignment ad = TextAlignment.Up;
+                    TextAlignment ad = TextAlignment.RightAligned;
 
                     float x;
                     float y;
@@ -113,7 +113,7 @@ public sealed class NodeRenderer
                     {
                         if (n.Rotation == 0)
                         {
-                            ad = TextAlignment.Right;
+                            ad = TextAlignment.LeftAligned;
                             x = n.Parent.WorldArea.Right + 0.5f;
                             Valdator.Math.Vector2D v = n.Position;
                             y = v.Y - 2.0f;
@@ -162,7 +162,7 @@ public sealed class NodeRenderer
                     }
                     // This nudges the label half a unit away from its anchor, in the direction of
                     // the alignment.
-                    x += ad == TextAlignment.Right ? 0.5f : -0.5f;
+                    x += ad == TextAlignment.LeftAligned ? 0.5f : -0.5f;
                     using (var labelFont = ctx.CreateLabel(g, IRenderPalette.TextStyleOne, 2.2f, isJustOutput))
                     {
                         TextSanitizer.AddText(g, n.SubKring, (TextStyle)labelFont, ctx.DefaultTransform(), x, y, ad);
@@ -191,13 +191,13 @@ public sealed class NodeRenderer
                             var modState2 = g.SaveState();
                             g.Translate((wordrefRect.Left + wordrefRect.Right) / 2, wordrefRect.Bottom);
                             g.Rotate(-90.0f);
-                            TextSanitizer.AddText(g, n.Kring, (TextStyle)preferredLocation, ctx.DefaultTransform(), 0, 0, TextAlignment.Right);
+                            TextSanitizer.AddText(g, n.Kring, (TextStyle)preferredLocation, ctx.DefaultTransform(), 0, 0, TextAlignment.LeftAligned);
                             g.RestoreState(modState2);
                         }
                         else
                         {
                             Valdator.Math.Vector2D topCenter = new Valdator.Math.Vector2D(wordrefRect.Right, (wordrefRect.Top + wordrefRect.Bottom) / 2);
-                            TextSanitizer.AddText(g, n.Kring, (TextStyle)preferredLocation, ctx.DefaultTransform(), topCenter, TextAlignment.Up);
+                            TextSanitizer.AddText(g, n.Kring, (TextStyle)preferredLocation, ctx.DefaultTransform(), topCenter, TextAlignment.RightAligned);
                         }
                         // preferredLocation is disposed here by hand, so it must not be used after
                         // this point.
@@ -247,15 +247,15 @@ public sealed class NodeRenderer
 
                 if (_drawNodeNames && NodeLayout.TryGetLabelPlacement(n, out Valdator.Math.Vector2D location, out Rectangle2D labelRect))
                 {
-                    TextStyle nodealphabet = ctx.CreateSpecialSmallAlphabet(g, isJustOutput);
+                    TextStyle nodealphabet = ctx.SmallShape(g, isJustOutput);
                     Brush2 naambrush = ctx.SolidBrush(IRenderPalette.DefaultStroke);
                     if (labelRect != null)
                     {
-                        TextSanitizer.AddText(g, n.NaamKring, nodealphabet, naambrush, labelRect, TextAlignment.Right);
+                        TextSanitizer.AddText(g, n.NaamKring, nodealphabet, naambrush, labelRect, TextAlignment.LeftAligned);
                     }
                     else
                     {
-                        TextSanitizer.AddText(g, n.NaamKring, nodealphabet, naambrush, location, TextAlignment.Left);
+                        TextSanitizer.AddText(g, n.NaamKring, nodealphabet, naambrush, location, TextAlignment.CenterLeftAligned);
                     }
                 }
                 g.RestoreState(modState);

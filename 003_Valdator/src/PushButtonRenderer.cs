@@ -15,13 +15,13 @@ internal sealed class PushButtonRenderer : NodeElement<Drukknop>
         IStyleProvider lineStyle = palette.LinePaint(color);
         Brush2 textBrush = palette.SolidBrush(color);
         TextAlignment labelAlignment = TextAlignment.Center;
-        TextAlignment countAlignment = TextAlignment.BaselineLeft;
+        TextAlignment countAlignment = TextAlignment.BottomLeft;
         float schaal = GetNode().Schaal;
         context.DrawRectangle(fillStyle, -3f * schaal, -3f * schaal, 6f * schaal, 6f * schaal);
         context.DrawRectangle(lineStyle, -1f * schaal, -1f * schaal, 2f * schaal, 2f * schaal);
         if (GetNode().AantalKnoppen > 1 || GetNode().Rolluikdrukknop == JaNee.Ja || GetNode().Dimmer == JaNee.Ja)
         {
-            if (mode == DrawMode.Normal)
+            if (mode == DrawMode.Grondplan)
             {
                 if (GetNode().Parent != null)
                 {

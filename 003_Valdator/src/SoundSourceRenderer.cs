@@ -21,7 +21,7 @@ internal sealed class SoundSourceRenderer : NodeElement<Geluidsbron>
         var path = elsCad.FillPaint(brush);
         var pen = elsCad.LinePaint(brush);
         var textBrush = elsCad.SolidBrush(brush);
-        var alignment = TextAlignment.MiddleCenter;
+        var alignment = TextAlignment.CenterBottom;
 
         switch (GetNode().Type)
         {

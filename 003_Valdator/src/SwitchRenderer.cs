@@ -31,12 +31,12 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
             tekenPoll(writer, vulling, (int)GetNode().AantalPolen, 2, 1.5f);
             // Connection lead-ins are drawn only in the lookup and corner modes, so normal drawing
             // shows no stubs.
-            if (tekenWijze == DrawMode.ConnectionLookup || tekenWijze == DrawMode.Corners)
+            if (tekenWijze == DrawMode.Grondplan || tekenWijze == DrawMode.EendraadschemaToolboxNode)
             {
                 writer.DrawEllipse(lijn, 0f - GetNode().Width / 2f, 0f, -3f, 0f);
             }
             // The outgoing lead is drawn only when a child follows that is not a note.
-            if ((tekenWijze == DrawMode.ConnectionLookup || tekenWijze == DrawMode.Corners) && (GetNode().Children.Count > 0 && !(GetNode().Children[0] is Nota)))
+            if ((tekenWijze == DrawMode.Grondplan || tekenWijze == DrawMode.EendraadschemaToolboxNode) && (GetNode().Children.Count > 0 && !(GetNode().Children[0] is Nota)))
             {
                 writer.DrawEllipse(lijn, 3f, 0f, GetNode().Width / 2f, 0f);
             }
@@ -144,17 +144,17 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
                 float num7 = (float)(Math.Sqrt(2.0) * 2.0 / 4.0);
                 writer.DrawEllipse(lijn, num6 - num7, 0f - num7, num6 + num7, num7);
                 writer.DrawEllipse(lijn, num6 - num7, num7, num6 + num7, 0f - num7);
-                if (tekenWijze == DrawMode.ConnectionLookup || tekenWijze == DrawMode.Corners)
+                if (tekenWijze == DrawMode.Grondplan || tekenWijze == DrawMode.EendraadschemaToolboxNode)
                 {
                     writer.DrawEllipse(lijn, 0f - GetNode().Width / 2f, 0f, num6 - 1f, 0f);
                 }
                 writer.DrawEllipse(lijn, num6 + 1f, 0f, -1f, 0f);
             }
-            else if (tekenWijze == DrawMode.ConnectionLookup || tekenWijze == DrawMode.Corners)
+            else if (tekenWijze == DrawMode.Grondplan || tekenWijze == DrawMode.EendraadschemaToolboxNode)
             {
                 writer.DrawEllipse(lijn, 0f - GetNode().Width / 2f, 0f, -1f, 0f);
             }
-            if ((tekenWijze == DrawMode.ConnectionLookup || tekenWijze == DrawMode.Corners) && (GetNode().Children.Count > 0 && !(GetNode().Children[0] is Nota)))
+            if ((tekenWijze == DrawMode.Grondplan || tekenWijze == DrawMode.EendraadschemaToolboxNode) && (GetNode().Children.Count > 0 && !(GetNode().Children[0] is Nota)))
             {
                 writer.DrawEllipse(lijn, 1f, 0f, GetNode().Width / 2f, 0f);
             }

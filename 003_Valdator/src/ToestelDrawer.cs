@@ -26,7 +26,7 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 		GraphicsState state = context.SaveState();
 		// Rotation is stored in radians and negated into degrees, and is applied only in the two
 		// status modes.
-		if (drawMode == DrawMode.StatusBeforeChge || drawMode == DrawMode.Status)
+		if (drawMode == DrawMode.Grondplan || drawMode == DrawMode.EendraadschemaToolboxNode)
 			context.Rotate((float)(-GetNode().Rotation * 180f / Math.PI));
 
 		switch (GetNode().Type)
@@ -129,7 +129,7 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 					TextSanitizer.AddText(context, auto, textStyle, fillBrush, textRect, alignment);
 
 					// The connecting stub is drawn only for a node with a parent and no rotation.
-					if (drawMode == DrawMode.StatusBeforeChge || drawMode == DrawMode.Status)
+					if (drawMode == DrawMode.Grondplan || drawMode == DrawMode.EendraadschemaToolboxNode)
 					{
 						if (GetNode().Parent != null && AppUtilities.AreApproximatelyEqual(GetNode().Rotation, 0f))
 							context.DrawEllipse(linePaint, -4.5f, 0f, -3f, 0f);

@@ -16,7 +16,7 @@ internal sealed class ToestelKleinDrawer : NodeElement<ToestelKlein>
         Brush2 textBrush;
         IStyleProvider fillPaint = palette.FillPaint(color);
         textBrush = palette.SolidBrush(color);
-        TextAlignment textAlignment = TextAlignment.MiddleCenter;
+        TextAlignment textAlignment = TextAlignment.CenterCenter;
         TextAlignment countAlignment = TextAlignment.BottomCenter;
         // The body is 4 high and centred on the origin, so its top edge is at y = -2.
         context.FillEllipse(fillPaint, -GetNode().Width / 2f, -2f, GetNode().Width, 4f);

@@ -10,7 +10,7 @@ internal sealed class TransformatorDrawer : NodeElement<Transformator>
 		IStyleProvider bestFontThin = palette.LinePaint(color);
 		TextStyle textStyle = palette.BodyShape(context, preview);
 		Brush2 textBrush = palette.SolidBrush(color);
-		TextAlignment alignment = TextAlignment.Right;
+		TextAlignment alignment = TextAlignment.BaselineCenter;
 		context.DrawLine(bestFont, -3.5f, -2f, 4f, 4f);
 		context.DrawLine(bestFont, -0.5f, -2f, 4f, 4f);
 

@@ -59,7 +59,7 @@ internal sealed class ValveDrawer : NodeElement<Ventiel>
         #region Draw lines
 
         // Connection stubs and the count label are drawn only in Normal and Selected modes.
-        if (((mode == DrawMode.Normal) || (mode == DrawMode.Selected)))
+        if (((mode == DrawMode.Grondplan) || (mode == DrawMode.EendraadschemaToolboxNode)))
         {
             if ((this.GetNode().Parent != null))
             {
@@ -79,7 +79,7 @@ internal sealed class ValveDrawer : NodeElement<Ventiel>
 
         #region Draw count label
 
-        if (((mode == DrawMode.Normal) || (mode == DrawMode.Selected)))
+        if (((mode == DrawMode.Grondplan) || (mode == DrawMode.EendraadschemaToolboxNode)))
         {
             // A count of one or less shows no label. The number is formatted invariantly, so the
             // same digits appear in every culture.

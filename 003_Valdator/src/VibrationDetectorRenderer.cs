@@ -59,7 +59,7 @@ internal sealed class VibrationDetectorRenderer : NodeElement<Trillingsdetector>
 
 		// The count is shown only in normal mode and only above one, so a single detector gets no
 		// label.
-		if (invoertype == DrawMode.Normal && detector.Aantal > 1)
+		if (invoertype == DrawMode.Grondplan && detector.Aantal > 1)
 		{
 			Valdator.Math.Rectangle2D r = new Valdator.Math.Rectangle2D(-detector.Width, -detector.Height / 2f - .5f, 2f * detector.Width, detector.Height / 2f);
 			// Invariant culture keeps the count free of culture digit grouping.

@@ -54,7 +54,7 @@ internal sealed class SecurityContactRenderer : NodeElement<Beveiligingscontact>
                 break;
         }
 
-        if (renderMode == DrawMode.BestGuess && this.GetNode().Aantal > 1)
+        if (renderMode == DrawMode.Grondplan && this.GetNode().Aantal > 1)
         {
             Rectangle2D bounds = new Rectangle2D(-this.GetNode().Width, -this.GetNode().Height / 2f - 0.5f, 2f * this.GetNode().Width, this.GetNode().Height / 2f);
             TextSanitizer.AddText(pictogram, ResourceStrings.GetString(-1794985977) + this.GetNode().Aantal.ToString(CultureInfo.InvariantCulture), label, pencil, bounds, alignment);
@@ -65,7 +65,7 @@ internal sealed class SecurityContactRenderer : NodeElement<Beveiligingscontact>
 
     private void RenderBerekende(IDrawingContext pictogram, DrawMode renderMode, IStyleProvider drawer, Single gap)
     {
-        if (renderMode != DrawMode.BestGuess && renderMode != DrawMode.EmptyPlan)
+        if (renderMode != DrawMode.Grondplan && renderMode != DrawMode.EendraadschemaToolboxNode)
         {
             return;
         }

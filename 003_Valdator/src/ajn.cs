@@ -11,7 +11,7 @@ sealed class DoorSlotRenderer : NodeElement<Deurslot>
         var fillPaint = resourceIndex.FillPaint(color);
         var linePaint = resourceIndex.LinePaint(color);
         var textBrush = resourceIndex.SolidBrush(color);
-        var textAlignment = TextAlignment.BottomMiddle;
+        var textAlignment = TextAlignment.Middle;
 
         // Four-point outline: the top right corner is pulled in by 3 units to give the slanted
         // edge.

@@ -33,7 +33,7 @@ internal sealed class CameraRenderer : NodeRenderer<Camera>
             // Unknown camera types fall back to the unspecified symbol, which only adds a short
             // connection stub in plan and toolbox contexts.
             default:
-                if (context == NodeRenderContext.Elektraplan || context == NodeRenderContext.EendraadschemaToolboxNode)
+                if (context == NodeRenderContext.Grondplan || context == NodeRenderContext.EendraadschemaToolboxNode)
                 {
                     graphics.DrawLine(thinPen, -Node.Width / 2f, 0, -(Node.Width / 2f) + 0.5f, 0);
                 }

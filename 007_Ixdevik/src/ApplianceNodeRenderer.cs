@@ -31,7 +31,7 @@ internal sealed class ApplianceNodeRenderer : NodeRenderer<Toestel>
         // The rotation is applied only in the default and toolbox contexts, and the state is saved
         // before it so the address afterwards is drawn unrotated.
         IGraphicsState state = csGraphics.Save();
-        if (context == NodeRenderContext.Default || context == NodeRenderContext.EendraadschemaToolboxNode)
+        if (context == NodeRenderContext.Grondplan || context == NodeRenderContext.EendraadschemaToolboxNode)
         {
             // Node.Rotation is in radians and is negated and converted to degrees, e.g. π/2 gives
             // -90.
@@ -132,7 +132,7 @@ internal sealed class ApplianceNodeRenderer : NodeRenderer<Toestel>
                     string text = ResourceStringLoader.GetString(12647847) + Environment.NewLine + ResourceStringLoader.GetString(12647850);
                     Rectangle2D layoutArea = new Rectangle2D(-3f, -1f, 6f, 4f);
                     csGraphics.TryDrawString(text, tinyNodeFont, brush, layoutArea, centeredFormat);
-                    if (context == NodeRenderContext.Default || context == NodeRenderContext.EendraadschemaToolboxNode)
+                    if (context == NodeRenderContext.Grondplan || context == NodeRenderContext.EendraadschemaToolboxNode)
                     {
                         // The short feed line on the left is drawn only for a node that has a
                         // parent and is not rotated.

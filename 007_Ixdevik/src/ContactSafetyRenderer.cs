@@ -66,7 +66,7 @@ internal sealed class ContactSafetyRenderer : NodeRenderer<Beveiligingscontact>
     private void RenderLijnen(IGraphics graphics, NodeRenderContext context, IPen thinPen, float gap)
     {
         // Leads are drawn only in the normal context and the one-line diagram toolbox.
-        if (context != NodeRenderContext.Normal && context != NodeRenderContext.EendraadschemaToolboxNode) return;
+        if (context != NodeRenderContext.Grondplan && context != NodeRenderContext.EendraadschemaToolboxNode) return;
         if (Node.Parent != null) graphics.DrawLine(thinPen, -Node.Width / 2f, 0f, -gap, 0f);
         if (Node.Children.Count > 0 && Node.Children[0] is not Nota) graphics.DrawLine(thinPen, gap, 0f, Node.Width / 2f, 0f);
     }

@@ -29,7 +29,7 @@ sealed class DoorLockNodeRenderer : NodeRenderer<Deurslot>
         graphics.DrawArc(penThin, -3, -0.5f, 2, 2, 0, -180);
         graphics.DrawArc(penThin, -1, -0.5f, 2, 2, 0, -180);
 
-        if (context == NodeRenderContext.Editor)
+        if (context == NodeRenderContext.Grondplan)
         {
             // The count label appears only in the editor and only for two or more, e.g. "x3";
             // invariant culture keeps the digits independent of locale.

@@ -20,7 +20,7 @@ internal sealed class MarkNodeRenderer : NodeRenderer<Mark>
         {
             switch (context)
             {
-                case NodeRenderContext.Default:
+                case NodeRenderContext.Grondplan:
                     {
                         // The world area is refreshed before the check, so the square's size
                         // follows the current screen scale.
@@ -38,7 +38,7 @@ internal sealed class MarkNodeRenderer : NodeRenderer<Mark>
                         }
                         break;
                     }
-                case NodeRenderContext.EendraadschemaDefaultNode:
+                case NodeRenderContext.Eendraadschema:
                 case NodeRenderContext.EendraadschemaToolboxNode:
                     {
                         // Both pens are created per call and disposed right after the rectangle is

@@ -35,7 +35,7 @@ sealed class MicrophoneNodeRenderer : NodeRenderer<Microfoon>
             }
         }
 
-        if (context == NodeRenderContext.Editor)
+        if (context == NodeRenderContext.Grondplan)
         {
             // In the editor a count of two or more is shown above the symbol as "x" plus the
             // number, formatted with invariant culture.

@@ -39,7 +39,7 @@ internal sealed class WiringRenderer : NodeRenderer<Leiding> {
         // The length is written only in the knooppunt view. The extra material length appears in
         // grey, and only when zoomed in.
         if (Node.LengteSchema != 0.0M || Node.LengteExtraMateriaallijst != 0.0M) {
-            if (renderContext == NodeRenderContext.KnooppuntView) {
+            if (renderContext == NodeRenderContext.Eendraadschema) {
                 // The length text drops lower when the characteristics text takes the row below
                 // the line: 5.75 instead of 2.65.
                 float lengthGetalOffsetY = featuresTextParts.Count() > 0 ? 5.75f : 2.65f;
