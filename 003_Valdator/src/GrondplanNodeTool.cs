@@ -5,6 +5,7 @@ using Valdator.Math;
 using Valdator.Ixdevik;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.ViewModels;
+using Valdator.Ixdevik.Platform;
 
 /// <summary>
 /// Placement tool for plan nodes. It holds a preview GrondplanNode that follows the cursor, and

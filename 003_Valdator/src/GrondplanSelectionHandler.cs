@@ -6,6 +6,7 @@ using Valdator.Ixdevik;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.Model.Actions;
 using Valdator.Ixdevik.ViewModels;
+using Valdator.Ixdevik.Platform;
 
 public sealed class GrondplanSelectionHandler : InteractionBase
 {
@@ -487,7 +488,7 @@ public sealed class GrondplanSelectionHandler : InteractionBase
         // changes made so far.
         mouseSelectPosition = null;
         rubberSelectPosition = null;
-        UndoEngineProvider.GetEngine().CloseOpenGroup();
+        UndoEngineProvider.GetUndoEngine().CloseOpenGroup();
     }
 
 
@@ -720,7 +721,7 @@ public sealed class GrondplanSelectionHandler : InteractionBase
                         // Every move step of one drag uses the same group name built from the
                         // handler's Guid, so the steps gather into one undoable step that
                         // HandleMouseUp closes.
-                        var undoGroup = UndoEngineProvider.GetEngine().BeginGroup(ResourceStrings.GetString(-1794904174) + history.ToString());
+                        var undoGroup = UndoEngineProvider.GetUndoEngine().BeginGroup(ResourceStrings.GetString(-1794904174) + history.ToString());
                         try
                         {
                             new GrondplanActions(null).Move(list, val);
@@ -825,7 +826,7 @@ public sealed class GrondplanSelectionHandler : InteractionBase
                                     // The group name carries the handler's own Guid, which keeps
                                     // this handler's stretch steps in one named group until the
                                     // mouse-up closes it.
-                                    var undoGroup2 = UndoEngineProvider.GetEngine().BeginGroup(ResourceStrings.GetString(-1794905021) + history.ToString());
+                                    var undoGroup2 = UndoEngineProvider.GetUndoEngine().BeginGroup(ResourceStrings.GetString(-1794905021) + history.ToString());
                                     try
                                     {
                                         // The offset is measured from the old maximum, so
@@ -892,7 +893,7 @@ public sealed class GrondplanSelectionHandler : InteractionBase
 
         // Closing the open group here ends the undo step the drag began, so one drag undoes as a
         // single step.
-        UndoEngineProvider.GetEngine().CloseOpenGroup();
+        UndoEngineProvider.GetUndoEngine().CloseOpenGroup();
         mouseSelectPosition = null;
         if (!rubberSelectPosition.HasValue)
         {
@@ -1108,7 +1109,7 @@ public sealed class GrondplanSelectionHandler : InteractionBase
 
 
         // Elements and nodes are removed in one group, so a single undo brings all of them back.
-        using (var undoGroup = UndoEngineProvider.GetEngine().BeginGroup())
+        using (var undoGroup = UndoEngineProvider.GetUndoEngine().BeginGroup())
         {
             foreach (var item3 in list)
             {
@@ -1188,7 +1189,7 @@ public sealed class GrondplanSelectionHandler : InteractionBase
         {
             // The actions get the undo engine here, so the stretch is recorded inside the open
             // group that UpdateDrag began.
-            new GrondplanActions(UndoEngineProvider.GetEngine()).Stretch(grondplanRenderTargetViewModel.IterateAllSelectedDesignablesOnCurrentPage, selectMin.Value, selectMax.Value,
+            new GrondplanActions(UndoEngineProvider.GetUndoEngine()).Stretch(grondplanRenderTargetViewModel.IterateAllSelectedDesignablesOnCurrentPage, selectMin.Value, selectMax.Value,
                 distance
             );
         }

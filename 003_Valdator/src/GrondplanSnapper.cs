@@ -5,6 +5,7 @@ using System.Linq;
 using Valdator.Math;
 using Valdator.Ixdevik;
 using Valdator.Ixdevik.Model;
+using Valdator.Ixdevik.Platform;
 
 /// <summary>
 /// Works out where a dragged node or endpoint lands. Options, phase, endpoint kind and the two
@@ -408,7 +409,7 @@ internal sealed class GrondplanSnapper
         // fills only axes that are still empty.
         if ((this._modifierKeys.ModifierIsCommandKey && axisOrigin.HasValue))
         {
-            Vector2D axisPoint = AxisSnapper.SnapToNearestAxis(axisOrigin.Value, point);
+            Vector2D axisPoint = VectorMath.SnapToAxis(axisOrigin.Value, point);
             if (!snapX.HasValue)
             {
                 snapX = axisPoint.X;

@@ -42,7 +42,7 @@ public sealed class ToolboxCategory
         }
         // The rendered icon is thrown away and rebuilt when the display scale differs from the one
         // it was drawn at, so it stays sharp after a scale change.
-        if (categoryIconImageHandle != null && GetCategoryNode() != null && UndoEngineProvider.HasScaleChanged(categoryIconImageHandle_scaleAtRendering))
+        if (categoryIconImageHandle != null && GetCategoryNode() != null && UndoEngineProvider.IsScaleChanged(categoryIconImageHandle_scaleAtRendering))
         {
             (categoryIconImageHandle as IDisposable)?.Dispose();
             categoryIconImageHandle = null;
@@ -52,7 +52,7 @@ public sealed class ToolboxCategory
             // The scale is stored right after rendering so the next call can tell whether the
             // cached icon is stale.
             this.categoryIconImageHandle = ToolboxCategoryIcon.Render(brushFactory, GetCategoryNode());
-            this.categoryIconImageHandle_scaleAtRendering = UndoEngineProvider.GetDisplayScale();
+            this.categoryIconImageHandle_scaleAtRendering = UndoEngineProvider.GetScaleY();
         }
         return categoryIconImageHandle;
     }

@@ -4,6 +4,7 @@ using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.ViewModels;
 
 using Valdator.Math;
+using Valdator.Ixdevik.Platform;
 
 /// <summary>
 /// Places two-point plan elements: the first pointer press starts a copy of the template, later

@@ -1,5 +1,6 @@
 using System;
 using Valdator.Ixdevik.Model;
+using Valdator.Ixdevik.RenderBehaviours.GrondplanEditing;
 
 /// <summary>
 /// Edits the length of a two-point element from typed digits, keeping its direction and moving only
@@ -9,7 +10,7 @@ public sealed class TwoPointElementEditor
 {
     private TwoPointGrondplanElement element;
 
-	private EndpointDirection direction;
+	private EnterLengthWithKeyFixedPointEnum direction;
 
 	private string typedText;
 
@@ -44,7 +45,7 @@ public sealed class TwoPointElementEditor
 		{
 			element = designable as TwoPointGrondplanElement;
 			// A plain edit always moves P2, keeping P1 fixed.
-			direction = EndpointDirection.End;
+			direction = EnterLengthWithKeyFixedPointEnum.P1;
 			typedText = string.Empty;
 			SetHasTypedText(false);
 			SetReplacingFirstKey(true);
@@ -60,7 +61,7 @@ public sealed class TwoPointElementEditor
 			element = designable as TwoPointGrondplanElement;
 			// When the wall's start and end are switched, P1 is moved instead, so the fixed end
 			// stays the same one the user sees.
-			direction = ((!(designable as IConnectableWall).StartAndEndSwitched) ? EndpointDirection.End : EndpointDirection.Start);
+			direction = ((!(designable as IConnectableWall).StartAndEndSwitched) ? EnterLengthWithKeyFixedPointEnum.P1 : EnterLengthWithKeyFixedPointEnum.P2);
 			typedText = string.Empty;
 			SetHasTypedText(false);
 			SetReplacingFirstKey(true);
@@ -134,14 +135,14 @@ public sealed class TwoPointElementEditor
 			typedText = oldValue;
 			result = float.Parse(typedText);
 		}
-		if (direction == EndpointDirection.End)
+		if (direction == EnterLengthWithKeyFixedPointEnum.P1)
 		{
 			// The new endpoint keeps the current angle from the fixed end; only the magnitude
 			// becomes the typed length.
 			float rotation = (element.P2 - element.P1).Rotation;
 			element.P2 = element.P1 + Valdator.Math.Vector2D.FromMagnitudeAndRotation(result, rotation);
 		}
-		else if (direction == EndpointDirection.Start)
+		else if (direction == EnterLengthWithKeyFixedPointEnum.P2)
 		{
 			float rotation2 = (element.P1 - element.P2).Rotation;
 			element.P1 = element.P2 + Valdator.Math.Vector2D.FromMagnitudeAndRotation(result, rotation2);
@@ -162,13 +163,13 @@ public sealed class TwoPointElementEditor
 		}
 		float length = float.Parse(typedText);
 		Valdator.Math.Vector2D other = position;
-		if (direction == EndpointDirection.End)
+		if (direction == EnterLengthWithKeyFixedPointEnum.P1)
 		{
 			Valdator.Math.Vector2D offset = other - element.P1;
 			float rotation = offset.Rotation;
 			element.P2 = element.P1 + Valdator.Math.Vector2D.FromMagnitudeAndRotation(length, rotation);
 		}
-		else if (direction == EndpointDirection.Start)
+		else if (direction == EnterLengthWithKeyFixedPointEnum.P2)
 		{
 			Valdator.Math.Vector2D offset = other - element.P2;
 			float rotation2 = offset.Rotation;

@@ -14,5 +14,24 @@ namespace Valdator.Ixdevik.ViewModels
         public const int TabWidth = 60;
         public const int TabHeight = 32;
         public const float IconScale = 2.8f;
+
+        /// <summary>
+        /// Draws the category's node into a new TabWidth by TabHeight bitmap, centred and scaled by
+        /// IconScale, through the node's renderer.
+        /// </summary>
+        public static IMatrix Render(IBrushFactory factory, Valdator.Ixdevik.Model.Node node)
+        {
+            RasterImage2 bitmap = factory.CreateBitmapSized(TabWidth, TabHeight);
+            using (Canvas2 canvas = factory.ReadMatrix(bitmap))
+            {
+                canvas.Translate(TabWidth / 2, TabHeight / 2);
+                canvas.Scale(IconScale, IconScale);
+                using (INodeRenderer renderer = RendererRegistry.GetInstance().GetNodeRenderer(node))
+                {
+                    renderer.RenderNode(canvas, Valdator.Drawing.Color.Black, DrawMode.EendraadschemaToolboxCategoryIcon, false, null, null, null, ServiceHost.GetServiceLocator().Get<IRenderPalette>());
+                }
+            }
+            return bitmap;
+        }
     }
 }

@@ -10,4 +10,5 @@ public interface IModifierKeyProvider {
     bool ModifierHasShiftKey { get; }
     bool ModifierHasControlKey { get; }
     bool ModifierHasAltKey { get; }
+    bool ModifierIsCommandKey { get; }
 }
