@@ -36,9 +36,10 @@ public interface SourceImage : IMatrix
 }
 
 /// <summary>
-/// A bitmap that the caller owns and disposes.
+/// A bitmap that the caller owns and disposes; it is also Valdator.Drawing's bitmap, so the
+/// IGraphics renderers size and draw it.
 /// </summary>
-public interface RasterImage2 : SourceImage, IDisposable
+public interface RasterImage2 : SourceImage, Valdator.Drawing.IBitmapDisposable
 {
 }
 

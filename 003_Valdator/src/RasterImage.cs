@@ -7,8 +7,16 @@ using System.IO;
 /// <summary>
 /// Wraps an SKBitmap. Width and height are read from it once, at construction.
 /// </summary>
-public abstract class RasterImage : EncapsulatePlatformDisposable<RasterImage, SKBitmap>, Document2, IMatrix, ICloneable, IDisposable
+public abstract class RasterImage : EncapsulatePlatformDisposable<RasterImage, SKBitmap>, Document2, IMatrix, ICloneable, IDisposable, IBitmapDisposable, IEncapsulatePlatform
 {
+    // As Valdator.Drawing's bitmap: its size, saving, and the wrapped SKBitmap the SkiaSharp
+    // graphics draws.
+    int IImage.Width => Breedte;
+    int IImage.Height => Hoogte;
+    void IImage.Save(Stream stream, ImageFormat format) => SaveToStream(stream, format);
+    void IImage.Save(string filename, ImageFormat format) => SaveToPath(filename, format);
+    T IEncapsulatePlatform.ToPlatform<T>() => GetService<T>();
+
     private int hoogte;
     private int breedte;
     /// <summary>
