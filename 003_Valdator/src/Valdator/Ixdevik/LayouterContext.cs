@@ -6,6 +6,13 @@ namespace Valdator.Ixdevik
     public enum LayouterContext
     {
         Schema,
-        Library
+        Library,
+
+        // The names the layout engine and the screens use for the values above.
+        Unused = Schema,
+        Paged = Library,
+        Standard = Library,
+        Left = Library,
+        PreserveScales = Library
     }
 }
