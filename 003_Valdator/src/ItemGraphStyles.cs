@@ -104,7 +104,7 @@ internal sealed class PageImageExporter
                     using (RasterImage2 warmupBitmap = graphicsFactory.CreateBitmapSized(100, 100))
                     using (Canvas2 warmupCanvas = graphicsFactory.ReadMatrix(warmupBitmap))
                     {
-                        renderer.eal(warmupCanvas, 0.1f, grondplanPage.GrondplanElementen, grondplanPage.GrondplanNodes, document.RootNodes, grondplanPage.IterateDesignablesOnPage, grondplanPage.SymbolenBeletteren, grondplanPage.SymbolenNummeren, renderAsToggled: true, options, palette);
+                        renderer.RenderGrondplan(warmupCanvas, 0.1f, grondplanPage.GrondplanElementen, grondplanPage.GrondplanNodes, document.RootNodes, grondplanPage.IterateDesignablesOnPage, grondplanPage.SymbolenBeletteren, grondplanPage.SymbolenNummeren, renderAsToggled: true, options, palette);
                     }
                     Rectangle2D contentBoundingBoxWorld = grondplanPage.ContentBoundingBoxWorld;
                     int padding = 2;
@@ -132,7 +132,7 @@ internal sealed class PageImageExporter
                         }
                         // Nodes are passed as null here, unlike the warm-up call. Their positions
                         // are written separately by SavePageInfo.
-                        renderer.eal(canvas, scale, grondplanPage.GrondplanElementen, null, document.RootNodes, grondplanPage.IterateDesignablesOnPage, grondplanPage.SymbolenBeletteren, grondplanPage.SymbolenNummeren, renderAsToggled: true, options, palette);
+                        renderer.RenderGrondplan(canvas, scale, grondplanPage.GrondplanElementen, null, document.RootNodes, grondplanPage.IterateDesignablesOnPage, grondplanPage.SymbolenBeletteren, grondplanPage.SymbolenNummeren, renderAsToggled: true, options, palette);
                         // The state is restored before the watermarks are drawn, so watermarks use
                         // image coordinates rather than the content translation.
                         canvas.RestoreState(state);

@@ -33,13 +33,65 @@ namespace Valdator.Ixdevik.Model
 			}
 		}
 
+		/// <summary>
+		/// Draws the stair from p1 to p2 (its ends moved where it joins another stair): the centre
+		/// line, an arrow on stairs longer than 300 (with its shaft and start dot beyond 500), the two
+		/// sides and one cross line per step of at most 200.
+		/// </summary>
+		public static void Render(Trap trap, IDrawingContext g, Color color, bool isTheOnlySelected, Vector2D p1, Vector2D p2, RenderOptions options, IRenderPalette drawingResources)
+		{
+			Vector2D delta = p2 - p1;
+			float distance = delta.Magnitude;
+			int steps = (int)System.Math.Ceiling(distance / 200d);
+			Vector2D stepVector = delta.NormalizedClone * (distance / steps);
+			Vector2D halfWidth = Vector2D.FromMagnitudeAndRotation(trap.Breedte / 2, (float)(delta.Rotation + System.Math.PI / 2));
+			Color outline = options.GetLabelColor() ?? color;
+			IStyleProvider outerPen = drawingResources.PaintForHandle(outline, trap);
+			IStyleProvider innerPen = drawingResources.NullablePaintForHandle(options.GetBorderColor(), trap);
+
+			using (StrokeStyle arrowPen = drawingResources.BrushForHandle(outline))
+			using (BrushHandle arrowBrush = drawingResources.OutlineForHandle(outline))
+			{
+				g.DrawEllipse(innerPen, p1.X, p1.Y, p2.X, p2.Y);
+				if (distance > 3 * 100)
+				{
+					// The arrow's tip lies 50 before p2, its base 300 before p2 and 100 wide.
+					Vector2D stepUnit = delta.NormalizedClone * 50, stepRight = halfWidth.NormalizedClone * 50;
+					g.DrawPolyline(arrowBrush, p2 - 6 * stepUnit - stepRight, p2 - stepUnit, p2 - 6 * stepUnit + stepRight);
+					if (distance > 5 * 100)
+					{
+						g.DrawEllipse(arrowPen, (p1 + stepUnit).X, (p1 + stepUnit).Y, (p2 - stepUnit).X, (p2 - stepUnit).Y);
+						var state = g.SaveState();
+						g.Translate((p1 + 2 * stepUnit).X, (p1 + 2 * stepUnit).Y);
+						g.Rotate(delta.RotationDegrees);
+						g.DrawRectangle(arrowBrush, -50, -50, 100, 100);
+						g.RestoreState(state);
+					}
+				}
+
+				for (int i = 0; i < steps + 1; i++)
+				{
+					Vector2D step = p1 + i * stepVector;
+					Vector2D m1 = step + halfWidth;
+					Vector2D m2 = step - halfWidth;
+					// The two sides are drawn once, over the whole length.
+					if (i == 0)
+					{
+						g.DrawEllipse(outerPen, m1.X, m1.Y, (m1 + delta).X, (m1 + delta).Y);
+						g.DrawEllipse(outerPen, m2.X, m2.Y, (m2 + delta).X, (m2 + delta).Y);
+					}
+					g.DrawEllipse(outerPen, m1.X, m1.Y, m2.X, m2.Y);
+				}
+			}
+		}
+
 		public static void RenderConnection(Trap? trap1, Trap? trap2, IDrawingContext g, Color color, Vector2D sectionInnerCorner,
 											float startAngle, float sweepAngle, float radius,
 											Vector2D? s11, Vector2D? s12, Vector2D? s21, Vector2D? s22, RenderOptions? options, IRenderPalette drawingResources)
 		{
 			var degStart = (float)(startAngle / System.Math.PI * 180);
 			var degSweek = (float)(sweepAngle / System.Math.PI * 180);
-			var fill = drawingResources.GetBrush( options.GetLabelColor() ?? color, trap1 );
+			var fill = drawingResources.PaintForHandle( options.GetLabelColor() ?? color, trap1 );
 
 			using (var border = drawingResources.OutlineForTwoPoint( options.GetBorderColor(), trap1 ))
 			{
