@@ -22,14 +22,14 @@ public sealed class PlanRenderer
 
         using (var paperOutline = palette.AltOutline())
         {
-            ctx.DrawRectangle(paperOutline, paperRect);
+            ctx.StrokeEllipse(paperOutline, paperRect);
         }
 
         // Two grid passes run, each with its own spacing and pen. A zero or negative spacing would
         // never advance x or y, so these loops rely on positive offsets.
         if (grondplan.IsHighlighted)
         {
-            var gridPen1 = palette.GridPaint(grondplan.Anchor.RenderScale);
+            var gridPen1 = palette.PaintForWidth(grondplan.Anchor.RenderScale);
             var gridPen2 = palette.PaintForSize(grondplan.Anchor.RenderScale);
 
             for (float x = 0; x <= paperRect.Right; x += grondplan.OffsetX)
@@ -162,7 +162,7 @@ public sealed class PlanRenderer
             var size = 6f / grondplan.Anchor.RenderScale;
             using var pen1 = palette.BrushForWidth(grondplan.Anchor.RenderScale);
             using var pen2 = palette.BrushForSize(grondplan.Anchor.RenderScale);
-            using var pen3 = palette.MarkerBrush(grondplan.Anchor.RenderScale);
+            using var pen3 = palette.BrushForScale(grondplan.Anchor.RenderScale);
 
             ctx.CopyArea(pen1, pen2,
                 grondplan.Position!.Value.X, grondplan.Position!.Value.Y,
