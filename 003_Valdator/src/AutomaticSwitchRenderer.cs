@@ -218,7 +218,7 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
         // asin(2.5 / 2.5625), about 77.3 degrees, centred on -90.
         float radius = 0.5f + (float)Math.Pow(2.5, 2d) / 8f;
         float angle = (float)Math.Asin(2.5f / (2f * radius)) * 180f / (float)Math.PI;
-        context.DrawArc(line, -radius, top - 1f, 2f * radius, 2f * radius, -90f - angle, 2f * angle);
+        context.FillPie(line, -radius, top - 1f, 2f * radius, 2f * radius, -90f - angle, 2f * angle);
 
         float knob = middle - 0.5f;
         context.DrawLine(line, 1f, knob - 1f, 2f, 2f);

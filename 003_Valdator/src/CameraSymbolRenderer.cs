@@ -22,7 +22,7 @@ internal sealed class CameraSymbolRenderer : NodeElement<Camera>
                 break;
             case CameraType.DomeCamera:
                 context.DrawEllipse(fillStyle, -5.5f, -3f, 5.5f, -3f);
-                context.DrawArc(fillStyle, -5.5f, -8.5f, 11f, 11f, 0f, 180f);
+                context.FillPie(fillStyle, -5.5f, -8.5f, 11f, 11f, 0f, 180f);
                 context.Scale(0.7f, 0.7f);
                 context.Rotate(10f);
                 context.Translate(-0.2f, -1f);
@@ -49,7 +49,7 @@ internal sealed class CameraSymbolRenderer : NodeElement<Camera>
         }
         if (GetNode().Beweegbaar == JaNee.Ja)
         {
-            context.DrawArc(lineStyle, 1.414f, -2f, 4f, 4f, -45f, 90f);
+            context.FillPie(lineStyle, 1.414f, -2f, 4f, 4f, -45f, 90f);
             context.DrawEllipse(lineStyle, 4.707f, -1.414f, 5f, -0.414f);
             context.DrawEllipse(lineStyle, 4.707f, 1.414f, 5f, 0.414f);
             context.DrawEllipse(lineStyle, 4.707f, -1.414f, 5.707f, -0.707f);

@@ -121,7 +121,7 @@ internal sealed class CombiNodePainter : NodeElement<CombiNode>
         // Three concentric arcs of 90 degrees starting at 225 degrees, with radii growing by 0.7.
         foreach (float r in new float[] { 1f, 1.7f, 2.4f })
         {
-            d.DrawArc(lijnPen, x - r, y - r, 2 * r, 2 * r, 225f, 90f);
+            d.FillPie(lijnPen, x - r, y - r, 2 * r, 2 * r, 225f, 90f);
         }
     }
 }

@@ -49,7 +49,7 @@ internal sealed class DomoticControlRenderer : NodeElement<DomoticaSturing>
         foreach (float radius in new[] { 0.5f, 1f, 1.5f })
         {
             // Three concentric 90-degree arcs facing right, all centred at x = -0.85.
-            context.DrawArc(line, -0.85f - radius, -radius, 2f * radius, 2f * radius, -45f, 90f);
+            context.FillPie(line, -0.85f - radius, -radius, 2f * radius, 2f * radius, -45f, 90f);
         }
     }
 
@@ -60,7 +60,7 @@ internal sealed class DomoticControlRenderer : NodeElement<DomoticaSturing>
         // Two arcs of the same radius, offset by 1 unit horizontally.
         foreach (float x in new[] { -1.85f, -0.85f })
         {
-            context.DrawArc(line, x - radius, -radius, 2f * radius, 2f * radius, -45f, 90f);
+            context.FillPie(line, x - radius, -radius, 2f * radius, 2f * radius, -45f, 90f);
         }
     }
 

@@ -74,7 +74,7 @@ internal sealed class DoorRenderer : ElementHolder<Deur>
                     {
                         // Errors from the arc call are swallowed so the rest of the floor plan
                         // still draws.
-                        deviceContext.DrawArc(brush3, vector2D12.X - magnitude, vector2D12.Y - magnitude, 2f * magnitude, 2f * magnitude, rotationDegrees, num4);
+                        deviceContext.FillPie(brush3, vector2D12.X - magnitude, vector2D12.Y - magnitude, 2f * magnitude, 2f * magnitude, rotationDegrees, num4);
                     }
                     catch
                     {

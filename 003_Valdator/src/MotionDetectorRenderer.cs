@@ -26,12 +26,12 @@ sealed class MotionDetectorRenderer : NodeElement<BewegingsdetectorActief>
         // about the left edge.
         canvas.DrawEllipse(fillPaint, -GetNode().Width / 2, 0, -GetNode().Width / 2 + 2.77f, -1.15f);
         canvas.DrawEllipse(fillPaint, -GetNode().Width / 2, 0, -GetNode().Width / 2 + 2.77f, 1.15f);
-        canvas.DrawArc(fillPaint, -GetNode().Width / 2 - 3, -3, 6, 6, -30, 60);
+        canvas.FillPie(fillPaint, -GetNode().Width / 2 - 3, -3, 6, 6, -30, 60);
         // Right end mirrors the left one; the arc starts at -210 degrees so it opens towards the
         // centre.
         canvas.DrawEllipse(fillPaint, GetNode().Width / 2, 0, GetNode().Width / 2 - 2.77f, -1.15f);
         canvas.DrawEllipse(fillPaint, GetNode().Width / 2, 0, GetNode().Width / 2 - 2.77f, 1.15f);
-        canvas.DrawArc(fillPaint, GetNode().Width / 2 - 3, -3, 6, 6, -210, 60);
+        canvas.FillPie(fillPaint, GetNode().Width / 2 - 3, -3, 6, 6, -210, 60);
         // Connecting bar stops 3 units short of each edge, where the end arcs of radius 3 take
         // over.
         canvas.DrawEllipse(linePaint, -GetNode().Width / 2 + 3, 0, GetNode().Width / 2 - 3, 0);

@@ -17,8 +17,8 @@ internal sealed class PushButtonRenderer : NodeElement<Drukknop>
         TextAlignment labelAlignment = TextAlignment.Center;
         TextAlignment countAlignment = TextAlignment.BottomLeft;
         float schaal = GetNode().Schaal;
-        context.DrawRectangle(fillStyle, -3f * schaal, -3f * schaal, 6f * schaal, 6f * schaal);
-        context.DrawRectangle(lineStyle, -1f * schaal, -1f * schaal, 2f * schaal, 2f * schaal);
+        context.DrawLine(fillStyle, -3f * schaal, -3f * schaal, 6f * schaal, 6f * schaal);
+        context.DrawLine(lineStyle, -1f * schaal, -1f * schaal, 2f * schaal, 2f * schaal);
         if (GetNode().AantalKnoppen > 1 || GetNode().Rolluikdrukknop == JaNee.Ja || GetNode().Dimmer == JaNee.Ja)
         {
             if (mode == DrawMode.Grondplan)

@@ -21,8 +21,8 @@ internal sealed class SelectorRenderer : NodeElement<Kiezer>
         // Drawn around the node's origin: a body ellipse 4 high and two 1.5-unit contact squares
         // on either side of the centre.
         d.FillEllipse(brushColor, -GetNode().Width / 2, -2, GetNode().Width, 4);
-        d.DrawRectangle(pen, -1.5f - 0.75f, -0.75f, 1.5f, 1.5f);
-        d.DrawRectangle(pen, 0.75f, -0.75f, 1.5f, 1.5f);
+        d.DrawLine(pen, -1.5f - 0.75f, -0.75f, 1.5f, 1.5f);
+        d.DrawLine(pen, 0.75f, -0.75f, 1.5f, 1.5f);
         d.DrawEllipse(pen, -1.5f, -0.75f, 1.5f, -0.75f);
         
         // The quantity label only appears in the world model and only for more than one selector.

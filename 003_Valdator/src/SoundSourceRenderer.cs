@@ -26,7 +26,7 @@ internal sealed class SoundSourceRenderer : NodeElement<Geluidsbron>
         switch (GetNode().Type)
         {
             case GeluidsbronType.Zoemer:
-                dc.DrawArc(path, 1.5f, -2f, 4f, 4f, 90f, 180f);
+                dc.FillPie(path, 1.5f, -2f, 4f, 4f, 90f, 180f);
                 dc.DrawEllipse(path, GetNode().Width / 2f, -2f, GetNode().Width / 2f, 2f);
                 dc.DrawEllipse(pen, -GetNode().Width / 2f, 0f, 1.5f, 0f);
                 break;
@@ -42,7 +42,7 @@ internal sealed class SoundSourceRenderer : NodeElement<Geluidsbron>
                 break;
             case GeluidsbronType.Bel:
             default:
-                dc.DrawArc(path, -0.5f, -2f, 4f, 4f, 270f, 180f);
+                dc.FillPie(path, -0.5f, -2f, 4f, 4f, 270f, 180f);
                 dc.DrawEllipse(path, 1.5f, -2f, 1.5f, 2f);
                 dc.DrawEllipse(pen, -GetNode().Width / 2f, 0f, 1.5f, 0f);
                 break;

@@ -23,8 +23,8 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
         {
             writer.DrawEllipse(vulling, -2f, -1f, 2f, -1f);
             writer.DrawEllipse(vulling, -2f, 1f, 2f, 1f);
-            writer.DrawArc(vulling, -3f, -1f, 2f, 2f, 90f, 180f);
-            writer.DrawArc(vulling, 1f, -1f, 2f, 2f, 270f, 180f);
+            writer.FillPie(vulling, -3f, -1f, 2f, 2f, 90f, 180f);
+            writer.FillPie(vulling, 1f, -1f, 2f, 2f, 270f, 180f);
             tekenPoll(writer, vulling, (int)GetNode().AantalPolen, 4, -1.2f);
             tekenPoll(writer, vulling, (int)GetNode().AantalPolen, 4, 1.5f);
             tekenPoll(writer, vulling, (int)GetNode().AantalPolen, 2, -1.2f);
@@ -43,7 +43,7 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
         }
         else
         {
-            writer.DrawRectangle(vulling, -1f, -1f, 2f, 2f);
+            writer.DrawLine(vulling, -1f, -1f, 2f, 2f);
             tekenPoll(writer, vulling, (int)GetNode().AantalPolen, 4, 0f);
             if (GetNode().Type == SchakelaarType.Wissel)
             {
@@ -140,7 +140,7 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
                 // The signal lamp sits 2.6 units left of the switch, and a short lead joins its
                 // right edge to the switch square at -1.
                 float num6 = -2.6f;
-                writer.DrawRectangle(vulling, num6 - 1f, -1f, 2f, 2f);
+                writer.DrawLine(vulling, num6 - 1f, -1f, 2f, 2f);
                 float num7 = (float)(Math.Sqrt(2.0) * 2.0 / 4.0);
                 writer.DrawEllipse(lijn, num6 - num7, 0f - num7, num6 + num7, num7);
                 writer.DrawEllipse(lijn, num6 - num7, num7, num6 + num7, 0f - num7);

@@ -42,8 +42,8 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 				{
 					for (int i = 0; i < 3; ++i)
 					{
-						context.DrawArc(linePaint, -GetNode().Width / 4f, GetNode().Height / 4f * (i - 1.5f), GetNode().Width / 4f, GetNode().Height / 4f, 0f, -180f);
-						context.DrawArc(linePaint, 0f, GetNode().Height / 4f * (i - 1.5f), GetNode().Width / 4f, GetNode().Height / 4f, 0f, 180f);
+						context.FillPie(linePaint, -GetNode().Width / 4f, GetNode().Height / 4f * (i - 1.5f), GetNode().Width / 4f, GetNode().Height / 4f, 0f, -180f);
+						context.FillPie(linePaint, 0f, GetNode().Height / 4f * (i - 1.5f), GetNode().Width / 4f, GetNode().Height / 4f, 0f, 180f);
 					}
 				}
 				break;
@@ -104,9 +104,9 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 					// Three wave rows at y = -1.3, 0 and 1.3, each built from three arcs.
 					for (int i = -1; i <= 1; ++i)
 					{
-						context.DrawArc(linePaint, -width, i * between, width, height, 180f, 90f);
-						context.DrawArc(linePaint, -width / 2f, i * between - height / 2f, width, height, 180f, 180f);
-						context.DrawArc(linePaint, 0f, i * between, width, height, 270f, 90f);
+						context.FillPie(linePaint, -width, i * between, width, height, 180f, 90f);
+						context.FillPie(linePaint, -width / 2f, i * between - height / 2f, width, height, 180f, 180f);
+						context.FillPie(linePaint, 0f, i * between, width, height, 270f, 90f);
 					}
 				}
 				break;
@@ -139,8 +139,8 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 				break;
 			case ToestelType.LaadpuntAuto2:
 				{
-					context.DrawArc(fillPaint, -2.5f, -3f, 6f, 6f, 270f, 270f);
-					context.DrawArc(fillPaint, -3.25f, -2.5f, 1.5f, 2f, 0f, 180f);
+					context.FillPie(fillPaint, -2.5f, -3f, 6f, 6f, 270f, 270f);
+					context.FillPie(fillPaint, -3.25f, -2.5f, 1.5f, 2f, 0f, 180f);
 					context.DrawEllipse(fillPaint, -2.5f, -0.5f, -2.5f, 0f);
 					context.DrawEllipse(fillPaint, -3.25f, -1.5f, -3.25f, -2.25f);
 					context.DrawEllipse(fillPaint, -3.25f, -2.25f, -1.75f, -2.25f);
@@ -148,11 +148,11 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 					context.DrawEllipse(fillPaint, -3f, -2.25f, -3f, -3f);
 					context.DrawEllipse(fillPaint, -2f, -2.25f, -2f, -3f);
 
-					context.DrawArc(linePaint, -1.25f, 1.25f, 1f, 0.5f, 0f, 180f);
+					context.FillPie(linePaint, -1.25f, 1.25f, 1f, 0.5f, 0f, 180f);
 					context.DrawEllipse(linePaint, -1.25f, 1.5f, -1.25f, 1f);
 					context.DrawEllipse(linePaint, -0.25f, 1.5f, -0.25f, 1f);
 
-					context.DrawArc(linePaint, 1.25f, 1.25f, 1f, 0.5f, 0f, 180f);
+					context.FillPie(linePaint, 1.25f, 1.25f, 1f, 0.5f, 0f, 180f);
 					context.DrawEllipse(linePaint, 1.25f, 1.5f, 1.25f, 1f);
 					context.DrawEllipse(linePaint, 2.25f, 1.5f, 2.25f, 1f);
 

@@ -20,7 +20,7 @@ internal sealed class VibrationDetectorRenderer : NodeElement<Trillingsdetector>
 
 		// Body rectangle spans x -1..1 and y -2..0, so the base shapes below start at its bottom
 		// edge.
-		padTekening.DrawRectangle(pen, -1f, -2f, 2f, 2f);
+		padTekening.DrawLine(pen, -1f, -2f, 2f, 2f);
 		// Zero-width ellipse from y -3.5 to -2 draws a vertical stalk on top of the body.
 		padTekening.DrawEllipse(pen, 0f, -3.5f, 0f, -2f);
 		if (detector.Actief == JaNee.Ja)

@@ -57,7 +57,7 @@ namespace Valdator.Ixdevik.Model
 				{
 					// The arrow's tip lies 50 before p2, its base 300 before p2 and 100 wide.
 					Vector2D stepUnit = delta.NormalizedClone * 50, stepRight = halfWidth.NormalizedClone * 50;
-					g.DrawPolyline(arrowBrush, p2 - 6 * stepUnit - stepRight, p2 - stepUnit, p2 - 6 * stepUnit + stepRight);
+					g.DrawPolyline(arrowBrush, new[] { p2 - 6 * stepUnit - stepRight, p2 - stepUnit, p2 - 6 * stepUnit + stepRight });
 					if (distance > 5 * 100)
 					{
 						g.DrawEllipse(arrowPen, (p1 + stepUnit).X, (p1 + stepUnit).Y, (p2 - stepUnit).X, (p2 - stepUnit).Y);
