@@ -85,7 +85,7 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
             {
                 // The mark is shifted by half the outline width so its stroke sits above the
                 // contact line instead of overlapping it.
-                context.DrawEllipse(outline, 2f, -2f - outline.GetWidth() / 2f, 1f, -2f - outline.GetWidth() / 2f + 0.5f);
+                context.DrawEllipse(outline, 2f, -2f - outline.GetLineWidth() / 2f, 1f, -2f - outline.GetLineWidth() / 2f + 0.5f);
             }
             else if (node.Type == AutomatischeSchakelaarType.Zekeringscheider)
             {

@@ -126,7 +126,7 @@ internal sealed class ConnectionPointRenderer
 			return;
 		}
 		TextStyle fontInfo = palette.BodyShape(canvas, alignTranslateWithPixels);
-		Brush2 brush = palette.GetForegroundBrush(color);
+		Brush2 brush = palette.SolidBrush(color);
 		clipRect = new Valdator.Math.Rectangle2D(0f, 0f, this.GetNode().Width * 3f, 20f);
 		GraphicsState state2 = canvas.SaveState();
 		// When the node points left, the text is turned 180 degrees and right-aligned so it still

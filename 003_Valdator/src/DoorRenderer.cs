@@ -121,7 +121,7 @@ internal sealed class DoorRenderer : ElementHolder<Deur>
         }
         if (zoom != 20)
             return;
-        IStyleProvider brush5 = brushes.OutlinePaintForSegment(tekenInstructies.GetStrokeColor(), GetElement());
+        IStyleProvider brush5 = brushes.NullableLinePaintForSegment(tekenInstructies.GetStrokeColor(), GetElement());
         deviceContext.DrawEllipse(brush5, GetElement().P1, vector2D1);
         deviceContext.DrawEllipse(brush5, GetElement().P2, vector2D4);
     }

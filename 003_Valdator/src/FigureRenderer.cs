@@ -10,7 +10,7 @@ internal sealed class FigureRenderer : ElementHolder<Model.Figuur>
         plaatserArgs = plaatserArgs ?? new RenderOptions();
         var kGenerator = rendererFactory.PaintForSegmentWidth(color, GetElement(), plaatserArgs.GetScale());
         using var textKGenerator = rendererFactory.BrushForSegment(color, GetElement(), plaatserArgs.GetScale());
-        using var lGenerator = rendererFactory.GetLGenerator(color, GetElement());
+        using var lGenerator = rendererFactory.OutlineForSegment(color, GetElement());
 
         var breedte = GetElement().Breedte;
         var hoogte = GetElement().Hoogte;
@@ -53,11 +53,11 @@ internal sealed class FigureRenderer : ElementHolder<Model.Figuur>
         }
 
         // Draw any embedded customimages in the plan shape
-        if (GetElement().Image != null && GetElement().Image.PixelHeight > 0 && GetElement().Image.PixelWidth > 0 && breedte > 0 && hoogte > 0)
+        if (GetElement().Image != null && GetElement().Image.GetColumnCount() > 0 && GetElement().Image.GetRowCount() > 0 && breedte > 0 && hoogte > 0)
         {
             // Draw the picture of the plan shape
             if (!hoogsteKwaliteit)
-                target.StartImageRendering();
+                target.EndFrame();
             if (GetElement().Plaatsing == Model.FiguurPlaatsing.Opgevuld)
             {
                 target.DrawBitmap(GetElement().Image, -breedte / 2, -hoogte / 2, breedte, hoogte);
@@ -66,14 +66,14 @@ internal sealed class FigureRenderer : ElementHolder<Model.Figuur>
             {
                 // Fits the image inside the box and keeps its aspect ratio. For example, a 200×100
                 // box and a 400×100 image give ratios 0.5 and 1, so the image is drawn at 200×50.
-                var verhoudingX = breedte / GetElement().Image.PixelWidth;
-                var verhoudingY = hoogte / GetElement().Image.PixelHeight;
+                var verhoudingX = breedte / GetElement().Image.GetRowCount();
+                var verhoudingY = hoogte / GetElement().Image.GetColumnCount();
                 var verhouding = Math.Min(verhoudingX, verhoudingY);
 
-                target.DrawBitmap(GetElement().Image, -verhouding * GetElement().Image.PixelWidth / 2, -verhouding * GetElement().Image.PixelHeight / 2, verhouding * GetElement().Image.PixelWidth, verhouding * GetElement().Image.PixelHeight);
+                target.DrawBitmap(GetElement().Image, -verhouding * GetElement().Image.GetRowCount() / 2, -verhouding * GetElement().Image.GetColumnCount() / 2, verhouding * GetElement().Image.GetRowCount(), verhouding * GetElement().Image.GetColumnCount());
             }
 
-            // Matches the StartImageRendering call above; both run only when not in high quality.
+            // Matches the EndFrame call above; both run only when not in high quality.
             if (!hoogsteKwaliteit)
                 target.BeginFrame();
         }
@@ -81,7 +81,7 @@ internal sealed class FigureRenderer : ElementHolder<Model.Figuur>
         // Draw the figure contour in the drawing
         if (kleuren)
         {
-            target.DrawRect((Brush2)lGenerator, -breedte / 2, -hoogte / 2, breedte, hoogte);
+            target.StrokeEllipse((Brush2)lGenerator, -breedte / 2, -hoogte / 2, breedte, hoogte);
         }
 
         // Must pair with SaveState, so the translation, rotation and mirroring do not leak into

@@ -20,11 +20,11 @@ internal sealed class FuseRenderer :
     {
         TextStyle textBuffer = scheme.BodyShape(p, mulch);
         // The layer is pushed after the body style is fetched, using the same mulch flag.
-        scheme.PushLayer(p, mulch);
+        scheme.SmallShape(p, mulch);
 
         IStyleProvider rectangleBrush = scheme.FillPaint(color);
         IStyleProvider brush = scheme.LinePaint(color);
-        Brush2 textBrush = scheme.GetSolidPaint(color);
+        Brush2 textBrush = scheme.SolidBrush(color);
 
         TextAlignment edge = TextAlignment.Left;
 

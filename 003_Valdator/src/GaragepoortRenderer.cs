@@ -48,7 +48,7 @@ internal sealed class GaragepoortRenderer : ElementHolder<Garagepoort>
 
         if (layer == 20)
         {
-            IStyleProvider strokeStyle = palette.StrokePaintForSegment(options.GetStrokeColor(), GetElement());
+            IStyleProvider strokeStyle = palette.NullableLinePaintForSegment(options.GetStrokeColor(), GetElement());
             context.DrawEllipse(strokeStyle, GetElement().P1, start);
             context.DrawEllipse(strokeStyle, GetElement().P2, end);
         }

@@ -18,7 +18,7 @@ internal sealed class InverterRenderer : NodeElement<Omvormer>
     {
         var strokeBrush = legacyComponentseRenderingContext.FillPaint(selectionColor);
         var fillPen = legacyComponentseRenderingContext.LinePaint(selectionColor);
-        var labelFont = legacyComponentseRenderingContext.LabelBrush(selectionColor);
+        var labelFont = legacyComponentseRenderingContext.SolidBrush(selectionColor);
         var drawingOptions = legacyComponentseRenderingContext.BodyShape(drawer, fakedConnections);
         var textAlignment = TextAlignment.Center;
         float w = this.GetNode().Width;

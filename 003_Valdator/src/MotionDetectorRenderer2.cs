@@ -31,7 +31,7 @@ internal sealed class MotionDetectorRenderer2 : NodeElement<Bewegingsdetector>
         GraphicsState graphState = a.SaveState();
         a.Translate(c, d);
         a.Rotate(e);
-        using (BrushHandle brush = f.CreateBrush(b))
+        using (BrushHandle brush = f.HandleBrush(b))
         {
             a.DrawPolyline(brush, new Valdator.Math.Vector2D[] {
                 new Valdator.Math.Vector2D(0, 0), 

@@ -54,7 +54,7 @@ internal sealed class NoteRenderer : NodeElement<Nota>
             if (drawArea.Width <= 5.5f || string.IsNullOrEmpty(GetNode().Tekst))
             {
                 using StrokeStyle brush2 = painter.LightBrush(Color.DarkGray);
-                using StrokeStyle pen = painter.GetPen(Color.DarkGray);
+                using StrokeStyle pen = painter.DarkBrush(Color.DarkGray);
                 d.CopyArea(pen, brush2, drawArea);
             }
         }

@@ -17,7 +17,7 @@ internal sealed class RectangleRenderer2 : ElementHolder<Vlak>
         {
             f = new RenderOptions();
         }
-        using (BrushHandle brush = g.CreateBrush(color))
+        using (BrushHandle brush = g.HandleBrush(color))
         using (StrokeStyle selectionPen = g.BrushForWidth(f.GetScale()))
         {
             float breedte = GetElement().Breedte;
@@ -27,7 +27,7 @@ internal sealed class RectangleRenderer2 : ElementHolder<Vlak>
             GraphicsState graphState = b.SaveState();
             b.Translate(GetElement().Center.X, GetElement().Center.Y);
             b.Rotate(GetElement().Hoek);
-            b.Fill_Rect_With_Border(brush, -breedte / 2, -hoogte / 2, breedte, hoogte);
+            b.StrokeEllipse(brush, -breedte / 2, -hoogte / 2, breedte, hoogte);
             // The selection ellipse is skipped when e is set, even for a selected element.
             if (!e && this.GetElement().Selected)
             {

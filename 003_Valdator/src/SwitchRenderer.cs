@@ -15,7 +15,7 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
         TextStyle tekstStijl = palet.BodyShape(writer, editable);
         IStyleProvider vulling = palet.FillPaint(overschrijfKleur);
         IStyleProvider lijn = palet.LinePaint(overschrijfKleur);
-        Brush2 penseel = palet.Brush(overschrijfKleur);
+        Brush2 penseel = palet.SolidBrush(overschrijfKleur);
         TextAlignment uitlijning = TextAlignment.Center;
         // The double two-way switch gets a two-circle body with pole strokes on both sides; every
         // other type uses a single 2x2 square.

@@ -123,7 +123,7 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 					context.DrawEllipse(linePaint, 3.5f, 2f, 4f, 2f);
 					context.DrawEllipse(linePaint, 4f, 2f, 4f, -3f);
 					float radius = 0.7f;
-					context.FillOval(fillBrush, 4f - radius / 2f, -4.5f, radius, 1.5f);
+					context.DrawRectangle(fillBrush, 4f - radius / 2f, -4.5f, radius, 1.5f);
 					string auto = "Laadpunt" + System.Environment.NewLine + "Elektrische Auto";
 					Rectangle2D textRect = new Rectangle2D(-3f, -1f, 6f, 4f);
 					TextSanitizer.AddText(context, auto, textStyle, fillBrush, textRect, alignment);

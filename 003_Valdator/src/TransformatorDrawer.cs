@@ -24,7 +24,7 @@ internal sealed class TransformatorDrawer : NodeElement<Transformator>
 			context.DrawEllipse(bestFont, 3.25f, 1f, 4.25f, 1f);
 		}
 
-		if (GetNode().Veiligheidstransformator != VeiligheidstransformatorType.Geen)
+		if (GetNode().Veiligheidstransformator != VeiligheidstransformatorType.Nee)
 		{
 			context.DrawEllipse(bestFont, -4f, -3f, 0f, -3f);
 			context.DrawEllipse(bestFont, -4f, 3f, 0f, 3f);
@@ -44,7 +44,7 @@ internal sealed class TransformatorDrawer : NodeElement<Transformator>
 		// The right lead starts at the outermost shape actually drawn: 6 at the curve tips, 4.25
 		// at the bracket, or 3.5 at the square edge.
 		float xRight = 3.5f;
-		if (GetNode().Veiligheidstransformator != VeiligheidstransformatorType.Geen)
+		if (GetNode().Veiligheidstransformator != VeiligheidstransformatorType.Nee)
 			xRight = 6f;
 		else if (GetNode().Kortsluitvast == JaNee.Ja)
 			xRight = 4.25f;
@@ -54,7 +54,7 @@ internal sealed class TransformatorDrawer : NodeElement<Transformator>
 		// The text is lifted further for the taller variants so it clears the top of the drawn
 		// symbol.
 		float y = -1.7f;
-		if (GetNode().Veiligheidstransformator != VeiligheidstransformatorType.Geen)
+		if (GetNode().Veiligheidstransformator != VeiligheidstransformatorType.Nee)
 			y = -2.7f;
 		else if (GetNode().Beschermingstransformator == JaNee.Ja)
 			y = -2.2f;

@@ -49,7 +49,7 @@ internal sealed class WindowRenderer : ElementHolder<Model.Raam>
                 break;
 
             case 20:
-                var maatvoeringPen = rendererFactory.GetMaatvoeringPen(plaatserArgs.GetStrokeColor(), GetElement());
+                var maatvoeringPen = rendererFactory.NullableLinePaintForSegment(plaatserArgs.GetStrokeColor(), GetElement());
                 target.DrawEllipse(maatvoeringPen, GetElement().P1, extraP1);
                 target.DrawEllipse(maatvoeringPen, GetElement().P2, extraP2);
                 break;

@@ -28,7 +28,7 @@ internal sealed class SecurityContactRenderer : NodeElement<Beveiligingscontact>
             case BeveiligingscontactType.Magneetcontact:
             default:
                 this.RenderBerekende(pictogram, renderMode, cijferlijns, 0.0f);
-                pictogram.DrawLine(pencil, -2.0f, -2.0f, 4.0f, 4.0f);
+                pictogram.StrokeEllipse(pencil, -2.0f, -2.0f, 4.0f, 4.0f);
                 break;
 
             case BeveiligingscontactType.MechanischContact:

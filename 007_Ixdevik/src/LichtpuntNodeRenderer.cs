@@ -97,7 +97,7 @@ internal sealed class LichtpuntNodeRenderer : NodeRenderer<Lichtpunt>
                     graphics.DrawLine(pen, -1.5f, 1.5f, 1.5f, -1.5f);
                 }
 
-                if (Node.NoodverlivhtingType != NoodverlichtingType.Geen)
+                if (Node.NoodverlivhtingType != NoodverlichtingType.Nee)
                     graphics.FillEllipse(brush, -1.2f, -1.2f, 2.4f, 2.4f);
 
                 if (Node.Wandverlichting == JaNee.Ja)
@@ -232,7 +232,7 @@ internal sealed class LichtpuntNodeRenderer : NodeRenderer<Lichtpunt>
             var stringFormat = StringFormating.TopOfEveryLineCenterTextOnX;
             if (Node.Type == LichtpuntType.TL)
             {
-                if (Node.NoodverlivhtingType != NoodverlichtingType.Geen)
+                if (Node.NoodverlivhtingType != NoodverlichtingType.Nee)
                     stringFormat = StringFormating.TopOfEveryLineCenterTextOnXLowerLineSpacing;
             }
 
@@ -247,7 +247,7 @@ internal sealed class LichtpuntNodeRenderer : NodeRenderer<Lichtpunt>
                 case LichtpuntType.LEDStrip:
                     // The LED strip label moves 1 unit further up when a "P" or emergency marker
                     // takes the space above the strip.
-                    if (Node.NoodverlivhtingType == NoodverlichtingType.Geen && Node.HalfWaterdicht == JaNee.Nee)
+                    if (Node.NoodverlivhtingType == NoodverlichtingType.Nee && Node.HalfWaterdicht == JaNee.Nee)
                         labelY = -6.5f;
                     else
                         labelY = -7.5f;
@@ -281,7 +281,7 @@ internal sealed class LichtpuntNodeRenderer : NodeRenderer<Lichtpunt>
     /// </summary>
     private void DrawNoodverlichting(Lichtpunt node, IGraphics graphics, NodeRenderContext context, IPen pen, IBrush brush, float y)
     {
-        if (node.NoodverlivhtingType == NoodverlichtingType.Geen)
+        if (node.NoodverlivhtingType == NoodverlichtingType.Nee)
             return;
 
         var x = 0f;
@@ -399,7 +399,7 @@ internal sealed class LichtpuntNodeRenderer : NodeRenderer<Lichtpunt>
     /// </summary>
     private void DrawSensor(Lichtpunt lichtpunt, IGraphics graphics, Color color, float x1, float deviceX2yDistance, float x3, float y2, IDrawingResources resources)
     {
-        if (lichtpunt.IngebouwdeSensor == JaNee.Nee)
+        if (lichtpunt.IngebouwdeSensor == IngebouwdeSensorType.Geen)
             return;
 
         var thinPen = resources.GetThinPen(color);

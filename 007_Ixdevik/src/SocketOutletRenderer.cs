@@ -37,7 +37,7 @@ internal sealed class SocketOutletRenderer : NodeRenderer<Contactdoos>
             graphics.DrawLine(btml, -Node.Width / 2, 0, Node.Width / 2 - 3, 0);
         }
         // schakelaar rond contactdoos
-        if (Node.IngebouwdeSchakelaar != IngebouwdeSchakelaar.Geen)
+        if (Node.IngebouwdeSchakelaar != Polen.NietGespecifieerd)
         {
             // The switch stroke points up normally and down when the tower is flipped, keeping it
             // on the side away from the text.
@@ -69,7 +69,7 @@ internal sealed class SocketOutletRenderer : NodeRenderer<Contactdoos>
             }
         }
         // Bouw de fasen en eventuele andere steekplaatsen links op.
-        if (Node.AantalFasen != AantalFasen.Geen || Node.Nulgeleider == JaNee.Ja)
+        if (Node.AantalFasen != AantalFasen.NietGespecifieerd || Node.Nulgeleider == JaNee.Ja)
         {
             IGraphicsState state = null;
             // The state is saved without a rotation, so this save and restore only brackets the
@@ -206,6 +206,6 @@ internal sealed class SocketOutletRenderer : NodeRenderer<Contactdoos>
             return null;
         }
         var start = new Vector2D(Node.Width / 2 - 3, 0);
-        return TransformLocalSpaceToWorldSpace(Node, start);
+        return NodeLayout.TransformPoint(Node, start);
     }
 }
