@@ -36,6 +36,14 @@ namespace Valdator.Ixdevik.Renderers
         }
 
         /// <summary>
+        /// A point of the node's own space in the world: turned by the node's rotation and moved to
+        /// its position (and its parent's, for a satellite), as NodeLayout transforms it.
+        /// </summary>
+        public static ConnectionPoint TransformLocalSpaceToWorldSpace(Node node, ConnectionPoint point) => NodeLayout.TransformConnectionPoint(node, point);
+
+        public static Vector2D TransformLocalSpaceToWorldSpace(Node node, Vector2D point) => NodeLayout.TransformPoint(node, point);
+
+        /// <summary>
         /// Only a circuit start with a non-blank name gets a label. On the last circuit start in
         /// its chain the label goes right of the node and all following nodes and is vertical with
         /// bounds. Otherwise it goes at the top-left with null bounds.
@@ -178,9 +186,9 @@ namespace Valdator.Ixdevik.Renderers
                 var h = System.Math.Min(AdresAreaWidthMax, adresSize.Width + 1f);
                 var v = adresSize.Height + 1f;
 
-                // With Verbergen the address is drawn rotated 90 degrees in RenderAdres, so its
+                // With Haaks the address is drawn rotated 90 degrees in RenderAdres, so its
                 // width becomes vertical extent.
-                if (node.AdresPlaatsing == GrondplanNodeAdresPlaatsing.Verbergen)
+                if (node.AdresPlaatsing == HaaksEvenwijdig.Haaks)
                 {
                     margin.Bottom = offset.Bottom - node.Height / 2 + h;
                 }
@@ -301,7 +309,7 @@ namespace Valdator.Ixdevik.Renderers
             }
             else
             {
-                if (node.AdresPlaatsing == GrondplanNodeAdresPlaatsing.Verbergen)
+                if (node.AdresPlaatsing == HaaksEvenwijdig.Haaks)
                 {
                     if (node.Rotation == 0)
                     {
