@@ -83,7 +83,7 @@ internal sealed class CombiNodeRenderer : NodeRenderer< Model.CombiNode >
 					graphics.ScaleTransform ( cell.Scale, cell.Scale );
 					Color cellColor = cell.Gedimd == Model.JaNee.Ja ? dimmedColor : color;
 					// A renderer is fetched for each cell and disposed after use.
-					using ( INodeRenderer renderer = RendererRegistry.Instance.GetRenderer ( cell.Node ) )
+					using ( Valdator.Ixdevik.Renderers.INodeRenderer renderer = Valdator.Ixdevik.Renderers.RendererRegistry.Instance.GetRenderer ( cell.Node ) )
 					{
 						renderer.Render ( graphics, cellColor, context, printMode, textAngleBias, placement, options, drawingResources );
 					}

@@ -146,8 +146,8 @@ namespace Valdator.Ixdevik
                 }
                 // Renderers are registered only after a user is chosen. Aborted starts never
                 // register them.
-                RendererRegistry.Instance.RegisterAllNodesInAssembly(typeof(RegisterMe).Assembly);
-                RendererRegistry.Instance.RegisterAllGrondplanElementsInAssembly(typeof(RegisterMe).Assembly);
+                Renderers.RendererRegistry.Instance.RegisterAllNodesInAssembly(typeof(RegisterMe).Assembly);
+                Renderers.RendererRegistry.Instance.RegisterAllGrondplanElementsInAssembly(typeof(RegisterMe).Assembly);
                 StateScrollerRegistry.Instance.RegisterAssembly(typeof(RegisterMe).Assembly);
 
                 // The second item is the command-line file name, returned even when it was not a
