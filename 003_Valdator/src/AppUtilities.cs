@@ -283,7 +283,7 @@ public static class AppUtilities
 		string test = "Demo";
 		if (storageProvider != null)
 		{
-		    test = string.IsNullOrEmpty(layoutName) ? storageProvider.ReadString("demo") : storageProvider.ReadString("demo", layoutName);
+		    test = string.IsNullOrEmpty(layoutName) ? storageProvider.GetString("demo") : storageProvider.GetString("demo", layoutName);
 		}
 
 		using var layoutNameFont = palette.CreateLabel(canvas, IRenderPalette.TextStyleOne, 48f, true);
@@ -311,7 +311,7 @@ public static class AppUtilities
 		var test = "Not supported yet";
 		if (storageProvider != null)
 		{
-		    test = string.IsNullOrEmpty(layoutName) ? storageProvider.ReadString("notSupported") : storageProvider.ReadString("notSupported", layoutName);
+		    test = string.IsNullOrEmpty(layoutName) ? storageProvider.GetString("notSupported") : storageProvider.GetString("notSupported", layoutName);
 		}
 
 		using var layoutNameFont = palette.CreateLabel(canvas, IRenderPalette.TextStyleOne, 24f, true);

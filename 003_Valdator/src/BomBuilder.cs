@@ -953,6 +953,6 @@ public abstract partial class BomBuilder<T_Item, T_Generator>
         // All keys live under the BillOfMaterial section, so callers pass only the part after the
         // prefix.
         var key = "BillOfMaterial." + name;
-        return _localizerProvider.GetText(key);
+        return _localizerProvider.GetString(key);
     }
 }

@@ -58,7 +58,7 @@ public static class ColorExtensions
 			if (!String.IsNullOrEmpty(color.Name))
 			{
 				var key = $"KnownColor_{color.Name}";
-				var text = textStore.GetLocalizedText(key);
+				var text = textStore.GetString(key);
 				// The store answers the key itself when it has no text for it.
 				if (text != key) return text;
 			}

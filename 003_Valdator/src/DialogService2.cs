@@ -172,7 +172,7 @@ public sealed class DialogService2 : IApplicationDialogService
     {
         var privacyVm = new PrivacySettingsViewModel(instellingen, this, remoteLoader);
 
-        privacyVm.SetLabels(textStore, textStore.PrivacySettingsTitle());
+        privacyVm.SetLabels(textStore, textStore.GetText());
 
         // Consent text is loaded before the dialog opens. If loading fails, the exception comes
         // out of this method and no dialog is shown.

@@ -37,7 +37,7 @@ public sealed partial class DocumentPrinter
 
         // With no print language and no text store this returns null, which selects the third
         // watermark image.
-        return m_TextStore?.GetLanguage();
+        return m_TextStore?.GetText();
     }
 
     private CultureInfo ResolveCulture()
@@ -54,7 +54,7 @@ public sealed partial class DocumentPrinter
         {
             // Any unknown culture name is reported as null instead of throwing, so printing falls
             // back to the current culture.
-            return CultureInfo.GetCultureInfo(textStore.HandleStaticText(ResourceStrings.GetString(-1794986112), language), true);
+            return CultureInfo.GetCultureInfo(textStore.GetString(ResourceStrings.GetString(-1794986112), language), true);
         }
         catch (CultureNotFoundException)
         {
@@ -422,7 +422,7 @@ public sealed partial class DocumentPrinter
     private void DrawListKringPdfPage(IDrawingContext primitive, Document doc, Rectangle2D footageSection, KringRenderer knoop, int curPageIndex)
     {
         DrawHeader(footageSection, primitive);
-        string installationDialect = m_TextStore.HandleStaticText("Installatie taal:", doc.Taal);
+        string installationDialect = m_TextStore.GetString("Installatie taal:", doc.Taal);
         DrawFootageSignOff(primitive, doc, footageSection, null, installationDialect, m_numPdfPages, true);
         knoop.DrawItems(curPageIndex, primitive);
     }
@@ -459,7 +459,7 @@ public sealed partial class DocumentPrinter
     private void DrawMateriaalLijstPdfPage(IDrawingContext primitive, Document doc, Rectangle2D footageSection, ItemGraphStyles knoop, int nPaginaB)
     {
         DrawHeader(footageSection, primitive);
-        string installationDialect = m_TextStore.HandleStaticText("Installatie taal:", doc.Taal);
+        string installationDialect = m_TextStore.GetString("Installatie taal:", doc.Taal);
         DrawFootageSignOff(primitive, doc, footageSection, null, installationDialect, m_numPdfPages, true);
         knoop.PrintMaterialsListPage(nPaginaB, primitive);
     }

@@ -174,7 +174,7 @@ public sealed partial class DocumentPrinter2
         {
             a.DrawEllipse(htkgps, card ? wae : wad, borderSize, wab, borderSize);
 
-            string? text = _localizer.GetTranslation(ResourceStrings.GetString(-1794906838), _document!.Taal);
+            string? text = _localizer.GetString(ResourceStrings.GetString(-1794906838), _document!.Taal);
             Installateur? bed = _licenceHelper?.GetInstaller();
 
             if (bed is not null)
@@ -218,7 +218,7 @@ public sealed partial class DocumentPrinter2
 
         if (part is true)
         {
-            cf = _localizer.GetTranslation(ResourceStrings.GetString(-1794906684), _document!.Taal);
+            cf = _localizer.GetString(ResourceStrings.GetString(-1794906684), _document!.Taal);
             TextSanitizer.AddText(a, cf, tempsTitle, textBrush, wac + spaceMargin, ay + spaceIndent);
 
             // This overwrites parameter g. Its text must stop at the image's left edge when an
@@ -258,7 +258,7 @@ public sealed partial class DocumentPrinter2
             // First separator
             a.DrawEllipse(htkgps, wab, n, w, n);
 
-            string date = _localizer.GetTranslation(ResourceStrings.GetString(-1794906646), _document!.Taal) + ResourceStrings.GetString(-1794985271) + _document!.Datum.ToShortDateString();
+            string date = _localizer.GetString(ResourceStrings.GetString(-1794906646), _document!.Taal) + ResourceStrings.GetString(-1794985271) + _document!.Datum.ToShortDateString();
             TextSanitizer.AddText(a, date, tempsValue, textBrush, wab + spaceMargin, n + spaceIndent);
 
             n = n + 19.68504f;
@@ -365,7 +365,7 @@ public sealed partial class DocumentPrinter2
                 // int.
                 a.DrawBitmap((IMatrix)logoImage, (int)((wae + x) / 2.0f), (int)((ay + v) / 2.0f));
 
-                cf = _localizer.GetTranslation(ResourceStrings.GetString(-1794906631), _document!.Taal);
+                cf = _localizer.GetString(ResourceStrings.GetString(-1794906631), _document!.Taal);
                 TextSanitizer.AddText(a, cf, tempsTitle, textBrush, wae + spaceMargin, ay + spaceIndent);
                 TextSanitizer.AddText(a, GetControleOrganismeSectionText(), tempsValue, textBrush, wae + spaceMargin + distanceSecondLine, ay + spaceIndent + spaceLine);
 
@@ -393,7 +393,7 @@ public sealed partial class DocumentPrinter2
 
                     // Installateur text
 
-                    cf = _localizer.GetTranslation(ResourceStrings.GetString(-1794906724), _document!.Taal);
+                    cf = _localizer.GetString(ResourceStrings.GetString(-1794906724), _document!.Taal);
                     TextSanitizer.AddText(a, cf, tempsTitle, textBrush, wae + spaceMargin, ay + spaceIndent + 3 * spaceLine);
                     TextSanitizer.AddText(a, _document.Gebruiker.DisplayText, tempsValue, textBrush, wae + spaceMargin + distanceSecondLine, ay + spaceIndent + 4 * spaceLine);
 
@@ -403,7 +403,7 @@ public sealed partial class DocumentPrinter2
             }
             else
             {
-                cf = _localizer.GetTranslation(ResourceStrings.GetString(-1794906631), _document!.Taal);
+                cf = _localizer.GetString(ResourceStrings.GetString(-1794906631), _document!.Taal);
                 TextSanitizer.AddText(a, cf, tempsTitle, textBrush, wae + spaceMargin, ay + spaceIndent);
                 TextSanitizer.AddText(a, GetControleOrganismeSectionText(), tempsValue, textBrush, wae + spaceMargin + distanceSecondLine, ay + spaceIndent + spaceLine);
             }
@@ -524,8 +524,8 @@ public sealed partial class DocumentPrinter2
         {
             k = new Klant();
 
-            k.Naam = _localizer.GetTranslation(ResourceStrings.GetString(-1794906701), _document!.Taal);
-            k.Werfadres.Straat = _localizer.GetTranslation(ResourceStrings.GetString(-1794907564), _document!.Taal);
+            k.Naam = _localizer.GetString(ResourceStrings.GetString(-1794906701), _document!.Taal);
+            k.Werfadres.Straat = _localizer.GetString(ResourceStrings.GetString(-1794907564), _document!.Taal);
             k.Ondernemingsnummer = ResourceStrings.GetString(-1794907531);
 
             k.Email = ResourceStrings.GetString(-1794907640);
@@ -602,7 +602,7 @@ public sealed partial class DocumentPrinter2
             }
 
             // The box number is preceded by a translated label, for example "Straat 5 <label> 2".
-            street.Append(_localizer.GetTranslation(ResourceStrings.GetString(-1795013928), _document!.Taal));
+            street.Append(_localizer.GetString(ResourceStrings.GetString(-1795013928), _document!.Taal));
             street.Append(' ');
             street.Append(b.Bus);
         }
@@ -636,7 +636,7 @@ public sealed partial class DocumentPrinter2
 
         if (!string.IsNullOrEmpty(a.Telefoon))
         {
-            phone.Append(_localizer.GetTranslation(ResourceStrings.GetString(-1794907614), _document!.Taal));
+            phone.Append(_localizer.GetString(ResourceStrings.GetString(-1794907614), _document!.Taal));
             phone.Append(ResourceStrings.GetString(-1794985271));
             phone.Append(a.Telefoon);
         }
@@ -649,7 +649,7 @@ public sealed partial class DocumentPrinter2
                 phone.Append(ResourceStrings.GetString(-1794907586));
             }
 
-            phone.Append(_localizer.GetTranslation(ResourceStrings.GetString(-1794907451), _document!.Taal));
+            phone.Append(_localizer.GetString(ResourceStrings.GetString(-1794907451), _document!.Taal));
             phone.Append(ResourceStrings.GetString(-1794985271));
             phone.Append(a.Gsm);
         }
@@ -664,7 +664,7 @@ public sealed partial class DocumentPrinter2
 
         if (!string.IsNullOrEmpty(a.Email))
         {
-            mail.Append(_localizer.GetTranslation(ResourceStrings.GetString(-1794907434), _document!.Taal));
+            mail.Append(_localizer.GetString(ResourceStrings.GetString(-1794907434), _document!.Taal));
             mail.Append(ResourceStrings.GetString(-1794985271));
             mail.Append(a.Email);
         }

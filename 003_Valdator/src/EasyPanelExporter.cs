@@ -120,7 +120,7 @@ internal sealed class EasyPanelExporter
 			// document's language.
 			if (textStore != null)
 			{
-				sb.Append(textStore.GetText(ResourceStrings.GetString(-1795013928), document.Taal));
+				sb.Append(textStore.GetString(ResourceStrings.GetString(-1795013928), document.Taal));
 			}
 			else
 			{

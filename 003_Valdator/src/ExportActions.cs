@@ -32,7 +32,7 @@ internal static class ExportActions
 		else
 		{
 			_logger.Info(ResourceStrings.GetString(-1794987176) + options.LastActionDetails);
-			ixdevikStore.ShowMessage(ResourceStrings.GetString(-1794987246), new[] { lang.PreventFilenameConflicts(options.LastActionDetails) } , ResourceStrings.GetString(-1794987071), MessageButtons.Ok, MessageIcon.Error);
+			ixdevikStore.ShowMessage(ResourceStrings.GetString(-1794987246), new[] { lang.GetString(options.LastActionDetails) } , ResourceStrings.GetString(-1794987071), MessageButtons.Ok, MessageIcon.Error);
 		}
 
 		return true;

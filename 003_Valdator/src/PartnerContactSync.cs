@@ -155,5 +155,5 @@ public sealed class PartnerContactSync
         }
     }
 
-    private bool IsMatchingLanguage(PartnerContact p) => p.Taal == _textStore.GetDefaultLanguage();
+    private bool IsMatchingLanguage(PartnerContact p) => p.Taal == _textStore.GetText();
 }

@@ -62,7 +62,7 @@ public sealed class ToolboxCategory
     /// </summary>
     public string GetLocalizedLabel()
     {
-        return textStore.Localisation(GetLabel());
+        return textStore.GetString(GetLabel());
     }
 
     /// <summary>

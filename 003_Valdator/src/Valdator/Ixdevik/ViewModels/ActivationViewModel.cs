@@ -140,7 +140,7 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
                 // The m_resourceStore! accesses in this class assume ResourceStore has been set
                 // before the view reads them. The button label properties use ?. instead and yield
                 // an empty string without a store.
-                return m_resourceStore!.GetStringValue(m_buildChannelResourceKey);
+                return m_resourceStore!.GetString(m_buildChannelResourceKey);
             }
 
             return string.Empty;
@@ -182,7 +182,7 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
     {
         get
         {
-            return m_resourceStore!.GetStringValue(this.HeaderResourceId);
+            return m_resourceStore!.GetString(this.HeaderResourceId);
         }
     }
 
@@ -190,7 +190,7 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
     {
         get
         {
-            string headerdetails = m_resourceStore!.GetStringValue(this.HeaderDetailsResourceId);
+            string headerdetails = m_resourceStore!.GetString(this.HeaderDetailsResourceId);
             // Only in this state are the authorization center's last action details appended on a
             // new line.
             if (m_authorizationCenter.State == LicenseState.Unlicensed_LocalActivationKeyNotVerified)
@@ -227,7 +227,7 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
             // Uses GetState() rather than State, so the badge can differ from the header during a
             // transient state.
             string resourceId = $"Text.AuthorizationHelper.StateDetails.{this.AuthorizationCenterStableState}";
-            return m_resourceStore!.GetStringValue(resourceId);
+            return m_resourceStore!.GetString(resourceId);
         }
     }
 
@@ -315,7 +315,7 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
     /// </summary>
     public bool EnterOtherActivationKeyVisible => !EnterActivationKeyVisible && (Idle || AllowEnterOtherActivationKey) && !ShopLinkVisible;
 
-    public string EnterActivationKeyHeader => m_resourceStore!.GetStringValue(AllowEnterOtherActivationKey ? "Text.ViewModel.ActivationViewModel.EnterOtherActivationKey" : "Text.ViewModel.ActivationViewModel.EnterActivationKey");
+    public string EnterActivationKeyHeader => m_resourceStore!.GetString(AllowEnterOtherActivationKey ? "Text.ViewModel.ActivationViewModel.EnterOtherActivationKey" : "Text.ViewModel.ActivationViewModel.EnterActivationKey");
 
     public bool LeaseDetailsVisible => m_authorizationCenter.State != LicenseState.Unlicensed_Demo && m_authorizationCenter.State != LicenseState.Unlicensed_LeaseInvalid && m_authorizationCenter.State != LicenseState.Unlicensed_LicenseNotRenewed && Idle;
 
@@ -335,12 +335,12 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
             // Neither flag gives an empty string, which hides the version row.
             if (m_authorizationCenter.LicenseContent?.EducationOnly ?? false)
             {
-                return m_resourceStore!.GetStringValue("Text.LicenseVersionType.EducationOnly");
+                return m_resourceStore!.GetString("Text.LicenseVersionType.EducationOnly");
             }
 
             if (m_authorizationCenter.LicenseContent?.AllowRemoteSessions ?? false)
             {
-                return m_resourceStore!.GetStringValue("Text.LicenseVersionType.Full");
+                return m_resourceStore!.GetString("Text.LicenseVersionType.Full");
             }
 
             return string.Empty;
@@ -360,7 +360,7 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
             }
 
             string expiryHeaderResourceId = LicenseIsExpired ? "Text.License.ExpiredHeader" : "Text.License.ValidUntilHeader";
-            return m_resourceStore!.GetStringValue(expiryHeaderResourceId);
+            return m_resourceStore!.GetString(expiryHeaderResourceId);
         }
     }
 
@@ -423,9 +423,9 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
             switch (m_authorizationCenter.State)
             {
                 case LicenseState.Unlicensed_LicenseExpired:
-                    return m_resourceStore!.GetStringValue("Text.ViewModel.ActivationViewModel.RenewLeaseTextLicenseExpired");
+                    return m_resourceStore!.GetString("Text.ViewModel.ActivationViewModel.RenewLeaseTextLicenseExpired");
                 case LicenseState.Unlicensed_LeaseExpired:
-                    return m_resourceStore!.GetStringValue("Text.ViewModel.ActivationViewModel.RenewLeaseTextUnlicensedLeaseExpired");
+                    return m_resourceStore!.GetString("Text.ViewModel.ActivationViewModel.RenewLeaseTextUnlicensedLeaseExpired");
                 case LicenseState.Licensed_LeaseWarning:
                     // The lease end date is formatted as dd-MM-yyyy with the invariant culture, so
                     // the digits do not follow the UI language.
@@ -433,7 +433,7 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
                 case LicenseState.Unlicensed_LocalActivationKeyNotVerified:
                     return m_resourceStore!.FormatTextArgs("Text.ViewModel.ActivationViewModel.RenewLeaseTextUnlicensedLocalActivationKeyNotVerified", Array.Empty<object>());
                 default:
-                    return m_resourceStore!.GetStringValue("Text.ViewModel.ActivationViewModel.RenewLeaseTextUnlicensedLeaseExpiredDefault");
+                    return m_resourceStore!.GetString("Text.ViewModel.ActivationViewModel.RenewLeaseTextUnlicensedLeaseExpiredDefault");
             }
         }
     }
@@ -473,7 +473,7 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
 
         if (!string.IsNullOrEmpty(resourceKey))
         {
-            return m_resourceStore!.GetStringValue(resourceKey);
+            return m_resourceStore!.GetString(resourceKey);
         }
 
         return string.Empty;
@@ -671,7 +671,7 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
     private Task OpenSymbolsDocument()
     {
         // An empty resource value makes TryOpenLocalFile return without opening anything.
-        string? fileName = m_resourceStore!.GetStringValue("Text.Activation.SymbolsDocumentFileName");
+        string? fileName = m_resourceStore!.GetString("Text.Activation.SymbolsDocumentFileName");
 
         TryOpenLocalFile(fileName);
 
@@ -747,29 +747,29 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
     // Button Labels
     // =================================================================
 
-    public string ButtonInstellingen => ResourceStore?.GetStringValue("Text.Activation.Button.Settings") ?? string.Empty;
-    public string ButtonHandleiding => ResourceStore?.GetStringValue("Text.Activation.Button.Manual") ?? string.Empty;
-    public string ButtonOverzichtSymbolen => ResourceStore?.GetStringValue("Text.Activation.Button.SymbolsDocument") ?? string.Empty;
-    public string ButtonHulpOpAfstand => ResourceStore?.GetStringValue("Text.Activation.Button.RemoteHelp") ?? string.Empty;
-    public string LicenseeHeader => ResourceStore?.GetStringValue("Text.Activation.Licensee.Header") ?? string.Empty;
+    public string ButtonInstellingen => ResourceStore?.GetString("Text.Activation.Button.Settings") ?? string.Empty;
+    public string ButtonHandleiding => ResourceStore?.GetString("Text.Activation.Button.Manual") ?? string.Empty;
+    public string ButtonOverzichtSymbolen => ResourceStore?.GetString("Text.Activation.Button.SymbolsDocument") ?? string.Empty;
+    public string ButtonHulpOpAfstand => ResourceStore?.GetString("Text.Activation.Button.RemoteHelp") ?? string.Empty;
+    public string LicenseeHeader => ResourceStore?.GetString("Text.Activation.Licensee.Header") ?? string.Empty;
 
-    public string ButtonActiveer => ResourceStore?.GetStringValue("Text.Activation.Button.Activate") ?? string.Empty;
-    public string ButtonGaNaarWebshop => ResourceStore?.GetStringValue("Text.Activation.Button.GoToShop") ?? string.Empty;
-    public string ButtonBeheerLicenties => ResourceStore?.GetStringValue("Text.Activation.Button.ManageLicenses") ?? string.Empty;
-    public string ButtonBeheerLicentienemer => ResourceStore?.GetStringValue("Text.Activation.Button.ManageLicensee") ?? string.Empty;
-    public string ButtonControleerVerbinding => ResourceStore?.GetStringValue("Text.Activation.Button.CheckConnection") ?? string.Empty;
+    public string ButtonActiveer => ResourceStore?.GetString("Text.Activation.Button.Activate") ?? string.Empty;
+    public string ButtonGaNaarWebshop => ResourceStore?.GetString("Text.Activation.Button.GoToShop") ?? string.Empty;
+    public string ButtonBeheerLicenties => ResourceStore?.GetString("Text.Activation.Button.ManageLicenses") ?? string.Empty;
+    public string ButtonBeheerLicentienemer => ResourceStore?.GetString("Text.Activation.Button.ManageLicensee") ?? string.Empty;
+    public string ButtonControleerVerbinding => ResourceStore?.GetString("Text.Activation.Button.CheckConnection") ?? string.Empty;
 
-    public string ShopInfoText => ResourceStore?.GetStringValue("Text.Activation.ShopInfo") ?? string.Empty;
-    public string ManageLicensesInfoText => ResourceStore?.GetStringValue("Text.Activation.ManageLicenses") ?? string.Empty;
+    public string ShopInfoText => ResourceStore?.GetString("Text.Activation.ShopInfo") ?? string.Empty;
+    public string ManageLicensesInfoText => ResourceStore?.GetString("Text.Activation.ManageLicenses") ?? string.Empty;
 
-    public string LicenseCodeLabel => ResourceStore?.GetStringValue("Text.Activation.LicenseCodeLabel") ?? string.Empty;
-    public string LicenseVersionLabel => ResourceStore?.GetStringValue("Text.Activation.LicenseVersionLabel") ?? string.Empty;
+    public string LicenseCodeLabel => ResourceStore?.GetString("Text.Activation.LicenseCodeLabel") ?? string.Empty;
+    public string LicenseVersionLabel => ResourceStore?.GetString("Text.Activation.LicenseVersionLabel") ?? string.Empty;
 
-    public string RenewHeader => ResourceStore?.GetStringValue("Text.Activation.RenewHeader") ?? string.Empty;
-    public string ComputerIdLabel => ResourceStore?.GetStringValue("Text.Activation.ComputerIdLabel") ?? string.Empty;
-    public string CopyToClipboardTooltip => ResourceStore?.GetStringValue("Text.Activation.CopyToClipboardTooltip") ?? string.Empty;
-    public string EnterOtherKeyLink => ResourceStore?.GetStringValue("Text.Activation.EnterOtherKeyLink") ?? string.Empty;
-    public string ActivationKeyPlaceholder => ResourceStore?.GetStringValue("Text.Activation.ActivationKeyPlaceholder") ?? string.Empty;
+    public string RenewHeader => ResourceStore?.GetString("Text.Activation.RenewHeader") ?? string.Empty;
+    public string ComputerIdLabel => ResourceStore?.GetString("Text.Activation.ComputerIdLabel") ?? string.Empty;
+    public string CopyToClipboardTooltip => ResourceStore?.GetString("Text.Activation.CopyToClipboardTooltip") ?? string.Empty;
+    public string EnterOtherKeyLink => ResourceStore?.GetString("Text.Activation.EnterOtherKeyLink") ?? string.Empty;
+    public string ActivationKeyPlaceholder => ResourceStore?.GetString("Text.Activation.ActivationKeyPlaceholder") ?? string.Empty;
 
     /// <summary>
     /// Each name raises its own notification, and each call also runs UpdateCommands, so this

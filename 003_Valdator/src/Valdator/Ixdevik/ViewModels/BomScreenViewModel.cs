@@ -96,7 +96,7 @@ public partial class BomScreenViewModel : ObservableObject, IBomScreenBindeable
     }
 
     var filters = GroupEntry.ParseGroups("Excelbestand (*.xlsx)|*.xlsx");
-    var fallbackName = _resourceStore.GetResourceText("Keys.Materiaallijst");
+    var fallbackName = _resourceStore.GetString("Keys.Materiaallijst");
     // Invalid file name characters are removed from the document name before it is appended to the
     // localized base name.
     var suggestedName = (string.IsNullOrWhiteSpace(DocumentName) ? fallbackName : $"{fallbackName} {SanitizeFileName(DocumentName)}") + ".xlsx";
@@ -209,15 +209,15 @@ public partial class BomScreenViewModel : ObservableObject, IBomScreenBindeable
   }
 
   // --- Lokaliseringslabels ---
-  public string Title => ResourceStore?.GetResourceText("Keys.Materiaallijst") ?? string.Empty;
-  public string HeaderDescription => ResourceStore?.GetResourceText("Keys.Maas") ?? string.Empty;
-  public string HeaderCount => ResourceStore?.GetResourceText("Keys.Aantal") ?? string.Empty;
-  public string HeaderLength => ResourceStore?.GetResourceText("Keys.Lengte") ?? string.Empty;
-  public string ToggleSymbols => ResourceStore?.GetResourceText("Keys.StringSymbolenInMateriaallijstToggleButton1") ?? string.Empty;
-  public string ToggleSymbolsShort => ResourceStore?.GetResourceText("Keys.StringSymbolenInMateriaallijstToggleButton1b") ?? string.Empty;
-  public string ButtonExport => ResourceStore?.GetResourceText("ButtonExport") ?? string.Empty;
-  public string TooltipExport => ResourceStore?.GetResourceText("Keys.TooltipSaveAsButton1") ?? string.Empty;
-  public string HeaderSymbol => ResourceStore?.GetResourceText("Keys.StringEmptyeString") ?? string.Empty;
+  public string Title => ResourceStore?.GetString("Keys.Materiaallijst") ?? string.Empty;
+  public string HeaderDescription => ResourceStore?.GetString("Keys.Maas") ?? string.Empty;
+  public string HeaderCount => ResourceStore?.GetString("Keys.Aantal") ?? string.Empty;
+  public string HeaderLength => ResourceStore?.GetString("Keys.Lengte") ?? string.Empty;
+  public string ToggleSymbols => ResourceStore?.GetString("Keys.StringSymbolenInMateriaallijstToggleButton1") ?? string.Empty;
+  public string ToggleSymbolsShort => ResourceStore?.GetString("Keys.StringSymbolenInMateriaallijstToggleButton1b") ?? string.Empty;
+  public string ButtonExport => ResourceStore?.GetString("ButtonExport") ?? string.Empty;
+  public string TooltipExport => ResourceStore?.GetString("Keys.TooltipSaveAsButton1") ?? string.Empty;
+  public string HeaderSymbol => ResourceStore?.GetString("Keys.StringEmptyeString") ?? string.Empty;
 
   /// <summary>
   /// Call after a language change so bindings reread every localized label.

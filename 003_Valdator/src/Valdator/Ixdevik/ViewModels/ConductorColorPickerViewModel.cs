@@ -155,25 +155,25 @@ public partial class ConductorColorPickerViewModel : ObservableObject, IConducto
     /// <summary>
     /// The null checks let the captions fall back to an empty string when a lookup returns null.
     /// </summary>
-    public string StandardTabText => ResourceStore?.GetResource("ABST") ?? string.Empty;
+    public string StandardTabText => ResourceStore?.GetString("ABST") ?? string.Empty;
 
-    public string UtpTabText => ResourceStore?.GetResource("VDT") ?? string.Empty;
+    public string UtpTabText => ResourceStore?.GetString("VDT") ?? string.Empty;
 
-    public string ComposeTabText => ResourceStore?.GetResource("SATC") ?? string.Empty;
+    public string ComposeTabText => ResourceStore?.GetString("SATC") ?? string.Empty;
 
-    public string Color1Text => ResourceStore?.GetResource("ABCUI") ?? string.Empty;
+    public string Color1Text => ResourceStore?.GetString("ABCUI") ?? string.Empty;
 
-    public string Color2Text => ResourceStore?.GetResource("ABCUO") ?? string.Empty;
+    public string Color2Text => ResourceStore?.GetString("ABCUO") ?? string.Empty;
 
-    public string NotUsedText => ResourceStore?.GetResource("AB") ?? string.Empty;
+    public string NotUsedText => ResourceStore?.GetString("AB") ?? string.Empty;
 
-    public string LabelText => ResourceStore?.GetResource("AIAS") ?? string.Empty;
+    public string LabelText => ResourceStore?.GetString("AIAS") ?? string.Empty;
 
-    public string ChooseColorText => ResourceStore?.GetResource("AKK") ?? string.Empty;
+    public string ChooseColorText => ResourceStore?.GetString("AKK") ?? string.Empty;
 
-    public string OkText => ResourceStore?.GetResource("106") ?? string.Empty;
+    public string OkText => ResourceStore?.GetString("106") ?? string.Empty;
 
-    public string CancelText => ResourceStore?.GetResource("96") ?? string.Empty;
+    public string CancelText => ResourceStore?.GetString("96") ?? string.Empty;
 
     /// <summary>
     /// Call after the UI language changes; the captions are computed on every read, so only change
@@ -199,7 +199,7 @@ public partial class ConductorColorPickerViewModel : ObservableObject, IConducto
         // Colour names are looked up under the key wrapped in brackets, for example "ABSP:8"
         // becomes "[ABSP:8]"; if the lookup returns null the raw key is shown instead.
         var key = "[" + name + "]";
-        return _resourceStore?.GetResource(key) ?? name;
+        return _resourceStore?.FindString(key) ?? name;
     }
 
     /// <summary>

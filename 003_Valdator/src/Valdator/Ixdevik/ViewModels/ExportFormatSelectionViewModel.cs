@@ -20,22 +20,22 @@ namespace Valdator.Ixdevik.ViewModels
         public event EventHandler? Confirmed;
         public event EventHandler? Cancelled;
 
-        public string Title => m_resourceStore.Text("K027");
-        public string Subtitle => m_resourceStore.Text("K029");
+        public string Title => m_resourceStore.GetString("K027");
+        public string Subtitle => m_resourceStore.GetString("K029");
 
-        public string SectionProjectFile => m_resourceStore.Text("K028");
-        public string SectionBackgroundImage => m_resourceStore.Text("K030");
+        public string SectionProjectFile => m_resourceStore.GetString("K028");
+        public string SectionBackgroundImage => m_resourceStore.GetString("K030");
 
-        public string HomeCenterLabel => m_resourceStore.Text("K031");
-        public string HomeCenterDescription => m_resourceStore.Text("K032");
+        public string HomeCenterLabel => m_resourceStore.GetString("K031");
+        public string HomeCenterDescription => m_resourceStore.GetString("K032");
 
-        public string Nhc2Label => m_resourceStore.Text("K033");
-        public string Nhc2Description => m_resourceStore.Text("K034");
+        public string Nhc2Label => m_resourceStore.GetString("K033");
+        public string Nhc2Description => m_resourceStore.GetString("K034");
 
-        public string Nhc1Label => m_resourceStore.Text("K035");
-        public string Nhc1Description => m_resourceStore.Text("K036");
+        public string Nhc1Label => m_resourceStore.GetString("K035");
+        public string Nhc1Description => m_resourceStore.GetString("K036");
 
-        public string CancelLabel => m_resourceStore.Text("K037");
+        public string CancelLabel => m_resourceStore.GetString("K037");
 
         /// <summary>
         /// Null means cancelled or no choice made yet. It is set before Confirmed or Cancelled is

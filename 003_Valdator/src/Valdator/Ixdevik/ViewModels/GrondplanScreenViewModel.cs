@@ -1993,37 +1993,37 @@ namespace Valdator.Ixdevik.ViewModels
             ChangeColorCommand.NotifyCanExecuteChanged();
         }
 
-        public string ModeDraw => ResourceStore?.GetText(ResourceStrings.GetString(-1795064799)) ?? string.Empty;
-        public string ModeLooseSymbols => ResourceStore?.GetText(ResourceStrings.GetString(-1795069521)) ?? string.Empty;
-        public string ModeSelect => ResourceStore?.GetText(ResourceStrings.GetString(-1795064639)) ?? string.Empty;
-        public string ActionDelete => ResourceStore?.GetText(ResourceStrings.GetString(-1795064593)) ?? string.Empty;
-        public string ActionCopy => ResourceStore?.GetText(ResourceStrings.GetString(-1795064689)) ?? string.Empty;
-        public string ActionPaste => ResourceStore?.GetText(ResourceStrings.GetString(-1795070378)) ?? string.Empty;
-        public string FindOnWireSchema => ResourceStore?.GetText(ResourceStrings.GetString(-1795070345)) ?? string.Empty;
-        public string WallWidthToolTip => ResourceStore?.GetText(ResourceStrings.GetString(-1795070439)) ?? string.Empty;
-        public string LineWidthToolTip => ResourceStore?.GetText(ResourceStrings.GetString(-1795070258)) ?? string.Empty;
-        public string ColorToolTip => ResourceStore?.GetText(ResourceStrings.GetString(-1795070209)) ?? string.Empty;
-        public string RotateToolTip => ResourceStore?.GetText(ResourceStrings.GetString(-1795070299)) ?? string.Empty;
-        public string MirrorHorizontalToolTip => ResourceStore?.GetText(ResourceStrings.GetString(-1795070142)) ?? string.Empty;
-        public string MirrorVerticalToolTip => ResourceStore?.GetText(ResourceStrings.GetString(-1795070098)) ?? string.Empty;
-        public string EditToolTip => ResourceStore?.GetText(ResourceStrings.GetString(-1795070198)) ?? string.Empty;
-        public string LockToolTip => ResourceStore?.GetText(ResourceStrings.GetString(-1795070167)) ?? string.Empty;
-        public string UnlockToolTip => ResourceStore?.GetText(ResourceStrings.GetString(-1795069999)) ?? string.Empty;
-        public string ShowGridLabel => ResourceStore?.GetText(ResourceStrings.GetString(-1795070073)) ?? string.Empty;
-        public string SnapGrid => ResourceStore?.GetText(ResourceStrings.GetString(-1795070043)) ?? string.Empty;
-        public string SnapWalls => ResourceStore?.GetText(ResourceStrings.GetString(-1795070911)) ?? string.Empty;
-        public string TransparencyModeLabel => ResourceStore?.GetText(ResourceStrings.GetString(-1795070871)) ?? string.Empty;
-        public string TransparencyModeToolTip => ResourceStore?.GetText(ResourceStrings.GetString(-1795070956)) ?? string.Empty;
-        public string ZoomOutToolTip => ResourceStore?.GetText(ResourceStrings.GetString(-1795070916)) ?? string.Empty;
-        public string ZoomInToolTip => ResourceStore?.GetText(ResourceStrings.GetString(-1795070748)) ?? string.Empty;
-        public string PagePreviousToolTip => ResourceStore?.GetText(ResourceStrings.GetString(-1795070835)) ?? string.Empty;
-        public string PageNextToolTip => ResourceStore?.GetText(ResourceStrings.GetString(-1795070796)) ?? string.Empty;
-        public string PageAdd => ResourceStore?.GetText(ResourceStrings.GetString(-1795070625)) ?? string.Empty;
-        public string PageDelete => ResourceStore?.GetText(ResourceStrings.GetString(-1795070593)) ?? string.Empty;
-        public string PagesArrange => ResourceStore?.GetText(ResourceStrings.GetString(-1795070692)) ?? string.Empty;
-        public string LabelBeletteren => ResourceStore?.GetText(ResourceStrings.GetString(-1795070521)) ?? string.Empty;
-        public string LabelNummeren => ResourceStore?.GetText(ResourceStrings.GetString(-1795070485)) ?? string.Empty;
-        public string LabelOnThisPage => ResourceStore?.GetText(ResourceStrings.GetString(-1795070575)) ?? string.Empty;
+        public string ModeDraw => ResourceStore?.GetString(ResourceStrings.GetString(-1795064799)) ?? string.Empty;
+        public string ModeLooseSymbols => ResourceStore?.GetString(ResourceStrings.GetString(-1795069521)) ?? string.Empty;
+        public string ModeSelect => ResourceStore?.GetString(ResourceStrings.GetString(-1795064639)) ?? string.Empty;
+        public string ActionDelete => ResourceStore?.GetString(ResourceStrings.GetString(-1795064593)) ?? string.Empty;
+        public string ActionCopy => ResourceStore?.GetString(ResourceStrings.GetString(-1795064689)) ?? string.Empty;
+        public string ActionPaste => ResourceStore?.GetString(ResourceStrings.GetString(-1795070378)) ?? string.Empty;
+        public string FindOnWireSchema => ResourceStore?.GetString(ResourceStrings.GetString(-1795070345)) ?? string.Empty;
+        public string WallWidthToolTip => ResourceStore?.GetString(ResourceStrings.GetString(-1795070439)) ?? string.Empty;
+        public string LineWidthToolTip => ResourceStore?.GetString(ResourceStrings.GetString(-1795070258)) ?? string.Empty;
+        public string ColorToolTip => ResourceStore?.GetString(ResourceStrings.GetString(-1795070209)) ?? string.Empty;
+        public string RotateToolTip => ResourceStore?.GetString(ResourceStrings.GetString(-1795070299)) ?? string.Empty;
+        public string MirrorHorizontalToolTip => ResourceStore?.GetString(ResourceStrings.GetString(-1795070142)) ?? string.Empty;
+        public string MirrorVerticalToolTip => ResourceStore?.GetString(ResourceStrings.GetString(-1795070098)) ?? string.Empty;
+        public string EditToolTip => ResourceStore?.GetString(ResourceStrings.GetString(-1795070198)) ?? string.Empty;
+        public string LockToolTip => ResourceStore?.GetString(ResourceStrings.GetString(-1795070167)) ?? string.Empty;
+        public string UnlockToolTip => ResourceStore?.GetString(ResourceStrings.GetString(-1795069999)) ?? string.Empty;
+        public string ShowGridLabel => ResourceStore?.GetString(ResourceStrings.GetString(-1795070073)) ?? string.Empty;
+        public string SnapGrid => ResourceStore?.GetString(ResourceStrings.GetString(-1795070043)) ?? string.Empty;
+        public string SnapWalls => ResourceStore?.GetString(ResourceStrings.GetString(-1795070911)) ?? string.Empty;
+        public string TransparencyModeLabel => ResourceStore?.GetString(ResourceStrings.GetString(-1795070871)) ?? string.Empty;
+        public string TransparencyModeToolTip => ResourceStore?.GetString(ResourceStrings.GetString(-1795070956)) ?? string.Empty;
+        public string ZoomOutToolTip => ResourceStore?.GetString(ResourceStrings.GetString(-1795070916)) ?? string.Empty;
+        public string ZoomInToolTip => ResourceStore?.GetString(ResourceStrings.GetString(-1795070748)) ?? string.Empty;
+        public string PagePreviousToolTip => ResourceStore?.GetString(ResourceStrings.GetString(-1795070835)) ?? string.Empty;
+        public string PageNextToolTip => ResourceStore?.GetString(ResourceStrings.GetString(-1795070796)) ?? string.Empty;
+        public string PageAdd => ResourceStore?.GetString(ResourceStrings.GetString(-1795070625)) ?? string.Empty;
+        public string PageDelete => ResourceStore?.GetString(ResourceStrings.GetString(-1795070593)) ?? string.Empty;
+        public string PagesArrange => ResourceStore?.GetString(ResourceStrings.GetString(-1795070692)) ?? string.Empty;
+        public string LabelBeletteren => ResourceStore?.GetString(ResourceStrings.GetString(-1795070521)) ?? string.Empty;
+        public string LabelNummeren => ResourceStore?.GetString(ResourceStrings.GetString(-1795070485)) ?? string.Empty;
+        public string LabelOnThisPage => ResourceStore?.GetString(ResourceStrings.GetString(-1795070575)) ?? string.Empty;
 
         public void RaiseLocalizedLabelChanges()
         {

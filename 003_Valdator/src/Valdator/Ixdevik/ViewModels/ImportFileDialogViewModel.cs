@@ -111,17 +111,17 @@ public partial class ImportFileDialogViewModel : ObservableObject, IImportFileDi
 
   public IReadOnlyList<ILayerItemBindeable> Layers => _layerItems;
 
-  public string LabelPageLayout => _resourceStore.GetText("_Page layout");
+  public string LabelPageLayout => _resourceStore.GetString("_Page layout");
 
-  public string LabelLayers => _resourceStore.GetText("_Layers");
+  public string LabelLayers => _resourceStore.GetString("_Layers");
 
-  public string LabelUniformColor => _resourceStore.GetText("_Uniform color");
+  public string LabelUniformColor => _resourceStore.GetString("_Uniform color");
 
-  public string LabelChooseColor => _resourceStore.GetText("_Choose...");
+  public string LabelChooseColor => _resourceStore.GetString("_Choose...");
 
-  public string LabelOk => _resourceStore.GetText("_Ok");
+  public string LabelOk => _resourceStore.GetString("_Ok");
 
-  public string LabelCancel => _resourceStore.GetText("_Cancel");
+  public string LabelCancel => _resourceStore.GetString("_Cancel");
 
   public ICommand SelectAllLayersCommand
   {

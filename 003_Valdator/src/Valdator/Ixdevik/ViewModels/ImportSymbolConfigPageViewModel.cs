@@ -27,8 +27,8 @@ public partial class ImportSymbolConfigPageViewModel: ObservableObject, IImportS
     public event EventHandler Confirmed;
     public event EventHandler Cancelled;
 
-    public string LabelWidth => m_resourceStore.GetLocalizedStringForKey("Text_Width") + ":";
-    public string LabelBom   => m_resourceStore.GetLocalizedStringForKey("Text_Bom")   + ":";
+    public string LabelWidth => m_resourceStore.GetString("Text_Width") + ":";
+    public string LabelBom   => m_resourceStore.GetString("Text_Bom")   + ":";
 
     public string WidthText
     {

@@ -253,10 +253,10 @@ public partial class InstallateurDetailScreenViewModel
     /// empty string when there is no text store.
     /// </summary>
     public string LicenseeNaam
-        => HasValidLicense ? IxdevikFileCenter.LicenseContent.Installateur.Naam : m_resourceStore?.GetLocalizedStringForKey("Onbeschikbaar") ?? string.Empty;
+        => HasValidLicense ? IxdevikFileCenter.LicenseContent.Installateur.Naam : m_resourceStore?.GetString("Onbeschikbaar") ?? string.Empty;
 
     public string LicenseeNaamEnOndernemingsnummer
-        => HasValidLicense ? IxdevikFileCenter.LicenseContent.Installateur.NaamEnOndernemingsnummer : m_resourceStore?.GetLocalizedStringForKey("Onbeschikbaar") ?? string.Empty;
+        => HasValidLicense ? IxdevikFileCenter.LicenseContent.Installateur.NaamEnOndernemingsnummer : m_resourceStore?.GetString("Onbeschikbaar") ?? string.Empty;
 
     public bool IsIemandAnders
     {
@@ -354,7 +354,7 @@ public partial class InstallateurDetailScreenViewModel
     {
         if (Installateur == null) return;
         var (result, path) =
-            await m_userInterfaceService.OpenFileDialogAsync(GroupEntry.ParseGroups(m_resourceStore.GetLocalizedStringForKey("Image_files")),null);
+            await m_userInterfaceService.OpenFileDialogAsync(GroupEntry.ParseGroups(m_resourceStore.GetString("Image_files")),null);
         
         // A cancelled dialog leaves the current logo in place. Only a confirmed choice can replace
         // or clear it.
@@ -475,47 +475,47 @@ public partial class InstallateurDetailScreenViewModel
 
     // --- titels -------------------------------------------------------------
 
-    public string TitleDocument => ResourceStore?.GetLocalizedStringForKey("Title_Document") ?? string.Empty;
-    public string TitleKlant => ResourceStore?.GetLocalizedStringForKey("Title_Client") ?? string.Empty;
-    public string TitleInstallateur => ResourceStore?.GetLocalizedStringForKey("Title_Installer") ?? string.Empty;
-    public string TitleControleorganisme => ResourceStore?.GetLocalizedStringForKey("Title_InspAgency") ?? string.Empty;
-    public string TitleLogo => ResourceStore?.GetLocalizedStringForKey("Title_Logo") ?? string.Empty;
+    public string TitleDocument => ResourceStore?.GetString("Title_Document") ?? string.Empty;
+    public string TitleKlant => ResourceStore?.GetString("Title_Client") ?? string.Empty;
+    public string TitleInstallateur => ResourceStore?.GetString("Title_Installer") ?? string.Empty;
+    public string TitleControleorganisme => ResourceStore?.GetString("Title_InspAgency") ?? string.Empty;
+    public string TitleLogo => ResourceStore?.GetString("Title_Logo") ?? string.Empty;
 
     // --- formulier labels
-    public string LabelGebruiker => ResourceStore?.GetLocalizedStringForKey("Text_Gebruiker") ?? string.Empty;
-    public string LabelTaal => ResourceStore?.GetLocalizedStringForKey("Text_Language") ?? string.Empty;
-    public string LabelNaam => ResourceStore?.GetLocalizedStringForKey("Text_Naam") ?? string.Empty;
-    public string LabelOndernemingsnummer => ResourceStore?.GetLocalizedStringForKey("Text_Ondernemingsnummer") ?? string.Empty;
+    public string LabelGebruiker => ResourceStore?.GetString("Text_Gebruiker") ?? string.Empty;
+    public string LabelTaal => ResourceStore?.GetString("Text_Language") ?? string.Empty;
+    public string LabelNaam => ResourceStore?.GetString("Text_Naam") ?? string.Empty;
+    public string LabelOndernemingsnummer => ResourceStore?.GetString("Text_Ondernemingsnummer") ?? string.Empty;
 
-    public string LabelStraat => ResourceStore?.GetLocalizedStringForKey("Text_StrNr_truncated") ?? string.Empty;
-    public string LabelNummer => ResourceStore?.GetLocalizedStringForKey("Text_Bus_truncated") ?? string.Empty;
-    public string LabelBus => ResourceStore?.GetLocalizedStringForKey("Text_Postcode_Gemeente") ?? string.Empty;
-    public string LabelPostcode => ResourceStore?.GetLocalizedStringForKey("Text_Land") ?? string.Empty;
-    public string LabelGemeente => ResourceStore?.GetLocalizedStringForKey("Text_Location") ?? string.Empty;
-    public string LabelLand => ResourceStore?.GetLocalizedStringForKey("Text_Telephone") ?? string.Empty;
+    public string LabelStraat => ResourceStore?.GetString("Text_StrNr_truncated") ?? string.Empty;
+    public string LabelNummer => ResourceStore?.GetString("Text_Bus_truncated") ?? string.Empty;
+    public string LabelBus => ResourceStore?.GetString("Text_Postcode_Gemeente") ?? string.Empty;
+    public string LabelPostcode => ResourceStore?.GetString("Text_Land") ?? string.Empty;
+    public string LabelGemeente => ResourceStore?.GetString("Text_Location") ?? string.Empty;
+    public string LabelLand => ResourceStore?.GetString("Text_Telephone") ?? string.Empty;
 
-    public string LabelTelefoon => ResourceStore?.GetLocalizedStringForKey("Text_Telephone") ?? string.Empty;
-    public string LabelGsm => ResourceStore?.GetLocalizedStringForKey("Text_Mobile_Phone") ?? string.Empty;
-    public string LabelEmail => ResourceStore?.GetLocalizedStringForKey("Text_Email") ?? string.Empty;
-    public string LabelBijschrift => ResourceStore?.GetLocalizedStringForKey("Text_Label") ?? string.Empty;
+    public string LabelTelefoon => ResourceStore?.GetString("Text_Telephone") ?? string.Empty;
+    public string LabelGsm => ResourceStore?.GetString("Text_Mobile_Phone") ?? string.Empty;
+    public string LabelEmail => ResourceStore?.GetString("Text_Email") ?? string.Empty;
+    public string LabelBijschrift => ResourceStore?.GetString("Text_Label") ?? string.Empty;
 
     // --- radiobuttons / checkboxes ---
-    public string RadioIemandAnders => ResourceStore?.GetLocalizedStringForKey("Text_Somebodyelse") ?? string.Empty;
+    public string RadioIemandAnders => ResourceStore?.GetString("Text_Somebodyelse") ?? string.Empty;
 
-    public string RadioLogoGeen => ResourceStore?.GetLocalizedStringForKey("Text_No") ?? string.Empty;
-    public string RadioLogoNaastGegevens => ResourceStore?.GetLocalizedStringForKey("Text_Logo_NextToText") ?? string.Empty;
-    public string RadioLogoPrintEnkelLogo => ResourceStore?.GetLocalizedStringForKey("Text_PrintLogoOnly") ?? string.Empty;
+    public string RadioLogoGeen => ResourceStore?.GetString("Text_No") ?? string.Empty;
+    public string RadioLogoNaastGegevens => ResourceStore?.GetString("Text_Logo_NextToText") ?? string.Empty;
+    public string RadioLogoPrintEnkelLogo => ResourceStore?.GetString("Text_PrintLogoOnly") ?? string.Empty;
 
-    public string CheckSameAddress => ResourceStore?.GetLocalizedStringForKey("Text_SameAdress") ?? string.Empty;
+    public string CheckSameAddress => ResourceStore?.GetString("Text_SameAdress") ?? string.Empty;
 
     // --- tooltips ---
-    public string ButtonLogoOpen => ResourceStore?.GetLocalizedStringForKey("Text_Open") ?? string.Empty;
+    public string ButtonLogoOpen => ResourceStore?.GetString("Text_Open") ?? string.Empty;
 
-    public string TooltipSearch => ResourceStore?.GetLocalizedStringForKey("Message_SelectLogo_ToolTip") ?? string.Empty;
-    public string TooltipClear => ResourceStore?.GetLocalizedStringForKey("Text_ClearLogo_ToolTip") ?? string.Empty;
+    public string TooltipSearch => ResourceStore?.GetString("Message_SelectLogo_ToolTip") ?? string.Empty;
+    public string TooltipClear => ResourceStore?.GetString("Text_ClearLogo_ToolTip") ?? string.Empty;
     
     // --- placeholder ---
-    public string EmptyLogoPlaceholder => ResourceStore?.GetLocalizedStringForKey("Text_EmptyLogoPlaceholder") ?? string.Empty;
+    public string EmptyLogoPlaceholder => ResourceStore?.GetString("Text_EmptyLogoPlaceholder") ?? string.Empty;
 
     // ======================================================================
     //  labels opnieuw melden na taalwissel

@@ -180,17 +180,17 @@ namespace Valdator.Ixdevik.ViewModels
 			// A null draft passes a null language code to every lookup.
 			var language = Draft?.Taal;
 
-			LabelDialogTitle      = _resourceStore.GetByLangCode("LABEL_DIALOG_TITEL",       language);
-			LabelDialogSubtitle   = _resourceStore.GetByLangCode("LABEL_DIALOG_ONDERTITEL",  language);
-			LabelTabLanguage      = _resourceStore.GetByLangCode("LABEL_AI_TAB_TAAL",        language);
-			LabelTabUser          = _resourceStore.GetByLangCode("LABEL_AI_TAB_GEBRUIKER",   language);
-			LabelTabInstaller     = _resourceStore.GetByLangCode("SLD_BEHEER_INSTALLATEUR",  language);
-			LabelTabControleOrganisme = _resourceStore.GetByLangCode("LABEL_AI_TAB_CONTROLE_ORGANISME", language);
-			LabelTabSingleLineDiagram = _resourceStore.GetByLangCode("SLD_WIJZIG_EIGENSCHAPPEN", language);
-			LabelTabSituationPlan = _resourceStore.GetByLangCode("PLAN_WIJZIGEN",  language);
-			LabelTabLibrary       = _resourceStore.GetByLangCode("BIB_LIBRARY",    language);
-			LabelTabBackups       = _resourceStore.GetByLangCode("LABEL_AI_TAB_BACKUPS",     language);
-			LabelTabPrivacy       = _resourceStore.GetByLangCode("LABEL_AI_TAB_PRIVACY",     language);
+			LabelDialogTitle      = _resourceStore.GetString("LABEL_DIALOG_TITEL",       language);
+			LabelDialogSubtitle   = _resourceStore.GetString("LABEL_DIALOG_ONDERTITEL",  language);
+			LabelTabLanguage      = _resourceStore.GetString("LABEL_AI_TAB_TAAL",        language);
+			LabelTabUser          = _resourceStore.GetString("LABEL_AI_TAB_GEBRUIKER",   language);
+			LabelTabInstaller     = _resourceStore.GetString("SLD_BEHEER_INSTALLATEUR",  language);
+			LabelTabControleOrganisme = _resourceStore.GetString("LABEL_AI_TAB_CONTROLE_ORGANISME", language);
+			LabelTabSingleLineDiagram = _resourceStore.GetString("SLD_WIJZIG_EIGENSCHAPPEN", language);
+			LabelTabSituationPlan = _resourceStore.GetString("PLAN_WIJZIGEN",  language);
+			LabelTabLibrary       = _resourceStore.GetString("BIB_LIBRARY",    language);
+			LabelTabBackups       = _resourceStore.GetString("LABEL_AI_TAB_BACKUPS",     language);
+			LabelTabPrivacy       = _resourceStore.GetString("LABEL_AI_TAB_PRIVACY",     language);
 
 			Language?.SetLabels(_resourceStore, language);
 			User?.SetLabels(_resourceStore, language);
@@ -245,7 +245,7 @@ namespace Valdator.Ixdevik.ViewModels
 			if (!IsValid)
 			{
 				// Without a text store the Dutch fallback message is used.
-				ValidationError = _resourceStore?.GetByLangCode("LABEL_AI_SETTINGS_VALIDATION_GEBRUIKERSNAAM") ?? "Vul een gebruikersnaam in.";
+				ValidationError = _resourceStore?.GetString("LABEL_AI_SETTINGS_VALIDATION_GEBRUIKERSNAAM") ?? "Vul een gebruikersnaam in.";
 				return false;
 			}
 			// With no draft there is nothing to copy; this returns true without saving.

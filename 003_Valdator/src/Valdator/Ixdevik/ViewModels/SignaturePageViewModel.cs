@@ -112,7 +112,7 @@ namespace Valdator.Ixdevik.ViewModels
         private async Task ImportPicture()
         {
             var result = await m_fileDialogService.OpenFileDialogAsync(
-                GroupEntry.ParseGroups(m_resourceStore.GetLocalized("pick_file")),
+                GroupEntry.ParseGroups(m_resourceStore.GetString("pick_file")),
                 string.Empty);
 
             // An empty path means the file dialog was cancelled.
@@ -312,21 +312,21 @@ namespace Valdator.Ixdevik.ViewModels
         private CoalescingRunner<ShadowBitmapBuilder, IMatrix> m_worker;
 
         // Localized labels and tooltips
-        public string LabelBron => ResourceStore?.GetLocalized("pick_file") ?? string.Empty;
-        public string LabelBewerken => ResourceStore?.GetLocalized("rectangle_edit") ?? string.Empty;
-        public string LabelChooseFile => ResourceStore?.GetLocalized("pick_file") ?? string.Empty;
-        public string LabelDrawSignature => ResourceStore?.GetLocalized("draw_signature") ?? string.Empty;
-        public string ToolTipLighter => ResourceStore?.GetLocalized("lighter") ?? string.Empty;
-        public string ToolTipDarker => ResourceStore?.GetLocalized("darker") ?? string.Empty;
-        public string ToolTipRotateLeft => ResourceStore?.GetLocalized("rotate_left") ?? string.Empty;
-        public string ToolTipRotateRight => ResourceStore?.GetLocalized("rotate_right") ?? string.Empty;
-        public string ToolTipMoveUp => ResourceStore?.GetLocalized("move_up") ?? string.Empty;
-        public string ToolTipMoveDown => ResourceStore?.GetLocalized("move_down") ?? string.Empty;
-        public string ToolTipMoveLeft => ResourceStore?.GetLocalized("move_left") ?? string.Empty;
-        public string ToolTipMoveRight => ResourceStore?.GetLocalized("move_right") ?? string.Empty;
-        public string ToolTipScaleUp => ResourceStore?.GetLocalized("scale_up") ?? string.Empty;
-        public string ToolTipScaleDown => ResourceStore?.GetLocalized("scale_down") ?? string.Empty;
-        public string ToolTipReset => ResourceStore?.GetLocalized("reset") ?? string.Empty;
+        public string LabelBron => ResourceStore?.GetString("pick_file") ?? string.Empty;
+        public string LabelBewerken => ResourceStore?.GetString("rectangle_edit") ?? string.Empty;
+        public string LabelChooseFile => ResourceStore?.GetString("pick_file") ?? string.Empty;
+        public string LabelDrawSignature => ResourceStore?.GetString("draw_signature") ?? string.Empty;
+        public string ToolTipLighter => ResourceStore?.GetString("lighter") ?? string.Empty;
+        public string ToolTipDarker => ResourceStore?.GetString("darker") ?? string.Empty;
+        public string ToolTipRotateLeft => ResourceStore?.GetString("rotate_left") ?? string.Empty;
+        public string ToolTipRotateRight => ResourceStore?.GetString("rotate_right") ?? string.Empty;
+        public string ToolTipMoveUp => ResourceStore?.GetString("move_up") ?? string.Empty;
+        public string ToolTipMoveDown => ResourceStore?.GetString("move_down") ?? string.Empty;
+        public string ToolTipMoveLeft => ResourceStore?.GetString("move_left") ?? string.Empty;
+        public string ToolTipMoveRight => ResourceStore?.GetString("move_right") ?? string.Empty;
+        public string ToolTipScaleUp => ResourceStore?.GetString("scale_up") ?? string.Empty;
+        public string ToolTipScaleDown => ResourceStore?.GetString("scale_down") ?? string.Empty;
+        public string ToolTipReset => ResourceStore?.GetString("reset") ?? string.Empty;
 
         /// <summary>
         /// Call this after a language change; the label properties are computed on each read, so

@@ -50,13 +50,13 @@ namespace Valdator.Ixdevik.ViewModels {
         /// </summary>
         public bool ShowNo => !VersionInfo.Required.GetValueOrDefault();
 
-        public string Title => m_resourceStore.GetResourceValue("Update.Title");
-        public string ReleaseInformation => m_resourceStore.GetResourceValue("Update.ReleaseInformation");
+        public string Title => m_resourceStore.GetString("Update.Title");
+        public string ReleaseInformation => m_resourceStore.GetString("Update.ReleaseInformation");
 
-        public string YesText => VersionInfo.Required == true ? m_resourceStore.GetResourceValue("Update.Buttons.YesDownloadNow")
-            : m_resourceStore.GetResourceValue("Update.Buttons.YesDownload");
+        public string YesText => VersionInfo.Required == true ? m_resourceStore.GetString("Update.Buttons.YesDownloadNow")
+            : m_resourceStore.GetString("Update.Buttons.YesDownload");
 
-        public string NoText => m_resourceStore.GetResourceValue("Update.Buttons.No");
+        public string NoText => m_resourceStore.GetString("Update.Buttons.No");
 
         /// <summary>
         /// Order matters: the started message wins over a custom message, which wins over the
@@ -65,7 +65,7 @@ namespace Valdator.Ixdevik.ViewModels {
         public string Description {
             get {
                 if (DownloadStarted) {
-                    return m_resourceStore.GetResourceValue("Update.UpdateDownloadStarted");
+                    return m_resourceStore.GetString("Update.UpdateDownloadStarted");
                 }
 
                 if (!string.IsNullOrEmpty(VersionInfo.CustomMessage)) {
@@ -73,10 +73,10 @@ namespace Valdator.Ixdevik.ViewModels {
                 }
 
                 if (VersionInfo.Required == true) {
-                    return m_resourceStore.GetResourceValue("Update.UpdateRequired");
+                    return m_resourceStore.GetString("Update.UpdateRequired");
                 }
 
-                return m_resourceStore.GetResourceValue("Update.UpdateAvailable");
+                return m_resourceStore.GetString("Update.UpdateAvailable");
             }
         }
 

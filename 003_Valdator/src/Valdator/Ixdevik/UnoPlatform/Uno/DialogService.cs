@@ -576,8 +576,8 @@ public static partial class DialogService
     /// <summary>
     /// The built-in captions are used when no resource store is set or a lookup returns null.
     /// </summary>
-    private static string OkCaption => ResourceStore?.GetText(ResourceStrings.GetString(-1795086565)) ?? "OK";
-    private static string CancelCaption => ResourceStore?.GetText(ResourceStrings.GetString(-1795086394)) ?? "Cancel";
+    private static string OkCaption => (s_resourceStore ??= SingletonHolder<DerivedMarker>.Get())?.GetString(ResourceStrings.GetString(-1795086565)) ?? "OK";
+    private static string CancelCaption => (s_resourceStore ??= SingletonHolder<DerivedMarker>.Get())?.GetString(ResourceStrings.GetString(-1795086394)) ?? "Cancel";
 
     /// <summary>
     /// Build footer buttons that resolve the dialog tcs directly rather than going through

@@ -45,15 +45,15 @@ public partial class BackupSettingsViewModel : ObservableObject, IBackupSettings
     /// </summary>
     public void SetLabels(ITextStore resourceStore, string language)
     {
-        LabelTitle = resourceStore.GetTranslation("registerFtpSave", language);
-        LabelSubtitle = resourceStore.GetTranslation("registerFtpSaveDescription", language);
-        LabelEnabledOn = resourceStore.GetTranslation("open", language);
-        LabelEnabledOff = resourceStore.GetTranslation("closed", language);
-        LabelIntervalPrefix = resourceStore.GetTranslation("everyTwentyMinutes_part1", language);
-        LabelIntervalSuffix = resourceStore.GetTranslation("minutesEveryFolder", language);
-        LabelFolder = resourceStore.GetTranslation("backupPath", language);
-        LabelSelectFolder = resourceStore.GetTranslation("selectFolder", language);
-        LabelOpenFolder = resourceStore.GetTranslation("open", language);
+        LabelTitle = resourceStore.GetString("registerFtpSave", language);
+        LabelSubtitle = resourceStore.GetString("registerFtpSaveDescription", language);
+        LabelEnabledOn = resourceStore.GetString("open", language);
+        LabelEnabledOff = resourceStore.GetString("closed", language);
+        LabelIntervalPrefix = resourceStore.GetString("everyTwentyMinutes_part1", language);
+        LabelIntervalSuffix = resourceStore.GetString("minutesEveryFolder", language);
+        LabelFolder = resourceStore.GetString("backupPath", language);
+        LabelSelectFolder = resourceStore.GetString("selectFolder", language);
+        LabelOpenFolder = resourceStore.GetString("open", language);
         OnPropertyChanged(string.Empty);
     }
 

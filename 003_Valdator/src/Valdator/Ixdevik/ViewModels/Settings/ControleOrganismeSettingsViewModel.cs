@@ -28,8 +28,8 @@ public class ControleOrganismeSettingsViewModel : ObservableObject, IControleOrg
 
     public void SetLabels(ITextStore resourceStore, string language)
     {
-        LabelTitle = resourceStore.GetTranslation("controlOrganismChoose", language);
-        LabelSubtitle = resourceStore.GetTranslation("careAndDescription", language);
+        LabelTitle = resourceStore.GetString("controlOrganismChoose", language);
+        LabelSubtitle = resourceStore.GetString("careAndDescription", language);
         OnPropertyChanged(string.Empty);
     }
 }

@@ -68,7 +68,7 @@ public partial class InstallerSettingsViewModel : ObservableObject, IInstallerSe
     private async Task OpenLogo()
     {
         // Falls back to a fixed title when the text store is missing or has no translation.
-        var title = _resourceStore?.GetTranslation("company_logo") ?? "Company logo";
+        var title = _resourceStore?.GetString("company_logo") ?? "Company logo";
         var (result, path) = await _fileDialogService.OpenFileDialogAsync(GroupEntry.ParseGroups(title), null);
         if (result != MessageResult.Ok || string.IsNullOrEmpty(path)) return;
         try
@@ -105,14 +105,14 @@ public partial class InstallerSettingsViewModel : ObservableObject, IInstallerSe
 
     public void SetLabels(ITextStore resourceStore, string language)
     {
-        LabelTitle = resourceStore.GetTranslation("installerData", language);
+        LabelTitle = resourceStore.GetString("installerData", language);
         HeaderText = ComputeHeaderText(resourceStore, language);
-        LabelOndertekening = resourceStore.GetTranslation("sign", language);
-        LabelModifySignature = resourceStore.GetTranslation("modifySignature", language);
-        LabelClearSignature = resourceStore.GetTranslation("clearSignature", language);
-        LabelLogo = resourceStore.GetTranslation("logoInstallatie", language);
-        LabelOpenLogo = resourceStore.GetTranslation("btnOpenLogo", language);
-        LabelClearLogo = resourceStore.GetTranslation("clearLogo", language);
+        LabelOndertekening = resourceStore.GetString("sign", language);
+        LabelModifySignature = resourceStore.GetString("modifySignature", language);
+        LabelClearSignature = resourceStore.GetString("clearSignature", language);
+        LabelLogo = resourceStore.GetString("logoInstallatie", language);
+        LabelOpenLogo = resourceStore.GetString("btnOpenLogo", language);
+        LabelClearLogo = resourceStore.GetString("clearLogo", language);
         OnPropertyChanged(string.Empty);
     }
 
@@ -125,7 +125,7 @@ public partial class InstallerSettingsViewModel : ObservableObject, IInstallerSe
     {
         var installateur = LicenseInstallateur;
         if (installateur == null || string.IsNullOrEmpty(installateur.Naam))
-            return resourceStore?.GetTranslation("enterYourDetailsAndSignatureInTheLicenseOverview", language);
+            return resourceStore?.GetString("enterYourDetailsAndSignatureInTheLicenseOverview", language);
         // Stray carriage returns left after the newline replace become spaces.
         var naam = installateur.Naam.Replace(Environment.NewLine, ", ").Replace("\r", " ");
         if (!string.IsNullOrEmpty(installateur.Ondernemingsnummer))

@@ -50,9 +50,9 @@ public class LanguageSettingsViewModel : ObservableObject, ILanguageSettingsBind
     /// </summary>
     public void SetLabels(ITextStore resourceStore, string language)
     {
-        LabelTitle = resourceStore.GetTranslation("language", language);
-        LabelSubtitle = resourceStore.GetTranslation("chooseAppLanguage", language);
-        LabelField = resourceStore.GetTranslation("alternativeLanguage", language);
+        LabelTitle = resourceStore.GetString("language", language);
+        LabelSubtitle = resourceStore.GetString("chooseAppLanguage", language);
+        LabelField = resourceStore.GetString("alternativeLanguage", language);
         OnPropertyChanged(string.Empty);
     }
 }

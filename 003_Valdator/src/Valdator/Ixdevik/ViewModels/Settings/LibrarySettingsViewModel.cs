@@ -21,8 +21,8 @@ public class LibrarySettingsViewModel : ObservableObject, ILibrarySettingsBindea
 
     public void SetLabels(ITextStore resourceStore, string language)
     {
-        LabelTitle = resourceStore.GetTranslation("libraryNavigationTitle", language);
-        LabelSubtitle = resourceStore.GetTranslation("libraryNavigationSubtitle", language);
+        LabelTitle = resourceStore.GetString("libraryNavigationTitle", language);
+        LabelSubtitle = resourceStore.GetString("libraryNavigationSubtitle", language);
         // One empty-name notification refreshes both labels.
         OnPropertyChanged(string.Empty);
     }

@@ -96,13 +96,13 @@ public partial class PrivacySettingsViewModel : ObservableObject, IPrivacySettin
     public void SetLabels(ITextStore resourceStore, string language)
     {
         _language = language;
-        LabelTitle = resourceStore.GetValue("Disclaimer_Title_MediaUsage", language);
-        NoContentMessage = resourceStore.GetValue("Disclaimer_NoContent", language);
-        LabelAllowUsageAnalysis = resourceStore.GetValue("Settings_LabelAllowUsageAnalysis", language);
-        LabelAllowAiTraining = resourceStore.GetValue("Settings_LabelAllowAITraining", language);
-        LabelRereadNotice = resourceStore.GetValue("Disclaimer_Button_TermsOfUseAcknowledged", language);
-        ConfirmText = resourceStore.GetValue("Algemeen_OK", language);
-        CancelText = resourceStore.GetValue("Dialoog_Annuleren", language);
+        LabelTitle = resourceStore.GetString("Disclaimer_Title_MediaUsage", language);
+        NoContentMessage = resourceStore.GetString("Disclaimer_NoContent", language);
+        LabelAllowUsageAnalysis = resourceStore.GetString("Settings_LabelAllowUsageAnalysis", language);
+        LabelAllowAiTraining = resourceStore.GetString("Settings_LabelAllowAITraining", language);
+        LabelRereadNotice = resourceStore.GetString("Disclaimer_Button_TermsOfUseAcknowledged", language);
+        ConfirmText = resourceStore.GetString("Algemeen_OK", language);
+        CancelText = resourceStore.GetString("Dialoog_Annuleren", language);
         // An empty property name tells bindings that every property changed, so all labels refresh
         // with one notification.
         OnPropertyChanged(string.Empty);

@@ -40,9 +40,9 @@ public class SingleLineDiagramSettingsViewModel : ObservableObject, ISingleLineD
 
     public void SetLabels(ITextStore resourceStore, string language)
     {
-        LabelTitle = resourceStore.GetValue("SingleLineDiagram_Title", language);
-        LabelSubtitle = resourceStore.GetValue("SingleLineDiagram_Subtitle", language);
-        LabelInsertPoint = resourceStore.GetValue("SingleLineDiagram_InsertPointDiameter", language);
+        LabelTitle = resourceStore.GetString("SingleLineDiagram_Title", language);
+        LabelSubtitle = resourceStore.GetString("SingleLineDiagram_Subtitle", language);
+        LabelInsertPoint = resourceStore.GetString("SingleLineDiagram_InsertPointDiameter", language);
         // Labels stay null until this runs, because they have no initial value, so the view should
         // call it before it binds.
         OnPropertyChanged(string.Empty);

@@ -57,13 +57,13 @@ public class SituationPlanSettingsViewModel : ObservableObject, ISituationPlanSe
 
     public void SetLabels(ITextStore resourceStore, string language)
     {
-        LabelTitle = resourceStore.GetValue("SituationPlan_Title", language);
-        LabelSubtitle = resourceStore.GetValue("SituationPlan_Subtitle", language);
-        LabelLosseSymbolenGroup = resourceStore.GetValue("SituationPlan_LosseSymbolenGroup", language);
-        LabelLosseSymbolen = resourceStore.GetValue("SituationPlan_LosseSymbolen", language);
-        LabelLosseSymbolenInfo = resourceStore.GetValue("SituationPlan_LosseSymbolenInfo", language);
-        LabelPapierformaatGroup = resourceStore.GetValue("SituationPlan_PaperFormatGroup", language);
-        LabelLargePaperSize = resourceStore.GetValue("SituationPlan_LargePaperSize", language);
+        LabelTitle = resourceStore.GetString("SituationPlan_Title", language);
+        LabelSubtitle = resourceStore.GetString("SituationPlan_Subtitle", language);
+        LabelLosseSymbolenGroup = resourceStore.GetString("SituationPlan_LosseSymbolenGroup", language);
+        LabelLosseSymbolen = resourceStore.GetString("SituationPlan_LosseSymbolen", language);
+        LabelLosseSymbolenInfo = resourceStore.GetString("SituationPlan_LosseSymbolenInfo", language);
+        LabelPapierformaatGroup = resourceStore.GetString("SituationPlan_PaperFormatGroup", language);
+        LabelLargePaperSize = resourceStore.GetString("SituationPlan_LargePaperSize", language);
         // One empty-name notification refreshes all seven labels at once, instead of raising a
         // change for each property.
         OnPropertyChanged(string.Empty);

@@ -76,7 +76,7 @@ public partial class UserSettingsViewModel : ObservableObject, IUserSettingsBind
     {
         // The resource store can be null, and a missing key also falls back to the fixed label, so
         // the file filter always has a name.
-        var filterLabel = _resourceStore?.GetValue("Algemeen_Certificaatbestanden") ?? "Certificaatbestanden";
+        var filterLabel = _resourceStore?.GetString("Algemeen_Certificaatbestanden") ?? "Certificaatbestanden";
 
         var (result, fileName) = await _userInterfaceService.OpenFileDialogAsync(
             GroupEntry.ParseGroups(filterLabel),
@@ -121,14 +121,14 @@ public partial class UserSettingsViewModel : ObservableObject, IUserSettingsBind
     /// </summary>
     public void SetLabels(ITextStore resourceStore, string language)
     {
-        LabelTitle = resourceStore.GetValue("UserSettings_Title", language);
-        LabelSubtitle = resourceStore.GetValue("UserSettings_Subtitle", language);
-        LabelNaam = resourceStore.GetValue("Template_DesignerName", language);
-        LabelPickFromLicense = resourceStore.GetValue("UserSettings_PickFromLicense", language);
-        LabelNummer = resourceStore.GetValue("Template_DesignerNumber", language);
-        LabelHandtekening = resourceStore.GetValue("UserSettings_Signature", language);
-        LabelOpenSignature = resourceStore.GetValue("UserSettings_OpenSignature", language);
-        LabelClearSignature = resourceStore.GetValue("UserSettings_ClearSignature", language);
+        LabelTitle = resourceStore.GetString("UserSettings_Title", language);
+        LabelSubtitle = resourceStore.GetString("UserSettings_Subtitle", language);
+        LabelNaam = resourceStore.GetString("Template_DesignerName", language);
+        LabelPickFromLicense = resourceStore.GetString("UserSettings_PickFromLicense", language);
+        LabelNummer = resourceStore.GetString("Template_DesignerNumber", language);
+        LabelHandtekening = resourceStore.GetString("UserSettings_Signature", language);
+        LabelOpenSignature = resourceStore.GetString("UserSettings_OpenSignature", language);
+        LabelClearSignature = resourceStore.GetString("UserSettings_ClearSignature", language);
         OnPropertyChanged(string.Empty);
     }
 }

@@ -503,8 +503,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
         /// <summary>
         /// Falls back to the English caption while no text store is attached.
         /// </summary>
-        private string MoveDragCaption => m_resourceStore?.GetText("NodeSelection_Drag_MoveCaption") ?? "Move favorite";
-        private string MergeDragCaption => m_resourceStore?.GetText("NodeSelection_Drag_MergeCaption") ?? "Merge favorite into existing favorite";
+        private string MoveDragCaption => m_resourceStore?.GetString("NodeSelection_Drag_MoveCaption") ?? "Move favorite";
+        private string MergeDragCaption => m_resourceStore?.GetString("NodeSelection_Drag_MergeCaption") ?? "Merge favorite into existing favorite";
 
         private void SetItemGrid_PointerPressed(object sender, PointerRoutedEventArgs e)
         {
