@@ -281,6 +281,21 @@ public sealed class AppBootstrap
     }
 
     /// <summary>
+    /// The same table as the program's IResourceStore, in the language of the settings; published
+    /// as IxdevikResourceStore&lt;ResourceStore&gt;.Global and in DIContainer, where the model's
+    /// display names look it up.
+    /// </summary>
+    public static Valdator.Globalization.ResourceStore CreateResourceStore(Instellingen instellingen)
+    {
+        var store = new Valdator.Globalization.ResourceStore();
+        store.Init(EmbeddedTextResource.GetEmbeddedText());
+        store.Language = instellingen.Taal;
+        Valdator.Ixdevik.IxdevikResourceStore<Valdator.Globalization.ResourceStore>.Global = store;
+        Valdator.DIContainer.ServiceRegistrar.Register<Valdator.Globalization.IResourceStore, Valdator.Globalization.ResourceStore>(store);
+        return store;
+    }
+
+    /// <summary>
     /// Only these five states count as unlicensed; any other state, including ones added later,
     /// returns false.
     /// </summary>

@@ -22,7 +22,7 @@ public sealed class DocumentOpenQueue : IDialogService
         // These two extensions are rejected before the accepted ones are checked.
         if (extension.Equals(ResourceStrings.GetString(-1794912122), StringComparison.OrdinalIgnoreCase) || extension.Equals(ResourceStrings.GetString(-1794987502), StringComparison.OrdinalIgnoreCase))
             return false;
-        return extension.Equals(ResourceStrings.GetString(-1794912107), StringComparison.OrdinalIgnoreCase) || extension.Equals(BackupScheduler.GetLabel(), StringComparison.OrdinalIgnoreCase);
+        return extension.Equals(ServiceHost.GetServiceLocator().GetRequiredService<IFileInfo>().GetFilePath(), StringComparison.OrdinalIgnoreCase) || extension.Equals(BackupScheduler.GetLabel(), StringComparison.OrdinalIgnoreCase);
     }
 
     /// <summary>

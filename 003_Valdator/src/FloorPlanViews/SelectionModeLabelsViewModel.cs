@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using Valdator.Globalization;
 using Valdator.Ixdevik;
 using Valdator.Ixdevik.Model;
 
@@ -16,7 +17,7 @@ namespace FloorPlanViews
         {
             // The resource key is formed from the mode name, so Manueel looks up
             // "TextManueelMode"; renaming an enum member breaks this lookup.
-            return IxdevikResourceStore<AppResourceStore>.Global.GetSafe($"Text{modes.ToString()}Mode");
+            return IxdevikResourceStore<ResourceStore>.Global.GetSafe($"Text{modes.ToString()}Mode");
         }
 
         public string TextSelectiemodusManueel => GetText(LosseSymbolenSelectiemodus.Manueel);
@@ -26,12 +27,12 @@ namespace FloorPlanViews
         public string GetText(LosseSymbolenSelectiemodus modes)
         {
             // The text key is "Text" followed by the mode name, for example "TextManueel".
-            return IxdevikResourceStore<AppResourceStore>.Global.GetSafe($"Text{modes.ToString()}");
+            return IxdevikResourceStore<ResourceStore>.Global.GetSafe($"Text{modes.ToString()}");
         }
 
         public SelectionModeLabelsViewModel()
         {
-            IxdevikResourceStore<AppResourceStore>.Global.LanguageChanged += (_, _) =>
+            IxdevikResourceStore<ResourceStore>.Global.LanguageChanged += (_, _) =>
             {
                 // A null property name tells bindings to refresh every label after a change of
                 // language.

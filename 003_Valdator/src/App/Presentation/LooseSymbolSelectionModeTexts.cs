@@ -1,4 +1,5 @@
 using System;
+using Valdator.Globalization;
 using Valdator.Ixdevik.Model;
 using System.ComponentModel;
 

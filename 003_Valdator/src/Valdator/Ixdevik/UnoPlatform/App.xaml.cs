@@ -396,6 +396,7 @@ namespace Valdator.Ixdevik.UnoPlatform
 
                 var instellingen = AppBootstrap.LoadSettings();
                 AppBootstrap.CreateLocalized<DerivedMarker>(instellingen);
+                var resources = AppBootstrap.CreateResourceStore(instellingen);
                 var resourceStore = SingletonHolder<DerivedMarker>.Get();
                 // The local functions below capture these locals. startupDocumentRequest is
                 // written by RunStartupAsync, and closingConfirmed is shared by both exit paths.
@@ -450,6 +451,7 @@ namespace Valdator.Ixdevik.UnoPlatform
                     {
                         global::Windows.Globalization.ApplicationLanguages.PrimaryLanguageOverride = instellingen.Taal;
                         resourceStore.SetText(instellingen.Taal);
+                        resources.Language = instellingen.Taal;
                     }
                 }
 

@@ -1,16 +1,18 @@
 namespace Valdator.Ixdevik.UnoPlatform
 {
     /// <summary>
-    /// The base under which the program registers its image store (ImageResourceStore).
+    /// The base under which the program registers its image store (ImageResourceStore); the
+    /// toolbox view models take their icons from it.
     /// </summary>
-    internal abstract class ResourceStoreBase
+    public abstract class ResourceStoreBase
     {
+        public abstract RenderedImage GetImage(ImageResourceKind resource);
     }
 
     /// <summary>
     /// The icons ImageResourceStore renders from its embedded SVG resources.
     /// </summary>
-    internal enum ImageResourceKind
+    public enum ImageResourceKind
     {
         BitmapImageCopy,
         BitmapImageFavourites,

@@ -1124,14 +1124,14 @@ public partial class EendraadschemaToolboxViewModel : ObservableObject, IEendraa
 
         // The clipboard category keeps at most 7 node sets.
         CatClipboard.SetMaxNodeSets(7);
-        CatClipboard.SetCustomIcon(m_imageResourceStore.GetImage(ImageIndex.Clipboard));
+        CatClipboard.SetCustomIcon(m_imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageCopy));
         CatClipboard.SetLabel("Clipboard");
-        CatFavorites.SetCustomIcon(m_imageResourceStore.GetImage(ImageIndex.Favorites));
+        CatFavorites.SetCustomIcon(m_imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageFavourites));
         CatFavorites.SetLabel("Favorites");
         // Only the favourites category gets a callback kind. The clipboard and loose-node
         // categories do not.
         CatFavorites.SetCallback(CategoryKind.Favorites);
-        CatLooseNodes.SetCustomIcon(m_imageResourceStore.GetImage(ImageIndex.LooseNodes));
+        CatLooseNodes.SetCustomIcon(m_imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageSocket));
         CatLooseNodes.SetLabel("Standard");
 
 

@@ -23,13 +23,13 @@ namespace Valdator.Ixdevik.ViewModels
 		private bool m_isLooseNodeToolbox;
 		private bool m_showLooseNodeCategory;
 		private ITextStore m_resourceStore;
-		private ImageResourceStore2 m_imageResourceStore;
+		private Valdator.Ixdevik.UnoPlatform.ResourceStoreBase m_imageResourceStore;
 		private IBrushFactory m_drawingResourceFactory;
 
         public Collection<ToolboxCategory> Categories
         { get; private set; } = new Collection<ToolboxCategory>();
 
-        public EendraadschemaToolboxViewModel(LooseNodeSelectorViewModel looseNodeSelectorViewModel, ITextStore resourceStore, ImageResourceStore2 imageResourceStore, IBrushFactory drawingResourceFactory)
+        public EendraadschemaToolboxViewModel(LooseNodeSelectorViewModel looseNodeSelectorViewModel, ITextStore resourceStore, Valdator.Ixdevik.UnoPlatform.ResourceStoreBase imageResourceStore, IBrushFactory drawingResourceFactory)
 		{
 			// The index is set before Categories is filled, so no category is activated here.
 			SelectedTabIndex = CategoryUnselectedIndex;

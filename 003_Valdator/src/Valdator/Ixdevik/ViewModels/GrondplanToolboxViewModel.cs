@@ -28,7 +28,7 @@ namespace Valdator.Ixdevik.ViewModels
         #region fields
 
 		readonly ITextStore? _resourceStore;
-		readonly ImageResourceStore2 _imageResourceStore;
+		readonly Valdator.Ixdevik.UnoPlatform.ResourceStoreBase _imageResourceStore;
 
         private Document? m_document;
         private List<ToolBoxItemViewModel>? m_grondplanToolboxTabInfos;
@@ -40,7 +40,7 @@ namespace Valdator.Ixdevik.ViewModels
 
         #region constructor
 
-		public GrondplanToolboxViewModel(ImageResourceStore2 imageResourceStore, ITextStore? resourceStore)
+		public GrondplanToolboxViewModel(Valdator.Ixdevik.UnoPlatform.ResourceStoreBase imageResourceStore, ITextStore? resourceStore)
 		{
 			_resourceStore = resourceStore;
 			_imageResourceStore = imageResourceStore;
@@ -653,77 +653,77 @@ namespace Valdator.Ixdevik.ViewModels
 
 			list0.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureMuur),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageBricks),
 				Template = new Muur(),
 				Name = "Muur",
 				DescriptionProvider = CreateToolTipDescriptionProvider("Muur", language),
 			});
 			list0.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureBoog),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageRoundBricks),
 				Template = new Boog(),
 				Name = "Boog",
 				DescriptionProvider = CreateToolTipDescriptionProvider("Boog", language),
 			});
 			list0.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureRaam),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageWindow),
 				Template = new Raam(),
 				Name = "Raam",
 				DescriptionProvider = CreateToolTipDescriptionProvider("Raam", language),
 			});
 			list0.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureDeur),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageDoor),
 				Template = new Deur(),
 				Name = "Deur",
 				DescriptionProvider = CreateToolTipDescriptionProvider("Deur", language),
 			});
 			list0.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureGaragepoort),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageGate),
 				Template = new Garagepoort(),
 				Name = "Garagepoort",
 				DescriptionProvider = CreateToolTipDescriptionProvider("Garagepoort", language),
 			});
 			list0.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureTrapRechte),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageStairs),
 				Template = new Trap() { Breedte = 800 },
 				Name = "Trap",
 				DescriptionProvider = CreateToolTipDescriptionProvider("Trap", language),
 			});
 			list0.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureTrapDraai),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageStairsRound),
 				Template = new Draaitrap(),
 				Name = "Draaitrap",
 				DescriptionProvider = CreateToolTipDescriptionProvider("Draaitrap", language),
 			});
 			list0.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureRechthoek),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageRectangle),
 				Template = new Rechthoek(),
 				Name = "Rechthoek",
 				DescriptionProvider = CreateToolTipDescriptionProvider("Rechthoek", language),
 			});
 			list0.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureVlak),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageArea),
 				Template = new Vlak() { Transparantie = 50 },
 				Name = "Vlak",
 				DescriptionProvider = CreateToolTipDescriptionProvider("Vlak", language),
 			});
 			list0.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureLijn),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageLines),
 				Template = new Lijn(),
 				Name = "Lijn",
 				DescriptionProvider = CreateToolTipDescriptionProvider("Lijn", language),
 			});
 			list0.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureGroup),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImagePicture),
 				Template = new Figuur(),
 				Name = "ClipArt",
 				TemplateIsSelectable = true,
@@ -731,14 +731,14 @@ namespace Valdator.Ixdevik.ViewModels
 			});
 			list1.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureMaat),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageMaat1000),
 				Template = new Maat(),
 				Name = "Maat",
 				DescriptionProvider = CreateToolTipDescriptionProvider("Maat", language),
 			});
 			list1.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureMaatDm),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageMaat100),
 				Template = new Maat
 				{
 					DelenDoor = 10,
@@ -748,7 +748,7 @@ namespace Valdator.Ixdevik.ViewModels
 			});
 			list1.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureMaatM),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageMaat1_00),
 				Template = new Maat
 				{
 					DelenDoor = 1000,
@@ -759,7 +759,7 @@ namespace Valdator.Ixdevik.ViewModels
 			});
 			list1.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureMaatMm2),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageMaat1000_mm),
 				Template = new Maat
 				{
 					Suffix = "m²",
@@ -769,7 +769,7 @@ namespace Valdator.Ixdevik.ViewModels
 			});
 			list1.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureMaatDm2),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageMaat100_cm),
 				Template = new Maat
 				{
 					DelenDoor = 10,
@@ -780,7 +780,7 @@ namespace Valdator.Ixdevik.ViewModels
 			});
 			list1.Add(new GrondplanToolBoxTwoPointElement()
 			{
-				Image = _imageResourceStore.GetImage(ImageIndex.FigureMaatM2),
+				Image = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageMaat1_00_m),
 				Template = new Maat
 				{
 					DelenDoor = 1000,
@@ -928,7 +928,7 @@ namespace Valdator.Ixdevik.ViewModels
 			{
 				Kind = TabKind.HouseElement,
 				KringInfo = null,
-				IconImage = _imageResourceStore.GetImage(ImageIndex.HouseElements),
+				IconImage = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageHome),
 				ToolBoxItemsFactory = () => GetPanelHouseElements(_resourceStore?.GetCurrentLanguage())
 			});
 
@@ -937,7 +937,7 @@ namespace Valdator.Ixdevik.ViewModels
 				{
 					Kind = TabKind.LooseNode,
 					KringInfo = null,
-					IconImage = _imageResourceStore.GetImage(ImageIndex.LooseNodes)
+					IconImage = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageSocket)
 				});
 
 			var imagesDirectory = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)!, "Images");
@@ -958,7 +958,7 @@ namespace Valdator.Ixdevik.ViewModels
 					{
 						Kind = TabKind.HouseElementClipArt,
 						ClipArtDirectory = imagesDir,
-						IconImage = _imageResourceStore.GetImage(ImageIndex.HouseElementsClipArt),
+						IconImage = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageShower),
 						ToolBoxItemsFactory = () => GetPanelClipArt(imagesDir, _resourceStore?.GetCurrentLanguage())
 					});
 				}
@@ -968,7 +968,7 @@ namespace Valdator.Ixdevik.ViewModels
 			{
 				Kind = TabKind.DefaultTexts,
 				KringInfo = null,
-				IconImage = _imageResourceStore.GetImage(ImageIndex.DefaultTexts),
+				IconImage = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageText),
 				ToolBoxItemsFactory = () => GetPanelDefaultTexts(_resourceStore?.GetCurrentLanguage())
 			});
 

@@ -77,7 +77,7 @@ public sealed partial class GeleiderKleurenDisplayControl : UserControl
 	{
 		// A null list counts as zero, so a missing value reads the same as an empty one.
 		var count = GeleiderKleurenValue?.Count ?? 0;
-		var store = TryGetResourceStore();
+		var store = SingletonHolder<DerivedMarker>.Get();
 
 		// When no resource store is found, zero and one fall back to their key names and larger
 		// counts to the bare number, e.g. 5 shows "5".

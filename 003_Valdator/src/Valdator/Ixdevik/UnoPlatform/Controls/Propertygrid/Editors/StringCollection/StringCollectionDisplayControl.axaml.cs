@@ -77,7 +77,7 @@ public sealed partial class StringCollectionDisplayControl : UserControl
         // Count() enumerates the sequence on every refresh; for example three entries give count 3
         // and the formatted text.
         var count = items.Count();
-        var resources = TryGetResourceStore();
+        var resources = SingletonHolder<DerivedMarker>.Get();
         // When no resource store is found, zero and one fall back to the key names and larger
         // counts to the bare number.
         CountTextBlock.Text = count switch
