@@ -469,7 +469,7 @@ namespace Valdator.Ixdevik.ViewModels
 			})
 			{
 				// Without a text store the labels are empty strings; the notes are still created.
-				var text = _resourceStore != null ? _resourceStore.Get(key, language) : string.Empty;
+				var text = _resourceStore != null ? _resourceStore.GetString(key, language) : string.Empty;
 				var nota = new Nota()
 				{
 					TekstGrootte = 3,
@@ -519,7 +519,7 @@ namespace Valdator.Ixdevik.ViewModels
 			var fallback = Capitalize(string.Join(" ", words));
 			return () =>
 			{
-				var text = _resourceStore?.Get(key, language);
+				var text = _resourceStore?.GetString(key, language);
 				// The store returning the key itself, or blank text, is treated as no translation,
 				// and the name derived from the file is used instead.
 				return !string.IsNullOrWhiteSpace(text) && text != key ? text : fallback;
@@ -528,7 +528,7 @@ namespace Valdator.Ixdevik.ViewModels
 
 		Func<string> CreateToolTipDescriptionProvider(string name, string language)
 		{
-			return () => _resourceStore?.Get("Quavifen.Ixdevik.Grondplantoolbox.Figure." + name + ".Tooltip", language);
+			return () => _resourceStore?.GetString("Quavifen.Ixdevik.Grondplantoolbox.Figure." + name + ".Tooltip", language);
 		}
 
 		Func<string?> CreateNodeDescriptionProvider(Node node)
@@ -537,7 +537,7 @@ namespace Valdator.Ixdevik.ViewModels
 			if (node is IDomotica domotica && !string.IsNullOrEmpty(domotica.Adres))
 			{
 				var address = domotica.Adres;
-				return () => (_resourceStore?.Get("Network.Domotica.Device") ?? "Device")
+				return () => (_resourceStore?.GetString("Network.Domotica.Device") ?? "Device")
 					+ ": " + address;
 			}
 			return () => NodeDescriptionFactory.Describe(_resourceStore, node);
@@ -867,7 +867,7 @@ namespace Valdator.Ixdevik.ViewModels
 			// Without a text store the language code itself is used as placeholder text.
 			var placeholder = _resourceStore == null
 				? language ?? string.Empty
-				: _resourceStore.Get("Quavifen.Ixdevik.Grondplantoolbox.TekstTooltip", language);
+				: _resourceStore.GetString("Quavifen.Ixdevik.Grondplantoolbox.TekstTooltip", language);
 			list0 = new List<GrondplanToolBoxItem>();
 			list0.Add(new GrondplanToolBoxNodeElement()
 			{
@@ -929,7 +929,7 @@ namespace Valdator.Ixdevik.ViewModels
 				Kind = TabKind.HouseElement,
 				KringInfo = null,
 				IconImage = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageHome),
-				ToolBoxItemsFactory = () => GetPanelHouseElements(_resourceStore?.GetCurrentLanguage())
+				ToolBoxItemsFactory = () => GetPanelHouseElements(_resourceStore?.GetText())
 			});
 
 			if (ShouldAddLooseNodes)
@@ -959,7 +959,7 @@ namespace Valdator.Ixdevik.ViewModels
 						Kind = TabKind.HouseElementClipArt,
 						ClipArtDirectory = imagesDir,
 						IconImage = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageShower),
-						ToolBoxItemsFactory = () => GetPanelClipArt(imagesDir, _resourceStore?.GetCurrentLanguage())
+						ToolBoxItemsFactory = () => GetPanelClipArt(imagesDir, _resourceStore?.GetText())
 					});
 				}
 			}
@@ -969,7 +969,7 @@ namespace Valdator.Ixdevik.ViewModels
 				Kind = TabKind.DefaultTexts,
 				KringInfo = null,
 				IconImage = _imageResourceStore.GetImage(Valdator.Ixdevik.UnoPlatform.ImageResourceKind.BitmapImageText),
-				ToolBoxItemsFactory = () => GetPanelDefaultTexts(_resourceStore?.GetCurrentLanguage())
+				ToolBoxItemsFactory = () => GetPanelDefaultTexts(_resourceStore?.GetText())
 			});
 
 			if (m_documentInfo is not null)

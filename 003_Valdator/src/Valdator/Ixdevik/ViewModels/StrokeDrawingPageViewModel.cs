@@ -187,10 +187,10 @@ namespace Valdator.Ixdevik.ViewModels
 		/// <summary>Instruction copy across the top of the drawing area. Reads the
 		/// active language: call RaiseLocalizedLabelChanges on a language
 		/// switch.</summary>
-        public string LabelInstruction => ResourceStore?.Get("STROKEDRAWING_LABEL_INSTRUCTION") ?? string.Empty;
+        public string LabelInstruction => ResourceStore?.GetString("STROKEDRAWING_LABEL_INSTRUCTION") ?? string.Empty;
 
 		/// <summary>Label of the clear action.</summary>
-        public string LabelClear => ResourceStore?.Get("STROKEDRAWING_LABEL_CLEAR") ?? string.Empty;
+        public string LabelClear => ResourceStore?.GetString("STROKEDRAWING_LABEL_CLEAR") ?? string.Empty;
 
         /// <summary>Re-raise the localized labels - on a language switch.</summary>
         public void RaiseLocalizedLabelChanges()

@@ -86,8 +86,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
         private void RefreshTabCaptions()
         {
             // Falls back to English captions when no text store is set or a key returns null.
-            BasicColorsTab.Header = m_resourceStore?.Get("colorPickerBasicTab") ?? "Basic colors";
-            CustomColorsTab.Header = m_resourceStore?.Get("colorPickerCustomTab") ?? "Custom colors";
+            BasicColorsTab.Header = m_resourceStore?.GetString("colorPickerBasicTab") ?? "Basic colors";
+            CustomColorsTab.Header = m_resourceStore?.GetString("colorPickerCustomTab") ?? "Custom colors";
         }
 
         private static void OnColorPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
