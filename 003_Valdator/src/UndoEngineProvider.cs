@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
 using Valdator.Drawing;
-using Valdator.KNX;
 using Valdator.Math;
 using Valdator.Ixdevik.Rendering;
-using Valdator.Ixdevik.Rendering.Printing;
 using Valdator.UndoRedo;
 using CommunityToolkit.Mvvm.ComponentModel;
 
@@ -18,7 +16,7 @@ public static class UndoEngineProvider
     private static float scaleX = 1.0f;
     private static float scaleY = 1.0f;
 
-    public static IUndoEngine GetUndoEngine()
+    public static IUndoEngine2 GetUndoEngine()
     {
         return InteropScope.Instance;
     }
