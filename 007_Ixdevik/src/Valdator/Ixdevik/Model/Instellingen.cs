@@ -26,6 +26,10 @@ namespace Valdator.Ixdevik.Model
 		private LosseSymbolenSelectiemodus _losseSymbolenSelectiemodus = LosseSymbolenSelectiemodus.AutoLinksbovenRechtsonder;
 		private InstellingenBib _bib = new InstellingenBib();
 		private InstellingenInstallateur _installateur = new InstellingenInstallateur();
+		private string _acknowledgedNoticeVersion;
+		private string _consentsOfferedForVersion;
+		private bool _allowUsageAnalysis;
+		private bool _allowAiTraining;
 		
 		public Instellingen()
 		{
@@ -103,6 +107,30 @@ namespace Valdator.Ixdevik.Model
 			}
 		}
 		
+		/// <summary>
+		/// Writes the settings as Save does, and tells whether one of the three tries succeeded.
+		/// </summary>
+		public bool TrySave()
+		{
+			for (int i = 0; i < 3; i++)
+			{
+				try
+				{
+					if (i > 0)
+						System.Threading.Thread.Sleep(500);
+					using (Stream writer = new FileStream(Instellingen.FileName, FileMode.Create, FileAccess.Write, FileShare.None))
+					{
+						new System.Xml.Serialization.XmlSerializer(typeof(Instellingen)).Serialize(writer, this);
+					}
+					return true;
+				}
+				catch
+				{
+				}
+			}
+			return false;
+		}
+
 		/// <summary>
 		/// Filename where the settings are saved on disk.
 		/// </summary>
@@ -316,6 +344,68 @@ namespace Valdator.Ixdevik.Model
 					return;
 				_losseSymbolenSelectiemodus = value;
 				OnPropertyChanged("LosseSymbolenSelectiemodus");
+			}
+		}
+
+		/// <summary>
+		/// De versie van de gebruiksvoorwaarden die de gebruiker aanvaardde; null zolang er geen aanvaard is.
+		/// </summary>
+		public string AcknowledgedNoticeVersion
+		{
+			get { return _acknowledgedNoticeVersion; }
+			set
+			{
+				if (_acknowledgedNoticeVersion == value)
+					return;
+				_acknowledgedNoticeVersion = value;
+				OnPropertyChanged("AcknowledgedNoticeVersion");
+			}
+		}
+
+		/// <summary>
+		/// De versie waarvoor de toestemmingen werden aangeboden; null zolang ze niet aangeboden werden.
+		/// </summary>
+		public string ConsentsOfferedForVersion
+		{
+			get { return _consentsOfferedForVersion; }
+			set
+			{
+				if (_consentsOfferedForVersion == value)
+					return;
+				_consentsOfferedForVersion = value;
+				OnPropertyChanged("ConsentsOfferedForVersion");
+			}
+		}
+
+		/// <summary>
+		/// Mag het gebruik geanalyseerd worden?
+		/// </summary>
+		[System.ComponentModel.DefaultValue(false)]
+		public bool AllowUsageAnalysis
+		{
+			get { return _allowUsageAnalysis; }
+			set
+			{
+				if (_allowUsageAnalysis == value)
+					return;
+				_allowUsageAnalysis = value;
+				OnPropertyChanged("AllowUsageAnalysis");
+			}
+		}
+
+		/// <summary>
+		/// Mogen de gegevens gebruikt worden om AI te trainen?
+		/// </summary>
+		[System.ComponentModel.DefaultValue(false)]
+		public bool AllowAiTraining
+		{
+			get { return _allowAiTraining; }
+			set
+			{
+				if (_allowAiTraining == value)
+					return;
+				_allowAiTraining = value;
+				OnPropertyChanged("AllowAiTraining");
 			}
 		}
 
