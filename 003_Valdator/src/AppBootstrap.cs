@@ -191,7 +191,7 @@ public sealed class AppBootstrap
     {
         NativeGeometry.Initialize();
 
-        UndoEngineProvider.SetEnabled(true);
+        UndoEngineProvider.SetScaled(true);
 
         AppState.SetServices(_manager);
 

@@ -52,7 +52,7 @@ public sealed class ToolboxCategory
             // The scale is stored right after rendering so the next call can tell whether the
             // cached icon is stale.
             this.categoryIconImageHandle = ToolboxCategoryIcon.Render(brushFactory, GetCategoryNode());
-            this.categoryIconImageHandle_scaleAtRendering = UndoEngineProvider.GetDisplayScale();
+            this.categoryIconImageHandle_scaleAtRendering = UndoEngineProvider.GetScaleY();
         }
         return categoryIconImageHandle;
     }

@@ -47,7 +47,7 @@ namespace Valdator.Ixdevik.UnoPlatform
             // and caches a new bitmap instead of reusing one drawn for the old density. GetOrAdd
             // may run RenderResource more than once for the same key under concurrent calls, and
             // only one result is stored.
-            return SkiaInterop.WrapBitmap(s_bitmapCache.GetOrAdd((resource, UndoEngineProvider.GetCurrentScreenDensity()), key => RenderResource(key.resource)));
+            return SkiaInterop.WrapBitmap(s_bitmapCache.GetOrAdd((resource, UndoEngineProvider.GetScaleY()), key => RenderResource(key.resource)));
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace Valdator.Ixdevik.UnoPlatform
             // Fit the icon into a 30 device-independent-pixel box (scaled by the
             // current screen density), scaling uniformly to fit whichever axis
             // reaches the box limit first (preserves aspect ratio, no stretch).
-            float density = UndoEngineProvider.GetCurrentScreenDensity();
+            float density = UndoEngineProvider.GetScaleY();
             float point = 30 * density;
             float scaleForWidth = point / svgWidth;
             float scaleForHeight = point / svgHeight;
@@ -147,7 +147,7 @@ namespace Valdator.Ixdevik.UnoPlatform
 
             // The bitmap is a square a little larger than the 30-unit fit box, which leaves a
             // margin around the icon.
-            int bitmapDimension = UndoEngineProvider.ScaleToDevicePixels(32f);
+            int bitmapDimension = UndoEngineProvider.ToPixelSize(32f);
             float scaledWidth = svgWidth * iconScale;
             float scaledHeight = svgHeight * iconScale;
 

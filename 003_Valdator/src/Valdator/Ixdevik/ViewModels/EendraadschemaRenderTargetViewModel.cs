@@ -246,7 +246,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
         {
             // The diameter defaults to 10 when no tablet settings exist and is scaled to the
             // display.
-            return (Instellingen?.Tablet?.InsertPointPixelDiameter ?? 10f) * UndoEngineProvider.GetDisplayScale();
+            return (Instellingen?.Tablet?.InsertPointPixelDiameter ?? 10f) * UndoEngineProvider.GetScaleY();
         }
     }
     public bool ShowPageBreaks
