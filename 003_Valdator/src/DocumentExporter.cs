@@ -40,7 +40,7 @@ public sealed class DocumentExporter : IDocumentExporter
         {
             default:
                 return;
-            case ExportFormat.EasyPanel:
+            case ExportFormat.HomeCenter:
                 AppState.GetServices().GetStatisticsCollector().DiagnosticsEvent("Feature", "EasyPanelExport");
                 new PageImageExporter(
                     _brushFactory,
