@@ -27,5 +27,4 @@ namespace Valdator.Ixdevik.ViewModels
         public const string ButtonUndoTooltip = "Text.MainWindow.ButtonUndoTooltip";
         public const string ButtonRedoTooltip = "Text.MainWindow.ButtonRedoTooltip";
     }
-
 }
