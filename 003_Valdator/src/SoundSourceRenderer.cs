@@ -20,13 +20,13 @@ internal sealed class SoundSourceRenderer : NodeElement<Geluidsbron>
         var text = elsCad.BodyShape(dc, recordChanges);
         var path = elsCad.FillPaint(brush);
         var pen = elsCad.LinePaint(brush);
-        var textBrush = elsCad.TextBrush(brush);
-        var alignment = TextAlignment.MiddleCenter;
+        var textBrush = elsCad.SolidBrush(brush);
+        var alignment = TextAlignment.CenterBottom;
 
         switch (GetNode().Type)
         {
             case GeluidsbronType.Zoemer:
-                dc.DrawArc(path, 1.5f, -2f, 4f, 4f, 90f, 180f);
+                dc.FillPie(path, 1.5f, -2f, 4f, 4f, 90f, 180f);
                 dc.DrawEllipse(path, GetNode().Width / 2f, -2f, GetNode().Width / 2f, 2f);
                 dc.DrawEllipse(pen, -GetNode().Width / 2f, 0f, 1.5f, 0f);
                 break;
@@ -42,7 +42,7 @@ internal sealed class SoundSourceRenderer : NodeElement<Geluidsbron>
                 break;
             case GeluidsbronType.Bel:
             default:
-                dc.DrawArc(path, -0.5f, -2f, 4f, 4f, 270f, 180f);
+                dc.FillPie(path, -0.5f, -2f, 4f, 4f, 270f, 180f);
                 dc.DrawEllipse(path, 1.5f, -2f, 1.5f, 2f);
                 dc.DrawEllipse(pen, -GetNode().Width / 2f, 0f, 1.5f, 0f);
                 break;
