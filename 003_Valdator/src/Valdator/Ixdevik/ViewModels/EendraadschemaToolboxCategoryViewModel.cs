@@ -23,7 +23,7 @@ namespace Valdator.Ixdevik.ViewModels
         {
           // The icon is kept until the display scale differs from the scale it was rendered at;
           // the old image is disposed before being dropped.
-          if (m_toolboxCategory?.GetCategoryNode() != null && UndoEngineProvider.HasScaleChanged(m_iconImageScale))
+          if (m_toolboxCategory?.GetCategoryNode() != null && UndoEngineProvider.IsScaleChanged(m_iconImageScale))
           {
             (m_iconImage as IDisposable)?.Dispose();
             m_iconImage = null;
@@ -33,7 +33,7 @@ namespace Valdator.Ixdevik.ViewModels
         {
           m_iconImage = ToolboxCategoryIcon.Render(m_drawingResourceFactory, m_toolboxCategory.GetCategoryNode());
           // Records the scale at render time so the next get can detect a change.
-          m_iconImageScale = UndoEngineProvider.GetWindowsScaleFactor();
+          m_iconImageScale = UndoEngineProvider.GetScaleY();
         }
         return m_iconImage;
       }

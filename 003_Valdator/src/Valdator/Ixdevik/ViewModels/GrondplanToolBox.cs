@@ -57,9 +57,9 @@ namespace Valdator.Ixdevik.ViewModels
         public GrondplanToolBoxItem() { }
         /// <summary>The element's rendered image.</summary>
         public virtual IMatrix Image
-        { get { return this.aaxx; } set { this.aaxx = value; this.ImageRasterScale = UndoEngineProvider.dso(); } }
+        { get { return this.aaxx; } set { this.aaxx = value; this.ImageRasterScale = UndoEngineProvider.GetScaleY(); } }
 
-        /// <summary>The <see cref="UndoEngineProvider.dso"/> value at which <see cref="Image"/> was last set.</summary>
+        /// <summary>The <see cref="UndoEngineProvider.GetScaleY"/> value at which <see cref="Image"/> was last set.</summary>
         public float ImageRasterScale { get; private set; }
         /// <summary>The element's name.</summary>
         public string Name { get; set; }
@@ -94,7 +94,7 @@ namespace Valdator.Ixdevik.ViewModels
             get
             {
                 if (this._node == null) return new Valdator.Math.Size2D(0, 0);
-                var s = UndoEngineProvider.dso();
+                var s = UndoEngineProvider.GetScaleY();
                 // Width is capped at 140 units times the scale, while height has no cap; with
                 // scale 1 and a node width of 40, 40*4+6 = 166 is clamped to 140.
                 var width = System.Math.Min(140f * s, (
@@ -146,7 +146,7 @@ namespace Valdator.Ixdevik.ViewModels
             {
                 // A cached image is dropped and re-rendered only while a node is set and the scale
                 // check reports a change since ImageRasterScale was recorded.
-                if (base.Image != null && this.Node != null && UndoEngineProvider.dss(this.ImageRasterScale)) this.Image = null;
+                if (base.Image != null && this.Node != null && UndoEngineProvider.IsScaleChanged(this.ImageRasterScale)) this.Image = null;
                 if (base.Image != null) return base.Image;
                 // With no node, nothing is rendered and null is returned without caching anything.
                 if (this.Node == null) return null;
@@ -226,7 +226,7 @@ namespace Valdator.Ixdevik.ViewModels
             {
                 // A cache check that mirrors the node element: only figure templates are
                 // re-rendered after a scale change.
-                if (base.Image != null && this.Template is Valdator.Ixdevik.Model.Figuur && UndoEngineProvider.dss(this.ImageRasterScale)) this.Image = null;
+                if (base.Image != null && this.Template is Valdator.Ixdevik.Model.Figuur && UndoEngineProvider.IsScaleChanged(this.ImageRasterScale)) this.Image = null;
                 if (base.Image != null) return base.Image;
                 // Templates that are not figures have no image, and null is returned.
                 if (!(this.Template is Valdator.Ixdevik.Model.Figuur currentFigure)) return null;

@@ -94,13 +94,13 @@ namespace Valdator.Ixdevik.ViewModels
         /// as the element area still fits the tile width; the factor is host-scaled so a denser
         /// surface keeps the same physical element size.
         /// </summary>
-        public static float ElementScale => 3.5f * UndoEngineProvider.GetScale();
+        public static float ElementScale => 3.5f * UndoEngineProvider.GetScaleY();
 
-        public static int PixelWidth => UndoEngineProvider.ToGridPixels(NodeItemWidth);
-        private static int ContentPixelWidth => System.Math.Max(1, PixelWidth - 2 * UndoEngineProvider.ToGridPixels(HorizontalGutter));
+        public static int PixelWidth => UndoEngineProvider.ToPixelSize(NodeItemWidth);
+        private static int ContentPixelWidth => System.Math.Max(1, PixelWidth - 2 * UndoEngineProvider.ToPixelSize(HorizontalGutter));
 
-        public static int MinPixelHeight => UndoEngineProvider.ToGridPixels(NodeItemMinHeight);
-        public static int MaxPixelHeight => UndoEngineProvider.ToGridPixels(NodeItemMaxHeight);
+        public static int MinPixelHeight => UndoEngineProvider.ToPixelSize(NodeItemMinHeight);
+        public static int MaxPixelHeight => UndoEngineProvider.ToPixelSize(NodeItemMaxHeight);
         #endregion
 
         #region Fields
@@ -124,7 +124,7 @@ namespace Valdator.Ixdevik.ViewModels
             {
                 // The icon depends on the host scale. When the scale has changed since rendering,
                 // the old image is disposed and rendered again.
-                if (m_nodeImage != null && m_node != null && UndoEngineProvider.ScaleChanged(m_nodeImageScale))
+                if (m_nodeImage != null && m_node != null && UndoEngineProvider.IsScaleChanged(m_nodeImageScale))
                 {
                     (m_nodeImage as IDisposable)?.Dispose();
                     m_nodeImage = null;
@@ -137,7 +137,7 @@ namespace Valdator.Ixdevik.ViewModels
                     if (image == null) return null;
 
                     m_nodeImage = image;
-                    m_nodeImageScale = UndoEngineProvider.GetScale();
+                    m_nodeImageScale = UndoEngineProvider.GetScaleY();
                 }
 
                 return m_nodeImage;

@@ -94,7 +94,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                 Name = "CategoryList",
                 Margin = new Thickness(0),
                 Layout = new StackLayout { Spacing = 0 },
-                ItemTemplate = new DataTemplate(this, Build_UseConΞ0_GriΞ2_IteRep_IteTemΞ0_DatTem)
+                ItemTemplate = global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(this, Build_UseConΞ0_GriΞ2_IteRep_IteTemΞ0_DatTem)
             };
             _component_4 = categoryList;
             __nameScope.RegisterName("CategoryList", categoryList);
@@ -104,7 +104,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 
             var looseNodeSelector = new LooseNodeSelector();
             _component_5 = looseNodeSelector;
-            BindToSelf(looseNodeSelector, UIElement.DataContextProperty, TryGetInstance_xBind_5, BindingMode.OneWay, "CurrentSelectedCategoryViewModel");
+            BindToSelf(looseNodeSelector, FrameworkElement.DataContextProperty, TryGetInstance_xBind_5, BindingMode.OneWay, "CurrentSelectedCategoryViewModel");
             BindToSelf(looseNodeSelector, UIElement.VisibilityProperty, TryGetInstance_xBind_6, BindingMode.OneWay, "Window.Current.LooseNodeVisibility");
             Grid.SetColumn(looseNodeSelector, 1);
             container.Children.Add(looseNodeSelector);
@@ -123,7 +123,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                 Name = "CategorySetList",
                 Margin = new Thickness(0),
                 Layout = new StackLayout { Spacing = 0 },
-                ItemTemplate = new DataTemplate(this, Build_UseConΞ0_GriΞ4_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem)
+                ItemTemplate = global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(this, Build_UseConΞ0_GriΞ4_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem)
             };
             _component_6 = categorySetList;
             __nameScope.RegisterName("CategorySetList", categorySetList);
@@ -180,7 +180,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                 Name = "FlyoutNodesList",
                 Margin = new Thickness(0),
                 Layout = new StackLayout { Spacing = 0 },
-                ItemTemplate = new DataTemplate(this, Build_UseConΞ0_GriΞ5_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem)
+                ItemTemplate = global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(this, Build_UseConΞ0_GriΞ5_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem)
             };
             _component_10 = flyoutNodesList;
             __nameScope.RegisterName("FlyoutNodesList", flyoutNodesList);

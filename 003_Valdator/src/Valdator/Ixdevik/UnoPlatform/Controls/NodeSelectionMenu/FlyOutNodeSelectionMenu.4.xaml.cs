@@ -413,11 +413,11 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
         /// This holds a LooseNodeSelector element. It is separate from the LooseNodeSelector member
         /// read by the binding in TryGetInstance_xBind_5.
         /// </summary>
-        private global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.LooseNodeSelector _component_5
+        private global::Valdator.Ixdevik.UnoPlatform.Controls.LooseNodeSelector _component_5
         {
             get
             {
-                return (global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.LooseNodeSelector)_component_5_Holder.Instance;
+                return (global::Valdator.Ixdevik.UnoPlatform.Controls.LooseNodeSelector)_component_5_Holder.Instance;
             }
             set
             {

@@ -31,11 +31,11 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 				/// only ever receives an Image; storing another type makes the getter throw
 				/// InvalidCastException.
 				/// </summary>
-				private global::SystemControls.Image _component_0
+				private global::Microsoft.UI.Xaml.Controls.Image _component_0
 				{
 					get
 					{
-						return (global::SystemControls.Image)_component_0_Holder.Instance;
+						return (global::Microsoft.UI.Xaml.Controls.Image)_component_0_Holder.Instance;
 					}
 					set
 					{
@@ -45,11 +45,11 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 
 
 
-				private global::SystemControls.Grid _component_1
+				private global::Microsoft.UI.Xaml.Controls.Grid _component_1
 				{
 					get
 					{
-						return (global::SystemControls.Grid)_component_1_Holder.Instance;
+						return (global::Microsoft.UI.Xaml.Controls.Grid)_component_1_Holder.Instance;
 					}
 					set
 					{
@@ -59,11 +59,11 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 
 
 
-				private global::SystemControls.Grid _component_2
+				private global::Microsoft.UI.Xaml.Controls.Grid _component_2
 				{
 					get
 					{
-						return (global::SystemControls.Grid)_component_2_Holder.Instance;
+						return (global::Microsoft.UI.Xaml.Controls.Grid)_component_2_Holder.Instance;
 					}
 					set
 					{
@@ -87,11 +87,11 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 
 
 
-				private global::SystemControls.Grid _component_4
+				private global::Microsoft.UI.Xaml.Controls.Grid _component_4
 				{
 					get
 					{
-						return (global::SystemControls.Grid)_component_4_Holder.Instance;
+						return (global::Microsoft.UI.Xaml.Controls.Grid)_component_4_Holder.Instance;
 					}
 					set
 					{
@@ -143,11 +143,11 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 
 
 
-				private global::SystemControls.Grid _component_8
+				private global::Microsoft.UI.Xaml.Controls.Grid _component_8
 				{
 					get
 					{
-						return (global::SystemControls.Grid)_component_8_Holder.Instance;
+						return (global::Microsoft.UI.Xaml.Controls.Grid)_component_8_Holder.Instance;
 					}
 					set
 					{
@@ -161,11 +161,11 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 				/// SetItemGrid is resolved through the ElementNameSubject, so code that binds to it
 				/// by name sees the same instance that this setter stores.
 				/// </summary>
-				private global::SystemControls.Grid SetItemGrid
+				private global::Microsoft.UI.Xaml.Controls.Grid SetItemGrid
 				{
 					get
 					{
-						return (global::SystemControls.Grid)_SetItemGridSubject.ElementInstance;
+						return (global::Microsoft.UI.Xaml.Controls.Grid)_SetItemGridSubject.ElementInstance;
 					}
 					set
 					{
@@ -249,14 +249,14 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 				/// must only invoke them with a non-null context. A null ___tctx throws
 				/// NullReferenceException here instead of returning false.
 				/// </summary>
-				private static bool TryGetInstance_xBind_34(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_34(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.UnoIconImage;
 					return true;
 				}
 
-				private static bool TryGetInstance_xBind_35(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_35(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.ImageHeight;
@@ -265,42 +265,42 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 
 
 
-				private static bool TryGetInstance_xBind_36(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_36(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.IconAreaBackground;
 					return true;
 				}
 
-				private static bool TryGetInstance_xBind_37(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_37(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.NotExpanderBackground;
 					return true;
 				}
 
-				private static bool TryGetInstance_xBind_38(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_38(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.NotExpanderButtonVisibility;
 					return true;
 				}
 
-				private static bool TryGetInstance_xBind_39(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_39(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.SetId;
 					return true;
 				}
 
-				private static bool TryGetInstance_xBind_40(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_40(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.ExpanderBackgrond;
 					return true;
 				}
 
-				private static bool TryGetInstance_xBind_41(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_41(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.ExpanderButtonVisibility;
@@ -312,7 +312,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 				/// automation id from the static AutomationIds.NodeSelectionMenu, so every item
 				/// gets the same Btn_SetVariantExpander id.
 				/// </summary>
-				private static bool TryGetInstance_xBind_42(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_42(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					global::Valdator.Ixdevik.UiTestBridge.AutomationIds.NodeSelectionMenuIds a = global::Valdator.Ixdevik.UiTestBridge.AutomationIds.NodeSelectionMenu;
@@ -324,7 +324,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 					return true;
 				}
 
-				private static bool TryGetInstance_xBind_43(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_43(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.SeparatorBrush;
@@ -336,42 +336,42 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 				/// below an item share one height. Only their brush and visibility come from
 				/// separate members.
 				/// </summary>
-				private static bool TryGetInstance_xBind_44(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_44(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.DropIndicatorHeight;
 					return true;
 				}
 
-				private static bool TryGetInstance_xBind_45(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_45(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.DropIndicatorAboveBrush;
 					return true;
 				}
 
-				private static bool TryGetInstance_xBind_46(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_46(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.DropIndicatorAboveVisibility;
 					return true;
 				}
 
-				private static bool TryGetInstance_xBind_47(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_47(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.DropIndicatorHeight;
 					return true;
 				}
 
-				private static bool TryGetInstance_xBind_48(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_48(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.DropIndicatorBelowBrush;
 					return true;
 				}
 
-				private static bool TryGetInstance_xBind_49(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_49(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.DropIndicatorBelowVisibility;
@@ -382,21 +382,21 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 				/// SetId is read twice, by _39 and _50, because two different elements in the item
 				/// template bind to it.
 				/// </summary>
-				private static bool TryGetInstance_xBind_50(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_50(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.SetId;
 					return true;
 				}
 
-				private static bool TryGetInstance_xBind_51(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_51(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.Background;
 					return true;
 				}
 
-				private static bool TryGetInstance_xBind_52(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSet.INodeSetBindable ___tctx, out object o)
+				private static bool TryGetInstance_xBind_52(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.INodeSetBindable ___tctx, out object o)
 				{
 					o = default(object);
 					o = ___tctx.ToolTip;
@@ -688,23 +688,23 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 					/// Each inline holder here is created together with the template instance and
 					/// is not shared. Every item therefore keeps its own element references.
 					/// </summary>
-					private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isInline: true);
+					private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(true);
 
 
 
-					private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_1_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isInline: true);
+					private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_1_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(true);
 
 
 
-					private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_2_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isInline: true);
+					private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_2_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(true);
 
 
 
-					private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_3_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isInline: true);
+					private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_3_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(true);
 
 
 
-					private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_4_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(isInline: true);
+					private global::Microsoft.UI.Xaml.Markup.ComponentHolder _component_4_Holder = new global::Microsoft.UI.Xaml.Markup.ComponentHolder(true);
 
 
 

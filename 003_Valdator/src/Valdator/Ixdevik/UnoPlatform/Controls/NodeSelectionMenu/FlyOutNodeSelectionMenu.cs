@@ -40,7 +40,7 @@ public sealed partial class FlyOutNodeSelectionMenu : UserControl
         FlyoutTail = 5,
     }
 
-    private DataTemplate CreateNodeItemTemplate() => new DataTemplate(BuildNodeItem);
+    private DataTemplate CreateNodeItemTemplate() => global::Uno.UI.Helpers.MarkupHelper.CreateDataTemplate(null, (_, _) => BuildNodeItem());
 
     private UIElement BuildNodeItem()
     {

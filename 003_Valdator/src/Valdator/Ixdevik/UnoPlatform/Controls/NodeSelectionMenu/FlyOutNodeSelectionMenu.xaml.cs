@@ -142,6 +142,15 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
             Unloaded += OnUnloaded;
         }
 
+        /// <summary>
+        /// Attaches to the program's text store, so the drag captions follow its language.
+        /// </summary>
+        private void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            m_resourceStore = ServiceHost.GetServiceLocator().Get<ITextStore>();
+            m_resourceStore.AddTextChangedListener(OnLanguageChanged);
+        }
+
         private void OnUnloaded(object sender, RoutedEventArgs e)
         {
             // An unfinished gesture is dropped when the control leaves the tree so no pointer

@@ -15,7 +15,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
             {
                 private delegate bool XBindGetter(ICategoryBindable source, out object value);
 
-                public UIElement Build(object __ResourceOwner_1, TemplateMaterializationSettings __settings)
+                public UIElement Build(object __ResourceOwner_1, global::Uno.UI.TemplateMaterializationSettings __settings)
                 {
                     this.__ResourceOwner_1 = __ResourceOwner_1;
 

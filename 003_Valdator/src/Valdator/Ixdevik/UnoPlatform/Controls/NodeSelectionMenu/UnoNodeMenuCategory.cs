@@ -111,7 +111,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
             {
                 // A cached icon made at another DPI scale is dropped, and the code below rebuilds
                 // it at the current scale.
-                if (m_unoIconImage != null && UndoEngineProvider.DpiHasChanged(m_unoIconImageScale))
+                if (m_unoIconImage != null && UndoEngineProvider.IsScaleChanged(m_unoIconImageScale))
                     m_unoIconImage = null;
                 if (m_unoIconImage == null && m_nodeMenuCategory.GetIcon() != null)
                 {
@@ -124,7 +124,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                         m_unoIconImage = new BitmapImage();
                         ((BitmapSource)m_unoIconImage).SetSource(memoryStream.AsRandomAccessStream());
                         // Records the scale this image was built for, for the check above.
-                        m_unoIconImageScale = UndoEngineProvider.GetDpiScaleFactor();
+                        m_unoIconImageScale = UndoEngineProvider.GetScaleY();
                     }
                     finally
                     {

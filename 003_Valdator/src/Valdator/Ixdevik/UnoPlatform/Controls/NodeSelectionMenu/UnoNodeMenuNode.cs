@@ -216,7 +216,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                 // Converts the bitmap's physical pixel height to logical units at the current
                 // scale. This needs a non-null icon, so it reads UnoIconImage, which also rebuilds
                 // the icon if the scale changed.
-                return UndoEngineProvider.ToLogicalPixels(UnoIconImage.PixelHeight);
+                return UndoEngineProvider.ToUnscaled(UnoIconImage.PixelHeight);
             }
         }
 
@@ -238,7 +238,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                         using var ico = new MemoryStream();
                         // The icon is encoded as PNG into memory and the stream is rewound to the
                         // start, because SetSource reads from the current position.
-                        Node.NodeIconImage.Save(ico, ImageFormat.Png);
+                        Node.NodeIconImage.SaveToStream(ico, Valdator.Drawing.ImageFormat.Png);
                         ico.Seek(0, SeekOrigin.Begin);
 
                         m_unoIconImage = new BitmapImage();
@@ -246,7 +246,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 
                         // The scale is stored together with the bitmap, so IsScaleChanged can
                         // later tell whether this bitmap is stale.
-                        m_unoIconImageScale = UndoEngineProvider.GetScale();
+                        m_unoIconImageScale = UndoEngineProvider.GetScaleY();
                     }
                 }
 

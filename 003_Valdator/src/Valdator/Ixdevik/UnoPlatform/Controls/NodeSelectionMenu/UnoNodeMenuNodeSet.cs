@@ -305,7 +305,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
             get
             {
                 // Needs a non-null icon, so it fails if the active member has no icon.
-                return UndoEngineProvider.ToLogicalPixels(UnoIconImage.PixelHeight);
+                return UndoEngineProvider.ToUnscaled(UnoIconImage.PixelHeight);
             }
         }
 
@@ -330,13 +330,13 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                     if (activeNode?.Node.NodeIconImage != null)
                     {
                         using var ico = new MemoryStream();
-                        activeNode.Node.NodeIconImage.Save(ico, ImageFormat.Png);
+                        activeNode.Node.NodeIconImage.SaveToStream(ico, Valdator.Drawing.ImageFormat.Png);
                         ico.Seek(0, SeekOrigin.Begin);
 
                         m_unoIconImage = new BitmapImage();
                         m_unoIconImage.SetSource(ico.AsRandomAccessStream());
 
-                        m_unoIconImageScale = UndoEngineProvider.GetScale();
+                        m_unoIconImageScale = UndoEngineProvider.GetScaleY();
                     }
                 }
 

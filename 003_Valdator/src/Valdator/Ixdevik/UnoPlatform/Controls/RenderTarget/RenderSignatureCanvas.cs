@@ -99,7 +99,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
 
             // Never draws larger than the page-fit scale, even when the global render scale is
             // larger.
-            RenderScale = System.Math.Min(UndoEngineProvider.GetRenderScale(), paginaSchaalFactor);
+            RenderScale = System.Math.Min(UndoEngineProvider.GetScaleY(), paginaSchaalFactor);
 
             if (Document is null) return;
             // Rebuilt on each render from the document, so Signatures always reflects the current
