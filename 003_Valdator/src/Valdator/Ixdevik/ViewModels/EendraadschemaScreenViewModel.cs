@@ -195,7 +195,7 @@ namespace Valdator.Ixdevik.ViewModels
 
             // The clone is added to the clipboard category, and that tab and node are selected so
             // the copy is immediately the template to place.
-            ToolboxViewModel.CatClipboard.Add(cutCopy, EendraadschemaStrings.CBX_ToolBoxSelectorPageHeaderText);
+            ToolboxViewModel.CatClipboard.AddNode(cutCopy, EendraadschemaStrings.CBX_ToolBoxSelectorPageHeaderText);
 
             ToolboxViewModel.SelectedTabIndex = ToolboxViewModel.Categories.IndexOf(ToolboxViewModel.CatClipboard);
             ToolboxViewModel.SelectedNode = cutCopy;
