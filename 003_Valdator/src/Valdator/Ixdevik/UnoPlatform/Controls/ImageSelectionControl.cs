@@ -112,8 +112,8 @@ public sealed partial class ImageSelectionControl : UserControl
         RenderTargetCtrl.WorldArea = new Rectangle2D(
             left: 0,
             top: 0,
-            width: (float)source.Width,
-            height: (float)source.Height);
+            width: (float)source.GetColumnCount(),
+            height: (float)source.GetRowCount());
 
         if (bFirst == true)
         {
@@ -123,8 +123,8 @@ public sealed partial class ImageSelectionControl : UserControl
             m_selTopInBitmapCoordinates = 0;
             // Right and bottom are Width - 1 and Height - 1 because edges are inclusive; a
             // 100-pixel-wide image gives a right edge of 99.
-            m_selRightInBitmapCoordinates = (float)source.Width - 1;
-            m_selBottomInBitmapCoordinates = (float)source.Height - 1;
+            m_selRightInBitmapCoordinates = (float)source.GetColumnCount() - 1;
+            m_selBottomInBitmapCoordinates = (float)source.GetRowCount() - 1;
 
             if (RenderTargetCtrl.ActualWidth > 0 && RenderTargetCtrl.ActualHeight > 0)
             {
@@ -187,8 +187,8 @@ public sealed partial class ImageSelectionControl : UserControl
         double actualHeight = System.Math.Max(1, (RenderTargetCtrl.ActualHeight > 0 ? RenderTargetCtrl.ActualHeight : 280) - marginsVertical);
 
         // Scale so the entire bitmap fits, leaving ~8 % breathing room
-        double scaleX = availableW / m_source.Width;
-        double scaleY = actualHeight / m_source.Height;
+        double scaleX = availableW / m_source.GetColumnCount();
+        double scaleY = actualHeight / m_source.GetRowCount();
         // The smaller ratio keeps both axes inside the view; for 576 x 256 available and a 64 x 32
         // image, scaleX is 9 and scaleY is 8, so fit is 8 and then 7.36 after padding.
         double fit = System.Math.Min(scaleX, scaleY);
@@ -213,12 +213,12 @@ public sealed partial class ImageSelectionControl : UserControl
         float scale = RenderTargetCtrl.Converter.RenderScale;
 
         //  White base so transparent PNG areas are visible
-        using BrushHandle bg = m_resourceFactory.CreateSolidBrush(Drawing.Color.White);
+        using BrushHandle bg = m_resourceFactory.CreateBrushHandle(Drawing.Color.White);
         // 1. Draw a checkerboard to simulate transparency (common pattern for pixel art editors)
-        using BrushHandle bg2 = m_resourceFactory.CreateSolidBrush(Drawing.Color.LightGray);
+        using BrushHandle bg2 = m_resourceFactory.CreateBrushHandle(Drawing.Color.LightGray);
         Rectangle2D visibleViewport = ViewportInPixelSpace;
 
-        g.FillRectangle(bg, visibleViewport);
+        g.DrawRectangle(bg, visibleViewport.Left, visibleViewport.Top, visibleViewport.Width, visibleViewport.Height);
 
         // The + 1 covers a partial cell at the right and bottom; (h + w) odd gives the alternating
         // pattern, and the white fill behind shows through on the even cells.
@@ -227,16 +227,16 @@ public sealed partial class ImageSelectionControl : UserControl
             for (int h = 0; h < (int)(visibleViewport.Height / CheckerCellPx) + 1; ++h)
             {
                 if ((h + w) % 2 != 0)
-                    g.FillRectangle(bg2, visibleViewport.Left + w * CheckerCellPx, visibleViewport.Top + h * CheckerCellPx, CheckerCellPx, CheckerCellPx);
+                    g.DrawRectangle(bg2, visibleViewport.Left + w * CheckerCellPx, visibleViewport.Top + h * CheckerCellPx, CheckerCellPx, CheckerCellPx);
             }
         }
 
         // White under the image bounds only, so transparent pixels appear white on the image and
         // checkered outside it.
-        g.FillRectangle(bg, 0, 0, m_source.Width * scale, m_source.Height * scale);
+        g.DrawRectangle(bg, 0, 0, m_source.GetColumnCount() * scale, m_source.GetRowCount() * scale);
 
         // Image blitted at world (0,0) — full source resolution preserved
-        g.DrawBitmap(m_source, 0, 0, m_source.Width * scale, m_source.Height * scale);
+        g.DrawBitmap(m_source, 0, 0, m_source.GetColumnCount() * scale, m_source.GetRowCount() * scale);
 
         // Draw selection overlay after the image so handles and borders are always visible
         DrawSelectionOverlay(g);   
@@ -282,19 +282,19 @@ public sealed partial class ImageSelectionControl : UserControl
 
         float vw = viewportPx.Width;
 
-        using BrushHandle overlayBrush = m_resourceFactory.CreateSolidBrush(new Drawing.Color(0xC0, 105, 105, 105));
+        using BrushHandle overlayBrush = m_resourceFactory.CreateBrushHandle(new Drawing.Color(0xC0, 105, 105, 105));
         using StrokeStyle borderBrush = m_resourceFactory.CreateBrush(new Drawing.Color(0xCC, 0x00, 0x78, 0xD7), 1.5f);
         using StrokeStyle borderPen = m_resourceFactory.CreatePen(new Drawing.Color(0xCC, 0x00, 0x78, 0xD7), 1.5f);
         using StrokeStyle handleStroke = m_resourceFactory.CreatePen(new Drawing.Color(0xFF, 0x00, 0x78, 0xD7), 1.5f);
 
         // Top strip
-        g.FillRectangle(overlayBrush, vl, vt, vw, st - vt);
+        g.DrawRectangle(overlayBrush, vl, vt, vw, st - vt);
         // Bottom strip
-        g.FillRectangle(overlayBrush, vl, sb, vw, vb - sb);
+        g.DrawRectangle(overlayBrush, vl, sb, vw, vb - sb);
         // Left strip (between top and bottom strips)
-        g.FillRectangle(overlayBrush, vl, st, sl - vl, sh);
+        g.DrawRectangle(overlayBrush, vl, st, sl - vl, sh);
         // Right strip
-        g.FillRectangle(overlayBrush, sr, st, vr - sr, sh);
+        g.DrawRectangle(overlayBrush, sr, st, vr - sr, sh);
 
         // Selection border
         g.CopyArea(borderBrush, borderPen, sl, st, sw, sh);
@@ -493,7 +493,10 @@ public sealed partial class ImageSelectionControl : UserControl
 
         // Points that miss every handle and edge are resolved by GeometryHelper against the
         // selection and the bitmap bounds.
-        return GeometryHelper.ResolvePlacement(DragMode.None, CurrentSelection, CurrentBitmapBounds, worldPos);
+        // Clipped: inside the selection, which does not cover the whole bitmap → move it; else draw a new one.
+        return GeometryHelper.ResolvePlacement(global::DragMode.None, CurrentSelection, CurrentBitmapBounds, worldPos) == global::DragMode.Clipped
+            ? DragMode.Move
+            : DragMode.NewSelection;
     }
 
     private Rectangle2D CurrentSelection => new(
@@ -502,15 +505,15 @@ public sealed partial class ImageSelectionControl : UserControl
         width: m_selRightInBitmapCoordinates - m_selLeftInBitmapCoordinates,
         height: m_selBottomInBitmapCoordinates - m_selTopInBitmapCoordinates);
 
-    private Rectangle2D CurrentBitmapBounds => GeometryHelper.CreateGridBounds(m_source.Width, m_source.Height);
+    private Rectangle2D CurrentBitmapBounds => GeometryHelper.CreateGridBounds(m_source.GetColumnCount(), m_source.GetRowCount());
 
     private void ApplyDrag(Vector2D worldEnd)
     {
         if (m_source is null)
             return;
 
-        float imgMaxX = m_source.Width - 1;
-        float imgMaxY = m_source.Height - 1;
+        float imgMaxX = m_source.GetColumnCount() - 1;
+        float imgMaxY = m_source.GetRowCount() - 1;
 
         float l = m_selLeftInBitmapCoordinates, t = m_selTopInBitmapCoordinates;
         float r = m_selRightInBitmapCoordinates, b = m_selBottomInBitmapCoordinates;
@@ -610,8 +613,8 @@ public sealed partial class ImageSelectionControl : UserControl
         if (_updatingSelectionBounds || m_source == null || bounds == null)
             return;
 
-        float maxX = m_source.Width - 1;
-        float maxY = m_source.Height - 1;
+        float maxX = m_source.GetColumnCount() - 1;
+        float maxY = m_source.GetRowCount() - 1;
 
         _updatingSelectionBounds = true;
         // Each edge is clamped on its own, so a rectangle with negative size stays inverted
@@ -628,7 +631,7 @@ public sealed partial class ImageSelectionControl : UserControl
     {
         if (m_source is null)
             return;
-        SetSelection(0, 0, m_source.Width - 1, m_source.Height - 1);
+        SetSelection(0, 0, m_source.GetColumnCount() - 1, m_source.GetRowCount() - 1);
     }
 
     protected override void OnKeyDown(KeyRoutedEventArgs e)
