@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using Valdator.Ixdevik.Model;
 using Valdator.Drawing;
+using Monitor = Valdator.Ixdevik.Model.Monitor;
 public abstract partial class BomBuilder<T_Item, T_Generator>
     where T_Generator : BomBuilder<T_Item, T_Generator>
     where T_Item : NodeViewModel
@@ -50,7 +51,7 @@ public abstract partial class BomBuilder<T_Item, T_Generator>
     {
         if (node == null) return;
         // Nodes marked never to be shown are skipped unless the caller asks for them explicitly.
-        if (node.ToonOpBom == BomTonen.Nooit && !includeOpBom)
+        if (node.ToonOpBom == JaNee.Nee && !includeOpBom)
             return;
         // Nodes without a count contribute one piece each.
         var aantal = 1;
@@ -95,7 +96,7 @@ public abstract partial class BomBuilder<T_Item, T_Generator>
                     // When the enum has a string converter, its display text replaces the generic
                     // breaker text. It is used as the fallback description below.
                     if (tc.CanConvertTo(typeof(string))) description = tc.ConvertToString(asch.Type)!;
-                    if (asch.Type == AutomatischeSchakelaarType.AutomatischeSchakelaar)
+                    if (asch.Type == AutomatischeSchakelaarType.Automaat)
                     {
                         // A breaker with a leakage current is described as a residual current
                         // device. It is a combined RCBO only when it also has a nominal current
@@ -334,7 +335,7 @@ public abstract partial class BomBuilder<T_Item, T_Generator>
                     }
                     // With a phase count the conductors are spelled out, e.g. 3 phases with
                     // neutral and earth give "3" + phase text + "+" neutral + "+" earth.
-                    if (cd.AantalFasen != Fasen.NietGespecifieerd)
+                    if (cd.AantalFasen != AantalFasen.NietGespecifieerd)
                     {
                         sb.Append(", ");
                         sb.Append((int)cd.AantalFasen);
@@ -373,10 +374,10 @@ public abstract partial class BomBuilder<T_Item, T_Generator>
                 {
                     var sb = new StringBuilder();
                     string text;
-                    // If either symbol is the count form, the generic module text is used. Only
+                    // If either symbol is not set, the generic module text is used. Only
                     // when both are concrete symbols is the input/output pair written as
                     // "input/output".
-                    if (module.SymboolUitgangen == DomoticaModuleSymbool.Aantal || module.SymboolIngang== DomoticaModuleSymbool.Aantal)
+                    if (module.SymboolUitgangen == DomoticaModuleSymbool.Geen || module.SymboolIngang== DomoticaModuleSymbool.Geen)
                     {
                         sb.Append(Local("BomOmschr_DomoticaModule"));
                     }
@@ -461,13 +462,13 @@ public abstract partial class BomBuilder<T_Item, T_Generator>
                     sb.Append(Local($"BomOmschr_{text}"));
                     // The energy source and heat function are added only when they differ from
                     // "none". Their texts are keyed by enum type name plus value.
-                    if (ket.Energiebron != KetelEnergiebron.Geen)
+                    if (ket.Energiebron != Energiebron.NietGespecifieerd)
                     {
                         sb.Append(", ");
                         text = $"KetelEnergiebron{ket.Energiebron}";
                         sb.Append(Local($"BomOmschr_{text}"));
                     }
-                    if (ket.WarmteFunctie != KetelWarmteFunctie.Geen)
+                    if (ket.WarmteFunctie != WarmteFunctie.NietGespecifieerd)
                     {
                         sb.Append(", ");
                         text = $"KetelWarmteFunctie{ket.WarmteFunctie}";
@@ -526,10 +527,10 @@ public abstract partial class BomBuilder<T_Item, T_Generator>
                     // Emergency lighting replaces the normal text only for plain light points and
                     // fluorescent fittings. Other lamp types keep their own text even when they
                     // have an emergency type.
-                    if (lp.NoodverlivhtingType != LichtpuntNoodverlichtingType.Geen && 
-                        (lp.Type == LichtpuntType.Lichtpunt || lp.Type == LichtpuntType.TL))
+                    if (lp.NoodverlivhtingType != NoodverlichtingType.Nee && 
+                        (lp.Type == LichtpuntType.NietGespecifieerd || lp.Type == LichtpuntType.TL))
                     {
-                        sb.Append(Local($"BomOmschr_Lichtpunt{LichtpuntType.Noodverlichting}{lp.NoodverlivhtingType}"));
+                        sb.Append(Local($"BomOmschr_LichtpuntNoodverlichting{lp.NoodverlivhtingType}"));
                     }
                     else
                     {
@@ -555,7 +556,7 @@ public abstract partial class BomBuilder<T_Item, T_Generator>
                     {
                         sb.Append(", "); sb.Append(Local("BomOmschr_IngebouwdeSchakelaar"));
                     }
-                    if (lp.IngebouwdeSensor != Lichtpuntsensor.Geen)
+                    if (lp.IngebouwdeSensor != IngebouwdeSensorType.Geen)
                     {
                         sb.Append(", "); sb.Append(Local("BomOmschr_IngebouwdeSensor"));
                     }
@@ -646,8 +647,8 @@ public abstract partial class BomBuilder<T_Item, T_Generator>
                     var sb = new StringBuilder();
                     sb.Append(Local("BomOmschr_Omvormer"));
                     // Unlike the domotica module, the symbol pair is written only when neither
-                    // symbol is the count form. Otherwise just the converter text remains.
-                    if (om.SymboolUitgang != DomoticaModuleSymbool.Aantal && om.SymboolIngang != DomoticaModuleSymbool.Aantal)
+                    // symbol is unset. Otherwise just the converter text remains.
+                    if (om.SymboolUitgang != DomoticaModuleSymbool.Geen && om.SymboolIngang != DomoticaModuleSymbool.Geen)
                     {
                         sb.Append( ' ');
                         var text = $"OmvormerSybool{om.SymboolIngang}";
@@ -791,7 +792,7 @@ public abstract partial class BomBuilder<T_Item, T_Generator>
                 {
                     var text = Local("BomOmschr_Transformator");
                     var sb = new StringBuilder();
-                    if (trans.Veiligheidstransformator != VeiligheidstransformatorType.Geen)
+                    if (trans.Veiligheidstransformator != VeiligheidstransformatorType.Nee)
                     {
                         sb.Append(Local("BomOmschr_Veiligheidstransformator" + trans.Veiligheidstransformator.ToString()));
                         if (trans.Beschermingstransformator == JaNee.Ja)
@@ -886,8 +887,34 @@ public abstract partial class BomBuilder<T_Item, T_Generator>
         AddItem(description, typeName, count, 0.0M, node);
     }
     /// <summary>
+    /// Lines are keyed by description; a later call with the same key only adds to Number and
+    /// Length. The line's symbol is a detached copy of the first node, cached per key.
+    /// </summary>
+    private void AddItem(string description, string typeName, int count, decimal length, Node node)
+    {
+        if (string.IsNullOrWhiteSpace(typeName)) return;
+        if (!_items.TryGetValue(description, out var item))
+        {
+            Node symbol = null;
+            if (node != null && !_usedNodes.TryGetValue(description, out symbol))
+            {
+                UndoEngineProvider.GetUndoEngine().SuspendRecord();
+                symbol = XmlCloner.CloneViaXml(node);
+                symbol.ClearChildTrees();
+                symbol.Id = Guid.Empty;
+                ClearNode(symbol);
+                UndoEngineProvider.GetUndoEngine().ResumeRecord();
+                _usedNodes.Add(description, symbol);
+            }
+            item = CreateItem(description, typeName, symbol);
+            _items.Add(description, item);
+        }
+        item.Number += count;
+        item.Length += length;
+    }
+    /// <summary>
     /// Resets per-instance details on a node: texts, addresses, phases, lamp options, socket count
-    /// and cable placement and colours. The code itself does not use it.
+    /// and cable placement and colours, on a line's symbol copy.
     /// </summary>
     private void ClearNode(Node node)
     {
@@ -953,6 +980,6 @@ public abstract partial class BomBuilder<T_Item, T_Generator>
         // All keys live under the BillOfMaterial section, so callers pass only the part after the
         // prefix.
         var key = "BillOfMaterial." + name;
-        return _localizerProvider.GetText(key);
+        return _localizerProvider.GetString(key);
     }
 }

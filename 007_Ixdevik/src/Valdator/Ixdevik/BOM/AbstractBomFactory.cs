@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using Valdator.Globalization;
 using Valdator.Ixdevik.Model;
+using Monitor = Valdator.Ixdevik.Model.Monitor;
 
 namespace Valdator.Ixdevik.BOM
 {
@@ -133,7 +134,7 @@ namespace Valdator.Ixdevik.BOM
 				{
 					text = converter.ConvertToString(automatischeSchakelaar.Type);
 				}
-				if (automatischeSchakelaar.Type == AutomatischeSchakelaarType.Normaal)
+				if (automatischeSchakelaar.Type == AutomatischeSchakelaarType.Automaat)
 				{
 					if (automatischeSchakelaar.VerliesStroomsterkte > 0)
 					{
@@ -371,7 +372,7 @@ namespace Valdator.Ixdevik.BOM
 					}
 					// Only the combination cell itself is cloned for the symbol, without its
 					// cells; the cell contents are described in text only.
-					AddLines(stringBuilder7.ToString(), count, includeSymbols ? combiNode.Clone(cloneCells: false) : null);
+					AddLines(stringBuilder7.ToString(), count, includeSymbols ? combiNode.Clone(includeChildren: false) : null);
 				}
 			}
 			else if (node is Contactdoos)
@@ -611,7 +612,7 @@ namespace Valdator.Ixdevik.BOM
 				StringBuilder stringBuilder15 = new StringBuilder();
 				// The emergency lighting text replaces the type text only for standard and tube
 				// lights; other types keep their own name.
-				if (lichtpunt.NoodverlivhtingType != 0 && (lichtpunt.Type == LichtpuntType.Standaard || lichtpunt.Type == LichtpuntType.TL))
+				if (lichtpunt.NoodverlivhtingType != 0 && (lichtpunt.Type == LichtpuntType.NietGespecifieerd || lichtpunt.Type == LichtpuntType.TL))
 				{
 					stringBuilder15.Append(ResourceManager("Noodverlichting" + lichtpunt.NoodverlivhtingType.ToString()));
 				}
