@@ -294,11 +294,11 @@ public static class AppUtilities
 		string test = "Demo";
 		if (storageProvider != null)
 		{
-		    test = string.IsNullOrEmpty(layoutName) ? storageProvider.ReadString("demo") : storageProvider.ReadString("demo", layoutName);
+		    test = string.IsNullOrEmpty(layoutName) ? storageProvider.GetString("demo") : storageProvider.GetString("demo", layoutName);
 		}
 
 		using var layoutNameFont = palette.CreateLabel(canvas, IRenderPalette.TextStyleOne, 48f, true);
-		using var paint = palette.CreatePaint(Color.LightGray);
+		using var paint = palette.HandleBrush(Color.LightGray);
 		
 		var spacingX = canvas.MeasureText(test, layoutNameFont);
 		
@@ -322,11 +322,11 @@ public static class AppUtilities
 		var test = "Not supported yet";
 		if (storageProvider != null)
 		{
-		    test = string.IsNullOrEmpty(layoutName) ? storageProvider.ReadString("notSupported") : storageProvider.ReadString("notSupported", layoutName);
+		    test = string.IsNullOrEmpty(layoutName) ? storageProvider.GetString("notSupported") : storageProvider.GetString("notSupported", layoutName);
 		}
 
 		using var layoutNameFont = palette.CreateLabel(canvas, IRenderPalette.TextStyleOne, 24f, true);
-		using var paint = palette.CreatePaint(Color.LightGray);
+		using var paint = palette.HandleBrush(Color.LightGray);
 		var textsize = canvas.MeasureText(test, layoutNameFont);
 
 		var textRect = new Rectangle2D(clip.Left, clip.Top+(float)1/4060, clip.Width, textsize.Height);

@@ -233,8 +233,8 @@ internal sealed class KringRenderer
 		}
 		bool v = false;
 		IStyleProvider val = palette.LinePaint(Valdator.Drawing.Color.Black);
-		Brush2 val2 = palette.FillPaint(Valdator.Drawing.Color.FromArgb(255, 239, 241, 245));
-		Brush2 val3 = palette.FillPaint(Valdator.Drawing.Color.Black);
+		Brush2 val2 = palette.SolidBrush(Valdator.Drawing.Color.FromArgb(255, 239, 241, 245));
+		Brush2 val3 = palette.SolidBrush(Valdator.Drawing.Color.Black);
 		TextStyle krReadStyle = CreateLabelStyle(b);
 		TextStyle titleStyle = CreateTitleStyle(b);
 		float? num = null;
@@ -256,7 +256,7 @@ internal sealed class KringRenderer
 			{
 				// 3.937008 scales each item value into drawing units. For example, 10 becomes
 				// 39.37008.
-				b.FillRectangle(val2, 3.937008f * item.GetMaximum(), 3.937008f * item.GetStep(), 3.937008f * item.GetMinimum(), 3.937008f * item.GetOffsetX());
+				b.StrokeEllipse(val2, 3.937008f * item.GetMaximum(), 3.937008f * item.GetStep(), 3.937008f * item.GetMinimum(), 3.937008f * item.GetOffsetX());
 			}
 			if (v2)
 			{

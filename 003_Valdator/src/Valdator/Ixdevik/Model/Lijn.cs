@@ -19,7 +19,7 @@ namespace Valdator.Ixdevik.Model
             public const int LAYER = 40;
         }
 
-        private Color m_color = IRenderPalette.DefaultLineColor;
+        private Color m_color = IRenderPalette.DefaultStroke;
 
         private float m_printScale = 0.02f;
 

@@ -109,7 +109,7 @@ namespace Valdator.Ixdevik.Model
 			}
 		}
 
-		private Color m_color = IRenderPalette.DefaultLineColor;
+		private Color m_color = IRenderPalette.DefaultStroke;
 
 		[Browsable(false)]
 		[XmlIgnore]

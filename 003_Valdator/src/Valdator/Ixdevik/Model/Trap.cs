@@ -39,7 +39,7 @@ namespace Valdator.Ixdevik.Model
 		{
 			var degStart = (float)(startAngle / System.Math.PI * 180);
 			var degSweek = (float)(sweepAngle / System.Math.PI * 180);
-			var fill = drawingResources.GetBrush( options.GetLabelColor() ?? color, trap1 );
+			var fill = drawingResources.PaintForHandle( options.GetLabelColor() ?? color, trap1 );
 
 			using (var border = drawingResources.OutlineForTwoPoint( options.GetBorderColor(), trap1 ))
 			{

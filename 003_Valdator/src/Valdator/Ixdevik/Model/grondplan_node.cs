@@ -13,7 +13,7 @@ namespace Valdator.Ixdevik.Model
     [ProtoContract]
     public class GrondplanNode : Designable, IKleur
     {
-        private Color m_color = IRenderPalette.DefaultLineColor;
+        private Color m_color = IRenderPalette.DefaultStroke;
 
         public GrondplanNode()
         {
