@@ -26,6 +26,19 @@ public sealed partial class DocumentPrinter
     private static readonly float maxPageHeightEendraadschema = 129.92126f;
     private static readonly float pageHeightEigenaarAan = 31.496063f;
     #endregion
+
+    /// <summary>
+    /// Text store, palette and drawing factory are the program's own, taken from its services.
+    /// </summary>
+    public DocumentPrinter(PrintSettings settings)
+    {
+        m_printsettings = settings;
+        IServiceResolver services = ServiceHost.GetServiceLocator();
+        m_TextStore = services.GetService(typeof(ITextStore)) as ITextStore;
+        m_Palette = services.GetRequiredService<IRenderPalette>();
+        m_BrushFactory = services.GetRequiredService<IBrushFactory>();
+    }
+
     #region Methods
 
     private string GetDialect()
@@ -158,7 +171,7 @@ public sealed partial class DocumentPrinter
         footageSignOffHandler.SetIsSecondary(m_printsettings.EducationOnly);
         footageSignOffHandler.SetIsPrimary(m_printsettings.IsControleOrganisme);
         footageSignOffHandler.SetInstaller(m_printsettings.Installateur);
-        footageSignOffHandler.SetPlacement(m_printsettings.LogoInstallateur);
+        footageSignOffHandler.SetPlacement(m_printsettings.LogoInstallateur as IMatrix);
 
         DocumentPrinter2 footageSignOff = new DocumentPrinter2(doc, m_TextStore, footageSignOffHandler);
         // On education-only prints the watermark image replaces the owner's signature in the first

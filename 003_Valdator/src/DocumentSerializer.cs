@@ -1,4 +1,5 @@
 using Valdator.Ixdevik.Model;
+using Valdator.Ixdevik.Rendering.Printing;
 using System;
 using System.IO;
 using System.Linq;
