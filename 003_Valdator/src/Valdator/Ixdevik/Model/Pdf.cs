@@ -110,7 +110,7 @@ namespace Valdator.Ixdevik.Model {
                 throw new InvalidOperationException($"PDF '{FileName}' has no embedded content in EmbeddedFileContentId={EmbeddedFileContentId}");
             }
 
-            m_repairedBytes = PdfRepair.EnsureReadable(Convert.FromBase64String(rawBase64));
+            m_repairedBytes = PdfRepairer.RepairPdf(Convert.FromBase64String(rawBase64));
             return m_repairedBytes;
         }
 
@@ -142,7 +142,7 @@ namespace Valdator.Ixdevik.Model {
             var layerSw = Stopwatch.StartNew();
             IReadOnlyList<string> layerTitles;
             try {
-                layerTitles = PdfLayerManager.GetLayerTitles(inputBytes);
+                layerTitles = PdfNameFilter.ReadNamesFromPdf(inputBytes);
             } catch (PdfReaderException ex) {
                 s_log.Warn($"PDFSharp layer parse failed ({ex.Message}); treating PDF as untitled.");
                 layerTitles = Array.Empty<string>();
@@ -174,7 +174,7 @@ namespace Valdator.Ixdevik.Model {
 
             var filterSw = Stopwatch.StartNew();
             // The filtered stream is released as soon as its bytes are copied.
-            using var filteredStream = PdfLayerManager.FilterLayers(inputBytes, keepLayers);
+            using var filteredStream = PdfNameFilter.RemoveNamesFromPdf(inputBytes, keepLayers);
             s_log.Debug($"Pdf filter layers: {filterSw.ElapsedMilliseconds}ms");
             m_filteredPdfBytes = filteredStream.ToArray();
             totalSw.Stop();
