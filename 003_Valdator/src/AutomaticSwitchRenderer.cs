@@ -17,12 +17,12 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
         var node = GetNode();
         var textStyle = palette.BodyShape(context, selected);
         // The return values of SmallTextStyle and ThinPaint are not used here.
-        palette.SmallTextStyle(context, selected);
+        palette.SmallShape(context, selected);
         var outline = palette.OutlinePaint(color);
         var line = palette.LinePaint(color);
         palette.ThinPaint(color);
         var fill = palette.FillPaint(color);
-        var textBrush = palette.TextBrush(color);
+        var textBrush = palette.SolidBrush(color);
 
         context.DrawEllipse(line, -node.Width / 2f, 0f, -2f, 0f);
         // Draaischakelaar draws a small circle and bar between x = 2 and 4, so its right lead
@@ -85,7 +85,7 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
             {
                 // The mark is shifted by half the outline width so its stroke sits above the
                 // contact line instead of overlapping it.
-                context.DrawEllipse(outline, 2f, -2f - outline.GetWidth() / 2f, 1f, -2f - outline.GetWidth() / 2f + 0.5f);
+                context.DrawEllipse(outline, 2f, -2f - outline.GetLineWidth() / 2f, 1f, -2f - outline.GetLineWidth() / 2f + 0.5f);
             }
             else if (node.Type == AutomatischeSchakelaarType.Zekeringscheider)
             {
@@ -218,7 +218,7 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
         // asin(2.5 / 2.5625), about 77.3 degrees, centred on -90.
         float radius = 0.5f + (float)Math.Pow(2.5, 2d) / 8f;
         float angle = (float)Math.Asin(2.5f / (2f * radius)) * 180f / (float)Math.PI;
-        context.DrawArc(line, -radius, top - 1f, 2f * radius, 2f * radius, -90f - angle, 2f * angle);
+        context.FillPie(line, -radius, top - 1f, 2f * radius, 2f * radius, -90f - angle, 2f * angle);
 
         float knob = middle - 0.5f;
         context.DrawLine(line, 1f, knob - 1f, 2f, 2f);

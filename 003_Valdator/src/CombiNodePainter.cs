@@ -94,7 +94,7 @@ internal sealed class CombiNodePainter : NodeElement<CombiNode>
         var uitlijning = TextAlignment.Center;
 
         // The count is shown only in Normal mode and only when it is more than 1.
-        if (modus == DrawMode.Normal && cn.Aantal > 1)
+        if (modus == DrawMode.Grondplan && cn.Aantal > 1)
         {
             // A band twice the node width, centred on the node, ending 3 units above the bottom
             // edge of the top half.
@@ -121,7 +121,7 @@ internal sealed class CombiNodePainter : NodeElement<CombiNode>
         // Three concentric arcs of 90 degrees starting at 225 degrees, with radii growing by 0.7.
         foreach (float r in new float[] { 1f, 1.7f, 2.4f })
         {
-            d.DrawArc(lijnPen, x - r, y - r, 2 * r, 2 * r, 225f, 90f);
+            d.FillPie(lijnPen, x - r, y - r, 2 * r, 2 * r, 225f, 90f);
         }
     }
 }

@@ -74,7 +74,7 @@ internal sealed class DoorRenderer : ElementHolder<Deur>
                     {
                         // Errors from the arc call are swallowed so the rest of the floor plan
                         // still draws.
-                        deviceContext.DrawArc(brush3, vector2D12.X - magnitude, vector2D12.Y - magnitude, 2f * magnitude, 2f * magnitude, rotationDegrees, num4);
+                        deviceContext.FillPie(brush3, vector2D12.X - magnitude, vector2D12.Y - magnitude, 2f * magnitude, 2f * magnitude, rotationDegrees, num4);
                     }
                     catch
                     {
@@ -121,7 +121,7 @@ internal sealed class DoorRenderer : ElementHolder<Deur>
         }
         if (zoom != 20)
             return;
-        IStyleProvider brush5 = brushes.OutlinePaintForSegment(tekenInstructies.GetStrokeColor(), GetElement());
+        IStyleProvider brush5 = brushes.NullableLinePaintForSegment(tekenInstructies.GetStrokeColor(), GetElement());
         deviceContext.DrawEllipse(brush5, GetElement().P1, vector2D1);
         deviceContext.DrawEllipse(brush5, GetElement().P2, vector2D4);
     }

@@ -15,7 +15,7 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 		palette.OutlinePaint(color);
 		IStyleProvider fillPaint = palette.FillPaint(color);
 		IStyleProvider linePaint = palette.LinePaint(color);
-		Brush2 fillBrush = palette.FillBrush(color);
+		Brush2 fillBrush = palette.SolidBrush(color);
 		TextAlignment alignment = TextAlignment.Center;
 		TextStyle textStyle = palette.FillShape(context, preview);
 
@@ -26,7 +26,7 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 		GraphicsState state = context.SaveState();
 		// Rotation is stored in radians and negated into degrees, and is applied only in the two
 		// status modes.
-		if (drawMode == DrawMode.StatusBeforeChge || drawMode == DrawMode.Status)
+		if (drawMode == DrawMode.Grondplan || drawMode == DrawMode.EendraadschemaToolboxNode)
 			context.Rotate((float)(-GetNode().Rotation * 180f / Math.PI));
 
 		switch (GetNode().Type)
@@ -42,8 +42,8 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 				{
 					for (int i = 0; i < 3; ++i)
 					{
-						context.DrawArc(linePaint, -GetNode().Width / 4f, GetNode().Height / 4f * (i - 1.5f), GetNode().Width / 4f, GetNode().Height / 4f, 0f, -180f);
-						context.DrawArc(linePaint, 0f, GetNode().Height / 4f * (i - 1.5f), GetNode().Width / 4f, GetNode().Height / 4f, 0f, 180f);
+						context.FillPie(linePaint, -GetNode().Width / 4f, GetNode().Height / 4f * (i - 1.5f), GetNode().Width / 4f, GetNode().Height / 4f, 0f, -180f);
+						context.FillPie(linePaint, 0f, GetNode().Height / 4f * (i - 1.5f), GetNode().Width / 4f, GetNode().Height / 4f, 0f, 180f);
 					}
 				}
 				break;
@@ -104,9 +104,9 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 					// Three wave rows at y = -1.3, 0 and 1.3, each built from three arcs.
 					for (int i = -1; i <= 1; ++i)
 					{
-						context.DrawArc(linePaint, -width, i * between, width, height, 180f, 90f);
-						context.DrawArc(linePaint, -width / 2f, i * between - height / 2f, width, height, 180f, 180f);
-						context.DrawArc(linePaint, 0f, i * between, width, height, 270f, 90f);
+						context.FillPie(linePaint, -width, i * between, width, height, 180f, 90f);
+						context.FillPie(linePaint, -width / 2f, i * between - height / 2f, width, height, 180f, 180f);
+						context.FillPie(linePaint, 0f, i * between, width, height, 270f, 90f);
 					}
 				}
 				break;
@@ -123,13 +123,13 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 					context.DrawEllipse(linePaint, 3.5f, 2f, 4f, 2f);
 					context.DrawEllipse(linePaint, 4f, 2f, 4f, -3f);
 					float radius = 0.7f;
-					context.FillOval(fillBrush, 4f - radius / 2f, -4.5f, radius, 1.5f);
+					context.DrawRectangle(fillBrush, 4f - radius / 2f, -4.5f, radius, 1.5f);
 					string auto = "Laadpunt" + System.Environment.NewLine + "Elektrische Auto";
 					Rectangle2D textRect = new Rectangle2D(-3f, -1f, 6f, 4f);
 					TextSanitizer.AddText(context, auto, textStyle, fillBrush, textRect, alignment);
 
 					// The connecting stub is drawn only for a node with a parent and no rotation.
-					if (drawMode == DrawMode.StatusBeforeChge || drawMode == DrawMode.Status)
+					if (drawMode == DrawMode.Grondplan || drawMode == DrawMode.EendraadschemaToolboxNode)
 					{
 						if (GetNode().Parent != null && AppUtilities.AreApproximatelyEqual(GetNode().Rotation, 0f))
 							context.DrawEllipse(linePaint, -4.5f, 0f, -3f, 0f);
@@ -139,8 +139,8 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 				break;
 			case ToestelType.LaadpuntAuto2:
 				{
-					context.DrawArc(fillPaint, -2.5f, -3f, 6f, 6f, 270f, 270f);
-					context.DrawArc(fillPaint, -3.25f, -2.5f, 1.5f, 2f, 0f, 180f);
+					context.FillPie(fillPaint, -2.5f, -3f, 6f, 6f, 270f, 270f);
+					context.FillPie(fillPaint, -3.25f, -2.5f, 1.5f, 2f, 0f, 180f);
 					context.DrawEllipse(fillPaint, -2.5f, -0.5f, -2.5f, 0f);
 					context.DrawEllipse(fillPaint, -3.25f, -1.5f, -3.25f, -2.25f);
 					context.DrawEllipse(fillPaint, -3.25f, -2.25f, -1.75f, -2.25f);
@@ -148,11 +148,11 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 					context.DrawEllipse(fillPaint, -3f, -2.25f, -3f, -3f);
 					context.DrawEllipse(fillPaint, -2f, -2.25f, -2f, -3f);
 
-					context.DrawArc(linePaint, -1.25f, 1.25f, 1f, 0.5f, 0f, 180f);
+					context.FillPie(linePaint, -1.25f, 1.25f, 1f, 0.5f, 0f, 180f);
 					context.DrawEllipse(linePaint, -1.25f, 1.5f, -1.25f, 1f);
 					context.DrawEllipse(linePaint, -0.25f, 1.5f, -0.25f, 1f);
 
-					context.DrawArc(linePaint, 1.25f, 1.25f, 1f, 0.5f, 0f, 180f);
+					context.FillPie(linePaint, 1.25f, 1.25f, 1f, 0.5f, 0f, 180f);
 					context.DrawEllipse(linePaint, 1.25f, 1.5f, 1.25f, 1f);
 					context.DrawEllipse(linePaint, 2.25f, 1.5f, 2.25f, 1f);
 

@@ -45,7 +45,7 @@ internal sealed class ValveDrawer : NodeElement<Ventiel>
                 context.Rotate(180f);
             }
             TextStyle textStyle = (TextStyle)(palette.BodyShape(context, selected));
-            Brush2 textBrush = (Brush2)(palette.TextBrush(color));
+            Brush2 textBrush = (Brush2)(palette.SolidBrush(color));
             TextSanitizer.AddText(context, this.GetNode().Tekst, textStyle, textBrush, (float)(0), (float)(0), TextAlignment.Center);
             if (savedState != null)
             {
@@ -59,7 +59,7 @@ internal sealed class ValveDrawer : NodeElement<Ventiel>
         #region Draw lines
 
         // Connection stubs and the count label are drawn only in Normal and Selected modes.
-        if (((mode == DrawMode.Normal) || (mode == DrawMode.Selected)))
+        if (((mode == DrawMode.Grondplan) || (mode == DrawMode.EendraadschemaToolboxNode)))
         {
             if ((this.GetNode().Parent != null))
             {
@@ -79,14 +79,14 @@ internal sealed class ValveDrawer : NodeElement<Ventiel>
 
         #region Draw count label
 
-        if (((mode == DrawMode.Normal) || (mode == DrawMode.Selected)))
+        if (((mode == DrawMode.Grondplan) || (mode == DrawMode.EendraadschemaToolboxNode)))
         {
             // A count of one or less shows no label. The number is formatted invariantly, so the
             // same digits appear in every culture.
             if ((this.GetNode().Aantal > 1))
             {
                 TextStyle countStyle = (TextStyle)(palette.BodyShape(context, selected));
-                Brush2 countBrush = (Brush2)(palette.TextBrush(color));
+                Brush2 countBrush = (Brush2)(palette.SolidBrush(color));
                 TextSanitizer.AddText(context, ResourceStrings.GetString(-1794985977) + this.GetNode().Aantal.ToString((IFormatProvider)(CultureInfo.InvariantCulture)), countStyle, countBrush, (float)(0), (float)(-2), TextAlignment.BottomCenter);
             }
 

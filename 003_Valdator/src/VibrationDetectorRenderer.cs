@@ -14,13 +14,13 @@ internal sealed class VibrationDetectorRenderer : NodeElement<Trillingsdetector>
 		var text = context.BodyShape(padTekening, render);
 		var pen = context.FillPaint(penkleur);
 		context.LinePaint(penkleur);
-		var tekstpen = context.TextBrush(penkleur);
+		var tekstpen = context.SolidBrush(penkleur);
 		var extentie = TextAlignment.Center;
 		var detector = GetNode();
 
 		// Body rectangle spans x -1..1 and y -2..0, so the base shapes below start at its bottom
 		// edge.
-		padTekening.DrawRectangle(pen, -1f, -2f, 2f, 2f);
+		padTekening.DrawLine(pen, -1f, -2f, 2f, 2f);
 		// Zero-width ellipse from y -3.5 to -2 draws a vertical stalk on top of the body.
 		padTekening.DrawEllipse(pen, 0f, -3.5f, 0f, -2f);
 		if (detector.Actief == JaNee.Ja)
@@ -59,7 +59,7 @@ internal sealed class VibrationDetectorRenderer : NodeElement<Trillingsdetector>
 
 		// The count is shown only in normal mode and only above one, so a single detector gets no
 		// label.
-		if (invoertype == DrawMode.Normal && detector.Aantal > 1)
+		if (invoertype == DrawMode.Grondplan && detector.Aantal > 1)
 		{
 			Valdator.Math.Rectangle2D r = new Valdator.Math.Rectangle2D(-detector.Width, -detector.Height / 2f - .5f, 2f * detector.Width, detector.Height / 2f);
 			// Invariant culture keeps the count free of culture digit grouping.

@@ -15,7 +15,7 @@ internal sealed class SecurityContactRenderer : NodeElement<Beveiligingscontact>
         TextStyle label = drawer.BodyShape(pictogram, forceReset);
         IStyleProvider pictogramDrawer = drawer.FillPaint(activationColor);
         IStyleProvider cijferlijns = drawer.LinePaint(activationColor);
-        Brush2 pencil = drawer.PencilBrush(activationColor);
+        Brush2 pencil = drawer.SolidBrush(activationColor);
         TextAlignment alignment = TextAlignment.Center;
         switch (this.GetNode().Type)
         {
@@ -28,7 +28,7 @@ internal sealed class SecurityContactRenderer : NodeElement<Beveiligingscontact>
             case BeveiligingscontactType.Magneetcontact:
             default:
                 this.RenderBerekende(pictogram, renderMode, cijferlijns, 0.0f);
-                pictogram.DrawLine(pencil, -2.0f, -2.0f, 4.0f, 4.0f);
+                pictogram.StrokeEllipse(pencil, -2.0f, -2.0f, 4.0f, 4.0f);
                 break;
 
             case BeveiligingscontactType.MechanischContact:
@@ -54,7 +54,7 @@ internal sealed class SecurityContactRenderer : NodeElement<Beveiligingscontact>
                 break;
         }
 
-        if (renderMode == DrawMode.BestGuess && this.GetNode().Aantal > 1)
+        if (renderMode == DrawMode.Grondplan && this.GetNode().Aantal > 1)
         {
             Rectangle2D bounds = new Rectangle2D(-this.GetNode().Width, -this.GetNode().Height / 2f - 0.5f, 2f * this.GetNode().Width, this.GetNode().Height / 2f);
             TextSanitizer.AddText(pictogram, ResourceStrings.GetString(-1794985977) + this.GetNode().Aantal.ToString(CultureInfo.InvariantCulture), label, pencil, bounds, alignment);
@@ -65,7 +65,7 @@ internal sealed class SecurityContactRenderer : NodeElement<Beveiligingscontact>
 
     private void RenderBerekende(IDrawingContext pictogram, DrawMode renderMode, IStyleProvider drawer, Single gap)
     {
-        if (renderMode != DrawMode.BestGuess && renderMode != DrawMode.EmptyPlan)
+        if (renderMode != DrawMode.Grondplan && renderMode != DrawMode.EendraadschemaToolboxNode)
         {
             return;
         }

@@ -65,6 +65,16 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
         }
 
         /// <summary>
+        /// Attaches to the program's text store, so the tab captions follow its language.
+        /// </summary>
+        private void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            m_resourceStore = ServiceHost.GetServiceLocator().Get<ITextStore>();
+            m_resourceStore.AddTextChangedListener(OnLanguageChanged);
+            RefreshTabCaptions();
+        }
+
+        /// <summary>
         /// Detaches from the text store so it does not keep this control alive after unloading.
         /// </summary>
         private void OnUnloaded(object sender, RoutedEventArgs e)
@@ -86,8 +96,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
         private void RefreshTabCaptions()
         {
             // Falls back to English captions when no text store is set or a key returns null.
-            BasicColorsTab.Header = m_resourceStore?.Get("colorPickerBasicTab") ?? "Basic colors";
-            CustomColorsTab.Header = m_resourceStore?.Get("colorPickerCustomTab") ?? "Custom colors";
+            BasicColorsTab.Header = m_resourceStore?.GetString("colorPickerBasicTab") ?? "Basic colors";
+            CustomColorsTab.Header = m_resourceStore?.GetString("colorPickerCustomTab") ?? "Custom colors";
         }
 
         private static void OnColorPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)

@@ -1,5 +1,4 @@
 using Valdator.Math;
-using Valdator.Ixdevik.Controllers;
 using Valdator.Ixdevik.UnoPlatform.Uno;
 using Valdator.Ixdevik.UnoPlatform.Util;
 using Microsoft.UI.Input;
@@ -176,7 +175,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
             _scrollCalculator.ViewArea = new Valdator.Math.Rectangle2D(0, 0, (float)ActualWidth, (float)ActualHeight);
         }
 
-        protected override void RenderOverride(SKCanvas canvas, Windows.Foundation.Size area)
+        protected override void RenderOverride(SKCanvas canvas, global::Windows.Foundation.Size area)
         {
             if (Render is null) return;
             canvas.Clear(SKColors.White);
