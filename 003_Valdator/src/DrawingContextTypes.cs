@@ -41,6 +41,10 @@ public interface SourceImage : IMatrix
 /// </summary>
 public interface RasterImage2 : SourceImage, Valdator.Drawing.IBitmapDisposable
 {
+    /// <summary>
+    /// Every pixel of exactly one colour becomes the other.
+    /// </summary>
+    void ReplaceColor(Valdator.Drawing.Color from, Valdator.Drawing.Color to);
 }
 
 /// <summary>

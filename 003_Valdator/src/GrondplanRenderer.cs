@@ -601,7 +601,7 @@ public sealed class PrintScaleHelper
     public static float GetPrintScale(GrondplanPage page)
     {
         // A missing page and automatic mode both fall back to 1:50.
-        if (page == null || page.PrintSchaalMode == GrondplanPrintSchaalMode.Automatisch)
+        if (page == null || page.PrintSchaalMode == AutomatischManueel.Automatisch)
         {
             return 1f / 50f;
         }

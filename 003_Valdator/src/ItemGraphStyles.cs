@@ -6,7 +6,7 @@ using Valdator.Drawing;
 using Valdator.Math;
 using Valdator.Ixdevik.Export;
 
-public sealed class ItemGraphStyles
+public sealed partial class ItemGraphStyles
 {
     private static readonly Color GridLineColor = Color.FromArgb(byte.MaxValue, 214, 220, 228);
     private static readonly Color BackgroundColor = Color.FromArgb(byte.MaxValue, 239, 241, 245);

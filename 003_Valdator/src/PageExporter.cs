@@ -77,7 +77,7 @@ internal sealed class PageExporter
 		{
 			using var bitmap = this._bitmapFactory.CreateBitmapSized(100, 100);
 			using var canvas = this._bitmapFactory.ReadMatrix(bitmap);
-			gpManager.Render(
+			gpManager.RenderGrondplan(
 				canvas,
 				0.1f,
 				page.GrondplanElementen,
@@ -167,7 +167,7 @@ internal sealed class PageExporter
 							options,
 							language,
 							canvasFinal,
-							bitmapFinal.GetWidth(),
+							bitmapFinal.GetRowCount(),
 							bitmapFinal.GetColumnCount()
 						);
 
@@ -195,7 +195,7 @@ internal sealed class PageExporter
 										canvasFinal.Translate(step3, step4);
 									}
 
-									gpManager.Render(
+									gpManager.RenderGrondplan(
 										canvasFinal,
 										scaleFactorForPixelSize,
 										page.GrondplanElementen,

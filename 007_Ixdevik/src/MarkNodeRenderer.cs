@@ -24,7 +24,7 @@ internal sealed class MarkNodeRenderer : NodeRenderer<Mark>
                     {
                         // The world area is refreshed before the check, so the square's size
                         // follows the current screen scale.
-                        Node.UpdateWorldArea(options.InsertPointPixelWidth, options.ScreenScale);
+                        Node.SetScaledWorldArea(options.InsertPointPixelWidth, options.ScreenScale);
                         // The square is drawn only while both marks are still in the main tree.
                         if (!Node.AreBothMarksStillInMainTree)
                         {

@@ -11,4 +11,5 @@ public interface IModifierKeyProvider {
     bool ModifierHasControlKey { get; }
     bool ModifierHasAltKey { get; }
     bool ModifierIsCommandKey { get; }
+    bool ModifierHasCommandKey { get; }
 }
