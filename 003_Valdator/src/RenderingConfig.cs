@@ -399,7 +399,7 @@ public sealed class GroupEntry
         string[] vorm = waardeWaardeBinnentExtensieZonderExtensies.Split('|');
         // Dividing the index by 2 pairs element 0 with 1, 2 with 3, and so on.
         IEnumerable<IGrouping<int, Pair<string, int>>> grootte = vorm.Select((vorme, vormenIndex) => new Pair<string, int>(vorme, vormenIndex)).GroupBy(vormenIndexing => vormenIndexing.GetSecond() / 2);
-        List<List<string>> grootten = grootte.Select(groep => groep.Select(vormenIndexinG => vormenIndexinG.First()).ToList()).ToList();
+        List<List<string>> grootten = grootte.Select(groep => groep.Select(vormenIndexinG => vormenIndexinG.GetFirst()).ToList()).ToList();
 
         foreach (List<string> muur in grootten)
         {

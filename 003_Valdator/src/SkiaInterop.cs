@@ -26,7 +26,7 @@ public static class SkiaInterop
 	{
 		// An unnamed color with all channels at zero maps to the default SKColor; named colors
 		// keep their channels.
-		if (string.IsNullOrEmpty(color.GetName()) && color.A == 0 && color.R == 0 && color.G == 0 && color.B == 0)
+		if (string.IsNullOrEmpty(color.Name) && color.A == 0 && color.R == 0 && color.G == 0 && color.B == 0)
 		{
 			return new SKColor();
 		}

@@ -160,7 +160,7 @@ public sealed partial class SvgProcessor : IByteTransformer
         using var font = new SKFont { Typeface = typeface, Size = fontSize };
         using var path = font.GetTextPath(text, new SKPoint(x, y));
         var pathEl = new XElement(svg + ResourceStrings.GetString(-1794985783),
-            new XAttribute(ResourceStrings.GetString(-1794985762), BuildPathData(path)));
+            new XAttribute(ResourceStrings.GetString(-1794985762), path.ToSvgPathData()));
         if (!string.IsNullOrEmpty(fill))
             pathEl.SetAttributeValue(ResourceStrings.GetString(-1794985788), fill);
 

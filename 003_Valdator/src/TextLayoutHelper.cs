@@ -576,8 +576,8 @@ public sealed class TextLayoutHelper
 
 		for (int i = 0; i < ranges.Length; i++)
 		{
-			int rStart = ranges[i].GetFirst();
-			int rEnd = rStart + ranges[i].GetSecond();
+			int rStart = ranges[i].First;
+			int rEnd = rStart + ranges[i].Second;
 
 			bool hasFoundLine = false;
 			float minX = 0f;

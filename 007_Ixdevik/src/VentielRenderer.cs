@@ -45,7 +45,7 @@ internal sealed class VentielRenderer : NodeRenderer<Ventiel>
 
             // Only the text is turned 180 degrees; the state is saved only then, so Restore runs
             // only when a rotation was applied.
-            if (rotation.ShouldFlipText())
+            if (Utilities.ShouldFlipText(rotation))
             {
                 state = graphics.Save();
 
