@@ -119,6 +119,8 @@ public static class GraphicsRenderers
 			ScreenScale = options.GetScale(),
 			ScaleNodeToWorld = options.GetSize(),
 			KringLetterTekstGrootte = options.GetSpacing(),
+			InsertPointPixelWidth = options.GetOpacity(),
+			LooseNodeHighlightId = options.GetSelected() ? options.GetIdentifier() : Guid.Empty,
 		};
 	}
 }
