@@ -33,6 +33,14 @@ namespace Valdator.Ixdevik.UnoPlatform.Behaviours {
         protected abstract void DettachFromKeyEvent();
 
         /// <summary>
+        /// The key event as the key commands take it: the key (read through the keyboard layout),
+        /// the modifiers, and whether a text input owns the focus.
+        /// </summary>
+        protected RenderContext ToUIKeyEventArgs(KeyRoutedEventArgs e) {
+            return new RenderContext(new Uno.UnoKeyCodeProvider(e.OriginalKey, e.KeyStatus.ScanCode), ServiceHost.GetServiceLocator().Get<Platform.IModifierKeyProvider>(), this.TextInputHasFocus());
+        }
+
+        /// <summary>
         /// True when a TextBox or RichEditBox owns focus; false when the element has no XamlRoot
         /// yet.
         /// </summary>
