@@ -100,6 +100,19 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 
         public ICoordinateConverter Converter => RenderTargetCtrl.Converter;
 
+        /// <summary>
+        /// Draws the current page of the view model: paper, grid, elements, symbols and the
+        /// selection and cursor overlays.
+        /// </summary>
+        private void RenderTarget_Render(object sender, RenderTarget.RenderEventArgs e)
+        {
+            if (DataContext is GrondplanRenderTargetViewModel viewModel)
+            {
+                var snapshot = new LayoutSnapshot(viewModel.ShowGrid, viewModel.Instellingen is { LargePaperSizes: true }, viewModel.PaperWidth, viewModel.PaperHeight, viewModel.GridSizeThinMM, viewModel.GridSizeThickMM, Converter, viewModel.PrintScale, viewModel.MultiSelectP1, viewModel.MultiSelectP2, viewModel.CursorPreviewImage, viewModel.CursorPreviewWorldPosition);
+                new PlanRenderer().Render(e.Graphics, snapshot, viewModel, ServiceHost.GetServiceLocator().Get<IRenderPalette>());
+            }
+        }
+
         public Vector2D CenterInWorldCoordinates
         {
             get => (Vector2D)GetValue(CenterInWorldCoordinatesProperty);

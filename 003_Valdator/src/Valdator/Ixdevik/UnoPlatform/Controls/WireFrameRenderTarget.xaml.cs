@@ -502,6 +502,24 @@ public sealed partial class WireFrameRenderTarget : UserControl, ISpaceConverter
 
     public ICoordinateConverter Converter => RenderTargetCtrl.Converter;
 
+    /// <summary>
+    /// Draws the single-line diagram of the view model, then the property menu over it.
+    /// </summary>
+    private void RenderTarget_Render(object sender, RenderEventArgs e)
+    {
+        if (DataContext is EendraadschemaRenderTargetViewModel viewModel)
+        {
+            var options = new RenderOptions2(viewModel.ShowPageBreaks, InsertPointPixelWidth, (int)RenderTargetCtrl.ActualHeight, Converter);
+            new SceneDrawer().DrawScene(e.Graphics, options, viewModel, ServiceHost.GetServiceLocator().Get<IRenderPalette>());
+        }
+
+        if (_propertyScrollerMenu != null)
+        {
+            using var graphics = GraphicsRenderers.GraphicsOf(e.Graphics);
+            _propertyScrollerMenu.Render(graphics, new PropertyScrollerDrawingResources(DIContainer.Instance.Get<Valdator.Drawing.IDrawingResourceFactory>()));
+        }
+    }
+
     void IKeyboardFocusTarget.CaptureFocus() => RenderTargetCtrl.CaptureFocus();
 
     public void OpenInlineEditor(ItemEventArgs? args)
