@@ -14,6 +14,16 @@ public sealed class FindRequest
     {
     }
 
+    /// <summary>
+    /// The world location to bring into view (the position), the zoom to show it at (the angle)
+    /// and whether the view centres on its content (selected), as the screens read them.
+    /// </summary>
+    public Vector2D WorldLocation { get => position; set => position = value; }
+
+    public float? Zoom { get => angle; set => angle = value; }
+
+    public bool FocusContent { get => selected; set => selected = value; }
+
     public Vector2D GetPosition()
     {
         return position;

@@ -401,8 +401,8 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
         else
         {
             var findRequest = new FindRequest();
-            findRequest.NodePosition = node.Position;
-            findRequest.CenterInView = true;
+            findRequest.WorldLocation = node.Position;
+            findRequest.FocusContent = true;
             RetainFindRequest(findRequest);
             OnBringWorldLocationIntoView(findRequest);
         }

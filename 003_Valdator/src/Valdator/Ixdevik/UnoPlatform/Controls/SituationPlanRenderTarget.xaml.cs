@@ -273,7 +273,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 
         void BringWorldLocationIntoView(object? sender, FindRequest e)
         {
-            _pendingCenterWorldLocation = e.GetWorldLocation();
+            _pendingCenterWorldLocation = e.WorldLocation;
             _hasPendingCenterWorldLocation = true;
             RetryPendingCenterAfterLayout();
         }
