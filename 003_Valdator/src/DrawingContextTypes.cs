@@ -31,7 +31,7 @@ public interface Document2 : IMatrix, IDisposable
 {
 }
 
-public interface SourceImage : IMatrix
+public interface SourceImage : IMatrix, Valdator.Drawing.IBitmap
 {
 }
 

@@ -142,9 +142,9 @@ public interface IStyleProvider
 
 /// <summary>
 /// Colour grid addressed by row, then column. Its bounds are GetRowCount and GetColumnCount. It is
-/// cloneable, so it can be copied before SetCell changes it.
+/// cloneable, so it can be copied before SetCell changes it. It is Valdator.Drawing's image too.
 /// </summary>
-public interface IMatrix : ICloneable
+public interface IMatrix : ICloneable, IImage
 {
     int GetRowCount();
     int GetColumnCount();
