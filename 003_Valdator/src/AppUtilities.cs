@@ -36,6 +36,17 @@ public static class AppUtilities
 	}
 
 	/// <summary>
+	/// The inverse of SerializeToBase64: decodes the image stored as Base64; null or empty text
+	/// gives no image.
+	/// </summary>
+	public static IMatrix DeserializeFromBase64(string base64)
+	{
+		if (string.IsNullOrEmpty(base64))
+			return null;
+		return RasterImage.FromBytes(Convert.FromBase64String(base64));
+	}
+
+	/// <summary>
 	/// Null rotation counts as not pointing left.
 	/// </summary>
 	public static bool IsPointingLeft(float? rotatie)
@@ -283,7 +294,7 @@ public static class AppUtilities
 		string test = "Demo";
 		if (storageProvider != null)
 		{
-		    test = string.IsNullOrEmpty(layoutName) ? storageProvider.ReadString("demo") : storageProvider.ReadString("demo", layoutName);
+		    test = string.IsNullOrEmpty(layoutName) ? storageProvider.GetString("demo") : storageProvider.GetString("demo", layoutName);
 		}
 
 		using var layoutNameFont = palette.CreateLabel(canvas, IRenderPalette.TextStyleOne, 48f, true);
@@ -311,7 +322,7 @@ public static class AppUtilities
 		var test = "Not supported yet";
 		if (storageProvider != null)
 		{
-		    test = string.IsNullOrEmpty(layoutName) ? storageProvider.ReadString("notSupported") : storageProvider.ReadString("notSupported", layoutName);
+		    test = string.IsNullOrEmpty(layoutName) ? storageProvider.GetString("notSupported") : storageProvider.GetString("notSupported", layoutName);
 		}
 
 		using var layoutNameFont = palette.CreateLabel(canvas, IRenderPalette.TextStyleOne, 24f, true);

@@ -1,5 +1,4 @@
 using Valdator.Ixdevik.Model;
-using Valdator.Ixdevik.Rendering.Printing;
 using System;
 using System.IO;
 using System.Linq;
@@ -69,7 +68,7 @@ public static class DocumentSerializer
 	/// <summary>
 	/// Deserializes a fresh copy of the document, so printing never touches the one being edited.
 	/// </summary>
-	public static void Print(string s, PrintSettings settings, Func<float, float, Canvas2> pageSizeProvider, Action progress, ProgressReporter2 reporter)
+	public static void Print(string s, PrintSettings settings, Func<float, float, Canvas2> pageSizeProvider, Action progress, ProgressReporter reporter)
 	{
 		ArgumentNullException.ThrowIfNull(s, "s");
 		ArgumentNullException.ThrowIfNull(settings, "settings");

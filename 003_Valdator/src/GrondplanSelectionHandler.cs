@@ -488,7 +488,7 @@ public sealed class GrondplanSelectionHandler : InteractionBase
         // changes made so far.
         mouseSelectPosition = null;
         rubberSelectPosition = null;
-        UndoEngineProvider.GetUndoEngine().CloseOpenGroup();
+        UndoEngineProvider.GetUndoEngine().ResetChangeId();
     }
 
 
@@ -893,7 +893,7 @@ public sealed class GrondplanSelectionHandler : InteractionBase
 
         // Closing the open group here ends the undo step the drag began, so one drag undoes as a
         // single step.
-        UndoEngineProvider.GetUndoEngine().CloseOpenGroup();
+        UndoEngineProvider.GetUndoEngine().ResetChangeId();
         mouseSelectPosition = null;
         if (!rubberSelectPosition.HasValue)
         {

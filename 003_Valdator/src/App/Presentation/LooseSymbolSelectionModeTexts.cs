@@ -1,5 +1,5 @@
 using System;
-using System.Windows;
+using Valdator.Globalization;
 using Valdator.Ixdevik.Model;
 using System.ComponentModel;
 

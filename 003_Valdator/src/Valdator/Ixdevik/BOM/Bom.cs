@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Linq;
 using System.Text;
-using System.Windows;
 using Valdator.Globalization;
 using Valdator.Resources;
 using Valdator.Ixdevik.Model;
@@ -1117,7 +1116,7 @@ namespace Valdator.Ixdevik.BOM
 						// the copy is made with recording suspended and resumed before the copy
 						// goes into the cache.
 						Globals.UndoEngine.SuspendRecord();
-						nodeCopy = ObjectCopier.CopyOverXml(node);
+						nodeCopy = XmlCloner.CloneViaXml(node);
 						// The copy is only a picture of one item, so child trees are dropped and
 						// the id is blanked to keep it apart from the drawn node it came from.
 						nodeCopy.ClearChildTrees();

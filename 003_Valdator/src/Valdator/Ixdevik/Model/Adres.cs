@@ -1,8 +1,4 @@
-using Valdator.Ixdevik.Compatible;
-using Valdator.Ixdevik.Core;
-using Valdator.Ixdevik.DependencyInjection;
 using Valdator.UndoRedo;
-using Valdator.Utility.Extensions;
 using System.Linq;
 using System.Text.Json.Serialization;
 using System.Xml.Serialization;
@@ -79,7 +75,7 @@ namespace Valdator.Ixdevik.Model
         /// </summary>
         public virtual void FillFrom(Adres other)
         {
-            using (var tx = UndoEngine.OpenTransaction())
+            using (var tx = UndoEngine.BeginGroup())
             {
                 Straat = other.Straat;
                 Nummer = other.Nummer;

@@ -267,7 +267,7 @@ namespace Valdator.Ixdevik.Model
             {
                 // The change goes through the undo engine, and the property-changed event fires
                 // only when the value actually changed.
-                if (UndoEngine.SetValueT<EmbeddedFile, JaNee>(this, ref m_gespiegeld, value, (t, p) => t.Gespiegeld = p))
+                if (UndoEngine.TrySetValue<EmbeddedFile, JaNee>(this, ref m_gespiegeld, value, (t, p) => t.Gespiegeld = p))
                     OnPropertyChanged(nameof(Gespiegeld));
             }
         }
@@ -452,6 +452,12 @@ namespace Valdator.Ixdevik.Model
         }
 
         public void AfterDeserializedFull() => CreateBitmaps();
+
+        /// <summary>
+        /// The preview bitmaps are for the screens of the running program; elsewhere (printing
+        /// alone, tests) loading only prepares the content.
+        /// </summary>
+        protected virtual bool BuildPreviewBitmapsOnLoad() => Globals.IsRuntime;
 
         /// <summary>
         /// Fills widthPx/heightPx with the pixel size of the selection and

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using log4net;
 using ProtoBuf;
-using Valdator.Common.Properties;
 
 namespace Valdator.Ixdevik.Model
 {
@@ -49,8 +48,8 @@ namespace Valdator.Ixdevik.Model
             get { return m_type; }
             set
             {
-                this.SetPropertyAndRecord(ref m_type, value,
-                        (t, p) => t.Type = p, UndoRedoKeys.Type
+                this.SetPropertyAndRecord(this, ref m_type, value,
+                        (t, p) => t.Type = p, nameof(Type)
                 );
             }
         }
@@ -63,8 +62,8 @@ namespace Valdator.Ixdevik.Model
             get { return m_adres; }
             set
             {
-                this.SetPropertyAndRecord(ref m_adres, value,
-                        (t, p) => t.Adres = p, UndoRedoKeys.Adres
+                this.SetPropertyAndRecord(this, ref m_adres, value,
+                        (t, p) => t.Adres = p, nameof(Adres)
                 );
             }
         }
@@ -78,8 +77,8 @@ namespace Valdator.Ixdevik.Model
             get { return m_domoticaFunctie; }
             set
             {
-                this.SetPropertyAndRecord(ref m_domoticaFunctie, value,
-                        (t, p) => t.DomoticaFunctie = p, UndoRedoKeys.DomoticaFunctie
+                this.SetPropertyAndRecord(this, ref m_domoticaFunctie, value,
+                        (t, p) => t.DomoticaFunctie = p, nameof(DomoticaFunctie)
                 );
             }
         }
@@ -90,7 +89,7 @@ namespace Valdator.Ixdevik.Model
         [LocalizedCategory("Text.Model.Slot")]
         [TranslatedDisplayName("Text.Model.Aantal")]
         [ProtoMember(41004)]
-        [TypeConverter(typeof(IntegerOrDefaultConverter))]
+        [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
         public int Aantal
         {
             get { return m_aantal; }
@@ -104,8 +103,8 @@ namespace Valdator.Ixdevik.Model
                     return;
                 }
 
-                this.SetPropertyAndRecord(ref m_aantal, value,
-                        (t, p) => t.Aantal = p, UndoRedoKeys.Aantal
+                this.SetPropertyAndRecord(this, ref m_aantal, value,
+                        (t, p) => t.Aantal = p, nameof(Aantal)
                 );
             }
         }

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using Valdator.Common.Properties;
 using ProtoBuf;
 
 namespace Valdator.Ixdevik.Model
@@ -40,8 +39,8 @@ namespace Valdator.Ixdevik.Model
             get { return m_tekst; }
             set
             {
-                this.SetPropertyAndRecord(ref m_tekst, value,
-                        (t, p) => t.Tekst = p, UndoRedoKeys.Tekst
+                this.SetPropertyAndRecord(this, ref m_tekst, value,
+                        (t, p) => t.Tekst = p, nameof(Tekst)
                 );
             }
         }

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
-using Valdator.Ixdevik.Globalization;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.PropertyAdapter;
 using Valdator.Ixdevik.ViewModels.BindingInterfaces;
@@ -883,7 +882,7 @@ namespace Valdator.Ixdevik.ViewModels
             // shown.
             if (!ToolboxViewModel.CanAddFavorite)
             {
-                MessageDialogService?.ShowMessage(EendraadschemaStrings.MSG_OnvoldoendeRuimteVoorToevoegenMessageText, EendraadschemaStrings.CBX_ToolBoxSelectorPageHeaderText, MessageButtons.Ok, MessageIcon.Exclamation);
+                MessageDialogService?.ShowMessage(EendraadschemaStrings.MSG_OnvoldoendeRuimteVoorToevoegenMessageText, EendraadschemaStrings.CBX_ToolBoxSelectorPageHeaderText, MessageButtons.OK, MessageIcon.Exclamation);
                 return false;
             }
 

@@ -23,13 +23,13 @@ namespace Valdator.Ixdevik.ViewModels
 		private bool m_isLooseNodeToolbox;
 		private bool m_showLooseNodeCategory;
 		private ITextStore m_resourceStore;
-		private ImageResourceStore2 m_imageResourceStore;
+		private Valdator.Ixdevik.UnoPlatform.ResourceStoreBase m_imageResourceStore;
 		private IBrushFactory m_drawingResourceFactory;
 
         public Collection<ToolboxCategory> Categories
         { get; private set; } = new Collection<ToolboxCategory>();
 
-        public EendraadschemaToolboxViewModel(LooseNodeSelectorViewModel looseNodeSelectorViewModel, ITextStore resourceStore, ImageResourceStore2 imageResourceStore, IBrushFactory drawingResourceFactory)
+        public EendraadschemaToolboxViewModel(LooseNodeSelectorViewModel looseNodeSelectorViewModel, ITextStore resourceStore, Valdator.Ixdevik.UnoPlatform.ResourceStoreBase imageResourceStore, IBrushFactory drawingResourceFactory)
 		{
 			// The index is set before Categories is filled, so no category is activated here.
 			SelectedTabIndex = CategoryUnselectedIndex;
@@ -78,7 +78,7 @@ namespace Valdator.Ixdevik.ViewModels
             {
                 // Layout and list changes while loading must not be recorded as undo steps. Resume
                 // sits in finally so the engine is restarted even on early return or an exception.
-                UndoEngineProvider.GetInstance().Suspend();
+                UndoEngineProvider.GetUndoEngine().SuspendRecord();
 
                 // The list is cleared before loading. A missing or null store then leaves it empty
                 // rather than stale.
@@ -117,7 +117,7 @@ namespace Valdator.Ixdevik.ViewModels
             }
             finally
             {
-                UndoEngineProvider.GetInstance().Resume();
+                UndoEngineProvider.GetUndoEngine().ResumeRecord();
             }
         }
 

@@ -8,8 +8,6 @@ using System.Windows.Input;
 using Valdator.Drawing;
 using Valdator.Math;
 using Valdator.Platform;
-using Valdator.SinglePageBC.Model;
-using Valdator.SinglePageBC.ViewModel;
 using Valdator.Ixdevik.Model;
 
 using CommunityToolkit.Mvvm.Input;
@@ -158,7 +156,7 @@ public partial class GrondplanRenderTargetViewModel : RenderTargetBaseViewModel,
         m_addTwoPointElementBehaviour.SetElement(null);
         m_currentPageIndex = index;
         OnPropertyChanged(ResourceStrings.GetString(-1795103258));
-        UndoEngineProvider.GetInstance().NotifyPageSwitched();
+        UndoEngineProvider.GetUndoEngine().ResetChangeId();
         Refresh();
         Invalidate();
     }
@@ -541,7 +539,7 @@ public partial class GrondplanRenderTargetViewModel : RenderTargetBaseViewModel,
 
         // All moves and additions of one paste go into a single undo group, so one undo removes
         // the whole paste.
-        using (UndoGroup undoGroup = UndoEngineProvider.GetInstance().BeginGroup())
+        using (UndoGroup undoGroup = UndoEngineProvider.GetUndoEngine().BeginGroup())
         {
             if (!screenOffset.IsNullVector)
             {
@@ -604,7 +602,7 @@ public partial class GrondplanRenderTargetViewModel : RenderTargetBaseViewModel,
         {
             return;
         }
-        using (UndoGroup undoGroup = UndoEngineProvider.GetInstance().BeginGroup())
+        using (UndoGroup undoGroup = UndoEngineProvider.GetUndoEngine().BeginGroup())
         {
             ServiceRegistry.GetInstance().ApplyTo(designable);
             undoGroup.Commit();

@@ -2,11 +2,10 @@ namespace Valdator.Ixdevik.ViewModels.BindingInterfaces;
 using Valdator.Drawing;
 using Valdator.Math;
 using Valdator.Ixdevik.Model;
-using Valdator.Ixdevik.Symbols;
 using CommunityToolkit.Mvvm.Input;
 using System;
 using System.ComponentModel;
-using Windows.Foundation;
+using global::Windows.Foundation;
 
 public interface IEendraadschemaScreenBindeable : INotifyPropertyChanged {
   IRelayCommand LoadedCommand { get; }
