@@ -13,7 +13,7 @@ public sealed partial class CircuitLayoutEngine
         Rectangle2D area = node.WorldArea;
         if (NodeLayout.TryGetLabelPlacement(node, out _, out Rectangle2D nameArea) && nameArea != null && context != null)
         {
-            TextStyle font = ServiceHost.GetServiceLocator().Get<IRenderPalette>().SmallShape(context, printer);
+            TextStyle font = ServiceHost.GetServiceLocator().GetRequiredService<IRenderPalette>().SmallShape(context, printer);
             Size2D nameSize = context.MeasureText(node.NaamKring, font, nameArea.Size, TextAlignment.NoAlignment);
             Vector2D position = node.Position;
             // The name is drawn rotated, so its measured height is the width and its width the

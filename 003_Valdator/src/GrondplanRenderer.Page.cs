@@ -36,8 +36,8 @@ public sealed partial class TrapRenderer
         }
 
         GrondplanPage page = document.Grondplan.Pages[pageNumber];
-        IBrushFactory factory = ServiceHost.GetServiceLocator().Get<IBrushFactory>();
-        IRenderPalette palette = ServiceHost.GetServiceLocator().Get<IRenderPalette>();
+        IBrushFactory factory = ServiceHost.GetServiceLocator().GetRequiredService<IBrushFactory>();
+        IRenderPalette palette = ServiceHost.GetServiceLocator().GetRequiredService<IRenderPalette>();
 
         // The page is drawn once into a small bitmap so that its content bounds are up to date.
         using (RasterImage2 probe = factory.CreateBitmapSized(100, 100))

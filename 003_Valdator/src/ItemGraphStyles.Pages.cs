@@ -26,7 +26,7 @@ public sealed partial class ItemGraphStyles
     /// <param name="area">The printable area of a page, in millimetres.</param>
     public ItemGraphStyles(Rectangle2D area, IEnumerable<NodeImageItem> lines)
     {
-        palette = ServiceHost.GetServiceLocator().Get<IRenderPalette>();
+        palette = ServiceHost.GetServiceLocator().GetRequiredService<IRenderPalette>();
         items = new List<PrintLayoutSettings>();
         if (lines == null || !lines.Any())
         {

@@ -69,7 +69,7 @@ public abstract class NodeLayout
     vertical = false;
     if (!n.IsStartOfNewKring)
       return false;
-    font = ServiceHost.GetServiceLocator().Get<IRenderPalette>().CreateCaption(g, "Arial", 3f, printer);
+    font = ServiceHost.GetServiceLocator().GetRequiredService<IRenderPalette>().CreateCaption(g, "Arial", 3f, printer);
     var size = g.MeasureText(n.Kring, font);
     var asa = n as AutomatischeSchakelaar;
     if (n.KringLetterPlaatsing == HorizontaalVerticaal.Verticaal)

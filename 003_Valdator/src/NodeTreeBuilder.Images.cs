@@ -6,7 +6,7 @@ public sealed partial class NodeTreeBuilder
 {
     private NodeTreeBuilder(ITextStore textStore) : base(textStore)
     {
-        brushFactory = ServiceHost.GetServiceLocator().Get<IBrushFactory>();
+        brushFactory = ServiceHost.GetServiceLocator().GetRequiredService<IBrushFactory>();
     }
 
     private sealed partial class SymbolClosure
@@ -30,7 +30,7 @@ public sealed partial class NodeTreeBuilder
                     canvas.Scale(scale, scale);
                     using (INodeRenderer renderer = RendererRegistry.GetInstance().GetNodeRenderer(node))
                     {
-                        renderer.RenderNode(canvas, Color.Black, DrawMode.Grondplan, false, null, null, null, ServiceHost.GetServiceLocator().Get<IRenderPalette>());
+                        renderer.RenderNode(canvas, Color.Black, DrawMode.Grondplan, false, null, null, null, ServiceHost.GetServiceLocator().GetRequiredService<IRenderPalette>());
                     }
                 }
 

@@ -42,7 +42,7 @@ internal class SvgRenderer<T> : EmbeddedFileRenderer<T> where T : SvgBaseNode<T>
             }
             else
             {
-                DrawSvgOnDeviceContextInWorkerThread(context, ServiceHost.GetServiceLocator().Get<IModelFactory>(), data, viewBox, width, height, color);
+                DrawSvgOnDeviceContextInWorkerThread(context, ServiceHost.GetServiceLocator().GetRequiredService<IModelFactory>(), data, viewBox, width, height, color);
             }
         }
         finally

@@ -28,7 +28,7 @@ namespace Valdator.Ixdevik.ViewModels
                 canvas.Scale(IconScale, IconScale);
                 using (INodeRenderer renderer = RendererRegistry.GetInstance().GetNodeRenderer(node))
                 {
-                    renderer.RenderNode(canvas, Valdator.Drawing.Color.Black, DrawMode.EendraadschemaToolboxCategoryIcon, false, null, null, null, ServiceHost.GetServiceLocator().Get<IRenderPalette>());
+                    renderer.RenderNode(canvas, Valdator.Drawing.Color.Black, DrawMode.EendraadschemaToolboxCategoryIcon, false, null, null, null, ServiceHost.GetServiceLocator().GetRequiredService<IRenderPalette>());
                 }
             }
             return bitmap;

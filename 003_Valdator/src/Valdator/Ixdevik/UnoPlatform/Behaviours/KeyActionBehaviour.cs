@@ -37,7 +37,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Behaviours {
         /// the modifiers, and whether a text input owns the focus.
         /// </summary>
         protected RenderContext ToUIKeyEventArgs(KeyRoutedEventArgs e) {
-            return new RenderContext(new Uno.UnoKeyCodeProvider(e.OriginalKey, e.KeyStatus.ScanCode), ServiceHost.GetServiceLocator().Get<global::Valdator.Ixdevik.Platform.IModifierKeyProvider>(), this.TextInputHasFocus());
+            return new RenderContext(new Uno.UnoKeyCodeProvider(e.OriginalKey, e.KeyStatus.ScanCode), ServiceHost.GetServiceLocator().GetRequiredService<global::Valdator.Ixdevik.Platform.IModifierKeyProvider>(), this.TextInputHasFocus());
         }
 
         /// <summary>

@@ -107,7 +107,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
             if (DataContext is GrondplanRenderTargetViewModel viewModel)
             {
                 var snapshot = new LayoutSnapshot(viewModel.ShowGrid, viewModel.Instellingen is { LargePaperSizes: true }, viewModel.PaperWidth, viewModel.PaperHeight, viewModel.GridSizeThinMM, viewModel.GridSizeThickMM, Converter, viewModel.PrintScale, viewModel.MultiSelectP1, viewModel.MultiSelectP2, viewModel.CursorPreviewImage, viewModel.CursorPreviewWorldPosition);
-                new PlanRenderer().Render(e.Graphics, snapshot, viewModel, ServiceHost.GetServiceLocator().Get<IRenderPalette>());
+                new PlanRenderer().Render(e.Graphics, snapshot, viewModel, ServiceHost.GetServiceLocator().GetRequiredService<IRenderPalette>());
             }
         }
 

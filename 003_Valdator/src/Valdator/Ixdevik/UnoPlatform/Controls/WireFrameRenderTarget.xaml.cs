@@ -509,7 +509,7 @@ public sealed partial class WireFrameRenderTarget : UserControl, ISpaceConverter
         if (DataContext is EendraadschemaRenderTargetViewModel viewModel)
         {
             var options = new RenderOptions2(viewModel.ShowPageBreaks, InsertPointPixelWidth, (int)RenderTargetCtrl.ActualHeight, Converter);
-            new SceneDrawer().DrawScene(e.Graphics, options, viewModel, ServiceHost.GetServiceLocator().Get<IRenderPalette>());
+            new SceneDrawer().DrawScene(e.Graphics, options, viewModel, ServiceHost.GetServiceLocator().GetRequiredService<IRenderPalette>());
         }
 
         if (_propertyScrollerMenu != null)
