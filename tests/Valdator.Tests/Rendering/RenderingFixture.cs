@@ -21,6 +21,10 @@ internal static class RenderingFixture
         {
             if (!s_registered)
             {
+                // The drawing factory and palette as the program's start registers them.
+                var registry = ServiceHost.GetServiceRegistry();
+                registry.AddSingleton<IBrushFactory, PlatformGraphicsFactory>(_ => new PlatformGraphicsFactory());
+                registry.AddSingleton<IRenderPalette, PaletteCache>(provider => new PaletteCache((IBrushFactory)provider.GetService(typeof(IBrushFactory))));
                 AppBootstrap.RegisterAssemblies();
                 s_registered = true;
             }
@@ -28,8 +32,9 @@ internal static class RenderingFixture
     }
 
     /// <summary>
-    /// Counts the pixels in the world area that are not white, on a bitmap whose origin is the
-    /// world origin shifted by the offset and scaled by the scale.
+    /// Counts the pixels in the world area that are neither white nor the plan's paper colour
+    /// (WhiteSmoke), on a bitmap whose origin is the world origin shifted by the offset and scaled
+    /// by the scale.
     /// </summary>
     public static int InkIn(SKBitmap bitmap, Rectangle2D worldArea, Vector2D offset, float scale)
     {
@@ -42,7 +47,8 @@ internal static class RenderingFixture
         {
             for (int y = top; y <= bottom; y++)
             {
-                if (bitmap.GetPixel(x, y) != SKColors.White)
+                var pixel = bitmap.GetPixel(x, y);
+                if (pixel != SKColors.White && pixel != SKColors.WhiteSmoke)
                 {
                     ink++;
                 }
