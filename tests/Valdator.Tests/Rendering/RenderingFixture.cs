@@ -75,7 +75,7 @@ internal sealed class SchemaSelection : ISelectionContext
     public IEnumerable<Node> CutNodesIterator => new Node[0];
     public INodeLayouter Layouter { get; }
     public List<Node> RootNodes { get; }
-    public EditMode Mode => EditMode.Normal;
+    public EditMode Mode => EditMode.Select;
     public bool RenderNaamKring => true;
     public void IterateCheck() { }
     public IEnumerable<NodePlacement> IterɑtePossibleInsertPoints(Node node) => new NodePlacement[0];
