@@ -1,8 +1,12 @@
 // Stand-in of the admin centre (the licence and website server of the program), for runs and
 // tests on this machine. Licence and lease calls always refuse with 403; the other calls the
-// start makes get the plainest answer the program accepts.
+// start makes get the plainest answer the program accepts; the print service's render call makes
+// a plain PDF (PDFsharp) of the document it is sent.
 using System;
+using System.IO;
 using System.Linq;
+using System.Text.Json;
+using System.Xml.Linq;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
@@ -11,6 +15,8 @@ using Microsoft.AspNetCore.Hosting.Server.Features;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf;
 
 namespace AdminCenter
 {
@@ -55,10 +61,53 @@ namespace AdminCenter
             app.MapPost("/v1/events/log", () => Results.Ok());
             app.MapPost("/v1/events/log2", () => Results.Json(new { data = Array.Empty<string>() }));
             app.MapPost("/v1/partner/getnews", () => Results.Json(new { data = Array.Empty<object>() }));
+            app.MapPost("/v1/print/render", RenderAsync);
             app.MapGet("/pages/notice", () => Results.Content(Page("Notice", "The notice of the local admin-centre stand-in."), "text/html"));
             app.MapGet("/pages/privacy", () => Results.Content(Page("Privacy", "The privacy statement of the local admin-centre stand-in."), "text/html"));
             app.MapGet("/pages/controleorganismen.xml", () => Results.Content("<?xml version=\"1.0\" encoding=\"utf-8\"?><ControleOrganismenInfo />", "application/xml"));
             app.MapGet("/pages/{name}", (string name) => Results.Content(Page(name, "A page of the local admin-centre stand-in."), "text/html"));
+        }
+
+        /// <summary>
+        /// Answers as the print service streams: a "data:" line of progress per page, "data:[DONE]",
+        /// then the result, the PDF in base64.
+        /// </summary>
+        private static async Task RenderAsync(HttpContext context)
+        {
+            RenderRequest request = await context.Request.ReadFromJsonAsync<RenderRequest>();
+            byte[] pdf = MakePdf(request);
+            context.Response.ContentType = "text/event-stream";
+            await context.Response.WriteAsync("data:" + JsonSerializer.Serialize(new { type = "progress", page = 1, total = 1 }) + "\n");
+            await context.Response.WriteAsync("data:[DONE]\n");
+            await context.Response.WriteAsync(JsonSerializer.Serialize(new { type = "result", data = Convert.ToBase64String(pdf) }));
+        }
+
+        /// <summary>
+        /// One A4 page, landscape if asked, framed; the title and the document's root element go
+        /// into the PDF's information (this machine may have no fonts to draw text with).
+        /// </summary>
+        private static byte[] MakePdf(RenderRequest request)
+        {
+            using var document = new PdfDocument();
+            document.Info.Title = request?.Title ?? string.Empty;
+            document.Info.Subject = request?.Document == null ? string.Empty : XDocument.Parse(request.Document).Root?.Name.LocalName;
+            PdfPage page = document.AddPage();
+            page.Size = PdfSharp.PageSize.A4;
+            page.Orientation = request?.Landscape == true ? PdfSharp.PageOrientation.Landscape : PdfSharp.PageOrientation.Portrait;
+            using (XGraphics graphics = XGraphics.FromPdfPage(page))
+            {
+                graphics.DrawRectangle(XPens.Black, 20, 20, page.Width.Point - 40, page.Height.Point - 40);
+            }
+            using var stream = new MemoryStream();
+            document.Save(stream);
+            return stream.ToArray();
+        }
+
+        private sealed class RenderRequest
+        {
+            public string Document { get; set; }
+            public string Title { get; set; }
+            public bool Landscape { get; set; }
         }
 
         /// <summary>
