@@ -21,7 +21,7 @@ internal sealed class ContactdoosCommunicatieDrawer : NodeElement<ContactdoosCom
 			return;
 		}
 		TextStyle textOptions = documentContext.BodyShape(renderer, selected);
-		Brush2 textBrush = documentContext.GetTextBrush(lineColor);
+		Brush2 textBrush = documentContext.SolidBrush(lineColor);
 		TextAlignment textAlignment = default;
 		Rectangle2D layoutFrame = new Rectangle2D(0f, 0f, GetNode().Width * 3f, 20f);
 		GraphicsState oldTransform = renderer.SaveState();
@@ -31,7 +31,7 @@ internal sealed class ContactdoosCommunicatieDrawer : NodeElement<ContactdoosCom
 		{
 			renderer.Rotate(180f);
 			renderer.Translate(GetNode().Width / 2f - 0.5f - GetNode().Width * 3f, 3f);
-			textAlignment = TextAlignment.Right;
+			textAlignment = TextAlignment.RightTop;
 		}
 		else
 		{

@@ -29,7 +29,7 @@ internal sealed class NoteRenderer : NodeElement<Nota>
 
         Rectangle2D drawArea;
 
-        Brush2 brush = painter.GetBrush(kleur);
+        Brush2 brush = painter.SolidBrush(kleur);
 
         // Measuring needs a screen context, so blueprint rendering uses the stored size as it
         // stands.
@@ -54,7 +54,7 @@ internal sealed class NoteRenderer : NodeElement<Nota>
             if (drawArea.Width <= 5.5f || string.IsNullOrEmpty(GetNode().Tekst))
             {
                 using StrokeStyle brush2 = painter.LightBrush(Color.DarkGray);
-                using StrokeStyle pen = painter.GetPen(Color.DarkGray);
+                using StrokeStyle pen = painter.DarkBrush(Color.DarkGray);
                 d.CopyArea(pen, brush2, drawArea);
             }
         }

@@ -15,7 +15,7 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
         TextStyle tekstStijl = palet.BodyShape(writer, editable);
         IStyleProvider vulling = palet.FillPaint(overschrijfKleur);
         IStyleProvider lijn = palet.LinePaint(overschrijfKleur);
-        Brush2 penseel = palet.Brush(overschrijfKleur);
+        Brush2 penseel = palet.SolidBrush(overschrijfKleur);
         TextAlignment uitlijning = TextAlignment.Center;
         // The double two-way switch gets a two-circle body with pole strokes on both sides; every
         // other type uses a single 2x2 square.
@@ -23,27 +23,27 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
         {
             writer.DrawEllipse(vulling, -2f, -1f, 2f, -1f);
             writer.DrawEllipse(vulling, -2f, 1f, 2f, 1f);
-            writer.DrawArc(vulling, -3f, -1f, 2f, 2f, 90f, 180f);
-            writer.DrawArc(vulling, 1f, -1f, 2f, 2f, 270f, 180f);
+            writer.FillPie(vulling, -3f, -1f, 2f, 2f, 90f, 180f);
+            writer.FillPie(vulling, 1f, -1f, 2f, 2f, 270f, 180f);
             tekenPoll(writer, vulling, (int)GetNode().AantalPolen, 4, -1.2f);
             tekenPoll(writer, vulling, (int)GetNode().AantalPolen, 4, 1.5f);
             tekenPoll(writer, vulling, (int)GetNode().AantalPolen, 2, -1.2f);
             tekenPoll(writer, vulling, (int)GetNode().AantalPolen, 2, 1.5f);
             // Connection lead-ins are drawn only in the lookup and corner modes, so normal drawing
             // shows no stubs.
-            if (tekenWijze == DrawMode.ConnectionLookup || tekenWijze == DrawMode.Corners)
+            if (tekenWijze == DrawMode.Grondplan || tekenWijze == DrawMode.EendraadschemaToolboxNode)
             {
                 writer.DrawEllipse(lijn, 0f - GetNode().Width / 2f, 0f, -3f, 0f);
             }
             // The outgoing lead is drawn only when a child follows that is not a note.
-            if ((tekenWijze == DrawMode.ConnectionLookup || tekenWijze == DrawMode.Corners) && (GetNode().Children.Count > 0 && !(GetNode().Children[0] is Nota)))
+            if ((tekenWijze == DrawMode.Grondplan || tekenWijze == DrawMode.EendraadschemaToolboxNode) && (GetNode().Children.Count > 0 && !(GetNode().Children[0] is Nota)))
             {
                 writer.DrawEllipse(lijn, 3f, 0f, GetNode().Width / 2f, 0f);
             }
         }
         else
         {
-            writer.DrawRectangle(vulling, -1f, -1f, 2f, 2f);
+            writer.DrawLine(vulling, -1f, -1f, 2f, 2f);
             tekenPoll(writer, vulling, (int)GetNode().AantalPolen, 4, 0f);
             if (GetNode().Type == SchakelaarType.Wissel)
             {
@@ -140,21 +140,21 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
                 // The signal lamp sits 2.6 units left of the switch, and a short lead joins its
                 // right edge to the switch square at -1.
                 float num6 = -2.6f;
-                writer.DrawRectangle(vulling, num6 - 1f, -1f, 2f, 2f);
+                writer.DrawLine(vulling, num6 - 1f, -1f, 2f, 2f);
                 float num7 = (float)(Math.Sqrt(2.0) * 2.0 / 4.0);
                 writer.DrawEllipse(lijn, num6 - num7, 0f - num7, num6 + num7, num7);
                 writer.DrawEllipse(lijn, num6 - num7, num7, num6 + num7, 0f - num7);
-                if (tekenWijze == DrawMode.ConnectionLookup || tekenWijze == DrawMode.Corners)
+                if (tekenWijze == DrawMode.Grondplan || tekenWijze == DrawMode.EendraadschemaToolboxNode)
                 {
                     writer.DrawEllipse(lijn, 0f - GetNode().Width / 2f, 0f, num6 - 1f, 0f);
                 }
                 writer.DrawEllipse(lijn, num6 + 1f, 0f, -1f, 0f);
             }
-            else if (tekenWijze == DrawMode.ConnectionLookup || tekenWijze == DrawMode.Corners)
+            else if (tekenWijze == DrawMode.Grondplan || tekenWijze == DrawMode.EendraadschemaToolboxNode)
             {
                 writer.DrawEllipse(lijn, 0f - GetNode().Width / 2f, 0f, -1f, 0f);
             }
-            if ((tekenWijze == DrawMode.ConnectionLookup || tekenWijze == DrawMode.Corners) && (GetNode().Children.Count > 0 && !(GetNode().Children[0] is Nota)))
+            if ((tekenWijze == DrawMode.Grondplan || tekenWijze == DrawMode.EendraadschemaToolboxNode) && (GetNode().Children.Count > 0 && !(GetNode().Children[0] is Nota)))
             {
                 writer.DrawEllipse(lijn, 1f, 0f, GetNode().Width / 2f, 0f);
             }

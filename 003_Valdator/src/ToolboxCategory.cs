@@ -42,7 +42,7 @@ public sealed class ToolboxCategory
         }
         // The rendered icon is thrown away and rebuilt when the display scale differs from the one
         // it was drawn at, so it stays sharp after a scale change.
-        if (categoryIconImageHandle != null && GetCategoryNode() != null && UndoEngineProvider.HasScaleChanged(categoryIconImageHandle_scaleAtRendering))
+        if (categoryIconImageHandle != null && GetCategoryNode() != null && UndoEngineProvider.IsScaleChanged(categoryIconImageHandle_scaleAtRendering))
         {
             (categoryIconImageHandle as IDisposable)?.Dispose();
             categoryIconImageHandle = null;

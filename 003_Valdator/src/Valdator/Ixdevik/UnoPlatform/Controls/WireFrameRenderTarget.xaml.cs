@@ -14,7 +14,6 @@ using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.PropertyScrollers;
 using Valdator.Ixdevik.UnoPlatform.Behaviours;
 using Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget;
-using Valdator.Ixdevik.UnoPlatform.Sys;
 using Valdator.Ixdevik.UnoPlatform.Util;
 using Valdator.Ixdevik.ViewModels;
 using Valdator.Ixdevik.ViewModels.BindingInterfaces;
@@ -55,12 +54,12 @@ public sealed partial class WireFrameRenderTarget : UserControl, ISpaceConverter
         // Space shows the temporary pan hint while it is held down.
         PreviewKeyDown += (sender, e) =>
         {
-            if (e.Key == Windows.System.VirtualKey.Space)
+            if (e.Key == global::Windows.System.VirtualKey.Space)
                 RenderTargetCtrl.SetSpacePanHintActive(true);
         };
         PreviewKeyUp += (sender, e) =>
         {
-            if (e.Key == Windows.System.VirtualKey.Space)
+            if (e.Key == global::Windows.System.VirtualKey.Space)
                 RenderTargetCtrl.SetSpacePanHintActive(false);
         };
     }

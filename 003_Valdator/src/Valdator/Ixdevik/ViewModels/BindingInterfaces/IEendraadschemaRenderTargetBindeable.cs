@@ -1,12 +1,11 @@
 namespace Valdator.Ixdevik.ViewModels.BindingInterfaces;
 using Valdator.Drawing;
 using Valdator.Math;
-using Valdator.Ixdevik.Drawing;
 using Valdator.Ixdevik.Model;
 using CommunityToolkit.Mvvm.Input;
 using System.ComponentModel;
 using System.Windows.Input;
-using Windows.Foundation;
+using global::Windows.Foundation;
 
 public interface IEendraadschemaRenderTargetBindeable : INotifyPropertyChanged, IViewEvents {
   double CanvasScale { get; set; }

@@ -13,7 +13,6 @@ using Uno.UI.Media;
 using Uno.UI.Xaml;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Data;
-using Valdator.Ixdevik.UnoPlatform.Helpers;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Documents;
 using Microsoft.UI.Xaml.Input;
@@ -29,7 +28,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			{
 				public global::Microsoft.UI.Xaml.UIElement Build(
 					object __ResourceOwner_1
-					, Microsoft.UI.Xaml.TemplateMaterializationSettings __settings
+					, global::Uno.UI.TemplateMaterializationSettings __settings
 
 				)
 				{
