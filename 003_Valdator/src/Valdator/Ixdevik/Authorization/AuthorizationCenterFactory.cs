@@ -16,9 +16,9 @@ internal static class AuthorizationCenterFactory
     public static AuthorizationCenter CreateIxdevikAuthorizationCenter(
         string leaseFileDirectory,
         string localActivationKeyDirectory,
-        ISessionInformation sessionInformation,
-        IDeviceInfo localDeviceInfo,
-        IDeviceInfo remoteDeviceInfo,
+        Online.DeviceInfo.ISessionInformation sessionInformation,
+        Online.DeviceInfo.IDeviceInfo localDeviceInfo,
+        Online.DeviceInfo.IDeviceInfo remoteDeviceInfo,
         ResourceStore resourceStore)
     {
         var deviceInfo = new Online.DeviceInfo.IxdevikDeviceInfo(
@@ -41,11 +41,11 @@ internal static class AuthorizationCenterFactory
     private static ILeaseBasedAuthorizationCenter CreateLeaseBasedAuthorizationCenter(
         string leaseFileDirectory,
         ResourceStore resourceStore,
-        ISessionInformation sessionInformation,
-        IDeviceInfo deviceInfo)
+        Online.DeviceInfo.ISessionInformation sessionInformation,
+        Online.DeviceInfo.IDeviceInfo deviceInfo)
     {
         return new LeaseBasedAuthorizationCenter(CreateCache(leaseFileDirectory),
-            AdminCenterFactory.GetAdminCenter(),
+            Cloud.AdminCenterFactory.GetAdminCenter(),
             CreateSignatureVerifier(),
             CreateDateSource(),
             deviceInfo,
@@ -61,7 +61,7 @@ internal static class AuthorizationCenterFactory
     private static ISignatureVerifier CreateSignatureVerifier()
     {
         // Lease signatures are checked against the embedded public key.
-        return new RsaSignatureVerifier(AuthorizationCenter.Constants.RSA_PUBLIC_KEY_LEASE);
+        return new Online.RsaSignatureVerifier(AuthorizationCenter.Constants.RSA_PUBLIC_KEY_LEASE);
     }
 
     private static IDateSource CreateDateSource()

@@ -13,7 +13,7 @@ namespace Valdator.Ixdevik.Cloud
         {
             // Calling this again replaces the instance, so callers holding the old one keep its
             // HttpBackend.
-            m_adminCenter = new AdminCenterProxy(new HttpBackend(new System.Uri(Properties.Settings.Default.BackendAPIURL)), resourceStore);
+            m_adminCenter = new AdminCenterProxy(new HttpBackend(new System.Uri(ServiceHost.GetServiceLocator().GetRequiredService<IFileInfo>().GetFileName())), resourceStore);
         }
 
         public static IAdminCenter GetAdminCenter()

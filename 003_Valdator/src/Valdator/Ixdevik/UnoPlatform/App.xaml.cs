@@ -532,6 +532,8 @@ namespace Valdator.Ixdevik.UnoPlatform
                         sp.GetRequiredService<IUnoUserInterfaceService>()
                             .Init(navigator, MainWindow!);
 
+                        // The usage statistics post through the older admin-centre client.
+                        Valdator.Ixdevik.Cloud.AdminCenterFactory.InitAdminCenter(resources);
                         // Skip(1) drops the executable path, which is the first element
                         // returned by GetCommandLineArgs. The licence check runs in catalog mode
                         // too; only the startup document is left out there.

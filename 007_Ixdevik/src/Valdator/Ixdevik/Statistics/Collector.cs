@@ -370,7 +370,7 @@ namespace Valdator.Ixdevik.Statistics
 
         IConfigCenter GetAdminCenter()
         {
-            return AdminCenterFactory.GetAdminCenter();
+            return Cloud.AdminCenterFactory.GetAdminCenter();
         }
 
         /// <summary>

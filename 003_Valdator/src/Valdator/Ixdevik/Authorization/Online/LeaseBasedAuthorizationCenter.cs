@@ -389,7 +389,7 @@ namespace Valdator.Ixdevik.Authorization.Online
 
                // A valid lease past its StartWarning date counts as licensed but flagged, not
                // unlicensed.
-               var newState = ShouldWarnAboutLeaseExpiration(verifiedLease.Lease) ? LeaseBasedAuthorizationCenterState.Licensed_LeaseExpired : LeaseBasedAuthorizationCenterState.Licensed_Full;
+               var newState = ShouldWarnAboutLeaseExpiration(verifiedLease.Lease) ? LeaseBasedAuthorizationCenterState.Licensed_LeaseWarning : LeaseBasedAuthorizationCenterState.Licensed_LeaseOK;
                s_log.Info($"{nameof(SetStateBasedOnCachedLease)} -- Cached lease is valid, setting state to {newState}");
                SetState(verifiedLease.Lease, newState, stateDetails: null, contactWithAdminCenterFailed: contactWithAdminServerFailed);
           }
@@ -445,7 +445,7 @@ namespace Valdator.Ixdevik.Authorization.Online
                     return;
                }
 
-               var newState = ShouldWarnAboutLeaseExpiration(newLeaseFromAdminCenter.Lease) ? LeaseBasedAuthorizationCenterState.Licensed_LeaseExpired : LeaseBasedAuthorizationCenterState.Licensed_Full;
+               var newState = ShouldWarnAboutLeaseExpiration(newLeaseFromAdminCenter.Lease) ? LeaseBasedAuthorizationCenterState.Licensed_LeaseWarning : LeaseBasedAuthorizationCenterState.Licensed_LeaseOK;
                s_log.Info($"{nameof(SetStateBasedOnAdminCenterResponse)} -- Admin center returned valid lease, setting state to {newState}");
                SetState(newLeaseFromAdminCenter.Lease, newState, stateDetails: null);
           }
