@@ -22,7 +22,7 @@ internal static class ExportActions
 		}
 
 		_logger.Info(ResourceStrings.GetString(-1794987485) + filepath);
-		var exportResult = await options.ExportSensitivityBrixAsync(filepath);
+		var exportResult = await ((LicenseManager)options).ImportActivationFileAsync(filepath);
 
 		if (exportResult)
 		{

@@ -711,14 +711,14 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
     }
 
     /// <summary>
-    /// Not idle while the state is Unlicensed or Checking. Most visibility flags and CanActivate
+    /// Not idle while the state is NotStarted or Checking. Most visibility flags and CanActivate
     /// require idle, so those controls hide or disable during a check.
     /// </summary>
     private bool Idle
     {
         get
         {
-            return m_authorizationCenter.State != LicenseState.Unlicensed && m_authorizationCenter.State != LicenseState.Checking;
+            return m_authorizationCenter.State != LicenseState.NotStarted && m_authorizationCenter.State != LicenseState.Checking;
         }
     }
 
