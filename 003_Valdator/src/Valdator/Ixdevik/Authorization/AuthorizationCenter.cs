@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Timers;
 using System.Xml.Serialization;
-using Valdator.Extensions;
 using Valdator.Licening;
 using Valdator.Ixdevik.Authorization.LicenseFile;
 using Valdator.Ixdevik.Authorization.Online;

@@ -9,7 +9,7 @@ namespace Valdator.Ixdevik.Statistics
     /// fail to post are written as files under printerTasksPath and retried by a later instance.
     /// All threads are background threads, so they do not keep the process alive.
     /// </summary>
-    public class Collector
+    public class Collector : IStatisticsCollector
     {
         string fingerprint;
         /// <summary>
@@ -333,7 +333,7 @@ namespace Valdator.Ixdevik.Statistics
                     eventToPublish = reader.ReadToEnd();
                 }
 
-                Response postResponse = GetAdminCenter().Log(new LogRequest
+                Response<string> postResponse = GetAdminCenter().Log(new LogRequest
                 {
                     Data = eventToPublish
                 }).Result;
@@ -410,7 +410,7 @@ namespace Valdator.Ixdevik.Statistics
                     {
                         try
                         {
-                            Response postResponse = GetAdminCenter().Log(new LogRequest
+                            Response<string> postResponse = GetAdminCenter().Log(new LogRequest
                             {
                                 Data = theEvtStr
                             }).Result;

@@ -36,8 +36,8 @@ namespace Valdator.Ixdevik.Authorization.Online
           private readonly ILicenseCenter             m_adminCenter                = null;
           private readonly ISignatureVerifier         m_signatureVerifier          = null;
           private readonly IDateSource                m_dateSource                 = null;
-          private readonly IDeviceInfo                m_deviceInfo                 = null;
-          private readonly ISessionInformation        m_sessionInformation         = null;
+          private readonly Online.DeviceInfo.IDeviceInfo               m_deviceInfo                 = null;
+          private readonly Online.DeviceInfo.ISessionInformation       m_sessionInformation         = null;
           private readonly ResourceStore              m_resourceStore              = null;
 
           public int STATUS_CODE_LICENSE_NOT_FOUND = 99;
@@ -51,8 +51,8 @@ namespace Valdator.Ixdevik.Authorization.Online
                                                ILicenseCenter        adminCenter,
                                                ISignatureVerifier    signatureVerifier,
                                                IDateSource           dateSource,
-                                               IDeviceInfo           deviceInfo,
-                                               ISessionInformation   sessionInformation,
+                                               Online.DeviceInfo.IDeviceInfo deviceInfo,
+                                               Online.DeviceInfo.ISessionInformation sessionInformation,
                                                ResourceStore         resourceStore)
           {
                m_cache = cache ?? throw new ArgumentNullException(nameof(cache));
@@ -132,7 +132,7 @@ namespace Valdator.Ixdevik.Authorization.Online
           }
 
 
-          public IDeviceInfo DeviceInfo => m_deviceInfo;
+          public Online.DeviceInfo.IDeviceInfo DeviceInfo => m_deviceInfo;
 
           #region Public interface
 
