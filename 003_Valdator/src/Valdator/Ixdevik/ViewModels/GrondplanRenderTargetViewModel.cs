@@ -468,8 +468,8 @@ public partial class GrondplanRenderTargetViewModel : RenderTargetBaseViewModel,
                     return false;
                 }
             }
-            else if (m_clipboardManager.ContainsData(ClipboardFormats.Image) &&
-                     m_clipboardManager.TryGetData(ClipboardFormats.Image, out SourceImage img))
+            else if (m_clipboardManager.ContainsData(ClipboardFormats.Bitmap) &&
+                     m_clipboardManager.TryGetData(ClipboardFormats.Bitmap, out SourceImage img))
             {
                 Figuur figuur = new()
                 {

@@ -156,7 +156,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
             if (data is IMatrix bitmapStream)
             {
                 using var memory = new System.IO.MemoryStream();
-                bitmapStream.SaveToStream(memory, ImageFormat.Png);
+                bitmapStream.SaveToStream(memory, Valdator.Drawing.ImageFormat.Png);
                 _format = ValdatorBitmapFormat;
                 _data = memory.ToArray();
 
@@ -304,7 +304,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
         public void SetText(string text)
         {
             // The sequence number is recorded only after a successful write.
-            if (!TryClipboard(nameof(SetText), () => { _osClipboardBridge.SetText(text); return; }))
+            if (!TryClipboard(nameof(SetText), () => { _osClipboardBridge.SetName(text); return; }))
             {
                 return; // Error already logged in TryClipboard; clipboard write failed.
             }
