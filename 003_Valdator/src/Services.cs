@@ -243,7 +243,7 @@ public interface IPackageInfo
 {
     uint GetVersion();
     void SetSignature(byte[] signature);
-    void SetName(string name);
+    void SetText(string text);
     string GetName();
     bool IsSigned();
     bool IsValid();
