@@ -137,7 +137,7 @@ public sealed class DialogService2 : IApplicationDialogService
         // A null document returns false without opening the editor.
         if (document == null)
             return false;
-        var vm = new GrondplanPagesEditorViewModel(document, textStore);
+        var vm = new GrondplanPagesEditorViewModel(document, new TrapRenderer(), ServiceHost.GetServiceLocator().GetRequiredService<ILicenseState>(), ServiceHost.GetServiceLocator().GetRequiredService<IMessageBoxService>(), textStore.GetString("Text.Titel"), textStore.GetString("Text.Situatieschema"));
 
         var r = await presenter.PresentAsync(vm, DialogChrome2.Overlay, textStore.GetString(ResourceStrings.GetString(-1794986687)), DialogSizing.Default);
         if (r != MessageResult.Ok)

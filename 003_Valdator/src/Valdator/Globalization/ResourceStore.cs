@@ -9,5 +9,9 @@ namespace Valdator.Globalization
     /// </summary>
     public class ResourceStore : AbstractIxdevikResourceStore
     {
+        /// <summary>
+        /// The store the start published; null before.
+        /// </summary>
+        public static ResourceStore Global => IxdevikResourceStore<ResourceStore>.Global;
     }
 }

@@ -37,6 +37,19 @@ public partial class ConductorColorEditorViewModel :
     public ITextStore? ResourceStore => _resourceStore;
 
     /// <summary>
+    /// Shows the given conductors as rows, in their order; the rows edit those models.
+    /// </summary>
+    public void Initialize(List<GeleiderKleur> colors)
+    {
+        _conductors.Clear();
+        foreach (var color in colors)
+        {
+            _conductors.Add(new ConductorColorItemViewModel(color));
+        }
+        NotifyMoveCommandsChanged();
+    }
+
+    /// <summary>
     /// Items edit their GeleiderKleur in place, so this holds the edited models in the current row
     /// order. Only ConductorColorItemViewModel rows are included.
     /// </summary>
@@ -191,6 +204,20 @@ public class ConductorColorItemViewModel :
     }
 
     internal GeleiderKleur Model { get; }
+
+    /// <summary>
+    /// A row of its own around a new model with the same colours, label and function.
+    /// </summary>
+    public ConductorColorItemViewModel Copy()
+    {
+        return new ConductorColorItemViewModel(new GeleiderKleur
+        {
+            Kleur1 = Model.Kleur1,
+            Kleur2 = Model.Kleur2,
+            KleurTekst = Model.KleurTekst,
+            Functie = Model.Functie,
+        });
+    }
 
     public string ColorLabel
     {

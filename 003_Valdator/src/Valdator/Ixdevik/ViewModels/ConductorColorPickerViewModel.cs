@@ -56,6 +56,32 @@ public partial class ConductorColorPickerViewModel : ObservableObject, IConducto
 
     public ITextStore ResourceStore => _resourceStore;
 
+    /// <summary>
+    /// Starts from the given colour: the preset with the same colours is selected, on the tab that
+    /// holds it; a colour no preset has is shown on the compose tab. Null starts with no colour.
+    /// </summary>
+    public void Initialize(GeleiderKleur? color)
+    {
+        if (color == null)
+        {
+            return;
+        }
+        foreach (var (presets, tab) in new[] { (_standardColors, 0), (_utpColors, 1) })
+        {
+            foreach (var preset in presets)
+            {
+                if (preset is ConductorColorItemViewModel vm && AreEqual(vm, color))
+                {
+                    ActiveTabIndex = tab;
+                    SelectedPreset = vm;
+                    return;
+                }
+            }
+        }
+        ActiveTabIndex = 2;
+        CustomColor = new ConductorColorItemViewModel(color).Copy();
+    }
+
     public string PickColor1Title => ComposePickColorTitle(Color1Text);
 
     public string PickColor2Title => ComposePickColorTitle(Color2Text);

@@ -19,6 +19,22 @@ public partial class GrondplanPageSchaalViewModel : ObservableObject, IGrondplan
         private readonly ITextStore _resourceStore;
         private const string MillimetreFormat = "0.0";
 
+    /// <summary>
+    /// The dialog edits a page of its own holding the page's print-scale values.
+    /// </summary>
+    public GrondplanPageSchaalViewModel(GrondplanPage page, ITextStore resourceStore)
+    {
+        _resourceStore = resourceStore;
+        _clone = new GrondplanPage
+        {
+            PrintSchaalMode = page.PrintSchaalMode,
+            PrintSchaalTeller = page.PrintSchaalTeller,
+            PrintSchaalNoemer = page.PrintSchaalNoemer,
+            PrintSchaalSymbolenHoogte = page.PrintSchaalSymbolenHoogte,
+            KringLetterTekstGrootte = page.KringLetterTekstGrootte,
+        };
+    }
+
     public ITextStore ResourceStore => _resourceStore;
 
     public event EventHandler? Confirmed;

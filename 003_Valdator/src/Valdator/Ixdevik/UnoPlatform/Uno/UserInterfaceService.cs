@@ -389,7 +389,7 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
       return false;
     }
 
-    var vm = new GrondplanPagesEditorViewModel(document, m_resourceStore);
+    var vm = new GrondplanPagesEditorViewModel(document, new TrapRenderer(), ServiceHost.GetServiceLocator().GetRequiredService<ILicenseState>(), ServiceHost.GetServiceLocator().GetRequiredService<IMessageBoxService>(), m_resourceStore.GetString("Text.Titel"), m_resourceStore.GetString("Text.Situatieschema"));
     var page = new GrondplanPagesEditorPage(vm);
     var result = await DialogService.ShowChromelessDialogAsync(page, title: null, viewModel: vm);
     if (result != MessageResult.Ok)
