@@ -174,9 +174,9 @@ public partial class ConductorColorPickerViewModel : ObservableObject, IConducto
         Cancelled?.Invoke(this, EventArgs.Empty);
     }
 
-    ICommand ICommandSource.AcceptCommand => ConfirmCommand;
+    ICommand ICommandSource.EnableCommand => ConfirmCommand;
 
-    ICommand ICommandSource.CancelCommand => CancelCommand;
+    ICommand ICommandSource.DisableCommand => CancelCommand;
 
     /// <summary>
     /// The null checks let the captions fall back to an empty string when a lookup returns null.

@@ -82,8 +82,8 @@ namespace Valdator.Ixdevik.ViewModels
 		/// <summary>
 		/// Exposes the generated commands as the dialog's accept and cancel actions.
 		/// </summary>
-		System.Windows.Input.ICommand ICommandSource.AcceptCommand => ConfirmCommand;
-		System.Windows.Input.ICommand ICommandSource.CancelCommand => CancelCommand;
+		System.Windows.Input.ICommand ICommandSource.EnableCommand => ConfirmCommand;
+		System.Windows.Input.ICommand ICommandSource.DisableCommand => CancelCommand;
 		#endregion
 
 		#region navigation commands

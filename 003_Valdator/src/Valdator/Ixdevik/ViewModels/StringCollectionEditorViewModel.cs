@@ -99,8 +99,8 @@ namespace Valdator.Ixdevik.ViewModels
 		#endregion
 
 		#region Explicit Interface
-		System.Windows.Input.ICommand ICommandSource.AcceptCommand => ConfirmCommand;
-		System.Windows.Input.ICommand ICommandSource.CancelCommand => CancelCommand;
+		System.Windows.Input.ICommand ICommandSource.EnableCommand => ConfirmCommand;
+		System.Windows.Input.ICommand ICommandSource.DisableCommand => CancelCommand;
 
 		#endregion
 	}

@@ -108,9 +108,9 @@ public partial class PrivacySettingsViewModel : ObservableObject, IPrivacySettin
         OnPropertyChanged(string.Empty);
     }
 
-    ICommand ICommandSource.AcceptCommand => SavePreferenceCommand;
+    ICommand ICommandSource.EnableCommand => SavePreferenceCommand;
 
-    ICommand ICommandSource.CancelCommand => DismissCommand;
+    ICommand ICommandSource.DisableCommand => DismissCommand;
 
     [RelayCommand]
     private async Task RereadNoticeAsync()
