@@ -41,7 +41,7 @@ namespace Valdator.Ixdevik.UnoPlatform
         // Bitmap cache. Keyed by resource identifier and screen density. Backs the synchronous GetImage.
         private static readonly ConcurrentDictionary<(ImageResourceKind resource, float density), SKBitmap> s_bitmapCache = new();
 
-        public override RenderedImage GetImage(ImageResourceKind resource)
+        public override IMatrix GetImage(ImageResourceKind resource)
         {
             // The cache key includes the density read at call time, so a density change renders
             // and caches a new bitmap instead of reusing one drawn for the old density. GetOrAdd

@@ -6,7 +6,7 @@ namespace Valdator.Ixdevik.UnoPlatform
     /// </summary>
     public abstract class ResourceStoreBase
     {
-        public abstract RenderedImage GetImage(ImageResourceKind resource);
+        public abstract IMatrix GetImage(ImageResourceKind resource);
     }
 
     /// <summary>
