@@ -8,11 +8,11 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
 	{
 		public object Convert(object value, Type targetType, object parameter, string language)
 		{
-			// Only the two verification states count as checking; any other state, null or
+			// Checking and the state before the first check count as checking; any other state, null or
 			// non-LicenseState value counts as not checking.
 			var isChecking = value is LicenseState state &&
-							 (state == LicenseState.LicenseVerficationStarted ||
-							  state == LicenseState.LicenseVerficationPeriferal);
+							 (state == LicenseState.Checking ||
+							  state == LicenseState.NotStarted);
 
 			// The "inverse" parameter flips the result, so one converter can show a spinner while
 			// checking and hide other content at the same time.
