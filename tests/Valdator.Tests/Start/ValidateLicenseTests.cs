@@ -28,11 +28,15 @@ public class ValidateLicenseTests
         services.RegisterInstance<IClock, TimeSourceProvider>(new TimeSourceProvider());
         services.RegisterInstance<ITextStore, DerivedMarker>(texts);
         services.RegisterInstance<IActivationService, PrivacyConsentService>(new PrivacyConsentService(settings, null, messages, null));
+        services.RegisterInstance<IFileInfo, RenderSettings>(new RenderSettings());
 
         StartupValidation result = await AppBootstrap.ValidateLicenseAsync(ServiceHost.GetServiceLocator(), new[] { "plan.ixdevik" });
 
         Assert.True(result.Continue);
         Assert.Equal("plan.ixdevik", result.DocumentPath);
+        // The start queues it for opening: its extension is the program's own file type.
+        Assert.True(new DocumentOpenQueue().ConfirmAction(result.DocumentPath));
+        Assert.False(new DocumentOpenQueue().ConfirmAction("plan.txt"));
         Assert.Equal(LicenseState.Unlicensed_Demo, manager.State);
     }
 }
