@@ -26,7 +26,7 @@ public sealed class DocumentExporter : IDocumentExporter
 
     public void ExportDocument(string type, Document document, string title, ExportFormat exportType)
     {
-        if (!HostEnvironment.CreatePlatform().IsUnitTesting())
+        if (!HostEnvironment.CreatePlatform().IsDirty())
         {
             new System.Threading.Thread(() =>
             {

@@ -123,7 +123,7 @@ namespace Valdator.Ixdevik.ViewModels
 		private async Task PrintPage()
 		{
 			string documentXml;
-			if (!HostEnvironment.CreatePlatform().IsVerified())
+			if (!HostEnvironment.CreatePlatform().IsDirty())
 			{
 				#pragma warning disable CA2000 // Dispose objects before losing scope
 				new System.Threading.Thread(new ThreadStart(() =>

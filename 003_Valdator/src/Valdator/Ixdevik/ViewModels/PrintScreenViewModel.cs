@@ -572,7 +572,7 @@ public partial class PrintScreenViewModel : ObservableObject, IPrintScreenBindea
     [RelayCommand]
     private async Task PrintDocumentAsync()
     {
-        if (!HostEnvironment.CreatePlatform().IsValid())
+        if (!HostEnvironment.CreatePlatform().IsDirty())
         {
             new Thread(() =>
             {
