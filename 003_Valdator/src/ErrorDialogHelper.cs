@@ -1,4 +1,3 @@
-using Valdator.Ixdevik.Uno.Helpers;
 using log4net;
 using System;
 using System.Reflection;
@@ -21,7 +20,7 @@ public static class ErrorDialogHelper
             try
             {
                 // Failures in the service logger are swallowed so that the dialog is still shown.
-                AppState.GetServices()?.GetLogger()?.Error(exception);
+                AppState.GetServices()?.GetStatisticsCollector()?.Error(exception);
             }
             catch
             {
