@@ -12,7 +12,7 @@ internal sealed class ArchiveExtractor : IDirectoryArchiver
 
     private static string UnpackingTempSuffix => ResourceStrings.GetString(-1794912916);
 
-    public string FindAssemblyPathInDirectory(DirectoryInfo directory)
+    public string GetArchiveName(DirectoryInfo directory)
     {
         foreach (var childDirectory in directory.EnumerateDirectories())
         {

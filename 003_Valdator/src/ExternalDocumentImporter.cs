@@ -11,7 +11,7 @@ internal sealed class ExternalDocumentImporter : IDirectoryArchiver
         ".dpl"
     };
 
-    public string TryGetLogicalMicrocontrollerFilePath(DirectoryInfo dir)
+    public string GetArchiveName(DirectoryInfo dir)
     {
         // Returns the first file with a matching extension in enumeration order, or null if none
         // matches.

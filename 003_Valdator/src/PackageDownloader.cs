@@ -84,7 +84,7 @@ public sealed class PackageDownloader : IFileExporter
         var folder = new DirectoryInfo(folderFullName);
 
 		folder.Create();
-        var result = _metadataStore.FindExistingFile(folder);
+        var result = _metadataStore.GetArchiveName(folder);
         if (result is { } local)
         {
             return local;
