@@ -298,7 +298,7 @@ public static class AppUtilities
 		}
 
 		using var layoutNameFont = palette.CreateLabel(canvas, IRenderPalette.TextStyleOne, 48f, true);
-		using var paint = palette.CreatePaint(Color.LightGray);
+		using var paint = palette.HandleBrush(Color.LightGray);
 		
 		var spacingX = canvas.MeasureText(test, layoutNameFont);
 		
@@ -326,7 +326,7 @@ public static class AppUtilities
 		}
 
 		using var layoutNameFont = palette.CreateLabel(canvas, IRenderPalette.TextStyleOne, 24f, true);
-		using var paint = palette.CreatePaint(Color.LightGray);
+		using var paint = palette.HandleBrush(Color.LightGray);
 		var textsize = canvas.MeasureText(test, layoutNameFont);
 
 		var textRect = new Rectangle2D(clip.Left, clip.Top+(float)1/4060, clip.Width, textsize.Height);

@@ -6,6 +6,7 @@ using Valdator.Ixdevik;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.Model.Actions;
 using Valdator.Ixdevik.ViewModels;
+using Valdator.Ixdevik.Platform;
 
 public sealed class GrondplanSelectionHandler : InteractionBase
 {

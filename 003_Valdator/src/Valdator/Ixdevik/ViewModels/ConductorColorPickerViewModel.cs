@@ -56,6 +56,32 @@ public partial class ConductorColorPickerViewModel : ObservableObject, IConducto
 
     public ITextStore ResourceStore => _resourceStore;
 
+    /// <summary>
+    /// Starts from the given colour: the preset with the same colours is selected, on the tab that
+    /// holds it; a colour no preset has is shown on the compose tab. Null starts with no colour.
+    /// </summary>
+    public void Initialize(GeleiderKleur? color)
+    {
+        if (color == null)
+        {
+            return;
+        }
+        foreach (var (presets, tab) in new[] { (_standardColors, 0), (_utpColors, 1) })
+        {
+            foreach (var preset in presets)
+            {
+                if (preset is ConductorColorItemViewModel vm && AreEqual(vm, color))
+                {
+                    ActiveTabIndex = tab;
+                    SelectedPreset = vm;
+                    return;
+                }
+            }
+        }
+        ActiveTabIndex = 2;
+        CustomColor = new ConductorColorItemViewModel(color).Copy();
+    }
+
     public string PickColor1Title => ComposePickColorTitle(Color1Text);
 
     public string PickColor2Title => ComposePickColorTitle(Color2Text);
@@ -148,9 +174,9 @@ public partial class ConductorColorPickerViewModel : ObservableObject, IConducto
         Cancelled?.Invoke(this, EventArgs.Empty);
     }
 
-    ICommand ICommandSource.AcceptCommand => ConfirmCommand;
+    ICommand ICommandSource.EnableCommand => ConfirmCommand;
 
-    ICommand ICommandSource.CancelCommand => CancelCommand;
+    ICommand ICommandSource.DisableCommand => CancelCommand;
 
     /// <summary>
     /// The null checks let the captions fall back to an empty string when a lookup returns null.
