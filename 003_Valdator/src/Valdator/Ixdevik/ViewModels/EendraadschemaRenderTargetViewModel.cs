@@ -32,7 +32,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
     private bool m_maxKringenReached = false;
     private bool m_freeDrawing = false;
     private bool m_renderNaamKring = false;
-    private EditMode m_mode;
+    private global::EditMode m_mode;
     private Node m_nodeThatShouldBeSelected;
     private Vector2D? m_worldPosMouseDragStart;
     private Vector2D? m_worldPosNodeDragStart;
@@ -220,7 +220,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
             return area;
         }
     }
-    public EditMode Mode
+    public global::EditMode Mode
     {
         get => m_mode;
         set
@@ -230,7 +230,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
             // Switching to select mode drops the template and selects the node remembered during
             // add mode; any other mode clears the selection.
             Node nodeToSelect = null;
-            if (value == EditMode.Select)
+            if (value == global::EditMode.Select)
             {
                 nodeToSelect = m_nodeThatShouldBeSelected;
                 NodeTemplateToAdd = null;
@@ -896,7 +896,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
             return;
         }
 
-        if (Mode == EditMode.Select)
+        if (Mode == global::EditMode.Select)
         {
             this.SetSelection(clickedNode, false);
         }
@@ -946,7 +946,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
                 editable = newSatellite as IHasAbbreviation;
                 if (editable == null)
                 {
-                    DrawingModeChangeRequest?.Invoke(this, new MarkEventArgs(EditMode.Select));
+                    DrawingModeChangeRequest?.Invoke(this, new MarkEventArgs(global::EditMode.Select));
                 }
             }
             else if (clickedNode != null
@@ -1406,13 +1406,13 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
 
         if (mouseButton.LeftButton)
         {
-            if (Mode == EditMode.Select)
+            if (Mode == global::EditMode.Select)
             {
                 HandleLeftMouseButtonDown_SelectMode(clickedNode, worldPos);
                 return;
             }
 
-            if (Mode == EditMode.Add && NodeTemplateToAdd != null)
+            if (Mode == global::EditMode.Add && NodeTemplateToAdd != null)
             {
                 HandleLeftMouseButtonDown_AddMode(clickedNode, worldPos);
                 return;
@@ -1427,7 +1427,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
     private void OnDoubleTapped2(Vector2D worldPos)
     {
         // Not editing anything (yet) if we're not in Select Mode, so abort
-        if (Mode != EditMode.Select)
+        if (Mode != global::EditMode.Select)
         {
             return;
         }
@@ -1446,9 +1446,9 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
         if (switchToSelectMode)
         {
             this.SetSelection(node, false);
-            if (Mode != EditMode.Select)
+            if (Mode != global::EditMode.Select)
             {
-                DrawingModeChangeRequest?.Invoke(this, new MarkEventArgs(EditMode.Select));
+                DrawingModeChangeRequest?.Invoke(this, new MarkEventArgs(global::EditMode.Select));
             }
         }
         EditableDoubleClicked?.Invoke(this, new ItemEventArgs(editable, new NodeEditableGeometry(node)));
@@ -1811,7 +1811,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
     {
         // If this method should be used on android it needs a way to check if
         // it has been called before.
-        if (mouseButton.RightButton && Mode == EditMode.Select && clickedNode != null && clickedNode is { IsSatellite: true })
+        if (mouseButton.RightButton && Mode == global::EditMode.Select && clickedNode != null && clickedNode is { IsSatellite: true })
         {
             clickedNode.Hoek = clickedNode.Hoek + 90;
         }
@@ -1903,7 +1903,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
         // right-clicking a satellite goes on to rotation.
         if (mouseButton.RightButton && clickedNode != null && !clickedNode.IsSatellite)
         {
-            if (Mode == EditMode.Select)
+            if (Mode == global::EditMode.Select)
             {
                 HandleRightMouseButtonDown(clickedNode);
             }

@@ -71,7 +71,7 @@ namespace Valdator.Ixdevik.ViewModels
             instellingen.Bib.PropertyChanged += _bibPropertyChangedHandler;
             // This must come after ToolboxViewModel is assigned, because the DrawingMode setter
             // copies the toolbox's selected node into NodeTemplateToAdd.
-            DrawingMode = EditMode.Add;
+            DrawingMode = global::EditMode.Add;
         }
 
         [RelayCommand]
@@ -91,7 +91,7 @@ namespace Valdator.Ixdevik.ViewModels
         [RelayCommand]
         private void SetDrawModeAdd()
         {
-            DrawingMode = EditMode.Add;
+            DrawingMode = global::EditMode.Add;
             OnPropertyChanged(nameof(IsModeDraw));
             OnPropertyChanged(nameof(IsModeSelect));
         }
@@ -99,7 +99,7 @@ namespace Valdator.Ixdevik.ViewModels
         [RelayCommand]
         private void SetDrawModeSelect()
         {
-            DrawingMode = EditMode.Select;
+            DrawingMode = global::EditMode.Select;
             OnPropertyChanged(nameof(IsModeDraw));
             OnPropertyChanged(nameof(IsModeSelect));
         }
@@ -109,7 +109,7 @@ namespace Valdator.Ixdevik.ViewModels
         {
             // The mode is checked again here because Execute can be invoked without CanExecute
             // being consulted first.
-            if (DrawingMode != EditMode.Select)
+            if (DrawingMode != global::EditMode.Select)
             {
                 return;
             }
@@ -119,13 +119,13 @@ namespace Valdator.Ixdevik.ViewModels
 
         private bool CanDecrementChildIndex()
         {
-            return DrawingMode == EditMode.Select;
+            return DrawingMode == global::EditMode.Select;
         }
 
         [RelayCommand(CanExecute = nameof(CanIncrementChildIndex))]
         void IncrementChildIndex()
         {
-            if (DrawingMode != EditMode.Select)
+            if (DrawingMode != global::EditMode.Select)
             {
                 return;
             }
@@ -135,7 +135,7 @@ namespace Valdator.Ixdevik.ViewModels
 
         private bool CanIncrementChildIndex()
         {
-            return DrawingMode == EditMode.Select;
+            return DrawingMode == global::EditMode.Select;
         }
 
         [RelayCommand(CanExecute = nameof(CanDeleteSelected))]
@@ -143,7 +143,7 @@ namespace Valdator.Ixdevik.ViewModels
         {
             // In Select mode the diagram selection is deleted. In Add mode only a selected
             // favourite in the visible favourites tab is deleted; otherwise nothing happens.
-            if (DrawingMode == EditMode.Select)
+            if (DrawingMode == global::EditMode.Select)
             {
                 RenderTargetViewModel.DeleteSelectedNodes();
             }
@@ -155,13 +155,13 @@ namespace Valdator.Ixdevik.ViewModels
 
         private bool CanDeleteSelected()
         {
-            return DrawingMode == EditMode.Select || (ToolboxViewModel.FavoritesVisible && ToolboxViewModel.SelectedNode != null);
+            return DrawingMode == global::EditMode.Select || (ToolboxViewModel.FavoritesVisible && ToolboxViewModel.SelectedNode != null);
         }
 
         [RelayCommand(CanExecute = nameof(CanCutSelected))]
         void CutSelected()
         {
-            if (DrawingMode != EditMode.Select)
+            if (DrawingMode != global::EditMode.Select)
             {
                 return;
             }
@@ -171,13 +171,13 @@ namespace Valdator.Ixdevik.ViewModels
 
         private bool CanCutSelected()
         {
-            return DrawingMode == EditMode.Select;
+            return DrawingMode == global::EditMode.Select;
         }
 
         [RelayCommand(CanExecute = nameof(CanCopySelected))]
         void CopySelected()
         {
-            if (DrawingMode != EditMode.Select)
+            if (DrawingMode != global::EditMode.Select)
             {
                 return;
             }
@@ -203,14 +203,14 @@ namespace Valdator.Ixdevik.ViewModels
 
         private bool CanCopySelected()
         {
-            return DrawingMode == EditMode.Select;
+            return DrawingMode == global::EditMode.Select;
         }
 
         [RelayCommand(CanExecute = nameof(CanFindOnFloorplan))]
         public void FindOnFloorplan()
         {
             Node? node = null;
-            if (DrawingMode == EditMode.Select)
+            if (DrawingMode == global::EditMode.Select)
             {
                 // In Select mode only an exactly-single selection can be located. Zero or multiple
                 // selected nodes give no result.
@@ -221,7 +221,7 @@ namespace Valdator.Ixdevik.ViewModels
                     node = nodes[0];
                 }
             }
-            else if (DrawingMode == EditMode.Add)
+            else if (DrawingMode == global::EditMode.Add)
             {
                 node = ToolboxViewModel.SelectedNode;
             }
@@ -256,7 +256,7 @@ namespace Valdator.Ixdevik.ViewModels
             if (node != null)
             {
                 // Switch to selection mode and select the node (even if it is in a composite/macro).
-                DrawingMode = EditMode.Select;
+                DrawingMode = global::EditMode.Select;
                 ScrollToAndSelectNode(node);
                 return;
             }
@@ -268,7 +268,7 @@ namespace Valdator.Ixdevik.ViewModels
             {
                 // A loose symbol lives in the toolbox and not in the diagram, so Add mode is
                 // needed to show it there.
-                DrawingMode = EditMode.Add;
+                DrawingMode = global::EditMode.Add;
                 ToolboxViewModel.ShowAndSelectGrondplanNode(looseInfo);
             }
         }
@@ -278,7 +278,7 @@ namespace Valdator.Ixdevik.ViewModels
             // Select mode is set before selecting, so the selection is not dropped by the mode
             // change. Zoom is reset before scrolling so that the scroll position matches the
             // default scale.
-            DrawingMode = EditMode.Select;
+            DrawingMode = global::EditMode.Select;
             RenderTargetViewModel.SetSelection(node, false);
             RenderTargetViewModel.CanvasScale = RenderTargetViewModel.DefaultZoomLevel;
             RenderTargetViewModel.BringNodeIntoView(node, true);
@@ -320,7 +320,7 @@ namespace Valdator.Ixdevik.ViewModels
         /// <summary>
         /// Gets/sets what the situation editor will accept/ignore/... as input.
         /// </summary>
-        public EditMode DrawingMode
+        public global::EditMode DrawingMode
         {
             // The mode is stored on the render target and not here, so reading it always reflects
             // changes the render target makes itself.
@@ -339,7 +339,7 @@ namespace Valdator.Ixdevik.ViewModels
                 // On entering Add mode the render target gets the toolbox selection as the node to
                 // place, so the next click adds that symbol. A null toolbox selection is passed on
                 // as null.
-                if(RenderTargetViewModel.Mode == EditMode.Add)
+                if(RenderTargetViewModel.Mode == global::EditMode.Add)
                 {
                     RenderTargetViewModel.NodeTemplateToAdd = ToolboxViewModel?.SelectedNode;
                 }
@@ -367,7 +367,7 @@ namespace Valdator.Ixdevik.ViewModels
         {
             get
             {
-                return DrawingMode == EditMode.Select;
+                return DrawingMode == global::EditMode.Select;
             }
         }
 
@@ -378,7 +378,7 @@ namespace Valdator.Ixdevik.ViewModels
         {
             get
             {
-                return DrawingMode == EditMode.Add;
+                return DrawingMode == global::EditMode.Add;
             }
         }
         #endregion
@@ -453,7 +453,7 @@ namespace Valdator.Ixdevik.ViewModels
         {
             get
             {
-                return m_renderTargetViewModel.Mode == EditMode.Select && m_renderTargetViewModel.SelectedNodes.Count > 0;
+                return m_renderTargetViewModel.Mode == global::EditMode.Select && m_renderTargetViewModel.SelectedNodes.Count > 0;
             }
         }
 
@@ -461,7 +461,7 @@ namespace Valdator.Ixdevik.ViewModels
         {
             get
             {
-                return RenderTargetViewModel.Mode == EditMode.Add && ToolboxViewModel.FavoritesVisible;
+                return RenderTargetViewModel.Mode == global::EditMode.Add && ToolboxViewModel.FavoritesVisible;
             }
         }
 
@@ -481,7 +481,7 @@ namespace Valdator.Ixdevik.ViewModels
         {
             get
             {
-                return RenderTargetViewModel.Mode == EditMode.Add;
+                return RenderTargetViewModel.Mode == global::EditMode.Add;
             }
         }
 
@@ -496,7 +496,7 @@ namespace Valdator.Ixdevik.ViewModels
                 // and is actually present there. The second case needs Add mode, loose symbols
                 // enabled, and a toolbox node present on the floorplan.
                 return (IsSomethingSelected && RenderTargetViewModel.SelectedNodes.Count == 1 && RenderTargetViewModel.SelectedNodes[0].ToonOpGrondplan == JaNee.Ja && Document.ContainsNodeOnGrondplan(RenderTargetViewModel.SelectedNodes[0].Id)) ||
-                      (DrawingMode == EditMode.Add    && Instellingen != null && Instellingen.LosseSymbolen && ToolboxViewModel.SelectedNode != null && Document.ContainsNodeOnGrondplan(ToolboxViewModel.SelectedNode.Id));
+                      (DrawingMode == global::EditMode.Add    && Instellingen != null && Instellingen.LosseSymbolen && ToolboxViewModel.SelectedNode != null && Document.ContainsNodeOnGrondplan(ToolboxViewModel.SelectedNode.Id));
             }
         }
 
@@ -613,7 +613,7 @@ namespace Valdator.Ixdevik.ViewModels
             }
         } = new Document();
 
-        public INavigationService? NavigationService { get; set; }
+        internal INavigationService? NavigationService { get; set; }
 
         private IFileDialogService FileDialogService { get; set; }
         private IMessageBoxService MessageDialogService { get; set; }
@@ -675,7 +675,7 @@ namespace Valdator.Ixdevik.ViewModels
 
             // Switching to Add mode and selecting the new favourite makes it the template to place
             // right away.
-            DrawingMode = EditMode.Add;
+            DrawingMode = global::EditMode.Add;
             ToolboxViewModel.SelectedNode = clip;
             return clip;
         }
@@ -691,10 +691,9 @@ namespace Valdator.Ixdevik.ViewModels
         /// </summary>
         public async Task<CustomNode?> ImportSymbolAsync()
         {
-            (MessageResult, string path) tuple = await FileDialogService.ShowOpenFileDialogAsync(
-                FileDialogService.Symbols4ExtensionFilter + FileDialogService.AllowedCadExtensionFilter);
+            (MessageResult, string path) tuple = await FileDialogService.OpenFileDialogAsync(s_symbolFileFilters, string.Empty);
             // A cancelled dialog or an empty path yields null, and the caller then stops.
-            if (tuple.Item1 != MessageResult.OK || tuple.Item2.Length == 0)
+            if (tuple.Item1 != MessageResult.Ok || tuple.Item2.Length == 0)
             {
                 return null;
             }
@@ -755,7 +754,7 @@ namespace Valdator.Ixdevik.ViewModels
             // overwrite NodeTemplateToAdd with a toolbox node.
             ToolboxViewModel.ClearSelection();
 
-            DrawingMode = EditMode.Add;
+            DrawingMode = global::EditMode.Add;
             // This is set after switching to Add mode, because the DrawingMode setter would
             // otherwise replace it with the toolbox selection.
             RenderTargetViewModel.NodeTemplateToAdd = cutCopy;
@@ -781,7 +780,7 @@ namespace Valdator.Ixdevik.ViewModels
 
             copy.GenerateNewIds();
 
-            DrawingMode = EditMode.Add;
+            DrawingMode = global::EditMode.Add;
             return copy;
         }
         #endregion
@@ -838,7 +837,7 @@ namespace Valdator.Ixdevik.ViewModels
         private void m_renderTargetViewModel_AfterCut(object? sender, EventArgs e)
         {
             // After the cut nodes have been placed, the editor returns to Select mode.
-            DrawingMode = EditMode.Select;
+            DrawingMode = global::EditMode.Select;
         }
 
         private void ToolboxPropertyChanged(object? sender, PropertyChangedEventArgs e)

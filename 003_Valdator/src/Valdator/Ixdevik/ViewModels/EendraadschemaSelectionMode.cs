@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Valdator.Ixdevik.Diagnostics.StartupProfiler;
+using static Valdator.Ixdevik.Diagnostics.StartupProfiler;
 
 namespace Valdator.Ixdevik.ViewModels
 {

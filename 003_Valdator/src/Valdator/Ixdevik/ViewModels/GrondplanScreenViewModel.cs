@@ -1199,7 +1199,7 @@ namespace Valdator.Ixdevik.ViewModels
             }
         }
 
-        public INavigationService? NavigationService { get; set; }
+        internal INavigationService? NavigationService { get; set; }
 
         public GrondplanPage? CurrentPage => RenderTargetViewModel.CurrentPage;
 

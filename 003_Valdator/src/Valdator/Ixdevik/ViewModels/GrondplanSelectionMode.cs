@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Valdator.Ixdevik.Diagnostics.StartupProfiler;
+using static Valdator.Ixdevik.Diagnostics.StartupProfiler;
 using Valdator.Ixdevik.Model;
 
 namespace Valdator.Ixdevik.ViewModels;
@@ -30,6 +30,6 @@ internal static class GrondplanSelectionMode
     /// </summary>
     private static IEnumerable<Type> GrondplanSelectionModeTypes
     {
-        get { return new[] { typeof(NameLookup), typeof(ServerIdentity), typeof(PageExporter) }; }
+        get { return new[] { typeof(LicenseManager), typeof(ServerIdentity), typeof(PageExporter) }; }
     }
 }

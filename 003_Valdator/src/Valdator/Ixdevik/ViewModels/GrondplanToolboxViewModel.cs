@@ -565,7 +565,7 @@ namespace Valdator.Ixdevik.ViewModels
 						var figure = Figuur.FromFile(file);
 						// Files that fail to load or have no positive pixel size are skipped, so
 						// one bad file does not hide the rest of the folder.
-						if (figure is null || figure.Image is null || figure.Image.GetPixelWidth() <= 0 || figure.Image.GetPixelHeight() <= 0)
+						if (figure is null || figure.Image is null || figure.Image.GetRowCount() <= 0 || figure.Image.GetColumnCount() <= 0)
 							continue;
 
 						figure.SetIsClonableTemplate(true);
@@ -612,7 +612,7 @@ namespace Valdator.Ixdevik.ViewModels
 					var node = nodeInfo.Node;
 					// Symbols marked not to be shown on the floor plan get no toolbox items, but
 					// the subcircuit group is still added even if it ends up empty.
-					if (node.ToonOpGrondplan != ToonOpGrondplan.Nee)
+					if (node.ToonOpGrondplan != JaNee.Nee)
 					{
 						// One toolbox item is created per instance in the circuit. CountIndex
 						// numbers them from 0 to Aantal-1 so each copy can be placed on its own.
@@ -1024,9 +1024,9 @@ namespace Valdator.Ixdevik.ViewModels
 
 		private void m_document_PropertyChanged(object? sender, PropertyChangedEventArgs e)
 		{
-			// Only changes to the single-line diagram affect the placed counts, so every other
-			// property change is ignored.
-			if (e.PropertyName != nameof(Document.Eendraadschema))
+			// Only changes to the floor plan affect the placed counts, so every other property
+			// change is ignored.
+			if (e.PropertyName != nameof(Document.Grondplan))
 				return;
 
 			if (m_documentInfo == null)
@@ -1034,7 +1034,7 @@ namespace Valdator.Ixdevik.ViewModels
 
 			// The placed counts must be recalculated before the tabs refresh and the next item is
 			// selected, because both read AantalOpGrondplan.
-			m_documentInfo.UpdateAantalOpGrondplan(new GrondplanInfoCalculator());
+			m_documentInfo.UpdateAantalOpGrondplan();
 
 			// Refresh the kring tabs.
 			InvalidateKringTabIcons();

@@ -27,6 +27,13 @@ namespace Valdator.Ixdevik.ViewModels
 
         public Instellingen Instellingen { get; set; }
 
+        /// <summary>The document whose floor plan the picker shows; Initialize falls back to the main view's document.</summary>
+        public Document Document
+        {
+            get => m_renderTarget.Document;
+            set => m_renderTarget.Document = value;
+        }
+
         public Node SelectedLooseNode
         {
             get => m_selectedLooseNode;
@@ -67,7 +74,7 @@ namespace Valdator.Ixdevik.ViewModels
         /// <summary>Shows the open document's floor plan in loose-node select mode and highlights its first loose symbol.</summary>
         public void Initialize()
         {
-            m_renderTarget.Document = AppState.GetMainViewModel()?.Document;
+            m_renderTarget.Document ??= AppState.GetMainViewModel()?.Document;
             if (m_renderTarget.Document?.Grondplan is null)
             {
                 SelectedLooseNode = null;
@@ -76,6 +83,20 @@ namespace Valdator.Ixdevik.ViewModels
 
             m_renderTarget.Mode = SnapMode2.SelectLooseNode;
             m_renderTarget.SelectFirstLooseNode();
+            UpdateSelectedLooseNode();
+            OnPropertyChanged(nameof(CurrentPageText));
+        }
+
+        /// <summary>Shows the page of the given loose symbol and highlights it (the diagram's "show on floor plan").</summary>
+        public void SetSelectedLooseNode(GrondplanNodeInfo node)
+        {
+            if (node?.GrondplanNode is null || m_renderTarget.Document?.Grondplan is null)
+            {
+                return;
+            }
+
+            m_renderTarget.Mode = SnapMode2.SelectLooseNode;
+            m_renderTarget.ShowAndSelect(node.GrondplanPageIndex, node.GrondplanNode, null, focus: true);
             UpdateSelectedLooseNode();
             OnPropertyChanged(nameof(CurrentPageText));
         }

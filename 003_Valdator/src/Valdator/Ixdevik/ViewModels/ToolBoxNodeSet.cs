@@ -1,5 +1,5 @@
 using Valdator.Math;
-using Valdator.Ixdevik.Diagnostics.StartupProfiler;
+using static Valdator.Ixdevik.Diagnostics.StartupProfiler;
 using Valdator.Ixdevik.Model;
 using System.Collections.Generic;
 

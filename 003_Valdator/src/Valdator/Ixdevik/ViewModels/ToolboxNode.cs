@@ -1,5 +1,5 @@
 using Valdator.Math;
-using Valdator.Ixdevik.Diagnostics.StartupProfiler;
+using static Valdator.Ixdevik.Diagnostics.StartupProfiler;
 using Valdator.Ixdevik.Model;
 using System;
 using System.Runtime.CompilerServices;
@@ -267,13 +267,13 @@ namespace Valdator.Ixdevik.ViewModels
             if (top < 0) return null;
 
             var left = -1;
-            for (var x = 0; x < target.GetWidth() && left < 0; x++)
+            for (var x = 0; x < target.GetRowCount() && left < 0; x++)
                 if (ColumnHasInk(target, x)) left = x;
 
             var right = left;
             // The scans from the far side stop at the first ink found, so together with left and
             // top the spans are inclusive, hence the +1.
-            for (var x = target.GetWidth() - 1; x > left; x--)
+            for (var x = target.GetRowCount() - 1; x > left; x--)
                 if (ColumnHasInk(target, x)) { right = x; break; }
 
             var bottom = top;
@@ -285,7 +285,7 @@ namespace Valdator.Ixdevik.ViewModels
 
         private static bool RowHasInk(IMatrix image, int y)
         {
-            for (var x = 0; x < image.GetWidth(); x++)
+            for (var x = 0; x < image.GetRowCount(); x++)
                 if (image.GetCell(x, y).A > 0) return true;
             return false;
         }

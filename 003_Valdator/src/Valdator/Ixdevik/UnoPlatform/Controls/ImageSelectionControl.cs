@@ -112,8 +112,8 @@ public sealed partial class ImageSelectionControl : UserControl
         RenderTargetCtrl.WorldArea = new Rectangle2D(
             left: 0,
             top: 0,
-            width: (float)source.GetColumnCount(),
-            height: (float)source.GetRowCount());
+            width: (float)source.GetRowCount(),
+            height: (float)source.GetColumnCount());
 
         if (bFirst == true)
         {
@@ -123,8 +123,8 @@ public sealed partial class ImageSelectionControl : UserControl
             m_selTopInBitmapCoordinates = 0;
             // Right and bottom are Width - 1 and Height - 1 because edges are inclusive; a
             // 100-pixel-wide image gives a right edge of 99.
-            m_selRightInBitmapCoordinates = (float)source.GetColumnCount() - 1;
-            m_selBottomInBitmapCoordinates = (float)source.GetRowCount() - 1;
+            m_selRightInBitmapCoordinates = (float)source.GetRowCount() - 1;
+            m_selBottomInBitmapCoordinates = (float)source.GetColumnCount() - 1;
 
             if (RenderTargetCtrl.ActualWidth > 0 && RenderTargetCtrl.ActualHeight > 0)
             {
@@ -187,8 +187,8 @@ public sealed partial class ImageSelectionControl : UserControl
         double actualHeight = System.Math.Max(1, (RenderTargetCtrl.ActualHeight > 0 ? RenderTargetCtrl.ActualHeight : 280) - marginsVertical);
 
         // Scale so the entire bitmap fits, leaving ~8 % breathing room
-        double scaleX = availableW / m_source.GetColumnCount();
-        double scaleY = actualHeight / m_source.GetRowCount();
+        double scaleX = availableW / m_source.GetRowCount();
+        double scaleY = actualHeight / m_source.GetColumnCount();
         // The smaller ratio keeps both axes inside the view; for 576 x 256 available and a 64 x 32
         // image, scaleX is 9 and scaleY is 8, so fit is 8 and then 7.36 after padding.
         double fit = System.Math.Min(scaleX, scaleY);
@@ -233,10 +233,10 @@ public sealed partial class ImageSelectionControl : UserControl
 
         // White under the image bounds only, so transparent pixels appear white on the image and
         // checkered outside it.
-        g.DrawRectangle(bg, 0, 0, m_source.GetColumnCount() * scale, m_source.GetRowCount() * scale);
+        g.DrawRectangle(bg, 0, 0, m_source.GetRowCount() * scale, m_source.GetColumnCount() * scale);
 
         // Image blitted at world (0,0) — full source resolution preserved
-        g.DrawBitmap(m_source, 0, 0, m_source.GetColumnCount() * scale, m_source.GetRowCount() * scale);
+        g.DrawBitmap(m_source, 0, 0, m_source.GetRowCount() * scale, m_source.GetColumnCount() * scale);
 
         // Draw selection overlay after the image so handles and borders are always visible
         DrawSelectionOverlay(g);   
@@ -505,15 +505,15 @@ public sealed partial class ImageSelectionControl : UserControl
         width: m_selRightInBitmapCoordinates - m_selLeftInBitmapCoordinates,
         height: m_selBottomInBitmapCoordinates - m_selTopInBitmapCoordinates);
 
-    private Rectangle2D CurrentBitmapBounds => GeometryHelper.CreateGridBounds(m_source.GetColumnCount(), m_source.GetRowCount());
+    private Rectangle2D CurrentBitmapBounds => GeometryHelper.CreateGridBounds(m_source.GetRowCount(), m_source.GetColumnCount());
 
     private void ApplyDrag(Vector2D worldEnd)
     {
         if (m_source is null)
             return;
 
-        float imgMaxX = m_source.GetColumnCount() - 1;
-        float imgMaxY = m_source.GetRowCount() - 1;
+        float imgMaxX = m_source.GetRowCount() - 1;
+        float imgMaxY = m_source.GetColumnCount() - 1;
 
         float l = m_selLeftInBitmapCoordinates, t = m_selTopInBitmapCoordinates;
         float r = m_selRightInBitmapCoordinates, b = m_selBottomInBitmapCoordinates;
@@ -613,8 +613,8 @@ public sealed partial class ImageSelectionControl : UserControl
         if (_updatingSelectionBounds || m_source == null || bounds == null)
             return;
 
-        float maxX = m_source.GetColumnCount() - 1;
-        float maxY = m_source.GetRowCount() - 1;
+        float maxX = m_source.GetRowCount() - 1;
+        float maxY = m_source.GetColumnCount() - 1;
 
         _updatingSelectionBounds = true;
         // Each edge is clamped on its own, so a rectangle with negative size stays inverted
@@ -631,7 +631,7 @@ public sealed partial class ImageSelectionControl : UserControl
     {
         if (m_source is null)
             return;
-        SetSelection(0, 0, m_source.GetColumnCount() - 1, m_source.GetRowCount() - 1);
+        SetSelection(0, 0, m_source.GetRowCount() - 1, m_source.GetColumnCount() - 1);
     }
 
     protected override void OnKeyDown(KeyRoutedEventArgs e)

@@ -65,12 +65,12 @@ public sealed partial class WireFrameRenderTarget : UserControl, ISpaceConverter
     }
 
     public static readonly DependencyProperty DrawingModeProperty =
-        DependencyProperty.Register(nameof(DrawingMode), typeof(EditMode), typeof(WireFrameRenderTarget),
-            new PropertyMetadata(EditMode.Add, OnDrawingModeChanged));
+        DependencyProperty.Register(nameof(DrawingMode), typeof(global::EditMode), typeof(WireFrameRenderTarget),
+            new PropertyMetadata(global::EditMode.Add, OnDrawingModeChanged));
 
-    public EditMode DrawingMode
+    public global::EditMode DrawingMode
     {
-        get => (EditMode)GetValue(DrawingModeProperty);
+        get => (global::EditMode)GetValue(DrawingModeProperty);
         set => SetValue(DrawingModeProperty, value);
     }
 
@@ -486,10 +486,10 @@ public sealed partial class WireFrameRenderTarget : UserControl, ISpaceConverter
     /// <summary>
     /// Select mode uses the arrow; every other mode uses the cross-hair.
     /// </summary>
-    private InputCursor GetCursorForDrawingMode(EditMode drawingMode) =>
+    private InputCursor GetCursorForDrawingMode(global::EditMode drawingMode) =>
         drawingMode switch
         {
-            EditMode.Select => InputSystemCursor.Create(InputSystemCursorShape.Arrow),
+            global::EditMode.Select => InputSystemCursor.Create(InputSystemCursorShape.Arrow),
             _ => InputSystemCursor.Create(InputSystemCursorShape.Cross)
         };
 

@@ -17,7 +17,7 @@ public interface IEendraadschemaRenderTargetBindeable : INotifyPropertyChanged, 
   bool TryClearPendingFindRequest(FindRequest request);
   IRelayCommand ZoomInCommand { get; }
   IRelayCommand ZoomOutCommand { get; }
-  EditMode Mode { get; }
+  global::EditMode Mode { get; }
   bool FreeDrawing { get; set; }
   bool NaamKringOpEendraadschema { get; set; }
   string NaamKringLabel { get; }
