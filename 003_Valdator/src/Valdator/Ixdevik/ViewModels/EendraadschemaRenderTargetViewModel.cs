@@ -10,6 +10,8 @@ using Valdator.Ixdevik.Model.Actions;
 using Valdator.Ixdevik.ViewModels.BindingInterfaces;
 using CommunityToolkit.Mvvm.Input;
 
+using Valdator.Ixdevik.Platform;
+
 namespace Valdator.Ixdevik.ViewModels;
 
 public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewModel, ISelectionContext, IEendraadschemaRenderTargetBindeable, System.ComponentModel.INotifyPropertyChanged, IViewEvents
@@ -79,7 +81,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
 
     private void OnTabletPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(Valdator.Ixdevik.Model.TabletInfo.InsertPointPixelDiameter))
+        if (e.PropertyName == nameof(Valdator.Ixdevik.Model.InstellingenTablet.InsertPointPixelDiameter))
         {
             OnPropertyChanged(nameof(InsertPointPixelWidth));
         }
@@ -344,7 +346,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
     public bool SetSelection(Node selectedNode, bool selectTree)
     {
         // Nodes that cannot be selected result in an empty selection.
-        if (selectedNode != null && selectedNode.Selecteerbaar == Selecteerbaarheid.Nee)
+        if (selectedNode != null && selectedNode.Selecteerbaar == JaNee.Nee)
         {
             selectedNode = null;
         }

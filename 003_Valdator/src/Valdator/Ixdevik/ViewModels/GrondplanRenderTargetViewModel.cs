@@ -12,6 +12,8 @@ using Valdator.Ixdevik.Model;
 
 using CommunityToolkit.Mvvm.Input;
 
+using Valdator.Ixdevik.Platform;
+
 namespace Valdator.Ixdevik.ViewModels;
 
 public partial class GrondplanRenderTargetViewModel : RenderTargetBaseViewModel, IDocumentContext, ISelectionQueries, Valdator.Ixdevik.ViewModels.BindingInterfaces.IGrondplanRenderTargetBindeable, IViewEvents

@@ -1,5 +1,7 @@
 using Valdator.Math;
 
+using Valdator.Ixdevik.Platform;
+
 namespace Valdator.Ixdevik.ViewModels;
 
 /// <summary>

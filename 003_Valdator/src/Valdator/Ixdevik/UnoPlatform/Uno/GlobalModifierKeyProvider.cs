@@ -54,6 +54,19 @@ internal class GlobalModifierKeyProvider : IModifierKeyProvider
 
 	public bool ModifierHasCommandKey => _resolver.HasCommand(ReadState());
 
+	/// <summary>Control alone, without Shift, Alt or Meta (the physical Ctrl key on every platform).</summary>
+	public bool ModifierIsControlKey
+	{
+		get
+		{
+			ModifierState state = ReadState();
+			return state.Control && !state.Shift && !state.Alt && !state.Meta;
+		}
+	}
+
+	/// <summary>The physical Ctrl key is down, whatever else is held.</summary>
+	public bool ModifierHasControlKey => OperatingSystem.IsMacOS() ? ReadMacOsState().Control : HasControlKey;
+
 	public bool ModifierHasAltKey => OperatingSystem.IsMacOS() ? ReadMacOsState().Alt : HasAltKey;
 
 	internal static bool HasAltKey

@@ -1,6 +1,8 @@
 using System;
 using Windows.System;
 
+using Valdator.Ixdevik.Platform;
+
 namespace Valdator.Ixdevik.UnoPlatform.Uno;
 
 /// <summary>
