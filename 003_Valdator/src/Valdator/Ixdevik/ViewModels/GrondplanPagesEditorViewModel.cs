@@ -112,7 +112,7 @@ public partial class GrondplanPagesEditorViewModel : ObservableObject, IGrondpla
                 byte[] thumbCompact = RenderThumbnail(grondplanPageRenderer, document!, _items.Count, System.Math.Max(1, c_thumbHeightCompact / 2));
                 // Both previews are rendered up front, so switching a page between full and
                 // compact kaderontwerp needs no new render.
-                _items.Add(new GrondplanPageItemViewModel(page, titelPlaceholder, typePlaceholder) { PreviewJpegDataUri = thumb, CompactPreviewJpegDataUri = thumbCompact });
+                _items.Add(new GrondplanPageItemViewModel(page, titelPlaceholder, typePlaceholder) { ThumbnailFull = thumb, ThumbnailCompact = thumbCompact });
             }
         }
 
@@ -205,7 +205,7 @@ public partial class GrondplanPagesEditorViewModel : ObservableObject, IGrondpla
 
                 using (MemoryStream memoryStream = new())
                 {
-                    ((IMatrix)renderTarget).SaveToStream(memoryStream, ImageFormat.Jpeg);
+                    ((IMatrix)renderTarget).SaveToStream(memoryStream, Valdator.Drawing.ImageFormat.Jpeg);
                     return memoryStream.ToArray();
                 }
             }

@@ -193,7 +193,7 @@ public partial class GrondplanRenderTargetViewModel : RenderTargetBaseViewModel,
             m_addGrondplanNodeBehaviour.SetSelectedNode(null);
             // Leaving a mode deselects everything on the current page and drops any in-progress
             // element, node or hover.
-            m_selectModeBehaviour.SetSelection(IterateAllDesignablesOnCurrentPage, false);
+            m_selectModeBehaviour.SetDesignableSelection(IterateAllDesignablesOnCurrentPage, false);
             m_selectModeBehaviour.SetHoveredItem(null);
             if (hadCursorPreview && CursorPreviewImage == null)
             {
@@ -401,7 +401,7 @@ public partial class GrondplanRenderTargetViewModel : RenderTargetBaseViewModel,
 
     public void SetSelection(IEnumerable<Designable> designables, bool selected)
     {
-        if (m_selectModeBehaviour.SetSelection(designables, selected))
+        if (m_selectModeBehaviour.SetDesignableSelection(designables, selected))
         {
             OnSelectionChanged();
         }
@@ -476,7 +476,7 @@ public partial class GrondplanRenderTargetViewModel : RenderTargetBaseViewModel,
                 Figuur figuur = new()
                 {
                     Image = img,
-                    Breedte = System.Math.Min(20000, System.Math.Max(1000, 10 * img.GetWidth())),
+                    Breedte = System.Math.Min(20000, System.Math.Max(1000, 10 * img.GetRowCount())),
                     Hoogte = System.Math.Min(12000, System.Math.Max(1000, 10 * img.GetColumnCount())),
                 };
                 figuur.Move(centerScreen);
@@ -658,7 +658,7 @@ public partial class GrondplanRenderTargetViewModel : RenderTargetBaseViewModel,
             return;
         }
 
-        if (keepCurrentIfLoose && Document.ContainsLooseNode(currentNodeId, includeRecursive: false))
+        if (keepCurrentIfLoose && Document.ContainsLooseNode(currentNodeId, includeNotas: false))
         {
             return;
         }
@@ -668,7 +668,7 @@ public partial class GrondplanRenderTargetViewModel : RenderTargetBaseViewModel,
         {
             ShowAndSelect(next.GrondplanPageIndex, next.GrondplanNode, null, focus: true);
         }
-        else if (!Document.ContainsLooseNode(currentNodeId, includeRecursive: false))
+        else if (!Document.ContainsLooseNode(currentNodeId, includeNotas: false))
         {
             ClearSelection();
         }

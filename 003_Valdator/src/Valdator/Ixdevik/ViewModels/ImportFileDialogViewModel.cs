@@ -162,26 +162,26 @@ public partial class ImportFileDialogViewModel : ObservableObject, IImportFileDi
   {
     _resourceStore = resourceStore;
 
-    SelectAllLayersCommand = new RelayCommand(
+    SelectAllLayersCommand = new CommunityToolkit.Mvvm.Input.RelayCommand(
         () => SetAllLayersEnabled(true));
 
-    UnselectAllLayersCommand = new RelayCommand(
+    UnselectAllLayersCommand = new CommunityToolkit.Mvvm.Input.RelayCommand(
         () => SetAllLayersEnabled(false));
 
     // Zooming multiplies the current zoom by 1.1 and converts back to slider units, clamped to
     // 0..100; from the default, 0.892 * 1.1 = 0.981 gives slider (0.981 - 0.1) / 0.099 ≈ 8.9.
-    ZoomInCommand = new RelayCommand(
+    ZoomInCommand = new CommunityToolkit.Mvvm.Input.RelayCommand(
         () => SliderZoom = System.Math.Clamp(
             (ZoomLevel * ZoomStepFactor - ZoomMinimum) / ZoomScaleFactor, 0, 100));
 
-    ZoomOutCommand = new RelayCommand(
+    ZoomOutCommand = new CommunityToolkit.Mvvm.Input.RelayCommand(
         () => SliderZoom = System.Math.Clamp(
             (ZoomLevel / ZoomStepFactor - ZoomMinimum) / ZoomScaleFactor, 0, 100));
 
-    OkCommand = new RelayCommand(
+    OkCommand = new CommunityToolkit.Mvvm.Input.RelayCommand(
         () => Confirmed?.Invoke(this, EventArgs.Empty));
 
-    CancelCommand = new RelayCommand(
+    CancelCommand = new CommunityToolkit.Mvvm.Input.RelayCommand(
         () => Cancelled?.Invoke(this, EventArgs.Empty));
   }
 
