@@ -588,7 +588,7 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
     {
         try
         {
-            UndoEngineProvider.Current().HideSoftKeyboard();
+            Valdator.Ixdevik.UnoPlatform.Util.SoftKeyboard.Hide();
             this.LastActionDetails = null;
 
             bool activatedGlobal = await m_authorizationCenter.ValidateLicenseAsync(this.ActivationKey!);
@@ -611,7 +611,7 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
         }
         finally
         {
-            UndoEngineProvider.Current().RestoreSoftKeyboard();
+            Valdator.Ixdevik.UnoPlatform.Util.SoftKeyboard.Restore();
         }
     }
 
@@ -661,6 +661,16 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
             // is first resolved as a resource id.
             this.LastActionDetails = ResourceStore!.FormatTextArgs("Text.Detail.CommandResult.WithError", new object[] { m_authorizationCenter.LastActionDetails });
         }
+    }
+
+    /// <summary>
+    /// Opens the settings dialog (the licence's user and installer details are entered there).
+    /// </summary>
+    private Task OpenSettings()
+    {
+        return ServiceHost.GetServiceLocator().GetRequiredService<IApplicationDialogService>() is DialogService2 dialogs
+            ? dialogs.ShowSettingsDialogAsync()
+            : Task.CompletedTask;
     }
 
     private Task OpenManual()

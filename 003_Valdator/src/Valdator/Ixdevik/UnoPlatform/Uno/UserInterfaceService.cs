@@ -66,7 +66,7 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
   /// <summary>
   /// The initial folder is not applied; the picker opens at its own default location.
   /// </summary>
-  public async Task<(MessageResult result, string filename)> OpenFileDialogAsync(IEnumerable<GroupEntry> filters, string initialFolder)
+  public async Task<(MessageResult, string)> OpenFileDialogAsync(IEnumerable<GroupEntry> filters, string initialFolder)
   {
     var openPicker = new FileOpenPicker();
     foreach (var filter in filters)
@@ -74,7 +74,10 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
       // The open picker accepts only "*" as its match-all entry, so a "*.*" filter is rewritten;
       // every other extension passes through unchanged.
       var exts = filter.GetValues().Select(ext => ext != "*.*" ? ext : "*");
-      openPicker.FileTypeFilter.AddRange(exts);
+      foreach (var ext in exts)
+      {
+        openPicker.FileTypeFilter.Add(ext);
+      }
     }
 
     // Desktop pickers must be tied to a native window handle before use; this requires Init to
@@ -104,7 +107,7 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
     }
   }
 
-  public async Task<(MessageResult result, string filename, int filterIndex)> SaveFileDialogAsync(IEnumerable<GroupEntry> filters, string initialFilename, int initialFilterIndex = 0)
+  public async Task<(MessageResult, string, int)> SaveFileDialogAsync(IEnumerable<GroupEntry> filters, string initialFilename, int initialFilterIndex = 0)
   {
     FileSavePicker savePicker = new FileSavePicker();
     savePicker.SuggestedStartLocation = PickerLocationId.DocumentsLibrary;
@@ -139,20 +142,20 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
     return (MessageResult.Cancel, null!, 0);
   }
 
-  public async Task<(MessageResult result, string filename)> SavePrintDialogAsync(string documentName)
+  public async Task<(MessageResult, string)> SavePrintDialogAsync(string documentName)
   {
     // A blank or whitespace-only name falls back to a fixed default; otherwise ".pdf" is appended,
     // so "Report" becomes "Report.pdf".
     var result = await SaveFileDialogAsync(
       GroupEntry.ParseGroups("UW_SpecificationFileFilterPdf"),
       string.IsNullOrWhiteSpace(documentName) ? "Specification.pdf" : documentName + ".pdf");
-    return (result.result, result.filename);
+    return (result.Item1, result.Item2);
   }
 
   /// <summary>
   /// The initial folder is ignored; the picker always suggests the documents library.
   /// </summary>
-  public async Task<(MessageResult result, string filename)> PickFolderAsync(string initialFolder)
+  public async Task<(MessageResult, string)> PickFolderAsync(string initialFolder)
   {
     var folderPicker = new FolderPicker
     {
@@ -202,31 +205,34 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
   {
     var caption = m_resourceStore.GetString(captionId);
     var message = m_resourceStore.GetString(messageId);
-    await m_messageBoxPresenter.ShowMessageDialogAsync(messageId, captionId, caption, message);
+    await m_messageBoxPresenter.ShowMessageDialogAsync(messageId, captionId, caption, message, Array.Empty<string>());
     return MessageResult.Ok;
   }
   public MessageResult ShowInstellingenForm(IServiceResolver ixdevikServiceProvider)
   {
     return MessageResult.Ok;
   }
-  public async Task ShowSettingsDialogAsync()
+  /// <summary>
+  /// The settings dialog is the program's dialog service's (DialogService2): it edits a draft and saves it
+  /// on OK.
+  /// </summary>
+  public Task ShowSettingsDialogAsync()
+    => ProgramDialogs is DialogService2 dialogs ? dialogs.ShowSettingsDialogAsync() : Task.CompletedTask;
+
+  /// <summary>
+  /// The print preview is the program's dialog service's (DialogService2), which prepares it in the
+  /// background and presents it maximised.
+  /// </summary>
+  public Task<MessageResult> ShowPrintPreviewAsync(Document document, string documentName = null)
+    => ProgramDialogs is { } dialogs ? dialogs.ShowPrintPreviewAsync(document, documentName) : Task.FromResult(MessageResult.Cancel);
+
+  /// <summary>The registered IApplicationDialogService when it is another object than this one (it wraps this).</summary>
+  private static IApplicationDialogService? ProgramDialogs
   {
-    var vm = new SettingsScreenViewModel();
-    var page = new SettingsPage
+    get
     {
-      DataContext = vm
-    };
-    var dlg = new DialogWindow(page, m_resourceStore.GetString("UW_SettingsTitle"));
-    // The dialog is only shown when it has a XAML root; without one nothing is shown and the
-    // settings stay untouched.
-    if (!ReferenceEquals(dlg.XamlRoot, null))
-    {
-      await dlg.ShowAsync();
-      if (dlg.Result == MessageResult.Ok)
-      {
-        // Edits are written to the settings only after the user confirms with Ok.
-        vm.ApplyToSettings();
-      }
+      var dialogs = ServiceHost.GetServiceLocator().GetRequiredService<IApplicationDialogService>();
+      return dialogs is UserInterfaceService ? null : dialogs;
     }
   }
 
@@ -239,7 +245,7 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
       DefaultOffset = defaultOffset
     });
 
-    var result = await DialogService.ShowDialogAsync(page: page,
+    var result = await DialogService.ShowDialogAsync(dialogContent: page,
       title: m_resourceStore.GetString("UW_AddSignatureTitle"));
 
     return result;
@@ -247,7 +253,7 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
 
   public async Task<Handtekening?> ShowDrawSignatureDialog()
   {
-    var vm = new StrokeDrawingPageViewModel(m_resourceStore);
+    var vm = new StrokeDrawingPageViewModel(ServiceHost.GetServiceLocator().GetRequiredService<IBrushFactory>(), m_resourceStore);
     // The result depends only on the message box; the view model is never shown, so on Ok its
     // current signature value is returned as created.
     var dialogResult = await this.ShowMessageAsync("GeometryDashboardPage_Message_AddNewFile", null);
@@ -256,7 +262,7 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
       return null;
     }
 
-    return vm.SignatuurFile;
+    return vm.Result;
   }
 
   public async Task<Handtekening?> ShowImportPictureSelectionDialog(SourceImage source)
@@ -265,7 +271,7 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
     vm.Init(source);
     var page = new ImportPictureSelectionPage(vm);
 
-    var result = await DialogService.ShowDialogAsync(page: page,
+    var result = await DialogService.ShowDialogAsync(dialogContent: page,
       title: m_resourceStore.GetString("UW_AddSignatureTitle"));
 
     if (result != MessageResult.Ok)
@@ -282,14 +288,14 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
     vm.Initialize(embeddedFile, initialImport);
     var page = new ImportFileDialogPage(vm);
 
-    var result = await DialogService.ShowChromelessDialogAsync(page: page,
-      viewModel: vm,
+    var result = await DialogService.ShowChromelessDialogAsync(dialogPage: page,
+      vm: vm,
       title: m_resourceStore.GetString("UW_ImportFileDialogTitle"));
 
     if (result == MessageResult.Ok)
     {
       // The embedded file is changed only on Ok; any other result leaves it as it was.
-      vm.ApplyTo(target: embeddedFile);
+      vm.ApplyTo(embeddedFile);
     }
 
     return result;
@@ -303,7 +309,7 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
     await viewModel.InitializeAsync();
 
     var page = new ControleorganismeSelectionPage(viewModel);
-    var result = await DialogService.ShowDialogAsync(page: page,
+    var result = await DialogService.ShowDialogAsync(dialogContent: page,
       title: m_resourceStore.GetString("UW_InspectionOrganization_SelectionDialog_Title"));
 
     if (result != MessageResult.Ok)
@@ -321,8 +327,8 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
     vm.Initialize(current);
     var page = new ConductorColorPickerPage(vm);
     var result = await DialogService.ShowChromelessDialogAsync(
-      page: page,
-      viewModel: vm,
+      dialogPage: page,
+      vm: vm,
       title: m_resourceStore.GetString("UW_ConductorColorPicker_Title"));
 
     // Null signals cancellation, so callers can tell "no change" apart from a chosen colour.
@@ -339,7 +345,7 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
     };
 
     var result = await DialogService.ShowDialogAsync(
-      page: colorPicker,
+      dialogContent: colorPicker,
       title: m_resourceStore.GetString("UW_ColorPicker_Title").TrimEnd('.', '…', ' '));   // Title on Dialog should not contain an ending '...'
 
     return result == MessageResult.Ok ? colorPicker.Color : null;
@@ -357,8 +363,8 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
 
     var page = new ConductorColorEditorPage(vm);
     var result = await DialogService.ShowChromelessDialogAsync(
-      page: page,
-      viewModel: vm,
+      dialogPage: page,
+      vm: vm,
       title: m_resourceStore.GetString("UW_ConductorColorEditorTitle"));
 
     // Unlike the other pickers, cancel returns the original list (or the empty substitute) rather
@@ -374,8 +380,8 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
 
     var page = new StringCollectionEditorPage(vm);
     var result = await DialogService.ShowDialogAsync(
-      page: page,
-      viewModel: vm,
+      dialogPage: page,
+      vm: vm,
       title: title);
 
     return result == MessageResult.Ok ? vm.Result : null;
@@ -391,7 +397,7 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
 
     var vm = new GrondplanPagesEditorViewModel(document, new TrapRenderer(), ServiceHost.GetServiceLocator().GetRequiredService<ILicenseState>(), ServiceHost.GetServiceLocator().GetRequiredService<IMessageBoxService>(), m_resourceStore.GetString("Text.Titel"), m_resourceStore.GetString("Text.Situatieschema"));
     var page = new GrondplanPagesEditorPage(vm);
-    var result = await DialogService.ShowChromelessDialogAsync(page, title: null, viewModel: vm);
+    var result = await DialogService.ShowChromelessDialogAsync(page, vm, title: null);
     if (result != MessageResult.Ok)
     {
       return false;
@@ -409,7 +415,7 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
     var vm = new ImportSymbolConfigPageViewModel(node, m_resourceStore);
     var page = new Ixdevik.UnoPlatform.Presentation.Dialogs.ImportSymbolConfigPage { DataContext = vm };
 
-    var result = await DialogService.ShowDialogAsync(page: page,
+    var result = await DialogService.ShowDialogAsync(dialogContent: page,
       title: m_resourceStore.GetString("UW_ImportSymbolAddedTitle"));
 
     if (result != MessageResult.Ok)
@@ -434,7 +440,7 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
     var vm = new GrondplanPageSchaalViewModel(livePage, m_resourceStore);
     var page = new GrondplanPageSchaalPage(vm);
 
-    var result = await DialogService.ShowDialogAsync(page: page,
+    var result = await DialogService.ShowDialogAsync(dialogContent: page,
       title: m_resourceStore.GetString("UW_PaginaSchaalPrefixLabel"));
 
     if (result != MessageResult.Ok)

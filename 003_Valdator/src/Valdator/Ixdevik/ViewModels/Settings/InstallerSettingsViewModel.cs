@@ -74,7 +74,7 @@ public partial class InstallerSettingsViewModel : ObservableObject, IInstallerSe
         try
         {
             // A file that cannot be loaded clears the logo rather than keeping the previous one.
-            _draft.LogoInstallateur = _drawingResourceFactory.GetDrawingResource(path);
+            _draft.LogoInstallateur = _drawingResourceFactory.CreateBitmapFromPath(path);
         }
         catch (Exception ex)
         {
@@ -87,6 +87,19 @@ public partial class InstallerSettingsViewModel : ObservableObject, IInstallerSe
     private void ClearLogo()
     {
         _draft.LogoInstallateur = null;
+    }
+
+    /// <summary>
+    /// Lets the installer draw a new signature; a cancelled dialog (no signature back) keeps the current one.
+    /// </summary>
+    [RelayCommand]
+    private async Task ModifySignature()
+    {
+        var handtekening = await _applicationDialogService.ShowDrawSignatureDialog();
+        if (handtekening != null)
+        {
+            Installateur.Handtekening = handtekening;
+        }
     }
 
     [RelayCommand]

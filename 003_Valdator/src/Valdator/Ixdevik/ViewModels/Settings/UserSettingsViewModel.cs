@@ -42,7 +42,7 @@ public partial class UserSettingsViewModel : ObservableObject, IUserSettingsBind
             // SignatureBase64 is derived from either signature field, so a change to either one
             // must refresh it.
             if (e.PropertyName == nameof(Valdator.Ixdevik.Model.Gebruiker.Handtekening)
-                || e.PropertyName == nameof(Valdator.Ixdevik.Model.Gebruiker.SignatureDataUri))
+                || e.PropertyName == nameof(Valdator.Ixdevik.Model.Gebruiker.HandtekeningAsBase64))
             {
                 OnPropertyChanged(nameof(SignatureBase64));
             }
@@ -50,6 +50,7 @@ public partial class UserSettingsViewModel : ObservableObject, IUserSettingsBind
             if (e.PropertyName == nameof(Valdator.Ixdevik.Model.Gebruiker.Naam))
             {
                 OnPropertyChanged(nameof(Naam));
+                OnPropertyChanged(nameof(NamedUserIndex));
             }
         };
     }
@@ -71,6 +72,29 @@ public partial class UserSettingsViewModel : ObservableObject, IUserSettingsBind
 
     public string? SignatureBase64 => Gebruiker.HandtekeningAsBase64;
 
+    /// <summary>
+    /// The position of the user's name among the licence's named users (-1 when it is none of them);
+    /// choosing one makes it the user's name.
+    /// </summary>
+    public int NamedUserIndex
+    {
+        get
+        {
+            if (NamedUsers == null) return -1;
+            for (int i = 0; i < NamedUsers.Count; i++)
+            {
+                if (NamedUsers[i] == Gebruiker.Naam) return i;
+            }
+            return -1;
+        }
+        set
+        {
+            if (NamedUsers == null || value < 0 || value >= NamedUsers.Count || value == NamedUserIndex) return;
+            Naam = NamedUsers[value];
+            OnPropertyChanged(nameof(NamedUserIndex));
+        }
+    }
+
     [RelayCommand]
     private async Task OpenSignature()
     {
@@ -90,7 +114,7 @@ public partial class UserSettingsViewModel : ObservableObject, IUserSettingsBind
         {
             // A file that cannot be read clears the signature instead of keeping the old one, and
             // the failure is only logged, not shown to the user.
-            Gebruiker.Handtekening = _drawingResourceFactory.CreateFromFilePath(fileName);
+            Gebruiker.Handtekening = _drawingResourceFactory.CreateBitmapFromPath(fileName);
         }
         catch (Exception ex)
         {
