@@ -94,7 +94,7 @@ abstract class PointerActionOnTransformedCommandBehaviour : Behavior<UIElement>
         Valdator.Math.Vector2D world = this._spaceConverter.ToWorldSpace((float)platformPosition.X, (float)platformPosition.Y);
 
         ElementPlacement args = new ElementPlacement();
-        args.SetElement(MouseButtonState.CreateFromValues(isMouseButtonDown: true, isRightMouseButtonDown: false, isMiddleMouseButtonDown: false));
+        args.SetElement(MouseButtonState.CreateFromValues(leftButton: true, middleButton: false, rightButton: false));
         args.SetPosition(world);
         return args;
     }

@@ -84,26 +84,26 @@ public sealed partial class DisclaimerTextView : UserControl
     private static UIElement BuildBlock(NameList block)
     {
         var tb = CreateTextBlock();
-        // Heading, Subheading and ListItem differ only in size and spacing; unknown kinds fall
-        // through to plain paragraph styling.
+        // The three heading levels differ only in size and spacing; list items get their number
+        // mark; unknown kinds fall through to plain paragraph styling.
         switch (block.GetSource())
         {
-            case BlockKind.Heading:
+            case BlockKind.Heading1:
                 tb.FontSize = 19;
                 tb.FontWeight = FontWeights.SemiBold;
                 tb.Margin = new Microsoft.UI.Xaml.Thickness(0, 0, 0, 8);
                 break;
-            case BlockKind.Subheading:
+            case BlockKind.Heading2:
                 tb.FontSize = 15;
                 tb.FontWeight = FontWeights.SemiBold;
                 tb.Margin = new Microsoft.UI.Xaml.Thickness(0, 12, 0, 6);
                 break;
-            case BlockKind.ListItem:
+            case BlockKind.Heading3:
                 tb.FontSize = 13;
                 tb.FontWeight = FontWeights.SemiBold;
                 tb.Margin = new Microsoft.UI.Xaml.Thickness(0, 10, 0, 4);
                 break;
-            case BlockKind.Quote:
+            case BlockKind.ListItem:
                 {
                     // Prefixes the quote with a section mark when a count is present, e.g. 3 gives
                     // "§3"; with no count the run is empty.

@@ -95,7 +95,7 @@ public sealed partial class ExtraView : UserControl
         // A null id leaves the automation id unset. AutomationIds.Extra may be null, so every "?."
         // here can yield null.
         SetAutomationId(otherKeyLink, AutomationIds.Extra?.Btn_EnterOtherActivationKey);
-        Bind(otherKeyLink, ButtonBase.CommandProperty, "EnterOtherActivationKeyCommand");
+        Bind(otherKeyLink, Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, "EnterOtherActivationKeyCommand");
         Bind(otherKeyLink, ContentControl.ContentProperty, "EnterOtherKeyLink");
         root.Children.Add(otherKeyLink);
 
@@ -131,7 +131,7 @@ public sealed partial class ExtraView : UserControl
             Bind(button, ContentControl.ContentProperty, contentPath);
         }
         SetAutomationId(button, automationId);
-        Bind(button, ButtonBase.CommandProperty, commandPath);
+        Bind(button, Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, commandPath);
         return button;
     }
 

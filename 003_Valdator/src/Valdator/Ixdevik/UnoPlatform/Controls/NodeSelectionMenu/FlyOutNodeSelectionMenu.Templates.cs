@@ -139,8 +139,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 
 			public partial class __UseConΞ0_GriΞ5_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem
 			{
-				private readonly global::Microsoft.UI.Xaml.Data.ElementNameSubject _NodeItemGridSubject = new global::Microsoft.UI.Xaml.Data.ElementNameSubject();
-
+				// _NodeItemGridSubject is declared in the .9 part.
 				private Grid NodeItemGrid
 				{
 					get => (Grid)_NodeItemGridSubject.ElementInstance;

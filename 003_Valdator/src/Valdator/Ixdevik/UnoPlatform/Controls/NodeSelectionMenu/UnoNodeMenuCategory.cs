@@ -118,7 +118,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                     MemoryStream memoryStream = new MemoryStream();
                     try
                     {
-                        m_nodeMenuCategory.GetIcon().WriteToStream((Stream)memoryStream, ImageFormat.Png);
+                        m_nodeMenuCategory.GetIcon().SaveToStream(memoryStream, Valdator.Drawing.ImageFormat.Png);
                         // Rewinds to the start so SetSource reads the PNG that was just written.
                         memoryStream.Seek(0L, SeekOrigin.Begin);
                         m_unoIconImage = new BitmapImage();

@@ -10,6 +10,7 @@ using System.ComponentModel;
 using System.Linq;
 using Uno.Extensions;
 using Windows.Foundation;
+using Valdator.Ixdevik.UnoPlatform.Util;
 
 namespace Valdator.Ixdevik.UnoPlatform.Controls.Propertygrid
 {
@@ -112,7 +113,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.Propertygrid
 							: control.ColorScheme.PropertyIsEditableLabelBackground;
 						control.ApplyReadonlyForeground(row.ValueElement, readonlyProp);
 					}
-					row.ValueElement.Background = control.GetEditorBackgroundBrush(row.ValueElement);
+					row.ValueElement.SetBackground(control.GetEditorBackgroundBrush(row.ValueElement));
 					control.RefreshEditorChrome(row.ValueElement);
 					row.PropertySplitter.Background = row.Index % 2 == 0
 						? control.ColorScheme.PropertySplitterColorEven
@@ -254,7 +255,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.Propertygrid
 					control.m_propertyView.Clear();
 
 					// Set Row definition size
-					control.PropertiesGrid.RowDefinitions.AddRange(properties.Select(p => new RowDefinition { Height = new GridLength(RowHeight) }));
+					control.PropertiesGrid.RowDefinitions.AddEach(properties.Select(p => new RowDefinition { Height = new GridLength(RowHeight) }));
 
 					// Add Propety label and value. Make sure no black area between two rows
 					foreach (var (prop, index) in properties.Select((value, i) => (value, i)))
@@ -308,7 +309,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.Propertygrid
 						valueControl.DataContext = prop;
 						if (control.ColorScheme is { })
 						{
-							valueControl.Background = control.GetEditorBackgroundBrush(valueControl);
+							valueControl.SetBackground(control.GetEditorBackgroundBrush(valueControl));
 							control.ApplyReadonlyForeground(valueControl, prop);
 							control.RefreshEditorChrome(valueControl);
 						}

@@ -50,6 +50,19 @@ public sealed partial class Propertygrid : UserControl
     }
     PropertygridBehaviour m_behaviour { get; }
 
+    /// <summary>
+    /// Follows the text store's language from the moment the control is in the tree (OnUnloaded lets go
+    /// of it): the labels are rebuilt in the new language.
+    /// </summary>
+    void OnLoaded(object sender, RoutedEventArgs e)
+    {
+        if (m_resourceStore == null)
+        {
+            m_resourceStore = ServiceHost.GetServiceLocator().GetRequiredService<ITextStore>();
+            m_resourceStore.AddTextChangedListener(OnLanguageChanged);
+        }
+    }
+
     void OnUnloaded(object sender, RoutedEventArgs e)
     {
         // The overlay is dropped without saving when the control leaves the tree.
@@ -110,7 +123,7 @@ public sealed partial class Propertygrid : UserControl
         m_categories.Clear();
         m_behaviour.LabelWidthUserDefined = false;
 
-        PropertiesContainer.RowDefinitions.AddRange(
+        PropertiesContainer.RowDefinitions.AddEach(
             m_behaviour.Categories.Select(c => new RowDefinition { Height = GridLength.Auto }));
 
         foreach (var (category, i) in m_behaviour.Categories.Select((value, i) => (value, i)))

@@ -165,7 +165,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
                 switch (prop.PropertyName)
                 {
                     case nameof(ScrollCalculator.Translation):
-                    case nameof(ScrollCalculator.Zoom):
+                    case nameof(ScrollCalculator.RenderScale):
                         Invalidate();
                         break;
                 }
@@ -354,6 +354,22 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
             }
 
             window.PointerCursor = ToCoreCursor(ProtectedCursor);
+        }
+
+        /// <summary>
+        /// The window cursor for the element's cursor: a system cursor maps to the core cursor of the same
+        /// shape; anything else (no cursor, a custom one) shows the arrow.
+        /// </summary>
+        private static CoreCursor ToCoreCursor(InputCursor? cursor)
+        {
+            CoreCursorType type = CoreCursorType.Arrow;
+            if (cursor is InputSystemCursor systemCursor
+                && Enum.TryParse(systemCursor.CursorShape.ToString(), out CoreCursorType sameShape))
+            {
+                type = sameShape;
+            }
+
+            return new CoreCursor(type, 0);
         }
 
         private void StartPanning(Vector2D position)

@@ -118,7 +118,10 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
 
             var g = SkiaInterop.WrapCanvas(canvas);
 
-            g.ClearArea(m_drawingResources.ToDrawingBrush(Drawing.Color.Gray), new Valdator.Math.Rectangle2D(0f, 0f, (float)(int)area.Width, (float)(int)area.Height));
+            using (BrushHandle background = m_drawingResources.CreateBrushHandle(Drawing.Color.Gray))
+            {
+                g.DrawRectangle(background, 0f, 0f, (float)(int)area.Width, (float)(int)area.Height);
+            }
 
             // Draws only when there is a signature or a FixedOffset, because the offset comes from
             // one of the two.
@@ -148,10 +151,13 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
 
                 // Clips to the page so the title block cannot paint outside it onto the gray
                 // background.
-                g.PushClip(boundingArea);
-                g.ClearArea(m_drawingResources.ToDrawingBrush(Drawing.Color.White), boundingArea);
+                g.SetClip(boundingArea);
+                using (BrushHandle page = m_drawingResources.CreateBrushHandle(Drawing.Color.White))
+                {
+                    g.DrawRectangle(page, boundingArea.Left, boundingArea.Top, boundingArea.Width, boundingArea.Height);
+                }
 
-                factory.DrawTitleBlock(g, frameRect, null, m_resourceStore.GetLocalizedString(Document.Nl.Trj_, Document.Taal), 1, 1, installateur, Signatures, false);
+                factory.DrawTitleBlock(g, frameRect, null, m_resourceStore.GetString("Installatie taal:", Document.Taal), 1, 1, installateur, Signatures, false);
 
                 g.RestoreState(restore);
                 canvas.Flush();

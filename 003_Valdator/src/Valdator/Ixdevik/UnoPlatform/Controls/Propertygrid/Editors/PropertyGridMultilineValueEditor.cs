@@ -76,7 +76,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.Propertygrid.Editors
             while (parent != null)
             {
                 parent = VisualTreeHelper.GetParent(parent);
-                if (parent is Propertygrid.Propertygrid grid)
+                if (parent is global::Valdator.Ixdevik.UnoPlatform.Controls.Propertygrid.Propertygrid grid)
                 {
                     return grid;
                 }

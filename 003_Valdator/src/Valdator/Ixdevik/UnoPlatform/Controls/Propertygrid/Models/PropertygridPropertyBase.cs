@@ -11,7 +11,7 @@ internal class PropertygridPropertyBase : INotifyPropertyChanged
 	protected object m_objectToEdit;
 	protected PropertyDescriptor m_descriptor;
 	protected List<PropertyGridDropDownListItem> m_allowedValues;
-	protected const string PropertyValueAsTextName = nameof(PropertyValueAsText);
+	protected const string PropertyValueAsTextName = "PropertyValueAsText";
 
 	public PropertygridPropertyBase(object objectToEdit, PropertyDescriptor property, PropertyEditorType editorType)
 	{

@@ -10,19 +10,19 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.Propertygrid.Models;
 
 /// <summary>
 /// Wrapper for properties that use a custom modal / dialog editor.
-/// Resolves the editor through PropertyEditorFactory, opens it
+/// Takes the editor (an IPropertyEditor), opens it
 /// when the user invokes OpenEditorCommand (bound to the popout
 /// button), and persists a successfully edited result back to the
 /// source object.
 /// </summary>
 internal class PropertygridPropertyTypeModal : PropertygridPropertyBase
 {
-    private readonly PropertyEditorFactory _factory;
+    private readonly IPropertyEditor _factory;
 
     public PropertygridPropertyTypeModal(
         object objectToEdit,
         PropertyDescriptor property,
-        PropertyEditorFactory factory)
+        IPropertyEditor factory)
         : base(
             objectToEdit,
             property,

@@ -100,9 +100,10 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.Propertygrid.Models
 
             foreach (var attribute in validationAttributes)
             {
-                var context = new ValidationContext(m_objectToEdit, propDesc.Name, null)
+                var context = new ValidationContext(m_objectToEdit, null, null)
                 {
                     MemberName = propDesc.Name,
+                    DisplayName = propDesc.DisplayName,
                 };
                 var result = attribute.GetValidationResult(convertedValue, context);
                 if(result != null)

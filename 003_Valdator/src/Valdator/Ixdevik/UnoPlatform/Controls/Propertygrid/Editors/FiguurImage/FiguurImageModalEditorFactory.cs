@@ -14,7 +14,7 @@ internal class FiguurImageModalEditorFactory : IPropertyEditor
 	/// Always reports no change and hands the current value back, so the caller keeps the property
 	/// as it was.
 	/// </summary>
-	public async Task<(bool valueChanged, object value)> EditAsync(object currentValue, PropertyDescriptor descriptor)
+	public async Task<(bool, object)> EditAsync(object currentValue, PropertyDescriptor descriptor)
 	{
 		return (false, currentValue);
 	}

@@ -13,7 +13,7 @@ internal class GeleiderKleurenModalEditorFactory : IPropertyEditor
 	/// Always returns no change with a null value, so callers must check the flag before using the
 	/// value.
 	/// </summary>
-	public async Task<(bool valueChanged, object? value)> EditAsync(object? currentValue, PropertyDescriptor? descriptor)
+	public async Task<(bool, object)> EditAsync(object? currentValue, PropertyDescriptor? descriptor)
 	{
 		return (false, null);
 	}

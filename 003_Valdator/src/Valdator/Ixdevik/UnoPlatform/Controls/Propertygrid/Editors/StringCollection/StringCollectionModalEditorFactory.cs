@@ -4,52 +4,31 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.Propertygrid.Editors.StringColle
 
 /// <summary>
 /// <see cref="IPropertyEditor"/> for collection-typed properties (<c>string[]</c>,
-/// <c>List&lt;string&gt;</c>, concrete <c>IEnumerable&lt;string&gt;</c>). Launches a
-/// <see cref="ModalDialog"/> hosting a <see cref="StringCollectionEditable"/>, converts the
+/// <c>List&lt;string&gt;</c>, concrete <c>IEnumerable&lt;string&gt;</c>). Opens the program's string
+/// collection editor (<see cref="IStringCollectionEditor"/>) titled with the property's name, converts the
 /// result back to the declared CLR shape via
 /// <see cref="StringCollectionConversion.ConvertToDeclaredType"/>, and returns
 /// <c>(true, null)</c> when the user cancels.
 /// </summary>
 internal class StringCollectionModalEditorFactory : IPropertyEditor
 {
-    public async Task<(bool handled, object? result)> EditAsync(object? currentValue, PropertyDescriptor descriptor)
+    public async Task<(bool, object)> EditAsync(object? currentValue, PropertyDescriptor descriptor)
     {
         // A copy is taken so the dialog edits its own list; null or non-string-collection values
         // start empty.
-        var items = (currentValue as IEnumerable<string>)?.ToList() ?? [];
-        // The dialog allows removing entries and clearing all, but not inserting, sorting,
-        // filtering or refreshing.
-        var editable = new StringCollectionEditable()
-        {
-            IsHeadless = false,
-            Configuration = new StringCollectionEditable.StringCollectionConfiguration
-            {
-                IsItemInsertNeeded = false, IsItemRemovalNeeded = true, IsRemoveAllAvailable = true,
-                IsRefreshAvailable = false, IsFilterBoxShown = false, IsSortAvailable = false
-            }
-        };
-        editable.LoadInput(items);
+        var items = (currentValue as IEnumerable<string>)?.ToArray() ?? [];
 
-        var dialog = new ModalDialog
-        {
-            Title = Localization.Common_Edit,
-            Content = editable,
-            PreferredWidth = 450,
-            PreferredMaxHeight = 600
-        };
+        var editor = ServiceHost.GetServiceLocator().GetRequiredService<IStringCollectionEditor>();
+        var result = await editor.ShowStringCollectionEditorAsync(items, descriptor?.DisplayName);
 
-        var result = await dialog.ShowAsync();
-
-        // Both cancel and a dismissed dialog (false or null) return handled with a null result, so
-        // the caller must not treat null as a new value.
-        if (result is not true)
+        // A cancelled dialog returns handled with a null result, so the caller must not treat null
+        // as a new value.
+        if (result is null)
             return (true, null);
 
-        // A null state is saved as an empty collection.
-        var edited = editable.GetCurrentState()?.ToArray() ?? [];
         // Converted to the declared type so a List<string> property receives a List<string> rather
         // than an array.
-        var typed = StringCollectionConversion.ConvertToDeclaredType(edited, descriptor.PropertyType);
+        var typed = StringCollectionConversion.ConvertToDeclaredType(result, descriptor.PropertyType);
         return (true, typed);
     }
 }
