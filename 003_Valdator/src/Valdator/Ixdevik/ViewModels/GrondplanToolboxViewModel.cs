@@ -1026,7 +1026,7 @@ namespace Valdator.Ixdevik.ViewModels
 		{
 			// Only changes to the single-line diagram affect the placed counts, so every other
 			// property change is ignored.
-			if (e.PropertyName != nameof(Document.Eendraadschema))
+			if (e.PropertyName != nameof(Document.RootNodes))
 				return;
 
 			if (m_documentInfo == null)

@@ -654,6 +654,11 @@ namespace Valdator.Ixdevik.Model
 			}
 		}
 		
+		/// <summary>
+		/// Nodes that carry an address keep room for it beside them in the world area.
+		/// </summary>
+		internal bool ReserveSpaceToRenderAdres => this is IDomotica;
+		
 		[System.ComponentModel.Browsable(false)]
 		[System.ComponentModel.Category("Debug")]
 		internal virtual WorldAreaMargin WorldAreaMargin {

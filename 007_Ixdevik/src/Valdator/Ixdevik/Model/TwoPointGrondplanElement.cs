@@ -115,6 +115,20 @@ namespace Valdator.Ixdevik.Model
 		[Browsable(false)]
 		public virtual bool IsClonableTemplate => true;
 
+		/// <summary>
+		/// The copy placed from a toolbox template: the program's deep clone, made with undo
+		/// recording suspended. Its Id is a new one, as the Id is not copied.
+		/// </summary>
+		public object Clone()
+		{
+			try {
+				UndoEngine.SuspendRecord();
+				return DIContainer.Instance.Get<Valdator.Util.IObjectCloner>().Clone<GrondplanElement>(this);
+			} finally {
+				UndoEngine.ResumeRecord();
+			}
+		}
+
 		[Browsable(false)]
 		public virtual SnapMode SnapMode => SnapMode.None;
 

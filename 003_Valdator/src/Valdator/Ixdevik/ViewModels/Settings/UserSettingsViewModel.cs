@@ -42,7 +42,7 @@ public partial class UserSettingsViewModel : ObservableObject, IUserSettingsBind
             // SignatureBase64 is derived from either signature field, so a change to either one
             // must refresh it.
             if (e.PropertyName == nameof(Valdator.Ixdevik.Model.Gebruiker.Handtekening)
-                || e.PropertyName == nameof(Valdator.Ixdevik.Model.Gebruiker.SignatureDataUri))
+                || e.PropertyName == nameof(Valdator.Ixdevik.Model.Gebruiker.HandtekeningAsBase64))
             {
                 OnPropertyChanged(nameof(SignatureBase64));
             }
