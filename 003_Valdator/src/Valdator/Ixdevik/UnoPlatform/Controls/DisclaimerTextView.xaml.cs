@@ -84,35 +84,35 @@ public sealed partial class DisclaimerTextView : UserControl
     private static UIElement BuildBlock(NameList block)
     {
         var tb = CreateTextBlock();
-        // Heading, Subheading and ListItem differ only in size and spacing; unknown kinds fall
+        // The three heading levels differ only in size and spacing; unknown kinds fall
         // through to plain paragraph styling.
         switch (block.GetSource())
         {
-            case BlockKind.Heading:
+            case BlockKind.Heading1:
                 tb.FontSize = 19;
                 tb.FontWeight = FontWeights.SemiBold;
                 tb.Margin = new Microsoft.UI.Xaml.Thickness(0, 0, 0, 8);
                 break;
-            case BlockKind.Subheading:
+            case BlockKind.Heading2:
                 tb.FontSize = 15;
                 tb.FontWeight = FontWeights.SemiBold;
                 tb.Margin = new Microsoft.UI.Xaml.Thickness(0, 12, 0, 6);
                 break;
-            case BlockKind.ListItem:
+            case BlockKind.Heading3:
                 tb.FontSize = 13;
                 tb.FontWeight = FontWeights.SemiBold;
                 tb.Margin = new Microsoft.UI.Xaml.Thickness(0, 10, 0, 4);
                 break;
-            case BlockKind.Quote:
+            case BlockKind.ListItem:
                 {
-                    // Prefixes the quote with a section mark when a count is present, e.g. 3 gives
+                    // Prefixes the list item with a section mark when a count is present, e.g. 3 gives
                     // "§3"; with no count the run is empty.
                     var mark = new Run
                     {
                         Text = block.GetMaxCount() is { } n ? $"§{n}" : string.Empty,
                     };
                     tb.Inlines.Add(mark);
-                    // The 16-pixel left margin indents quotes relative to every other kind of
+                    // The 16-pixel left margin indents list items relative to every other kind of
                     // block.
                     tb.Margin = new Microsoft.UI.Xaml.Thickness(16, 0, 0, 6);
                     break;
