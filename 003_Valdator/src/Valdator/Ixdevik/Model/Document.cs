@@ -702,8 +702,8 @@ namespace Valdator.Ixdevik.Model
         }
 
         /// <summary>
-        /// Returns the VersieAutomatisch attribute of the first element named VersieAutomatisch.
-        /// Returns null when the file has no such element or the element has no such attribute.
+        /// Returns the VersieAutomatisch attribute of the root Document element. Returns null when
+        /// the file has no such element or the element has no such attribute.
         /// </summary>
         private static string? ReadVersieAutomatisch(string fileName)
         {
@@ -721,7 +721,7 @@ namespace Valdator.Ixdevik.Model
                 while (xmlReader.Read())
                 {
                     if (xmlReader.NodeType == XmlNodeType.Element &&
-                        xmlReader.Name == nameof(VersieAutomatisch))
+                        xmlReader.Name == nameof(Document))
                     {
                         return xmlReader.GetAttribute(nameof(VersieAutomatisch));
                     }
