@@ -6,7 +6,7 @@ public sealed partial class SvgImage : DrawableBase, IDrawingSurface, IDisposabl
 {
     private SKSvg? renderer;
     private byte[]? loadedBytes;
-    private IByteTransformer transformer;
+    private IByteTransformer transformer = new SvgProcessor();
 
     #region Methods
     #region Private Methods
