@@ -75,9 +75,15 @@ public class DocumentFileTests : IDisposable
         var symbool = new Lichtpunt();
         document.AddLooseNode(symbool);
         page.GrondplanNodes.Add(new GrondplanNode { NodeId = symbool.Id, Position = new Vector2D(2000f, 1500f) });
-        string svgFile = Path.Combine(m_folder, "onderlegger.svg");
-        File.WriteAllText(svgFile, "<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"10\" height=\"10\"><rect width=\"10\" height=\"10\"/></svg>");
-        var onderlegger = EmbeddedFile.FromFile(svgFile);
+        // The underlay as an older file holds it, its bytes inline; registering moves them into the
+        // document's shared contents.
+        var onderlegger = new SvgElement
+        {
+            FileName = "onderlegger.svg",
+            FileAsBase64 = Convert.ToBase64String("<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"10\" height=\"10\"><rect width=\"10\" height=\"10\"/></svg>"u8.ToArray()),
+            P1 = new Vector2D(0f, 0f),
+            P2 = new Vector2D(4000f, 3000f),
+        };
         page.GrondplanElementen.Add(onderlegger);
         document.RegisterEmbeddedFile(onderlegger);
 
