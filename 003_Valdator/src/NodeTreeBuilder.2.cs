@@ -11,24 +11,21 @@ public sealed partial class NodeTreeBuilder
     /// </summary>
     private const float SymbolScale = 3.5f;
 
-    private IRenderPalette palette;
-
     /// <summary>
-    /// The drawing factory and palette are the program's own, taken from its services.
+    /// The drawing factory is the program's own, taken from its services.
     /// </summary>
     public NodeTreeBuilder(ITextStore textStore) : base(textStore)
     {
-        IServiceResolver services = ServiceHost.GetServiceLocator();
-        brushFactory = services.GetRequiredService<IBrushFactory>();
-        palette = services.GetRequiredService<IRenderPalette>();
+        brushFactory = ServiceHost.GetServiceLocator().GetRequiredService<IBrushFactory>();
     }
 
     /// <summary>
     /// The node drawn in black as on the floor plan, centred in a picture of its world area plus
-    /// a 4-pixel margin on each side.
+    /// a 4-pixel margin on each side, with the program's palette.
     /// </summary>
     private IMatrix DrawSymbol(Valdator.Ixdevik.Model.Node node)
     {
+        IRenderPalette palette = ServiceHost.GetServiceLocator().GetRequiredService<IRenderPalette>();
         var area = node.WorldArea;
         RasterImage2 image = brushFactory.CreateBitmapSized((int)(area.Width * SymbolScale + 0.5f) + 8, (int)(area.Height * SymbolScale + 0.5f) + 8);
         using (Canvas2 canvas = brushFactory.ReadMatrix(image))
