@@ -17,5 +17,14 @@ public interface ICoordinateConverter : IViewport
 		return new Rectangle2D(ToPixelSpaceFromViewSpace(a.TopLeft), ToPixelSpaceFromViewSpace(a.BottomRight));
 	}
     Vector2D ToViewSpace(Vector2D value);
-	Rectangle2D ToViewSpace(Rectangle2D rectangle2D, int margin);
+	/// <summary>
+	/// Default implementation converts the two corners and widens the result by the margin on
+	/// every side.
+	/// </summary>
+	public Rectangle2D ToViewSpace(Rectangle2D rectangle2D, int margin)
+	{
+		Vector2D topLeft = ToViewSpace(rectangle2D.TopLeft);
+		Vector2D bottomRight = ToViewSpace(rectangle2D.BottomRight);
+		return new Rectangle2D(topLeft.X - margin, topLeft.Y - margin, bottomRight.X - topLeft.X + 2 * margin, bottomRight.Y - topLeft.Y + 2 * margin);
+	}
 }
