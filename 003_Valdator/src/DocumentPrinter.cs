@@ -146,9 +146,9 @@ public sealed partial class DocumentPrinter
         m_Palette.CreateLabel("Arial", 8f);
         TextFont font = m_Palette.CreateCaption(primitive, "Arial", 8f, true);
         TextFont font2 = m_Palette.CreateCaption(primitive, "Arial", 11f, true);
-        Brush2 background = m_Palette.CreateBrush(Color.White);
-        Brush2 textBrush = m_Palette.CreateBrush(Color.Black);
-        primitive.FillRectangle(background, left, bottomFootage, right, bottom);
+        Brush2 background = m_Palette.SolidBrush(Color.White);
+        Brush2 textBrush = m_Palette.SolidBrush(Color.Black);
+        primitive.StrokeEllipse(background, left, bottomFootage, right, bottom);
         primitive.DrawEllipse(linePaint, left, bottomFootage, right, bottomFootage);
         primitive.DrawEllipse(linePaint, right - labelWidth, bottomFootage, right - labelWidth, bottom);
         primitive.FillEllipse(linePaint, left, top, right - left, bottom - top);
@@ -641,7 +641,7 @@ public sealed partial class DocumentPrinter
 
             // The image is tinted red with alpha 220 and then placed rotated -25 degrees at 1.3
             // times its size.
-            SourceImage watermark = new ShadowBitmapBuilder(image, new Rectangle2D(0f, 0f, (float)image.GetWidth(), (float)image.GetHeight()), 128d, 25d, Color.FromArgb(220, Color.Red)).BuildBitmap();
+            SourceImage watermark = new ShadowBitmapBuilder(image, new Rectangle2D(0f, 0f, (float)image.Width, (float)image.Height), 128d, 25d, Color.FromArgb(220, Color.Red)).BuildBitmap();
             return new Handtekening { ImageResult = watermark, OffsetX = -145f, OffsetY = -15f, Rotation = -25f, Scale = 1.3f };
         }
         catch

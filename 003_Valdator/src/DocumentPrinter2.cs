@@ -125,8 +125,8 @@ public sealed partial class DocumentPrinter2
         TextFont tempsTitle = _resourceHelper.CreateCaption(a, ResourceStrings.GetString(-1794984657), 8f, i);
         TextFont tempsTitleBig = _resourceHelper.CreateCaption(a, ResourceStrings.GetString(-1794984657), 11f, i);
 
-        Brush2 brush = _resourceHelper.GetSolidPaint(Color.White);
-        Brush2 textBrush = _resourceHelper.GetSolidPaint(Color.Black);
+        Brush2 brush = _resourceHelper.SolidBrush(Color.White);
+        Brush2 textBrush = _resourceHelper.SolidBrush(Color.Black);
 
         // The white background has to be drawn first, because everything after it paints on top.
         a.DrawRectangle(brush, card ? wae : wad, ay, w, v);
@@ -140,11 +140,11 @@ public sealed partial class DocumentPrinter2
                 // top.
                 Rectangle2D rect = rec;
 
-                float scla = rect.Width / image.GetWidth();
+                float scla = rect.Width / image.GetRowCount();
                 float scle = rect.Height / image.GetColumnCount();
                 float scl = Math.Min(scla, scle);
 
-                a.DrawBitmap(image, rect.Left + (rect.Width / 2.0f) - (scl * image.GetWidth() / 2.0f), rect.Top + (rect.Height / 2.0f) - (scl * image.GetColumnCount() / 2.0f), scl * image.GetWidth(), scl * image.GetColumnCount());
+                a.DrawBitmap(image, rect.Left + (rect.Width / 2.0f) - (scl * image.GetRowCount() / 2.0f), rect.Top + (rect.Height / 2.0f) - (scl * image.GetColumnCount() / 2.0f), scl * image.GetRowCount(), scl * image.GetColumnCount());
             }
             catch
             {
@@ -377,13 +377,13 @@ public sealed partial class DocumentPrinter2
                     {
                         try
                         {
-                            float scx = (wad - wae) / signature.GetWidth();
+                            float scx = (wad - wae) / signature.GetRowCount();
                             // The signature is fitted into the width between wae and wad and at
                             // most 70.86614 tall, and is centred 39.37008 above the bottom.
                             float scy = 70.86614f / signature.GetColumnCount();
                             float sc = Math.Min(scx, scy);
 
-                            a.DrawBitmap(signature, (wae + wad) / 2.0f - sc * signature.GetWidth() / 2.0f, v - 39.37008f - sc * signature.GetColumnCount() / 2.0f, sc * signature.GetWidth(), sc * signature.GetColumnCount());
+                            a.DrawBitmap(signature, (wae + wad) / 2.0f - sc * signature.GetRowCount() / 2.0f, v - 39.37008f - sc * signature.GetColumnCount() / 2.0f, sc * signature.GetRowCount(), sc * signature.GetColumnCount());
                         }
                         catch
                         {
