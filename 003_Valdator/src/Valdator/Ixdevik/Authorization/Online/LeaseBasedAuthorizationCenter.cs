@@ -36,8 +36,8 @@ namespace Valdator.Ixdevik.Authorization.Online
           private readonly ILicenseCenter             m_adminCenter                = null;
           private readonly ISignatureVerifier         m_signatureVerifier          = null;
           private readonly IDateSource                m_dateSource                 = null;
-          private readonly IDeviceInfo                m_deviceInfo                 = null;
-          private readonly ISessionInformation        m_sessionInformation         = null;
+          private readonly Online.DeviceInfo.IDeviceInfo               m_deviceInfo                 = null;
+          private readonly Online.DeviceInfo.ISessionInformation       m_sessionInformation         = null;
           private readonly ResourceStore              m_resourceStore              = null;
 
           public int STATUS_CODE_LICENSE_NOT_FOUND = 99;
@@ -51,8 +51,8 @@ namespace Valdator.Ixdevik.Authorization.Online
                                                ILicenseCenter        adminCenter,
                                                ISignatureVerifier    signatureVerifier,
                                                IDateSource           dateSource,
-                                               IDeviceInfo           deviceInfo,
-                                               ISessionInformation   sessionInformation,
+                                               Online.DeviceInfo.IDeviceInfo deviceInfo,
+                                               Online.DeviceInfo.ISessionInformation sessionInformation,
                                                ResourceStore         resourceStore)
           {
                m_cache = cache ?? throw new ArgumentNullException(nameof(cache));
@@ -132,7 +132,7 @@ namespace Valdator.Ixdevik.Authorization.Online
           }
 
 
-          public IDeviceInfo DeviceInfo => m_deviceInfo;
+          public Online.DeviceInfo.IDeviceInfo DeviceInfo => m_deviceInfo;
 
           #region Public interface
 
@@ -389,7 +389,7 @@ namespace Valdator.Ixdevik.Authorization.Online
 
                // A valid lease past its StartWarning date counts as licensed but flagged, not
                // unlicensed.
-               var newState = ShouldWarnAboutLeaseExpiration(verifiedLease.Lease) ? LeaseBasedAuthorizationCenterState.Licensed_LeaseExpired : LeaseBasedAuthorizationCenterState.Licensed_Full;
+               var newState = ShouldWarnAboutLeaseExpiration(verifiedLease.Lease) ? LeaseBasedAuthorizationCenterState.Licensed_LeaseWarning : LeaseBasedAuthorizationCenterState.Licensed_LeaseOK;
                s_log.Info($"{nameof(SetStateBasedOnCachedLease)} -- Cached lease is valid, setting state to {newState}");
                SetState(verifiedLease.Lease, newState, stateDetails: null, contactWithAdminCenterFailed: contactWithAdminServerFailed);
           }
@@ -445,7 +445,7 @@ namespace Valdator.Ixdevik.Authorization.Online
                     return;
                }
 
-               var newState = ShouldWarnAboutLeaseExpiration(newLeaseFromAdminCenter.Lease) ? LeaseBasedAuthorizationCenterState.Licensed_LeaseExpired : LeaseBasedAuthorizationCenterState.Licensed_Full;
+               var newState = ShouldWarnAboutLeaseExpiration(newLeaseFromAdminCenter.Lease) ? LeaseBasedAuthorizationCenterState.Licensed_LeaseWarning : LeaseBasedAuthorizationCenterState.Licensed_LeaseOK;
                s_log.Info($"{nameof(SetStateBasedOnAdminCenterResponse)} -- Admin center returned valid lease, setting state to {newState}");
                SetState(newLeaseFromAdminCenter.Lease, newState, stateDetails: null);
           }

@@ -157,7 +157,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
             if (data is IMatrix bitmapStream)
             {
                 using var memory = new System.IO.MemoryStream();
-                bitmapStream.SaveToStream(memory, ImageFormat.Png);
+                bitmapStream.SaveToStream(memory, Valdator.Drawing.ImageFormat.Png);
                 _format = ValdatorBitmapFormat;
                 _data = memory.ToArray();
 
