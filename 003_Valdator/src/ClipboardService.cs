@@ -19,7 +19,7 @@ internal abstract class ClipboardService : IPackageInfo
     /// <summary>
     /// Replaces the whole clipboard content with plain text.
     /// </summary>
-    public void SetName(string text)
+    public void SetText(string text)
     {
         var package = new DataPackage();
         package.SetText(text);

@@ -305,7 +305,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
         public void SetText(string text)
         {
             // The sequence number is recorded only after a successful write.
-            if (!TryClipboard(nameof(SetText), () => { _osClipboardBridge.SetName(text); return; }))
+            if (!TryClipboard(nameof(SetText), () => { _osClipboardBridge.SetText(text); return; }))
             {
                 return; // Error already logged in TryClipboard; clipboard write failed.
             }
