@@ -248,7 +248,7 @@ public sealed class AppBootstrap
         // drawing resources of the SkiaSharp back end.
         var drawingResourceFactory = new Valdator.Drawing.Platform.SkiaSharp.DrawingResourceFactory();
         Valdator.DIContainer.ServiceRegistrar.Register<Valdator.Drawing.IDrawingResourceFactory, Valdator.Drawing.Platform.SkiaSharp.DrawingResourceFactory>(drawingResourceFactory);
-        Valdator.DIContainer.ServiceRegistrar.Register<IDrawingResources, DrawingResources>(new DrawingResources(drawingResourceFactory));
+        Valdator.DIContainer.ServiceRegistrar.Register<Valdator.Ixdevik.IDrawingResources, Valdator.Ixdevik.DrawingResources>(new Valdator.Ixdevik.DrawingResources(drawingResourceFactory));
         GraphicsRenderers.Register(RendererRegistry.GetInstance(), typeof(Valdator.Ixdevik.Rendering.RegisterMe).Assembly);
         ServiceRegistry.GetInstance().RegisterAssembly(typeof(IDesignableAdapterFactory).Assembly);
     }
