@@ -21,5 +21,6 @@ public interface IApplicationDialogService
     Task<bool> ShowPrivacyConsentsAsync(Instellingen instellingen);
     Task<MessageResult> ShowPrintPreviewAsync(Document document, string documentName = null);
     MessageResult ShowInstellingenForm(IServiceResolver owner);
+    Task ShowSettingsDialogAsync();
     Task<bool?> ShowUpdateForm(UpdateInfo info, bool onShutdown);
 }

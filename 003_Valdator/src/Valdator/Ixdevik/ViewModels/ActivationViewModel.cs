@@ -588,7 +588,7 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
     {
         try
         {
-            UndoEngineProvider.Current().HideSoftKeyboard();
+            ShellLauncher.Current().HideSoftKeyboard();
             this.LastActionDetails = null;
 
             bool activatedGlobal = await m_authorizationCenter.ValidateLicenseAsync(this.ActivationKey!);
@@ -611,7 +611,7 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
         }
         finally
         {
-            UndoEngineProvider.Current().RestoreSoftKeyboard();
+            ShellLauncher.Current().RestoreSoftKeyboard();
         }
     }
 
@@ -661,6 +661,11 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
             // is first resolved as a resource id.
             this.LastActionDetails = ResourceStore!.FormatTextArgs("Text.Detail.CommandResult.WithError", new object[] { m_authorizationCenter.LastActionDetails });
         }
+    }
+
+    private Task OpenSettings()
+    {
+        return ServiceHost.GetServiceLocator().GetRequiredService<IApplicationDialogService>().ShowSettingsDialogAsync();
     }
 
     private Task OpenManual()
