@@ -12,8 +12,8 @@ namespace Valdator.Ixdevik.ViewModels {
     /// now or downloads in the background and closes. VersionInfo must be set before any text
     /// property is read, since ShowNo, YesText and Description dereference it.
     /// </summary>
-    public class UpdateViewModel : ObservableObject, IUpdateBindeable, IResultProvider<bool?>, ICommandSource {
-        private ITextStore m_resourceStore;
+    public partial class UpdateViewModel : ObservableObject, IUpdateBindeable, IResultProvider<bool?>, ICommandSource {
+        private ITextStore m_resourceStore = SingletonHolder<DerivedMarker>.Get();
         static readonly log4net.ILog s_log = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
 
         [ObservableProperty]
@@ -83,7 +83,7 @@ namespace Valdator.Ixdevik.ViewModels {
 
         [RelayCommand]
         private void OpenReleaseLink() {
-            ShellLauncher.GetInstance().LaunchUri(VersionInfo.ReleaseNotesLink);
+            ShellLauncher.Current().NavigateTo(VersionInfo.ReleaseNotesLink);
         }
 
         /// <summary>
