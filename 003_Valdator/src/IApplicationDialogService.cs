@@ -21,5 +21,7 @@ public interface IApplicationDialogService
     Task<bool> ShowPrivacyConsentsAsync(Instellingen instellingen);
     Task<MessageResult> ShowPrintPreviewAsync(Document document, string documentName = null);
     MessageResult ShowInstellingenForm(IServiceResolver owner);
+    Task ShowSettingsDialogAsync();
+    Task<MessageResult> ShowHandtekening(Document document, Handtekening handtekening, Valdator.Math.Vector2D defaultOffset);
     Task<bool?> ShowUpdateForm(UpdateInfo info, bool onShutdown);
 }
