@@ -46,6 +46,8 @@ public interface IActivationService
     Task DeactivateAsync();
     bool IsActive();
     bool CanActivate();
+    IEnumerable<string> GetSituatieLabels();
+    string GetEncryptionOwnerPassword();
 }
 
 /// <summary>

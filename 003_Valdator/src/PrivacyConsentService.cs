@@ -220,4 +220,29 @@ Task IActivationService.DeactivateAsync()
     // Deactivation uses the chance to offer the consents if still pending.
     return EnsureConsentsAsync();
 }
+
+/// <summary>
+/// The consents the user gave, by name, sent with a document to the print service.
+/// </summary>
+IEnumerable<string> IActivationService.GetSituatieLabels()
+{
+    var labels = new List<string>();
+    if (IsUsageAnalysisAllowed())
+    {
+        labels.Add(nameof(Instellingen.AllowUsageAnalysis));
+    }
+    if (IsAiTrainingAllowed())
+    {
+        labels.Add(nameof(Instellingen.AllowAiTraining));
+    }
+    return labels;
+}
+
+/// <summary>
+/// A fresh owner password for each protected PDF, so nobody can lift its protection.
+/// </summary>
+string IActivationService.GetEncryptionOwnerPassword()
+{
+    return Convert.ToHexString(System.Security.Cryptography.RandomNumberGenerator.GetBytes(16));
+}
 }

@@ -68,13 +68,13 @@ public class BomLineDisplayItem
     try
     {
       // Bewaar natuurlijke afmetingen voor XAML-layout (DisplayWidth/DisplayHeight).
-      _naturalWidth = img.GetWidth();
+      _naturalWidth = img.Width;
       // The natural height is taken from GetColumnCount, not a height call.
       _naturalHeight = img.GetColumnCount();
 
       // Encode naar PNG.
       using var ms = new MemoryStream();
-      img.SaveToStream(ms, ImageFormat.Png);
+      img.SaveToStream(ms, Valdator.Drawing.ImageFormat.Png);
       _nodeImageBase64 = System.Convert.ToBase64String(ms.ToArray());
       _hasImage = true;
     }

@@ -101,7 +101,7 @@ public partial class BomScreenViewModel : ObservableObject, IBomScreenBindeable
     // localized base name.
     var suggestedName = (string.IsNullOrWhiteSpace(DocumentName) ? fallbackName : $"{fallbackName} {SanitizeFileName(DocumentName)}") + ".xlsx";
 
-    var (result, fileName, _) = await _userInterfaceService.SaveFileDialogAsync(filters, suggestedName, DialogParentWindow.Null);
+    var (result, fileName, _) = await _userInterfaceService.SaveFileDialogAsync(filters, suggestedName, 0);
     if (result != MessageResult.Ok || string.IsNullOrEmpty(fileName))
     {
       return;

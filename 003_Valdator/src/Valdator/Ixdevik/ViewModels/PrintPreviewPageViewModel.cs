@@ -134,7 +134,7 @@ namespace Valdator.Ixdevik.ViewModels
 				#pragma warning restore CA2000 // Dispose objects before losing scope
 			}
 			// Consent is asked before serializing, so declining costs no serialization work.
-			bool confirmed = await m_printConsentService.ConfirmPrintAsync().ConfigureAwait(true);
+			bool confirmed = await m_printConsentService.ActivateAsync().ConfigureAwait(true);
 			if (!confirmed)
 			{
 				return;
@@ -148,7 +148,7 @@ namespace Valdator.Ixdevik.ViewModels
 			{
 				// Serialization failure is logged and reported; nothing is printed.
 				s_log.Error("SerializeDocument", exception);
-				await ErrorDialogHelper.ShowPrintFailureAsync(m_messageDialogService, null, "PrintingError", "OK", exception).ConfigureAwait(true);
+				await ErrorDialogHelper.ShowErrorDialog(m_messageDialogService, null, "PrintingError", "OK", exception).ConfigureAwait(true);
 				return;
 			}
 
@@ -202,7 +202,7 @@ namespace Valdator.Ixdevik.ViewModels
 			// the service returned without throwing.
 			if (protectedPdf?.GetTarget()?.Data == null)
 			{
-				await ErrorDialogHelper.ShowPrintFailureAsync(m_messageDialogService, protectedPdf?.GetSource(), "PrintingError", "OK", clientFailure).ConfigureAwait(true);
+				await ErrorDialogHelper.ShowErrorDialog(m_messageDialogService, protectedPdf?.GetSource(), "PrintingError", "OK", clientFailure).ConfigureAwait(true);
 				return;
 			}
 				try

@@ -583,12 +583,12 @@ public partial class PrintScreenViewModel : ObservableObject, IPrintScreenBindea
 
         // Consent is checked before serializing or rendering, so a refusal costs no work and shows
         // no error.
-        if (!await _printConsentService.GetPrintConsent())
+        if (!await _printConsentService.ActivateAsync())
             return;
 
         // Settings are built from licence and preference values. A missing licence state falls
         // back to false for EducationOnly and IsControleOrganisme, and to true for RetryReadFile.
-        var settings = PrintSettingsFactory.Create(new PrintSettings
+        var settings = PrintSettingsFactory.ApplyPaperFormat(new PrintSettings
         {
             Installateur = AuthorizationCenter?.LicenseInstallateur,
             EducationOnly = AuthorizationCenter?.EducationOnly == true,
@@ -607,7 +607,7 @@ public partial class PrintScreenViewModel : ObservableObject, IPrintScreenBindea
         catch (Exception e)
         {
             s_log.Error($"{nameof(DocumentSerializer)}.{nameof(DocumentSerializer.Serialize)} failed", e);
-            await ErrorDialogHelper.ShowAsync(
+            await ErrorDialogHelper.ShowErrorDialog(
                 _messageDialogService,
                 null,
                 "DocumentReadFailed",
@@ -688,7 +688,7 @@ public partial class PrintScreenViewModel : ObservableObject, IPrintScreenBindea
         // an exception only when there is one.
         if (result?.GetTarget()?.Data is null)
         {
-            await ErrorDialogHelper.ShowAsync(
+            await ErrorDialogHelper.ShowErrorDialog(
                 _messageDialogService,
                 result?.GetSource(),
                 "DocumentReadFailed",
