@@ -9,9 +9,12 @@ public sealed class CodedException : Exception
 
     private readonly int code;
 
-    /// <summary>
-    /// This is a separate field from Exception.Message, and nothing shown assigns it.
-    /// </summary>
+    public CodedException(string message, int code) : base(message)
+    {
+        this.message = message;
+        this.code = code;
+    }
+
     public string GetMessage()
     {
         return message;

@@ -688,10 +688,14 @@ public sealed partial class DocumentPrinter2
     {
         if (h == null || h.ImageResult == null) return;
 
+        // A signature read from a document holds a picture of the drawing library; it is drawn from
+        // its PNG.
+        IMatrix image = h.ImageResult as IMatrix ?? _service.ReadImageFromBytes(Convert.FromBase64String(h.ImageResultAsBase64));
+
         // The pixel size is converted with 42.3*3.937008/500 per pixel, so 500 px gives about
         // 166.5 units before Scale.
-        float w = h.Scale * (h.ImageResult.GetWidth() * 42.3f * 3.937008f / 500.0f);
-        float l = h.Scale * (h.ImageResult.GetColumnCount() * 42.3f * 3.937008f / 500.0f);
+        float w = h.Scale * (image.GetRowCount() * 42.3f * 3.937008f / 500.0f);
+        float l = h.Scale * (image.GetColumnCount() * 42.3f * 3.937008f / 500.0f);
         float x = r.Right + h.OffsetX * 3.937008f;
         float y = r.Bottom + h.OffsetY * 3.937008f;
 
@@ -704,7 +708,7 @@ public sealed partial class DocumentPrinter2
             a.Scale(h.Scale, h.Scale);
             a.Rotate(h.Rotation);
 
-            a.DrawBitmap(h.ImageResult, -w / 2.0f, -l / 2.0f, w, l);
+            a.DrawBitmap(image, -w / 2.0f, -l / 2.0f, w, l);
         }
         finally
         {

@@ -208,6 +208,64 @@ internal sealed class KringRenderer
 
 	private List<LayoutSettings> items;
 
+	/// <summary>
+	/// Lays the document's circuits out on print pages, in diagram order or by letter as the
+	/// document sorts its circuit list: a row per circuit holds its letter and name, at least 5 mm
+	/// high or as high as the wrapped name; rows fill columns of at least 120 mm and columns fill
+	/// pages. Area a is the printable area of a page, in millimetres; c measures the texts.
+	/// </summary>
+	public KringRenderer(Valdator.Math.Rectangle2D a, Valdator.Ixdevik.Model.Document b, IDrawingContext c)
+	{
+		palette = ServiceHost.GetServiceLocator().GetRequiredService<IRenderPalette>();
+		items = new List<LayoutSettings>();
+		List<Valdator.Ixdevik.Model.Info.KringInfo> kringen = new Valdator.Ixdevik.Model.Info.DocumentInfo(b).KringenList.ToList();
+		if (kringen.Count == 0)
+		{
+			return;
+		}
+		if (b.LijstKringenSorteerMethode == Valdator.Ixdevik.Model.LijstKringenSorteerMethode.Alfabetisch)
+		{
+			kringen.Sort((x, y) => Valdator.Ixdevik.Utilities.CompareKringLetter(x.Kring, y.Kring));
+		}
+		TextStyle labelStyle = CreateLabelStyle(c);
+		TextStyle titleStyle = CreateTitleStyle(c);
+		// The letter column takes the widest letter; as many columns as fit, spread over the width.
+		float captionWidth = kringen.Max(k => c.MeasureText(k.Kring ?? string.Empty, titleStyle).Width) / 3.937008f + 4f;
+		int columns = System.Math.Max(1, (int)((a.Width + 3f) / (120f + 3f)));
+		float columnWidth = (a.Width - 3f * (columns - 1)) / columns;
+		int page = 0;
+		int column = 0;
+		float y = a.Top;
+		foreach (Valdator.Ixdevik.Model.Info.KringInfo kring in kringen)
+		{
+			float nameHeight = c.MeasureText(kring.NaamKring ?? string.Empty, labelStyle, new Valdator.Math.Size2D(3.937008f * (columnWidth - captionWidth - 2f), float.MaxValue), TextAlignment.TopLeft).Height;
+			float height = System.Math.Max(5f, nameHeight / 3.937008f + 2.8f);
+			// A row that no longer fits starts the next column, or a new page after the last one.
+			if (y + height > a.Bottom && y > a.Top)
+			{
+				y = a.Top;
+				column = (column + 1) % columns;
+				if (column == 0)
+				{
+					page++;
+				}
+			}
+			LayoutSettings row = new LayoutSettings();
+			row.SetCaption(kring.Kring);
+			row.SetSuffix(kring.NaamKring);
+			row.SetDecimals(page);
+			row.SetMaximum(a.Left + column * (columnWidth + 3f));
+			row.SetStep(y);
+			row.SetMinimum(columnWidth);
+			row.SetOffsetX(height);
+			row.SetOffsetY(captionWidth);
+			row.SetWidth(columnWidth - captionWidth);
+			items.Add(row);
+			y += height;
+		}
+		index = page + 1;
+	}
+
 	public int GetIndex()
 	{
 		return index;

@@ -47,16 +47,16 @@ internal sealed class PageExporter
 			return;
 		}
 
-		// Any target other than Jpeg uses the Sview limits and colours.
+		// Any target other than the primary (JPEG) one uses the Sview limits and colours.
 		var config =
-			exportTarget == ModeKind.Jpeg ? this._nhcJpegConfig : this._nhcSviewConfig;
+			exportTarget == ModeKind.Primary ? this._nhcJpegConfig : this._nhcSviewConfig;
 
 		// Every limit must be positive, otherwise the size search below could never succeed.
 		if (config.MaxPixelsW <= 0 || config.MaxPixelsH <= 0 || config.MaxPixelsTotal <= 0 || config.MaxBytes <= 0)
 			throw new InvalidOperationException(
 				$"{ResourceStrings.GetString(-1795014393)}{exportTarget}{ResourceStrings.GetString(-1795014374)}");
 
-		var sizeErrorText = exportTarget == ModeKind.Jpeg
+		var sizeErrorText = exportTarget == ModeKind.Primary
 			? ResourceStrings.GetString(-1795014261)
 			: ResourceStrings.GetString(-1795014172);
 
@@ -121,7 +121,7 @@ internal sealed class PageExporter
 		var whiteColor = Valdator.Drawing.Color.White;
 
 		// Pixels per world unit: 64/500 = 0.128 for Jpeg, 100/500 = 0.2 otherwise.
-		float factorForWidth = exportTarget == ModeKind.Jpeg ? 64 : 100;
+		float factorForWidth = exportTarget == ModeKind.Primary ? 64 : 100;
 		float scaleFactorForPixelSize = factorForWidth / 500; //pixel per mm, aimed for an optimal page width.
 
 		try
@@ -224,7 +224,7 @@ internal sealed class PageExporter
 					bitmapFinal.ReplaceColor(whiteColor, bgColor);
 
 					var memOut = new MemoryStream();
-					((IMatrix)bitmapFinal).SaveToStream(memOut, ImageFormat.Jpeg);
+					((IMatrix)bitmapFinal).SaveToStream(memOut, Valdator.Drawing.ImageFormat.Jpeg);
 
 					memOut.Flush();
 

@@ -76,12 +76,13 @@ public abstract class RasterImage : EncapsulatePlatformDisposable<RasterImage, S
 
     }
     /// <summary>
-    /// Only PNG is accepted. Any other format throws before anything is written to the stream.
+    /// PNG, or JPEG at quality 90.
     /// </summary>
     public void SaveToStream(Stream stream, ImageFormat format)
     {
-        if (format != ImageFormat.Png) {
-            throw new NotSupportedException();
+        if (format == ImageFormat.Jpeg) {
+            _impl.Encode(stream, SKEncodedImageFormat.Jpeg, 90);
+            return;
         }
         _impl.Encode(stream, SKEncodedImageFormat.Png, 100);
     }

@@ -16,6 +16,29 @@ public sealed class ShadowBitmapBuilder
     private SourceImage? _result;
     private IBrushFactory _brushFactory;
 
+    /// <summary>
+    /// The bounds are cropped to the source; a picture of the drawing library (a signature read
+    /// from a document) is taken in through its PNG. The drawing factory is the program's own.
+    /// </summary>
+    public ShadowBitmapBuilder(IBitmap source, Rectangle2D bounds, double center, double windowSize, Color color)
+    {
+        _brushFactory = ServiceHost.GetServiceLocator().GetRequiredService<IBrushFactory>();
+        if (source is SourceImage sourceImage)
+        {
+            _source = sourceImage;
+        }
+        else
+        {
+            using var png = new System.IO.MemoryStream();
+            source.Save(png, ImageFormat.Png);
+            _source = _brushFactory.CreateBitmapFromBytes(png.ToArray());
+        }
+        _bounds = CropToSourceSize(bounds);
+        _center = center;
+        _windowSize = windowSize;
+        _color = color;
+    }
+
     public SourceImage SourceImage() => _source;
     public Rectangle2D Bounds() => _bounds;
     public double Center() => _center;

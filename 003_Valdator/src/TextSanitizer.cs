@@ -62,6 +62,34 @@ public static class TextSanitizer
   }
 
   /// <summary>
+  /// Breaks the text into lines no wider than maxWidth, between words; a word wider than a line
+  /// stands on its own line. The text's own line breaks stay.
+  /// </summary>
+  public static string WrapText(this IDrawingContext renderer, string text, TextStyle font, float maxWidth)
+  {
+    var lines = new List<string>();
+    foreach (var paragraph in text.Split('\n'))
+    {
+      var line = string.Empty;
+      foreach (var word in paragraph.Split(' '))
+      {
+        var candidate = line.Length == 0 ? word : line + " " + word;
+        if (line.Length > 0 && renderer.MeasureText(candidate, font).Width > maxWidth)
+        {
+          lines.Add(line);
+          candidate = word;
+        }
+
+        line = candidate;
+      }
+
+      lines.Add(line);
+    }
+
+    return string.Join("\n", lines);
+  }
+
+  /// <summary>
   /// Removes control characters and limits the text to 2500 characters.
   /// </summary>
   public static string? SanitizeText(this string? input)

@@ -68,8 +68,8 @@ public class BomLineDisplayItem
     try
     {
       // Bewaar natuurlijke afmetingen voor XAML-layout (DisplayWidth/DisplayHeight).
-      _naturalWidth = img.Width;
-      // The natural height is taken from GetColumnCount, not a height call.
+      _naturalWidth = img.GetRowCount();
+      // GetRowCount is the width and GetColumnCount the height (RasterImage: Breedte, Hoogte).
       _naturalHeight = img.GetColumnCount();
 
       // Encode naar PNG.

@@ -355,7 +355,7 @@ namespace Valdator.Ixdevik.ViewModels
             if (dialogResult == MessageResult.Ok)
             {
                 ExportFormat exportType = await FileDialogService.MapFileFilterIndexToAssetFileTypeAsync(filterIndex);
-                var exporter = new ExportVisual();
+                var exporter = ServiceHost.GetServiceLocator().GetRequiredService<IDocumentExporter>();
                 await BackgroundTask.RunAsync("Exporterbaar", "Even geduld aub...", () => exporter.ExportDocument(DocumentDetails.GetFirst(), Document, fileName, exportType));
             }
         }

@@ -37,6 +37,23 @@ namespace Valdator.Ixdevik.ViewModels
 		[ObservableProperty]
 		private string currentPageText;
 
+		/// <summary>
+		/// The services are the program's own, taken from its services, as the print screen has
+		/// them; the admin centre is the one the factory makes.
+		/// </summary>
+		public PrintPreviewPageViewModel()
+		{
+			IServiceResolver services = ServiceHost.GetServiceLocator();
+			m_adminCenter = AdminCenterFactory.Create();
+			m_fileDialogService = services.GetRequiredService<IFileDialogService>();
+			m_ixdevikFileService = services.GetRequiredService<ILicenseState>();
+			m_instellingen = services.GetRequiredService<Instellingen>();
+			m_messageDialogService = services.GetRequiredService<IMessageBoxService>();
+			m_backgroundTask = services.GetRequiredService<BackgroundTaskRunner2>();
+			m_printConsentService = services.GetRequiredService<IActivationService>();
+			m_resourceStore = services.GetRequiredService<ITextStore>();
+		}
+
 		public event EventHandler Confirmed;
 		public event EventHandler Cancelled;
 		[RelayCommand]
@@ -231,6 +248,24 @@ namespace Valdator.Ixdevik.ViewModels
 
 		const float PreviewSupersample = 2f;
 
+		/// <summary>
+		/// Draws every page of the print, with the settings the licence gives (as the print screen
+		/// sends them) on the document's paper, and shows the first.
+		/// </summary>
+		private void LoadPreview()
+		{
+			m_printSettings = new PrintSettings
+			{
+				Installateur = m_ixdevikFileService.LicenseInstallateur,
+				EducationOnly = m_ixdevikFileService.EducationOnly,
+				RetryReadFile = m_ixdevikFileService.RetryReadFile,
+				LogoInstallateur = m_instellingen.LogoInstallateur,
+				IsControleOrganisme = m_ixdevikFileService.IsControleOrganisme
+			}.ApplyPaperFormat(Document.Papierformaat);
+			m_pages = RenderPreviewsAsBitmaps(new DocumentPrinter(m_printSettings), Document, ServiceHost.GetServiceLocator().GetRequiredService<IBrushFactory>());
+			m_currentPage = 1;
+		}
+
 		public async Task InitializeAsync()
 		{
 			// Rendering runs off the calling thread; ShowPage then runs after the await so the
@@ -266,7 +301,7 @@ namespace Valdator.Ixdevik.ViewModels
 					#pragma warning restore CA2000 // Dispose objects before losing scope
 					try
 					{
-						((IMatrix)currentBitmap).SaveToStream(imgStream, ImageFormat.Png);
+						((IMatrix)currentBitmap).SaveToStream(imgStream, Valdator.Drawing.ImageFormat.Png);
 						var page = new BinaryPayload();
 						page.SetPayload(imgStream.ToArray());
 						pages.Add(page);

@@ -139,6 +139,15 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
     return (MessageResult.Cancel, null!, 0);
   }
 
+  /// <summary>
+  /// The export dialog lists the formats in the order ExportFormat declares them (HomeCenter, Nhc2,
+  /// Nhc1); an index past them is the first.
+  /// </summary>
+  public Task<ExportFormat> MapFileFilterIndexToAssetFileTypeAsync(int filterIndex)
+  {
+    return Task.FromResult(Enum.IsDefined(typeof(ExportFormat), filterIndex) ? (ExportFormat)filterIndex : ExportFormat.HomeCenter);
+  }
+
   public async Task<(MessageResult result, string filename)> SavePrintDialogAsync(string documentName)
   {
     // A blank or whitespace-only name falls back to a fixed default; otherwise ".pdf" is appended,
