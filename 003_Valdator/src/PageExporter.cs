@@ -224,7 +224,7 @@ internal sealed class PageExporter
 					bitmapFinal.ReplaceColor(whiteColor, bgColor);
 
 					var memOut = new MemoryStream();
-					((IMatrix)bitmapFinal).SaveToStream(memOut, ImageFormat.Jpeg);
+					((IMatrix)bitmapFinal).SaveToStream(memOut, Valdator.Drawing.ImageFormat.Jpeg);
 
 					memOut.Flush();
 
