@@ -125,8 +125,8 @@ public sealed partial class DocumentPrinter2
         TextFont tempsTitle = _resourceHelper.CreateCaption(a, ResourceStrings.GetString(-1794984657), 8f, i);
         TextFont tempsTitleBig = _resourceHelper.CreateCaption(a, ResourceStrings.GetString(-1794984657), 11f, i);
 
-        Brush2 brush = _resourceHelper.GetSolidPaint(Color.White);
-        Brush2 textBrush = _resourceHelper.GetSolidPaint(Color.Black);
+        Brush2 brush = _resourceHelper.SolidBrush(Color.White);
+        Brush2 textBrush = _resourceHelper.SolidBrush(Color.Black);
 
         // The white background has to be drawn first, because everything after it paints on top.
         a.DrawRectangle(brush, card ? wae : wad, ay, w, v);
@@ -140,11 +140,11 @@ public sealed partial class DocumentPrinter2
                 // top.
                 Rectangle2D rect = rec;
 
-                float scla = rect.Width / image.GetWidth();
+                float scla = rect.Width / image.GetRowCount();
                 float scle = rect.Height / image.GetColumnCount();
                 float scl = Math.Min(scla, scle);
 
-                a.DrawBitmap(image, rect.Left + (rect.Width / 2.0f) - (scl * image.GetWidth() / 2.0f), rect.Top + (rect.Height / 2.0f) - (scl * image.GetColumnCount() / 2.0f), scl * image.GetWidth(), scl * image.GetColumnCount());
+                a.DrawBitmap(image, rect.Left + (rect.Width / 2.0f) - (scl * image.GetRowCount() / 2.0f), rect.Top + (rect.Height / 2.0f) - (scl * image.GetColumnCount() / 2.0f), scl * image.GetRowCount(), scl * image.GetColumnCount());
             }
             catch
             {
@@ -377,13 +377,13 @@ public sealed partial class DocumentPrinter2
                     {
                         try
                         {
-                            float scx = (wad - wae) / signature.GetWidth();
+                            float scx = (wad - wae) / signature.GetRowCount();
                             // The signature is fitted into the width between wae and wad and at
                             // most 70.86614 tall, and is centred 39.37008 above the bottom.
                             float scy = 70.86614f / signature.GetColumnCount();
                             float sc = Math.Min(scx, scy);
 
-                            a.DrawBitmap(signature, (wae + wad) / 2.0f - sc * signature.GetWidth() / 2.0f, v - 39.37008f - sc * signature.GetColumnCount() / 2.0f, sc * signature.GetWidth(), sc * signature.GetColumnCount());
+                            a.DrawBitmap(signature, (wae + wad) / 2.0f - sc * signature.GetRowCount() / 2.0f, v - 39.37008f - sc * signature.GetColumnCount() / 2.0f, sc * signature.GetRowCount(), sc * signature.GetColumnCount());
                         }
                         catch
                         {
@@ -688,10 +688,14 @@ public sealed partial class DocumentPrinter2
     {
         if (h == null || h.ImageResult == null) return;
 
+        // A signature read from a document holds a picture of the drawing library; it is drawn from
+        // its PNG.
+        IMatrix image = h.ImageResult as IMatrix ?? _service.ReadImageFromBytes(Convert.FromBase64String(h.ImageResultAsBase64));
+
         // The pixel size is converted with 42.3*3.937008/500 per pixel, so 500 px gives about
         // 166.5 units before Scale.
-        float w = h.Scale * (h.ImageResult.GetWidth() * 42.3f * 3.937008f / 500.0f);
-        float l = h.Scale * (h.ImageResult.GetColumnCount() * 42.3f * 3.937008f / 500.0f);
+        float w = h.Scale * (image.GetRowCount() * 42.3f * 3.937008f / 500.0f);
+        float l = h.Scale * (image.GetColumnCount() * 42.3f * 3.937008f / 500.0f);
         float x = r.Right + h.OffsetX * 3.937008f;
         float y = r.Bottom + h.OffsetY * 3.937008f;
 
@@ -704,7 +708,7 @@ public sealed partial class DocumentPrinter2
             a.Scale(h.Scale, h.Scale);
             a.Rotate(h.Rotation);
 
-            a.DrawBitmap(h.ImageResult, -w / 2.0f, -l / 2.0f, w, l);
+            a.DrawBitmap(image, -w / 2.0f, -l / 2.0f, w, l);
         }
         finally
         {

@@ -588,7 +588,7 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
     {
         try
         {
-            Valdator.Ixdevik.UnoPlatform.Util.SoftKeyboard.Hide();
+            ShellLauncher.Current().HideSoftKeyboard();
             this.LastActionDetails = null;
 
             bool activatedGlobal = await m_authorizationCenter.ValidateLicenseAsync(this.ActivationKey!);
@@ -611,7 +611,7 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
         }
         finally
         {
-            Valdator.Ixdevik.UnoPlatform.Util.SoftKeyboard.Restore();
+            ShellLauncher.Current().RestoreSoftKeyboard();
         }
     }
 
@@ -663,14 +663,9 @@ public partial class ActivationViewModel : IActivationScreenBindeable, INotifyPr
         }
     }
 
-    /// <summary>
-    /// Opens the settings dialog (the licence's user and installer details are entered there).
-    /// </summary>
     private Task OpenSettings()
     {
-        return ServiceHost.GetServiceLocator().GetRequiredService<IApplicationDialogService>() is DialogService2 dialogs
-            ? dialogs.ShowSettingsDialogAsync()
-            : Task.CompletedTask;
+        return ServiceHost.GetServiceLocator().GetRequiredService<IApplicationDialogService>().ShowSettingsDialogAsync();
     }
 
     private Task OpenManual()

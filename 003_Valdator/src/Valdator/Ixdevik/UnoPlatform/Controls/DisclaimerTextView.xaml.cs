@@ -84,8 +84,8 @@ public sealed partial class DisclaimerTextView : UserControl
     private static UIElement BuildBlock(NameList block)
     {
         var tb = CreateTextBlock();
-        // The three heading levels differ only in size and spacing; list items get their number
-        // mark; unknown kinds fall through to plain paragraph styling.
+        // The three heading levels differ only in size and spacing; unknown kinds fall
+        // through to plain paragraph styling.
         switch (block.GetSource())
         {
             case BlockKind.Heading1:
@@ -105,14 +105,14 @@ public sealed partial class DisclaimerTextView : UserControl
                 break;
             case BlockKind.ListItem:
                 {
-                    // Prefixes the quote with a section mark when a count is present, e.g. 3 gives
+                    // Prefixes the list item with a section mark when a count is present, e.g. 3 gives
                     // "§3"; with no count the run is empty.
                     var mark = new Run
                     {
                         Text = block.GetMaxCount() is { } n ? $"§{n}" : string.Empty,
                     };
                     tb.Inlines.Add(mark);
-                    // The 16-pixel left margin indents quotes relative to every other kind of
+                    // The 16-pixel left margin indents list items relative to every other kind of
                     // block.
                     tb.Margin = new Microsoft.UI.Xaml.Thickness(16, 0, 0, 6);
                     break;

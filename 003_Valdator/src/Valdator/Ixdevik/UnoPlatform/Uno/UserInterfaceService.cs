@@ -142,7 +142,16 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
     return (MessageResult.Cancel, null!, 0);
   }
 
-  public async Task<(MessageResult, string)> SavePrintDialogAsync(string documentName)
+  /// <summary>
+  /// The export dialog lists the formats in the order ExportFormat declares them (HomeCenter, Nhc2,
+  /// Nhc1); an index past them is the first.
+  /// </summary>
+  public Task<ExportFormat> MapFileFilterIndexToAssetFileTypeAsync(int filterIndex)
+  {
+    return Task.FromResult(Enum.IsDefined(typeof(ExportFormat), filterIndex) ? (ExportFormat)filterIndex : ExportFormat.HomeCenter);
+  }
+
+  public async Task<(MessageResult result, string filename)> SavePrintDialogAsync(string documentName)
   {
     // A blank or whitespace-only name falls back to a fixed default; otherwise ".pdf" is appended,
     // so "Report" becomes "Report.pdf".
@@ -470,4 +479,9 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
   /// Always completes with false without asking for consent.
   /// </summary>
   public Task<bool> ShowPrivacyConsentsAsync(Instellingen settings) => Task.FromResult(false);
+
+  /// <summary>
+  /// Always completes with Cancel without showing anything; DialogService2 shows the print preview.
+  /// </summary>
+  public Task<MessageResult> ShowPrintPreviewAsync(Document document, string? documentName = null) => Task.FromResult(MessageResult.Cancel);
 }
