@@ -151,7 +151,7 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
     return Task.FromResult(Enum.IsDefined(typeof(ExportFormat), filterIndex) ? (ExportFormat)filterIndex : ExportFormat.HomeCenter);
   }
 
-  public async Task<(MessageResult result, string filename)> SavePrintDialogAsync(string documentName)
+  public async Task<(MessageResult, string)> SavePrintDialogAsync(string documentName)
   {
     // A blank or whitespace-only name falls back to a fixed default; otherwise ".pdf" is appended,
     // so "Report" becomes "Report.pdf".
@@ -226,7 +226,7 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
   /// on OK.
   /// </summary>
   public Task ShowSettingsDialogAsync()
-    => ProgramDialogs is DialogService2 dialogs ? dialogs.ShowSettingsDialogAsync() : Task.CompletedTask;
+    => ProgramDialogs?.ShowSettingsDialogAsync() ?? Task.CompletedTask;
 
   /// <summary>
   /// The print preview is the program's dialog service's (DialogService2), which prepares it in the
@@ -480,8 +480,4 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
   /// </summary>
   public Task<bool> ShowPrivacyConsentsAsync(Instellingen settings) => Task.FromResult(false);
 
-  /// <summary>
-  /// Always completes with Cancel without showing anything; DialogService2 shows the print preview.
-  /// </summary>
-  public Task<MessageResult> ShowPrintPreviewAsync(Document document, string? documentName = null) => Task.FromResult(MessageResult.Cancel);
 }

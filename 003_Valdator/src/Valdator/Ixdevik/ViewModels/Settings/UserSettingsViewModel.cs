@@ -94,29 +94,6 @@ public partial class UserSettingsViewModel : ObservableObject, IUserSettingsBind
 
     public string? SignatureBase64 => Gebruiker.HandtekeningAsBase64;
 
-    /// <summary>
-    /// The position of the user's name among the licence's named users (-1 when it is none of them);
-    /// choosing one makes it the user's name.
-    /// </summary>
-    public int NamedUserIndex
-    {
-        get
-        {
-            if (NamedUsers == null) return -1;
-            for (int i = 0; i < NamedUsers.Count; i++)
-            {
-                if (NamedUsers[i] == Gebruiker.Naam) return i;
-            }
-            return -1;
-        }
-        set
-        {
-            if (NamedUsers == null || value < 0 || value >= NamedUsers.Count || value == NamedUserIndex) return;
-            Naam = NamedUsers[value];
-            OnPropertyChanged(nameof(NamedUserIndex));
-        }
-    }
-
     [RelayCommand]
     private async Task OpenSignature()
     {
