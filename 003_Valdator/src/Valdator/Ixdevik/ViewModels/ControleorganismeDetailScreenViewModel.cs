@@ -323,37 +323,37 @@ public partial class ControleorganismeDetailScreenViewModel
     private void OnAdresPropertyChanged(object sender, PropertyChangedEventArgs e)
     {
         var property = e.PropertyName;
-        if (property == nameof(Address.Straat))
+        if (property == nameof(Adres.Straat))
         {
             OnPropertyChanged(nameof(AdresStraat));
             return;
         }
 
-        if (property == nameof(Address.Nummer))
+        if (property == nameof(Adres.Nummer))
         {
             OnPropertyChanged(nameof(AdresNummer));
             return;
         }
 
-        if (property == nameof(Address.Bus))
+        if (property == nameof(Adres.Bus))
         {
             OnPropertyChanged(nameof(AdresBus));
             return;
         }
 
-        if (property == nameof(Address.Postcode))
+        if (property == nameof(Adres.Postcode))
         {
             OnPropertyChanged(nameof(AdresPostcode));
             return;
         }
 
-        if (property == nameof(Address.Gemeente))
+        if (property == nameof(Adres.Gemeente))
         {
             OnPropertyChanged(nameof(AdresGemeente));
             return;
         }
 
-        if (property == nameof(Address.Land))
+        if (property == nameof(Adres.Land))
         {
             OnPropertyChanged(nameof(AdresLand));
             return;

@@ -363,7 +363,7 @@ public partial class InstallateurDetailScreenViewModel
         {
             // Any exception from loading the chosen file leaves the installer with no logo rather
             // than the previous one.
-            Installateur.Logo = m_drawingResourceFactory.GetResource(path);
+            Installateur.Logo = m_drawingResourceFactory.CreateBitmapFromPath(path);
         }
         catch { Installateur.Logo = null; } // ongeldige afbeelding: laat op geen
     }

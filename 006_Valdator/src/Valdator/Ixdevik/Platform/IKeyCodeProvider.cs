@@ -10,6 +10,9 @@ public interface IKeyCodeProvider {
     bool IsBack { get; }
     bool IsHome { get; }
     bool IsEnd { get; }
+    bool IsSlash { get; }
+    bool IsTopRowNumeric(int digit);
+    bool IsFunctionKey(int functionKeyNumber);
 
     /// <summary>
     /// Tests whether c is a letter key, regardless of upper or lower case.

@@ -208,7 +208,7 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
         var origin = converter.ToPixelSpaceFromViewSpace(new Vector2D(0f, 0f));
 
         // Canvas-sized backdrop behind the sheet.
-        using (var canvasBrush = _resourceFactory.CreateBrush(canvasColor))
+        using (var canvasBrush = _resourceFactory.CreateBrushHandle(canvasColor))
         {
             g.DrawRectangle(canvasBrush, origin.X, origin.Y, viewWidth, viewHeight);
         }
@@ -221,7 +221,7 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
         var pageWidth = converter.ToPixelSpace((float)_pageBitmap.Width);
         var pageHeight = converter.ToPixelSpace((float)_pageBitmap.Height);
 
-        using (var sheetBrush = _resourceFactory.CreateBrush(SheetColor))
+        using (var sheetBrush = _resourceFactory.CreateBrushHandle(SheetColor))
         {
             g.DrawRectangle(sheetBrush, 0f, 0f, pageWidth, pageHeight);
         }
@@ -278,7 +278,7 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
             g.SetClip(new Rectangle2D(0f, 0f, pageWidth, pageHeight));
 
             using var font = _resourceFactory.CreateFontBold(WatermarkFontFamily, fontSize);
-            using var brush = _resourceFactory.CreateBrush(WatermarkColor);
+            using var brush = _resourceFactory.CreateBrushHandle(WatermarkColor);
             var angle = System.Math.PI * WatermarkAngleDegrees / 180d;
             // This vector is the direction across the bands, at right angles to the rotated text
             // baseline.

@@ -20,7 +20,7 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
         PreviewRenderTarget.WheelNavigationRequested += OnWheelNavigationRequested;
         // The scale callback is what turns auto-fit off after a user zoom and redraws at the new
         // scale.
-        PreviewRenderTarget.RegisterPropertyChangedCallback(RenderCanvas.RenderScaleProperty, (_, _) => OnRenderScaleChanged());
+        PreviewRenderTarget.RegisterPropertyChangedCallback(global::Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget.RenderTarget.RenderScaleProperty, (_, _) => OnRenderScaleChanged());
     }
 
     /// <summary>

@@ -83,6 +83,21 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 			return isModeSelect && mainSelectedObject is not null;
 		}
 
+		/// <summary>
+		/// The presets that contain the typed text (any case); all of them while nothing is typed.
+		/// </summary>
+		private static List<string> FilterPresets(IEnumerable<string>? presets, string? text)
+		{
+			if (presets is null)
+			{
+				return new List<string>();
+			}
+
+			return string.IsNullOrWhiteSpace(text)
+				? presets.ToList()
+				: presets.Where(p => p != null && p.Contains(text.Trim(), StringComparison.OrdinalIgnoreCase)).ToList();
+		}
+
 		private static void WireEditableValueField(
 			AutoSuggestBox box,
 			Func<IEnumerable<string>?> presets,
@@ -106,7 +121,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 				{
 					return;
 				}
-				box.ItemsSource = AdvancedLineAutoSuggestBox.FilterPresets(box.Text);
+				box.ItemsSource = FilterPresets(presets(), box.Text);
 			};
 
 			box.SuggestionChosen += (_, args) =>
@@ -179,14 +194,11 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 
 		private void ViewModel_RequestOpenTekstEditor(object? sender, ItemEventArgs e)
 		{
-			// Defer so the call site has fully closed before the modal opens.
+			// Defer so the call site has fully closed before the inline editor opens over the
+			// render target.
 			this.DispatcherQueue.TryEnqueue(() =>
 			{
-				if (this.ViewModel?.TekstEditor is { } editor)
-				{
-					PlanZakelijkScherm.CorrectBezelUI(this, editor);
-					editor.OpenDialog();
-				}
+				RenderTargetControl.OpenInlineEditor(e);
 			});
 		}
 

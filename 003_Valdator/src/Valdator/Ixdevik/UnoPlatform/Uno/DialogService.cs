@@ -227,7 +227,8 @@ public static partial class DialogService
 
         if (footer != null)
         {
-            Grid.SetRow(footer, 2);
+            // Grid.SetRow takes a FrameworkElement; the footers built here are panels.
+            Grid.SetRow((FrameworkElement)footer, 2);
             inner.Children.Add(footer);
         }
 

@@ -46,7 +46,7 @@ internal sealed class ProgressOverlay : IDialogService2
 		{
 			Text = message,
 			HorizontalAlignment = HorizontalAlignment.Center,
-			TextAlignment = TextAlignment.Center,
+			TextAlignment = Microsoft.UI.Xaml.TextAlignment.Center,
 			TextWrapping = TextWrapping.Wrap,
 			FontSize = 13,
 		};

@@ -110,7 +110,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
 
             InstallerSettings assemblageOpties = new();
             assemblageOpties.SetIsPrimary(m_ixdevikFileService.IsControleOrganisme);
-            assemblageOpties.SetPlacement(m_instellingen.LogoInstallateur);
+            assemblageOpties.SetPlacement(m_instellingen.LogoInstallateur as IMatrix);
             assemblageOpties.SetIsSecondary(m_ixdevikFileService.EducationOnly);
             assemblageOpties.SetInstaller(m_ixdevikFileService.LicenseInstallateur);
 

@@ -7,6 +7,7 @@ using Microsoft.UI.Xaml.Media;
 using Valdator.Ixdevik.ViewModels;
 using Uno.Extensions;
 using Windows.Foundation;
+using Valdator.Ixdevik.UnoPlatform.Util;
 
 namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 {
@@ -65,7 +66,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
                 control.Behaviour.Categories.Clear();
                 // Each category gets a fresh Guid id; tap handlers find a category through this id
                 // in the tab's Tag, so the ids change whenever ItemsSource is replaced.
-                control.Behaviour.Categories.AddRange(newValue.Select(i => new SituationPlanMenuCategory(
+                control.Behaviour.Categories.AddEach(newValue.Select(i => new SituationPlanMenuCategory(
                     Guid.NewGuid().ToString(),
                     i,
                     control.Behaviour,
