@@ -25,6 +25,10 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
         {
             InitializeComponent();
 
+            // Rotations turn the editor about its centre. Set here: the XAML generator writes this
+            // Point unqualified, where Valdator.Ixdevik.Windows hides the Windows namespace.
+            RenderTransformOrigin = new global::Windows.Foundation.Point(0.5, 0.5);
+
             // On macOS the commit shortcut uses Command (Meta); elsewhere it uses Control.
             CommitAccelerator.Modifiers = OperatingSystem.IsMacOS()
                 ? VirtualKeyModifiers.Windows
