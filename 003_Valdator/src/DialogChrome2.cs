@@ -1,7 +1,8 @@
 /// <summary>
-/// The frame IPresentationService puts around a dialog page. Navigate, Overlay and Modal show the
-/// standard frame (title and the page's own buttons), Chromeless the page alone, CloseButton only a
-/// close button.
+/// The frame IPresentationService puts around a dialog page. Navigate: the standard frame, title and an
+/// OK/Cancel footer (pages without buttons of their own). Overlay: the page alone over the dimmed window,
+/// as Chromeless (pages that carry their own confirm and cancel buttons). Modal: title and a close button
+/// only, as CloseButton (pages with their own action buttons, such as the disclaimer and the print preview).
 /// </summary>
 public enum DialogChrome2
 {

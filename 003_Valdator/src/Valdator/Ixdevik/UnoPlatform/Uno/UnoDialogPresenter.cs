@@ -74,12 +74,12 @@ public sealed class UnoDialogPresenter : IPresentationService
         // InvalidCastException here, after its page has already been built.
         var closable = (ICommandSource)viewModel;
 
-        // Any chrome value other than Chromeless or CloseButton falls through to the standard
-        // dialog.
+        // Overlay pages carry their own confirm and cancel buttons, Modal pages their own actions
+        // under a close button; any other chrome (Navigate) gets the standard OK/Cancel footer.
         return chrome switch
         {
-            DialogChrome2.Chromeless => DialogService.ShowChromelessDialogAsync(page, closable, title, sizing, false),
-            DialogChrome2.CloseButton => DialogService.ShowCloseButtonDialogAsync(page, closable, title, sizing),
+            DialogChrome2.Chromeless or DialogChrome2.Overlay => DialogService.ShowChromelessDialogAsync(page, closable, title, sizing, false),
+            DialogChrome2.CloseButton or DialogChrome2.Modal => DialogService.ShowCloseButtonDialogAsync(page, closable, title, sizing),
             _ => DialogService.ShowDialogAsync(page, closable, title, sizing),
         };
     }
