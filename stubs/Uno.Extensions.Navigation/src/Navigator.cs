@@ -63,6 +63,19 @@ namespace Uno.Extensions.Navigation
             if (Shell is FrameworkElement shell && Routes.Root?.View?.ViewModel is { } viewModelType)
             {
                 shell.DataContext = CreateViewModel(viewModelType);
+                RefreshBindings(shell);
+            }
+        }
+
+        /// <summary>
+        /// A view whose x:Bind paths start at its view model (read from DataContext) is told to re-read them
+        /// once the view model is set, as the navigation extension does through IForceBindingsUpdate.
+        /// </summary>
+        private static void RefreshBindings(FrameworkElement view)
+        {
+            if (view is IForceBindingsUpdate bindings)
+            {
+                _ = bindings.ForceBindingsUpdateAsync();
             }
         }
 
@@ -87,6 +100,7 @@ namespace Uno.Extensions.Navigation
                 if (map.View.ViewModel != null && frame.Content is FrameworkElement page)
                 {
                     page.DataContext = CreateViewModel(map.View.ViewModel);
+                    RefreshBindings(page);
                 }
 
                 return Task.FromResult(true);

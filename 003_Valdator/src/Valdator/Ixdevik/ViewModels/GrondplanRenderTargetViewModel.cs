@@ -126,9 +126,10 @@ public partial class GrondplanRenderTargetViewModel : RenderTargetBaseViewModel,
         get => m_currentPageIndex;
         set
         {
-            // The requested index is clamped to the page range; with no pages the upper bound is
-            // -1 and Clamp throws because min exceeds max.
-            int index = System.Math.Clamp(value, 0, Grondplan.Pages.Count - 1);
+            // The requested index is clamped to the page range; a plan without pages (a document
+            // not yet set up) stays at 0, where CurrentPage is null.
+            int pageCount = Grondplan?.Pages.Count ?? 0;
+            int index = pageCount == 0 ? 0 : System.Math.Clamp(value, 0, pageCount - 1);
             if (m_currentPageIndex == index)
             {
                 return;
