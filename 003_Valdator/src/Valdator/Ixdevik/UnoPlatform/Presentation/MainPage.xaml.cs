@@ -361,13 +361,17 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 				ConverterParameter = converterParameter,
 			};
 			// The provider only resolves when the context is this page and the getter succeeds;
-			// otherwise it reports no value instead of throwing.
+			// otherwise it reports no value instead of throwing. No change path is given: the
+			// paths this page names come from ResourceStrings, which answers placeholders where its
+			// table is absent, and a binding that follows such a path never gets its value. The
+			// getters are evaluated whenever Bindings.Update runs, which the page calls when its
+			// view model reports a change (TrackViewModel).
 			var xBinding = global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(
 				binding,
 				this,
 				context => context is MainPage page && getInstance(page, out var instance) ? (true, instance) : (false, (object)null),
 				null,
-				path == null ? null : new[] { path });
+				null);
 			BindingOperations.SetBinding(target, property, xBinding);
 		}
 

@@ -74,6 +74,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
         
         private void Page_DataContextChanged(global::Microsoft.UI.Xaml.FrameworkElement sender, global::Microsoft.UI.Xaml.DataContextChangedEventArgs args)
         {
+            TrackViewModel(DataContext as global::System.ComponentModel.INotifyPropertyChanged);
             if (DataContext is global::Valdator.Ixdevik.ViewModels.BindingInterfaces.IMainViewModelBindeable model)
             {
                 DocumentViewCtrl.DataContext = model.GegevensScreenBindeable;
