@@ -69,7 +69,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
         /// </summary>
         private void OnLoaded(object sender, RoutedEventArgs e)
         {
-            m_resourceStore = ServiceHost.GetServiceLocator().Get<ITextStore>();
+            m_resourceStore = ServiceHost.GetServiceLocator().GetRequiredService<ITextStore>();
             m_resourceStore.AddTextChangedListener(OnLanguageChanged);
             RefreshTabCaptions();
         }

@@ -147,7 +147,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
         /// </summary>
         private void OnLoaded(object sender, RoutedEventArgs e)
         {
-            m_resourceStore = ServiceHost.GetServiceLocator().Get<ITextStore>();
+            m_resourceStore = ServiceHost.GetServiceLocator().GetRequiredService<ITextStore>();
             m_resourceStore.AddTextChangedListener(OnLanguageChanged);
         }
 
