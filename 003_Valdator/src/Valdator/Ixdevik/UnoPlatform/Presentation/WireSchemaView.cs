@@ -104,7 +104,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795083902)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -136,7 +136,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795082207)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -154,7 +154,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084714)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -212,7 +212,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084688)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -244,7 +244,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795082110)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -262,7 +262,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084780)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -324,7 +324,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084741)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -356,7 +356,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084577)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -412,7 +412,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084551)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -444,7 +444,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084641)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -500,7 +500,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084613)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -532,7 +532,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084463)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -595,7 +595,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084418)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -627,7 +627,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084528)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -689,7 +689,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084486)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -721,7 +721,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084328)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -777,7 +777,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084403)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -809,7 +809,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084375)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -872,7 +872,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085218)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -904,7 +904,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085191)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -934,7 +934,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085278)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ToggleButton.IsCheckedProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -952,7 +952,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_22(ctx, __value); }, new[]{ResourceStrings.GetString(-1795085116)})));
+			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_22(ctx, __value); }, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.IsEnabledProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -970,7 +970,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085070)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -1050,7 +1050,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085165)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1068,7 +1068,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085130)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -1098,7 +1098,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084959)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.RangeBase.MaximumProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1116,7 +1116,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085026)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.RangeBase.ValueProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1134,7 +1134,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_28(ctx, __value); }, new[]{ResourceStrings.GetString(-1795084853)})));
+			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_28(ctx, __value); }, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -1178,7 +1178,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084807)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1196,7 +1196,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084899)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -1254,7 +1254,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795081930), ResourceStrings.GetString(-1795085751)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			return;
 		}))));
 		contentGrid.ColumnDefinitions.Add(Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Controls.ColumnDefinition>(new global::Microsoft.UI.Xaml.Controls.ColumnDefinition() {
@@ -1306,7 +1306,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085813)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Controls.WireFrameRenderTarget.DrawingModeProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1324,7 +1324,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085771)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Controls.WireFrameRenderTarget.InsertPointPixelWidthProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1342,7 +1342,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085606)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Controls.WireFrameRenderTarget.MinimumRenderScaleProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1360,7 +1360,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795084959)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Controls.WireFrameRenderTarget.MaximumRenderScaleProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1378,7 +1378,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085026)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Controls.WireFrameRenderTarget.DefaultRenderScaleProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1396,7 +1396,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085666)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Controls.WireFrameRenderTarget.RenderScaleProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1414,7 +1414,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_38(ctx, __value); }, new[]{ResourceStrings.GetString(-1795084853)})));
+			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_38(ctx, __value); }, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Controls.WireFrameRenderTarget.WorldAreaProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1432,7 +1432,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085481)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Controls.WireFrameRenderTarget.NodeForPropertyMenuProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1450,7 +1450,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_40(ctx, __value); }, new[]{ResourceStrings.GetString(-1795085566)})));
+			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_40(ctx, __value); }, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 2);
 			global::Microsoft.UI.Xaml.Controls.Grid.SetColumnSpan(__p1, 2);
 			var _bus = Microsoft.Xaml.Interactivity.Interaction.GetBehaviors(__p1);
@@ -1474,7 +1474,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 						return (false, null);
 					}
 					return (true, __value);
-				}, default, new[]{ResourceStrings.GetString(-1795085512)})));
+				}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				return;
 			}))));
 			_bus.Add(Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Valdator.Ixdevik.UnoPlatform.Behaviours.TransformedPointerMovedCommandBehavior>(new global::Valdator.Ixdevik.UnoPlatform.Behaviours.TransformedPointerMovedCommandBehavior().WireSchemaView_c7225dd1a02d9b30363613dbe5ecb6ef_XamlApply(new WireSchemaView_c7225dd1a02d9b30363613dbe5ecb6efXamlApplyExtensions.XamlApplyHandler13(d =>
@@ -1497,7 +1497,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 						return (false, null);
 					}
 					return (true, __value);
-				}, default, new[]{ResourceStrings.GetString(-1795085316)})));
+				}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				return;
 			}))));
 			_bus.Add(Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Valdator.Ixdevik.UnoPlatform.Behaviours.TransformedPointerReleasedCommandBehavior>(new global::Valdator.Ixdevik.UnoPlatform.Behaviours.TransformedPointerReleasedCommandBehavior().WireSchemaView_c7225dd1a02d9b30363613dbe5ecb6ef_XamlApply(new WireSchemaView_c7225dd1a02d9b30363613dbe5ecb6efXamlApplyExtensions.XamlApplyHandler14(e =>
@@ -1520,7 +1520,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 						return (false, null);
 					}
 					return (true, __value);
-				}, default, new[]{ResourceStrings.GetString(-1795085390)})));
+				}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				return;
 			}))));
 			_bus.Add(Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Valdator.Ixdevik.UnoPlatform.Behaviours.TransformedDoubleTappedCommandBehavior>(new global::Valdator.Ixdevik.UnoPlatform.Behaviours.TransformedDoubleTappedCommandBehavior().WireSchemaView_c7225dd1a02d9b30363613dbe5ecb6ef_XamlApply(new WireSchemaView_c7225dd1a02d9b30363613dbe5ecb6efXamlApplyExtensions.XamlApplyHandler15(f =>
@@ -1543,7 +1543,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 						return (false, null);
 					}
 					return (true, __value);
-				}, default, new[]{ResourceStrings.GetString(-1795086219)})));
+				}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				return;
 			}))));
 			_bus.Add(Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Valdator.Ixdevik.UnoPlatform.Behaviours.PreviewKeyDownCommandBehaviour>(new global::Valdator.Ixdevik.UnoPlatform.Behaviours.PreviewKeyDownCommandBehaviour().WireSchemaView_c7225dd1a02d9b30363613dbe5ecb6ef_XamlApply(new WireSchemaView_c7225dd1a02d9b30363613dbe5ecb6efXamlApplyExtensions.XamlApplyHandler16(g =>
@@ -1566,7 +1566,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 						return (false, null);
 					}
 					return (true, __value);
-				}, default, new[]{ResourceStrings.GetString(-1795086293)})));
+				}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				return;
 			}))));
 			_bus.Add(Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Valdator.Ixdevik.UnoPlatform.Behaviours.FocusOnLoadedBehaviour>(new global::Valdator.Ixdevik.UnoPlatform.Behaviours.FocusOnLoadedBehaviour() {}));
@@ -1598,7 +1598,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795082110), ResourceStrings.GetString(-1795082207), ResourceStrings.GetString(-1795085751)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			(__p1).PointerEntered += new global::Microsoft.UI.Xaml.Input.PointerEventHandler(new global::Valdator.Ixdevik.UnoPlatform.Presentation.WireSchemaView.__WireSchemaView_c7225dd1a02d9b30363613dbe5ecb6ef.__UseConΞ0_GriΞ1_GriΞ1_CusCurGri_PoiEnt_PointerEntered_Handler(((global::Uno.UI.DataBinding.IWeakReferenceProvider)this).WeakReference).Invoke);
 			(__p1).PointerPressed += new global::Microsoft.UI.Xaml.Input.PointerEventHandler(new global::Valdator.Ixdevik.UnoPlatform.Presentation.WireSchemaView.__WireSchemaView_c7225dd1a02d9b30363613dbe5ecb6ef.__UseConΞ0_GriΞ1_GriΞ1_CusCurGri_PoiPre_PointerPressed_Handler(((global::Uno.UI.DataBinding.IWeakReferenceProvider)this).WeakReference).Invoke);
 			(__p1).PointerMoved += new global::Microsoft.UI.Xaml.Input.PointerEventHandler(new global::Valdator.Ixdevik.UnoPlatform.Presentation.WireSchemaView.__WireSchemaView_c7225dd1a02d9b30363613dbe5ecb6ef.__UseConΞ0_GriΞ1_GriΞ1_CusCurGri_PoiMov_PointerMoved_Handler(((global::Uno.UI.DataBinding.IWeakReferenceProvider)this).WeakReference).Invoke);
@@ -1629,7 +1629,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795082606)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.VisibilityProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1648,7 +1648,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795082110)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -1676,7 +1676,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795086106)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.FlyOutNodeSelectionMenu.SelectedNodeProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1694,7 +1694,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_50(ctx, __value); }, new[]{ResourceStrings.GetString(-1795086198)})));
+			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_50(ctx, __value); }, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.FlyOutNodeSelectionMenu.SelectedCategoryIndexProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1712,7 +1712,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_51(ctx, __value); }, new[]{ResourceStrings.GetString(-1795086148)})));
+			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_51(ctx, __value); }, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.FlyOutNodeSelectionMenu.LooseNodeSelectorProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1730,7 +1730,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085974)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.FlyOutNodeSelectionMenu.ToolboxBindeableProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1748,7 +1748,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795086041)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.FlyOutNodeSelectionMenu.ImportSymbolCommandProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1766,7 +1766,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085882)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.FlyOutNodeSelectionMenu.ImportSymbolTextProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1784,7 +1784,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085854)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.VisibilityProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1804,7 +1804,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795082207)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.FlyOutNodeSelectionMenu.IsFlyOutOpenProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1822,7 +1822,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_57(ctx, __value); }, new[]{ResourceStrings.GetString(-1795096639)})));
+			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_57(ctx, __value); }, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.WidthProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1840,7 +1840,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795081930), ResourceStrings.GetString(-1795096639), ResourceStrings.GetString(-1795085751)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Microsoft.UI.Xaml.Controls.Grid.SetColumnSpan(__p1, 3);
 			global::Microsoft.UI.Xaml.Controls.Grid.SetRowSpan(__p1, 2);
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
@@ -1872,7 +1872,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795085946)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ToggleButton.IsCheckedProperty,
 			global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 			{
@@ -1890,7 +1890,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_60(ctx, __value); }, new[]{ResourceStrings.GetString(-1795085903)})));
+			}, static (___ctx, __value) => { if(___ctx is WireSchemaView ctx) TrySetInstance_xBind_60(ctx, __value); }, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 1);
 			global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 2);
 			global::Microsoft.UI.Xaml.Controls.Grid.SetColumnSpan(__p1, 2);
@@ -1911,7 +1911,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 					return (false, null);
 				}
 				return (true, __value);
-			}, default, new[]{ResourceStrings.GetString(-1795086735)})));
+			}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));
 			__p1.CreationComplete();
 			return;
@@ -1961,7 +1961,7 @@ public sealed partial class WireSchemaView : Microsoft.UI.Xaml.Controls.UserCont
 						return (false, null);
 					}
 					return (true, __value);
-				}, default, new[]{ResourceStrings.GetString(-1795082839)})));
+				}, default, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				return;
 			}))));
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795083880));

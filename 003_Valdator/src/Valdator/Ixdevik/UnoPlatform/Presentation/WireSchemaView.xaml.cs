@@ -61,6 +61,8 @@ public sealed partial class WireSchemaView
         return isFlyOutOpen ? menuColumnWidth + Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu.FlyOutNodeSelectionMenu.FlyOutWidth : menuColumnWidth;
     }
 
+    private Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher _bindingsRefresher;
+
     protected override void OnDataContextChanged(Microsoft.UI.Xaml.DependencyPropertyChangedEventArgs e)
     {
         // Null is allowed, as it is while the view is torn down; any other type fails fast.
@@ -73,6 +75,10 @@ public sealed partial class WireSchemaView
             oldVm.RequestOpenTekstEditor -= ViewModel_RequestOpenTekstEditor;
 
         var vm = ViewModel;
+        // The view's bindings carry no change paths; they are re-read for the new view model and
+        // on each of its changes.
+        _bindingsRefresher ??= new Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher(DispatcherQueue, () => Bindings?.Update());
+        _bindingsRefresher.TrackAndUpdate(vm);
         if (vm is not null)
         {
             // Seed the host width before Initialize so the view model starts from the current
