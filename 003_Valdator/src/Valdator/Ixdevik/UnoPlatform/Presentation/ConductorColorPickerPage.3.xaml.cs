@@ -173,7 +173,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 							return (true, instance);
 						}
 						, default(global::System.Action<object, object>)
-						, new string[] { ResourceStrings.GetString(-1795037647) }
+						, null /* change paths: hidden strings, see ViewModelBindingsRefresher */
 						);
 					}
 					));

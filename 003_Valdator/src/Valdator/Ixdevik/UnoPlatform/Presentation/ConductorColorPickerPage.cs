@@ -20,6 +20,8 @@ public sealed partial class ConductorColorPickerPage : Page, IForceBindingsUpdat
         DataContext = viewModel;
 
         this.InitializeComponent();
+        // Bindings without change paths follow the view model (see ViewModelBindingsRefresher).
+        global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher.Attach(this, () => Bindings?.Update());
         this.Loaded += OnLoaded;
     }
 

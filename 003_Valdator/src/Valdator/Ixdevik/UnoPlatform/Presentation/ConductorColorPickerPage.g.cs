@@ -268,7 +268,7 @@ __p1.CreationComplete();
 			{IsParsing = true, Width = (double)20, Height = (double)20}, (__p1) => {
 _component_13 = __p1;
 __p1.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Converter = (global::Microsoft.UI.Xaml.Data.IValueConverter)global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("DrawingColorToBrushConverter", typeof(global::Microsoft.UI.Xaml.Data.IValueConverter), GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_19(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{ResourceStrings.GetString(-1795037884)})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_19(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();
 })));
@@ -288,9 +288,9 @@ __p1.CreationComplete();
 			__child_14_Children.Add(global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Controls.Button>(ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2XamlApplyExtensions.ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2_XamlApply(__child_15, (__p1) => {
 _component_15 = __p1;
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_21(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{ResourceStrings.GetString(-1795037855)})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_21(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.IsEnabledProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_22(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{ResourceStrings.GetString(-1795037929)})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_22(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();
 })));
@@ -301,9 +301,9 @@ __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ToggleButton.IsChe
 if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_23(___tctx, out var result)) { return (false, default); }{return (true, result);}}, (___ctx, __value) => {
 if (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx){
 TrySetInstance_xBind_23(___tctx, __value);
-}}, new[]{ResourceStrings.GetString(-1795037929)})));
+}}, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ContentControl.ContentProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_24(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{ResourceStrings.GetString(-1795037903)})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_24(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();
 })));
@@ -319,7 +319,7 @@ _component_17 = __p1;
 global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 2);
 global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 0);
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_25(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{ResourceStrings.GetString(-1795037739)})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_25(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty, "BodyTextBlockStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();

@@ -75,7 +75,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 			FontWeight = FontWeights.SemiBold
 		};
 		_component_2 = titleText;
-		BindXBind(titleText, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_1, new[] { ResourceStrings.GetString(-1795038598) });
+		BindXBind(titleText, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_1, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 		BindXBind(titleText, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_2, null);
 		headerText.Children.Add(titleText);
 		var subtitleText = new TextBlock
@@ -85,7 +85,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 			MaxWidth = 356
 		};
 		_component_3 = subtitleText;
-		BindXBind(subtitleText, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_3, new[] { ResourceStrings.GetString(-1795040127) });
+		BindXBind(subtitleText, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_3, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 		BindXBind(subtitleText, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_4, null);
 		ApplyResourceValue(subtitleText, TextBlock.ForegroundProperty, ResourceStrings.GetString(-1795120743), true);
 		headerText.Children.Add(subtitleText);
@@ -101,7 +101,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 			Margin = new Thickness(2, 0, 0, 6)
 		};
 		_component_4 = firstSectionLabel;
-		BindXBind(firstSectionLabel, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_5, new[] { ResourceStrings.GetString(-1795040104) });
+		BindXBind(firstSectionLabel, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_5, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 		BindXBind(firstSectionLabel, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_6, null);
 		ApplyResourceValue(firstSectionLabel, TextBlock.ForegroundProperty, ResourceStrings.GetString(-1795120743), true);
 		root.Children.Add(firstSectionLabel);
@@ -128,7 +128,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 			VerticalAlignment = VerticalAlignment.Center
 		};
 		_component_5 = firstOptionTitle;
-		BindXBind(firstOptionTitle, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_7, new[] { ResourceStrings.GetString(-1795039931) });
+		BindXBind(firstOptionTitle, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_7, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 		BindXBind(firstOptionTitle, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_8, null);
 		firstOptionHeader.Children.Add(firstOptionTitle);
 		var firstOptionBadgeText = new TextBlock
@@ -156,7 +156,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 			TextWrapping = TextWrapping.Wrap
 		};
 		_component_8 = firstOptionDescription;
-		BindXBind(firstOptionDescription, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_9, new[] { ResourceStrings.GetString(-1795039899) });
+		BindXBind(firstOptionDescription, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_9, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 		BindXBind(firstOptionDescription, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_10, null);
 		ApplyResourceValue(firstOptionDescription, TextBlock.ForegroundProperty, ResourceStrings.GetString(-1795120743), true);
 		firstOptionText.Children.Add(firstOptionDescription);
@@ -167,7 +167,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 		firstOptionButton.Content = firstOptionGrid;
 		_component_10 = firstOptionButton;
 		ApplyResourceValue(firstOptionButton, FrameworkElement.StyleProperty, optionButtonStyleKey, false);
-		BindXBind(firstOptionButton, ButtonBase.CommandProperty, BindingMode.OneWay, TryGetInstance_xBind_11, new[] { ResourceStrings.GetString(-1795039985) });
+		BindXBind(firstOptionButton, ButtonBase.CommandProperty, BindingMode.OneWay, TryGetInstance_xBind_11, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 		BindXBind(firstOptionButton, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_12, null);
 		root.Children.Add(firstOptionButton);
 
@@ -180,7 +180,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 			Margin = new Thickness(2, 0, 0, 6)
 		};
 		_component_11 = secondSectionLabel;
-		BindXBind(secondSectionLabel, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_13, new[] { ResourceStrings.GetString(-1795039945) });
+		BindXBind(secondSectionLabel, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_13, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 		BindXBind(secondSectionLabel, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_14, null);
 		ApplyResourceValue(secondSectionLabel, TextBlock.ForegroundProperty, ResourceStrings.GetString(-1795120743), true);
 		root.Children.Add(secondSectionLabel);
@@ -207,7 +207,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 			VerticalAlignment = VerticalAlignment.Center
 		};
 		_component_12 = secondOptionTitle;
-		BindXBind(secondOptionTitle, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_15, new[] { ResourceStrings.GetString(-1795039792) });
+		BindXBind(secondOptionTitle, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_15, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 		BindXBind(secondOptionTitle, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_16, null);
 		secondOptionHeader.Children.Add(secondOptionTitle);
 		var secondOptionBadgeText = new TextBlock
@@ -235,7 +235,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 			TextWrapping = TextWrapping.Wrap
 		};
 		_component_15 = secondOptionDescription;
-		BindXBind(secondOptionDescription, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_17, new[] { ResourceStrings.GetString(-1795039754) });
+		BindXBind(secondOptionDescription, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_17, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 		BindXBind(secondOptionDescription, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_18, null);
 		ApplyResourceValue(secondOptionDescription, TextBlock.ForegroundProperty, ResourceStrings.GetString(-1795120743), true);
 		secondOptionText.Children.Add(secondOptionDescription);
@@ -246,7 +246,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 		secondOptionButton.Content = secondOptionGrid;
 		_component_17 = secondOptionButton;
 		ApplyResourceValue(secondOptionButton, FrameworkElement.StyleProperty, optionButtonStyleKey, false);
-		BindXBind(secondOptionButton, ButtonBase.CommandProperty, BindingMode.OneWay, TryGetInstance_xBind_19, new[] { ResourceStrings.GetString(-1795039850) });
+		BindXBind(secondOptionButton, ButtonBase.CommandProperty, BindingMode.OneWay, TryGetInstance_xBind_19, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 		BindXBind(secondOptionButton, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_20, null);
 		root.Children.Add(secondOptionButton);
 
@@ -272,7 +272,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 			VerticalAlignment = VerticalAlignment.Center
 		};
 		_component_18 = thirdOptionTitle;
-		BindXBind(thirdOptionTitle, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_21, new[] { ResourceStrings.GetString(-1795039820) });
+		BindXBind(thirdOptionTitle, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_21, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 		BindXBind(thirdOptionTitle, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_22, null);
 		thirdOptionHeader.Children.Add(thirdOptionTitle);
 		var thirdOptionBadgeText = new TextBlock
@@ -313,7 +313,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 			TextWrapping = TextWrapping.Wrap
 		};
 		_component_21 = thirdOptionDescription;
-		BindXBind(thirdOptionDescription, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_23, new[] { ResourceStrings.GetString(-1795040694) });
+		BindXBind(thirdOptionDescription, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_23, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 		BindXBind(thirdOptionDescription, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_24, null);
 		ApplyResourceValue(thirdOptionDescription, TextBlock.ForegroundProperty, ResourceStrings.GetString(-1795120743), true);
 		thirdOptionText.Children.Add(thirdOptionDescription);
@@ -324,7 +324,7 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 		thirdOptionButton.Content = thirdOptionGrid;
 		_component_23 = thirdOptionButton;
 		ApplyResourceValue(thirdOptionButton, FrameworkElement.StyleProperty, optionButtonStyleKey, false);
-		BindXBind(thirdOptionButton, ButtonBase.CommandProperty, BindingMode.OneWay, TryGetInstance_xBind_25, new[] { ResourceStrings.GetString(-1795040662) });
+		BindXBind(thirdOptionButton, ButtonBase.CommandProperty, BindingMode.OneWay, TryGetInstance_xBind_25, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 		BindXBind(thirdOptionButton, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_26, null);
 		root.Children.Add(thirdOptionButton);
 
@@ -336,9 +336,9 @@ public sealed partial class ExportFormatSelectionPage : global::Microsoft.UI.Xam
 		};
 		var footerButton = new Button { MinWidth = 80 };
 		_component_24 = footerButton;
-		BindXBind(footerButton, ContentControl.ContentProperty, BindingMode.OneWay, TryGetInstance_xBind_27, new[] { ResourceStrings.GetString(-1795040760) });
+		BindXBind(footerButton, ContentControl.ContentProperty, BindingMode.OneWay, TryGetInstance_xBind_27, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 		BindXBind(footerButton, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_28, null);
-		BindXBind(footerButton, ButtonBase.CommandProperty, BindingMode.OneWay, TryGetInstance_xBind_29, new[] { ResourceStrings.GetString(-1795040724) });
+		BindXBind(footerButton, ButtonBase.CommandProperty, BindingMode.OneWay, TryGetInstance_xBind_29, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 		footer.Children.Add(footerButton);
 		root.Children.Add(footer);
 

@@ -14,6 +14,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 			// loads already resolve against the view model.
 			this.DataContext = viewModel;
 			this.InitializeComponent();
+			// Bindings without change paths follow the view model (see ViewModelBindingsRefresher).
+			global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher.Attach(this, () => Bindings?.Update());
 		}
 
 		/// <summary>

@@ -110,7 +110,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                                             return (true, __value);
                                         }
                                         return (false, null);
-                                    }, null, new[] { ResourceStrings.GetString(-1795041584) })));
+                                    }, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                             __p1.SetBinding(
                                 global::Microsoft.UI.Xaml.Controls.Primitives.Selector.SelectedItemProperty,
                                 global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay }, __that, (___b, ___t) =>
@@ -131,7 +131,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                                         {
                                             TrySetInstance_xBind_3(ctx, __value);
                                         }
-                                    }, new[] { ResourceStrings.GetString(-1795041560) })));
+                                    }, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                             global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795041434));
                             __p1.CreationComplete();
                         })));
@@ -266,7 +266,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                                                         return (true, __value);
                                                     }
                                                     return (false, null);
-                                                }, null, new[] { ResourceStrings.GetString(-1795041655) })));
+                                                }, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                                         global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795041434));
                                         __p1.CreationComplete();
                                     }))
@@ -344,7 +344,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                                         {
                                             TrySetInstance_xBind_9(ctx, __value);
                                         }
-                                    }, new[] { ResourceStrings.GetString(-1795041630) })));
+                                    }, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                             global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795041434));
                             __p1.CreationComplete();
                         })));
@@ -383,7 +383,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                                             return (true, __value);
                                         }
                                         return (false, null);
-                                    }, null, new[] { ResourceStrings.GetString(-1795041469) })));
+                                    }, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                             __p1.SetBinding(
                                 ResourceStrings.GetString(-1795099426),
                                 global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay }, __that, (___b, ___t) =>
@@ -398,7 +398,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                                             return (true, __value);
                                         }
                                         return (false, null);
-                                    }, null, new[] { ResourceStrings.GetString(-1795041630) })));
+                                    }, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                             global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BorderBrushProperty, ResourceStrings.GetString(-1795126160), true, false, GlobalStaticResources.__ParseContext_);
                             global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795041434));
                             __p1.CreationComplete();
@@ -441,7 +441,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                                             return (true, __value);
                                         }
                                         return (false, null);
-                                    }, null, new[] { ResourceStrings.GetString(-1795041630) })));
+                                    }, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                             var handler = new ImportFileDialogPage.__ImportFileDialogPage_f8e5d6514e0e221c4cf6b40a38b9bfd9.__PagΞ0_GriΞ0_GriΞ0_BorΞ0_ScrVieΞ0_StaPanΞ7_GriΞ2_But_Cli_Click_Handler(((global::Uno.UI.DataBinding.IWeakReferenceProvider)this).WeakReference);
                             __p1.Click += handler.Invoke;
                             global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795041434));
@@ -600,7 +600,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                                         {
                                             TrySetInstance_xBind_15(ctx, __value);
                                         }
-                                    }, new[] { ResourceStrings.GetString(-1795041506) })));
+                                    }, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                             global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795041434));
                             __p1.CreationComplete();
                         })));
@@ -682,7 +682,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                                         {
                                             TrySetInstance_xBind_17(ctx, __value);
                                         }
-                                    }, new[] { ResourceStrings.GetString(-1795041485) })));
+                                    }, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                             global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795041434));
                             __p1.CreationComplete();
                         })));
@@ -781,7 +781,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                                             return (true, __value);
                                         }
                                         return (false, null);
-                                    }, null, new[] { ResourceStrings.GetString(-1795041335) })));
+                                    }, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                             global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795041434));
                             __p1.CreationComplete();
                         })));
@@ -817,7 +817,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                                             return (true, __value);
                                         }
                                         return (false, null);
-                                    }, null, new[] { ResourceStrings.GetString(-1795041300) })));
+                                    }, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                             __p1.SetBinding(
                                 global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty,
                                 global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime }, __that, (___b, ___t) =>
@@ -847,7 +847,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                                             return (true, __value);
                                         }
                                         return (false, null);
-                                    }, null, new[] { ResourceStrings.GetString(-1795041404) })));
+                                    }, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                             global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty, ResourceStrings.GetString(-1795037334), true, false, GlobalStaticResources.__ParseContext_);
                             global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795041434));
                             __p1.CreationComplete();
@@ -877,7 +877,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                                             return (true, __value);
                                         }
                                         return (false, null);
-                                    }, null, new[] { ResourceStrings.GetString(-1795041384) })));
+                                    }, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                             __p1.SetBinding(
                                 global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty,
                                 global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime }, __that, (___b, ___t) =>

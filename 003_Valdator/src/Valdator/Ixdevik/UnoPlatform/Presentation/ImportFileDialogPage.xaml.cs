@@ -17,6 +17,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
         public ImportFileDialogPage(Valdator.Ixdevik.ViewModels.ImportFileDialogViewModel viewModel)
         {
             this.InitializeComponent();
+            // Bindings without change paths follow the view model (see ViewModelBindingsRefresher).
+            global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher.Attach(this, () => Bindings?.Update());
             DataContext = viewModel;
             viewModel.BitmapsRefreshed += OnBitmapsRefreshed;
             ImageSelectionCtrl.SelectedAreaChanged += OnSelectionAreaChanged;

@@ -193,7 +193,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 							{
 								var ctx = ___ctx as global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage;
 								return ctx != null && global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage.TryGetInstance_xBind_26(ctx, out var inst) ? (true, inst) : default((bool, object));
-							}, null, new[] { ResourceStrings.GetString(-1795080847) }))
+							}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */))
 						);
 					// The base URI is set before completion so that relative resource references
 					// on the button resolve against the page's location.
@@ -221,7 +221,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 							{
 								var ctx = ___ctx as global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage;
 								return ctx != null && global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage.TryGetInstance_xBind_28(ctx, out var inst) ? (true, inst) : default((bool, object));
-							}, null, new[] { ResourceStrings.GetString(-1795080943) }))
+							}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */))
 						);
 					global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795080212));
 					__p1.CreationComplete();
@@ -242,7 +242,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 							{
 								var ctx = ___ctx as global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage;
 								return ctx != null && global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage.TryGetInstance_xBind_30(ctx, out var inst) ? (true, inst) : default((bool, object));
-							}, null, new[] { ResourceStrings.GetString(-1795080911) }))
+							}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */))
 						);
 					global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795080212));
 					__p1.CreationComplete();
@@ -263,7 +263,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 							{
 								var ctx = ___ctx as global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage;
 								return ctx != null && global::Valdator.Ixdevik.UnoPlatform.Presentation.SignaturePage.TryGetInstance_xBind_32(ctx, out var inst) ? (true, inst) : default((bool, object));
-							}, null, new[] { ResourceStrings.GetString(-1795080752) }))
+							}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */))
 						);
 					global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795080212));
 					__p1.CreationComplete();

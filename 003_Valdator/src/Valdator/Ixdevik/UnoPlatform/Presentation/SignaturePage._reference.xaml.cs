@@ -46,7 +46,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
             };
             _component_4 = sidebarTitle;
             ApplyTextResources(sidebarTitle);
-            SetXBind(sidebarTitle, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_1, null, new[] { ResourceStrings.GetString(-1795080234) });
+            SetXBind(sidebarTitle, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_1, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
             sidebar.Children.Add(sidebarTitle);
 
             var firstAction = CreateSidebarButton(ResourceStrings.GetString(-1795080799), TryGetInstance_xBind_2, ResourceStrings.GetString(-1795080293), TryGetInstance_xBind_3, out var firstActionLabel);
@@ -89,7 +89,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
             _component_10 = signatureTitle;
             Grid.SetRow(signatureTitle, 0);
             ApplyTextResources(signatureTitle);
-            SetXBind(signatureTitle, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_6, null, new[] { ResourceStrings.GetString(-1795081128) });
+            SetXBind(signatureTitle, TextBlock.TextProperty, BindingMode.OneWay, TryGetInstance_xBind_6, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
             signatureArea.Children.Add(signatureTitle);
 
             var canvas = new RenderSignatureCanvas
@@ -98,9 +98,9 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
             };
             _component_11 = canvas;
             Grid.SetRow(canvas, 1);
-            SetXBind(canvas, RenderSignatureCanvas.FixedOffsetProperty, BindingMode.OneWay, TryGetInstance_xBind_7, null, new[] { ResourceStrings.GetString(-1795098717) });
-            SetXBind(canvas, RenderSignatureCanvas.DocumentProperty, BindingMode.TwoWay, TryGetInstance_xBind_8, TrySetInstance_xBind_8, new[] { ResourceStrings.GetString(-1795099581) });
-            SetXBind(canvas, RenderSignatureCanvas.RedrawTokenProperty, BindingMode.OneWay, TryGetInstance_xBind_9, null, new[] { ResourceStrings.GetString(-1795099558) });
+            SetXBind(canvas, RenderSignatureCanvas.FixedOffsetProperty, BindingMode.OneWay, TryGetInstance_xBind_7, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
+            SetXBind(canvas, RenderSignatureCanvas.DocumentProperty, BindingMode.TwoWay, TryGetInstance_xBind_8, TrySetInstance_xBind_8, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
+            SetXBind(canvas, RenderSignatureCanvas.RedrawTokenProperty, BindingMode.OneWay, TryGetInstance_xBind_9, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
             signatureArea.Children.Add(canvas);
 
             var sizeRow = new Grid
@@ -123,7 +123,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
             };
             _component_13 = sizeSlider;
             Grid.SetColumn(sizeSlider, 1);
-            SetXBind(sizeSlider, RangeBase.ValueProperty, BindingMode.TwoWay, TryGetInstance_xBind_12, TrySetInstance_xBind_12, new[] { ResourceStrings.GetString(-1795081189) });
+            SetXBind(sizeSlider, RangeBase.ValueProperty, BindingMode.TwoWay, TryGetInstance_xBind_12, TrySetInstance_xBind_12, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
             sizeRow.Children.Add(sizeSlider);
 
             _component_14 = AddToolButton(sizeRow, 0, 2, ResourceStrings.GetString(-1795081672), TryGetInstance_xBind_13, TryGetInstance_xBind_14, ResourceStrings.GetString(-1795081154));

@@ -13,6 +13,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 		public SignaturePage(global::Valdator.Ixdevik.ViewModels.BindingInterfaces.ISignaturePageBindeable viewModel)
 		{
 			this.InitializeComponent();
+			// Bindings without change paths follow the view model (see ViewModelBindingsRefresher).
+			global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher.Attach(this, () => Bindings?.Update());
 			// The handler is attached before DataContext is assigned, so the assignment below
 			// triggers Bindings.Update and x:Bind paths read the new view model.
 			this.DataContextChanged += (_, _) => Bindings.Update();

@@ -24,6 +24,19 @@ internal sealed class ViewModelBindingsRefresher
         _updateBindings = updateBindings;
     }
 
+    /// <summary>
+    /// Keeps a view's bindings following its DataContext (or, when given, the object <paramref name="source"/>
+    /// answers): the bindings are re-read when the DataContext changes and on every change of the followed
+    /// object.
+    /// </summary>
+    public static ViewModelBindingsRefresher Attach(Microsoft.UI.Xaml.FrameworkElement view, Action updateBindings, Func<object?>? source = null)
+    {
+        var refresher = new ViewModelBindingsRefresher(view.DispatcherQueue, updateBindings);
+        view.DataContextChanged += (_, _) => refresher.TrackAndUpdate(source is null ? view.DataContext : source());
+        view.Loaded += (_, _) => refresher.TrackAndUpdate(source is null ? view.DataContext : source());
+        return refresher;
+    }
+
     /// <summary>Follows the given view model (anything else stops following).</summary>
     public void Track(object? viewModel)
     {

@@ -42,7 +42,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                         Margin = new Thickness(0.0),
                     };
                     _component_3 = image;
-                    image.SetBinding(Image.SourceProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_23, ResourceStrings.GetString(-1795129029)));
+                    image.SetBinding(Image.SourceProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_23, null /* change path: hidden string */));
                     ApplyBaseUri(image);
                     fph_image_logo_container.Children.Add(image);
 
@@ -54,7 +54,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                         IsHitTestVisible = false,
                     };
                     _component_4 = bottomLine;
-                    bottomLine.SetBinding(Shape.FillProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_24, ResourceStrings.GetString(-1795128888)));
+                    bottomLine.SetBinding(Shape.FillProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_24, null /* change path: hidden string */));
                     ApplyBaseUri(bottomLine);
                     fph_image_logo_container.Children.Add(bottomLine);
 
@@ -65,8 +65,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                         IsHitTestVisible = false,
                     };
                     _component_5 = topBorder;
-                    topBorder.SetBinding(FrameworkElement.HeightProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_25, ResourceStrings.GetString(-1795128861)));
-                    topBorder.SetBinding(Shape.FillProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_26, ResourceStrings.GetString(-1795128836)));
+                    topBorder.SetBinding(FrameworkElement.HeightProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_25, null /* change path: hidden string */));
+                    topBorder.SetBinding(Shape.FillProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_26, null /* change path: hidden string */));
                     ApplyBaseUri(topBorder);
                     fph_image_logo_container.Children.Add(topBorder);
 
@@ -77,8 +77,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                         IsHitTestVisible = false,
                     };
                     _component_6 = bottomBorder;
-                    bottomBorder.SetBinding(FrameworkElement.HeightProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_27, ResourceStrings.GetString(-1795128861)));
-                    bottomBorder.SetBinding(Shape.FillProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_28, ResourceStrings.GetString(-1795128836)));
+                    bottomBorder.SetBinding(FrameworkElement.HeightProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_27, null /* change path: hidden string */));
+                    bottomBorder.SetBinding(Shape.FillProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_28, null /* change path: hidden string */));
                     ApplyBaseUri(bottomBorder);
                     fph_image_logo_container.Children.Add(bottomBorder);
 
@@ -89,14 +89,14 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                         IsHitTestVisible = false,
                     };
                     _component_7 = rightBorder;
-                    rightBorder.SetBinding(FrameworkElement.WidthProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_29, ResourceStrings.GetString(-1795128861)));
-                    rightBorder.SetBinding(Shape.FillProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_30, ResourceStrings.GetString(-1795128938)));
+                    rightBorder.SetBinding(FrameworkElement.WidthProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_29, null /* change path: hidden string */));
+                    rightBorder.SetBinding(Shape.FillProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_30, null /* change path: hidden string */));
                     ApplyBaseUri(rightBorder);
                     fph_image_logo_container.Children.Add(rightBorder);
 
                     _component_1 = fph_image_logo_container;
                     fph_image_logo_container.SetBinding(FrameworkElement.TagProperty, CreateXBind(BindingMode.OneTime, TryGetInstance_xBind_31, null));
-                    fph_image_logo_container.SetBinding(Panel.BackgroundProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_32, ResourceStrings.GetString(-1795128925)));
+                    fph_image_logo_container.SetBinding(Panel.BackgroundProperty, CreateXBind(BindingMode.OneWay, TryGetInstance_xBind_32, null /* change path: hidden string */));
 
                     var owner = (__ResourceOwner_1 as global::Uno.UI.DataBinding.IWeakReferenceProvider).WeakReference;
                     fph_image_logo_container.Tapped += new __UseConΞ0_GriΞ2_IteRep_IteTemΞ0_DatTemΞ0_Gri_Tap_Tapped_Handler(owner).Invoke;

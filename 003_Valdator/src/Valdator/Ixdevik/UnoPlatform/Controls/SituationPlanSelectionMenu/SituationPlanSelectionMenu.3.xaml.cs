@@ -24,7 +24,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 if (___tctx == null) { return (false, default); }
 if (!SituationPlanSelectionMenu.TryGetInstance_xBind_17(___tctx, out var o)) { return (false, default); }
 return (true, o);
-}, null, new[] { ResourceStrings.GetString(-1795104638) })));
+}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                 // Sets the base URI so that relative resource paths on this element resolve
                 // against the menu's markup file.
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
@@ -45,7 +45,7 @@ return (true, o);
 if (___tctx == null) { return (false, default); }
 if (!SituationPlanSelectionMenu.TryGetInstance_xBind_18(___tctx, out var o)) { return (false, default); }
 return (true, o);
-}, null, new[] { ResourceStrings.GetString(-1795104585) })));
+}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
                 __p1.CreationComplete();
             }
@@ -63,7 +63,7 @@ return (true, o);
 if (___tctx == null) { return (false, default); }
 if (!SituationPlanSelectionMenu.TryGetInstance_xBind_19(___tctx, out var o)) { return (false, default); }
 return (true, o);
-}, null, new[] { ResourceStrings.GetString(-1795104348) })));
+}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
                 __p1.CreationComplete();
             }

@@ -82,7 +82,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 										return (false, default);
 									}
 									return (false, default);
-								}, null, new string[] { ResourceStrings.GetString(-1795129029) }))));
+								}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */))));
 								__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Image.HeightProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
 								{
 									Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
@@ -96,7 +96,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 										return (false, default);
 									}
 									return (false, default);
-								}, null, new string[] { ResourceStrings.GetString(-1795096995) }))));
+								}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */))));
 								global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 								// CreationComplete is called only after both bindings and the base
 								// URI are set, so the image leaves its construction state fully
@@ -148,7 +148,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 										return (false, default);
 									}
 									return (false, default);
-								}, null, new string[] { ResourceStrings.GetString(-1795128925) }))));
+								}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */))));
 								// The tooltip is attached to the Grid, not to the Image. It
 								// therefore covers the whole entry area, including any space
 								// around the icon.
@@ -165,7 +165,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 										return (false, default);
 									}
 									return (false, default);
-								}, null, new string[] { ResourceStrings.GetString(-1795096761) }))));
+								}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */))));
 								// Entering, moving over and leaving the entry are each forwarded
 								// to the menu, so the menu sees every pointer change on an entry
 								// and not just the first contact.
@@ -429,7 +429,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 										return (false, default);
 									}
 									return (false, default);
-								}, null, new string[] { ResourceStrings.GetString(-1795104899) }))));
+								}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */))));
 								// The repeater and the enclosing Grid bind Background to the same
 								// group property, so the list and its container share one color.
 								__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ItemsRepeater.BackgroundProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding()
@@ -445,7 +445,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 										return (false, default);
 									}
 									return (false, default);
-								}, null, new string[] { ResourceStrings.GetString(-1795103958) }))));
+								}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */))));
 								global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 								__p1.CreationComplete();
 							}))));
@@ -468,7 +468,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 										return (false, default);
 									}
 									return (false, default);
-								}, null, new string[] { ResourceStrings.GetString(-1795103958) }))));
+								}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */))));
 								global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 								__p1.CreationComplete();
 							})));

@@ -82,7 +82,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				});
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Shapes.Path.DataProperty, ResourceStrings.GetString(-1795105181), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__ParseContext_);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_1(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104720) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_1(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			}));
@@ -94,7 +94,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				});
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 0);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_2(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104551) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_2(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			})));
@@ -117,7 +117,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				});
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Shapes.Path.DataProperty, ResourceStrings.GetString(-1795105256), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__ParseContext_);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_3(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104720) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_3(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			}));
@@ -129,7 +129,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				});
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 1);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_4(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104551) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_4(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			})));
@@ -139,7 +139,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				this._component_7 = __p1;
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 0);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_5(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104638) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_5(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			})));
@@ -150,7 +150,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				this._component_8 = __p1;
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 1);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_6(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104585) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_6(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			})));
@@ -162,7 +162,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 0);
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 2);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_7(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104440) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_7(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			})));
@@ -174,9 +174,9 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 0);
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRowSpan(__p1, 5);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.WidthProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_8(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104407) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_8(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_9(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104504) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_9(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			})));
@@ -214,7 +214,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 0);
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 2);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_10(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104440) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_10(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				__p1.PointerWheelChanged += new global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu.__SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7.__UseConΞ0_GriΞ4_Gri_PoiWheCha_PointerWheelChanged_Handler(((global::Uno.UI.DataBinding.IWeakReferenceProvider)this).WeakReference).Invoke;
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
@@ -238,7 +238,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				__nameScope.RegisterName(ResourceStrings.GetString(-1794923871), __p1);
 				__that.Children = __p1;
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_11(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104379) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_11(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Microsoft.UI.Xaml.Controls.ScrollViewer.SetVerticalScrollBarVisibility(__p1, global::Microsoft.UI.Xaml.Controls.ScrollBarVisibility.Auto);
 				global::Microsoft.UI.Xaml.Controls.ScrollViewer.SetHorizontalScrollBarVisibility(__p1, global::Microsoft.UI.Xaml.Controls.ScrollBarVisibility.Disabled);
 				global::Microsoft.UI.Xaml.Controls.ScrollViewer.SetHorizontalScrollMode(__p1, global::Microsoft.UI.Xaml.Controls.ScrollMode.Disabled);
@@ -254,7 +254,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				this._component_14 = __p1;
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 3);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_12(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104585) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_12(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			})));
@@ -284,7 +284,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				});
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Shapes.Path.DataProperty, ResourceStrings.GetString(-1795101722), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__ParseContext_);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_13(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104720) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_13(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			}));
@@ -296,7 +296,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				});
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 0);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_14(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104551) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_14(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			})));
@@ -319,7 +319,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				});
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Shapes.Path.DataProperty, ResourceStrings.GetString(-1795105095), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__ParseContext_);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_15(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104720) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_15(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			}));
@@ -331,7 +331,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				});
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 1);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_16(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104551) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_16(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			})));
@@ -341,7 +341,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				this._component_19 = __p1;
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 4);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_17(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104638) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_17(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			})));
@@ -354,7 +354,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				global::Microsoft.UI.Xaml.Controls.Grid.SetColumnSpan(__p1, 2);
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRowSpan(__p1, 5);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_18(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104585) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_18(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			})));
@@ -365,7 +365,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				__nameScope.RegisterName(ResourceStrings.GetString(-1795129045), __p1);
 				__that.Container = __p1;
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
-				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_19(__ctx, out var inst) ? (true, inst) : (false, default), null, new[] { ResourceStrings.GetString(-1795104348) })));
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_19(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			}));

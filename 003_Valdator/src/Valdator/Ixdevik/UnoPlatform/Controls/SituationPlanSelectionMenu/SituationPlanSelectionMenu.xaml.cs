@@ -116,6 +116,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
             Resources["SituationPlanCategoriesTabWidth"] = new GridLength(CategoriesTabWidth);
             Resources["SituationPlanCategoriesTabHeight"] = new GridLength(CategoriesTabHeight);
             this.InitializeComponent();
+            // Bindings without change paths follow the menu's behaviour (see ViewModelBindingsRefresher).
+            global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher.Attach(this, () => Bindings?.Update(), () => Behaviour);
             CategoryRailViewport.SizeChanged += CategoryRail_LayoutChanged;
             CategoryList.SizeChanged += CategoryRail_LayoutChanged;
             this.Loaded += CategoryRail_Loaded;

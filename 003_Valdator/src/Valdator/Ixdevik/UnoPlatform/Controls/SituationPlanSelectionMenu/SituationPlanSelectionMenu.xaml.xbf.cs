@@ -876,7 +876,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 							return (false, null);
 						}
 						return (true, value);
-					}, null, new[] { ResourceStrings.GetString(-1795104720) })));
+					}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				// The base URI is set before CreationComplete so relative resources resolve while
 				// the element finishes.
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(path, ResourceStrings.GetString(-1795104470));
@@ -906,7 +906,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 							return (false, null);
 						}
 						return (true, value);
-					}, null, new[] { ResourceStrings.GetString(-1795104551) })));
+					}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(button, ResourceStrings.GetString(-1795104470));
 				button.CreationComplete();
 			}
@@ -936,7 +936,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 							return (false, null);
 						}
 						return (true, value);
-					}, null, new[] { ResourceStrings.GetString(-1795104720) })));
+					}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(path, ResourceStrings.GetString(-1795104470));
 				path.CreationComplete();
 			}
