@@ -156,16 +156,15 @@ public sealed partial class ExtraView : UserControl
     }
 
     /// <summary>
-    /// Every path is rooted at "ViewModel." on this control, not on DataContext. When the ViewModel
-    /// property is swapped, all bindings follow it, but only if that property raises change
-    /// notification.
+    /// Every path is a member of the view model, the DataContext.
     /// </summary>
     private void Bind(DependencyObject target, DependencyProperty property, string path, BindingMode mode = BindingMode.OneWay)
     {
+        // Relative to the DataContext (the view model), so the bindings follow it when it is set or
+        // replaced; a path through the page's ViewModel property would be read only once.
         BindingOperations.SetBinding(target, property, new Binding
         {
-            Source = this,
-            Path = new PropertyPath("ViewModel." + path),
+            Path = new PropertyPath(path),
             Mode = mode,
             Converter = BindingValueConverter,
         });
