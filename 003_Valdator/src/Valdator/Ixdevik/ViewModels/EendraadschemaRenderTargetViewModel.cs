@@ -12,6 +12,8 @@ using CommunityToolkit.Mvvm.Input;
 
 namespace Valdator.Ixdevik.ViewModels;
 
+using EditMode = global::EditMode;
+
 public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewModel, ISelectionContext, IEendraadschemaRenderTargetBindeable, System.ComponentModel.INotifyPropertyChanged, IViewEvents
 {
     private readonly IModifierKeyProvider m_modifierKeyProvider;

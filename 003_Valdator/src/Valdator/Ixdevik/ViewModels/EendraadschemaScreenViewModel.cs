@@ -10,6 +10,8 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 namespace Valdator.Ixdevik.ViewModels
 {
+    using EditMode = global::EditMode;
+
     [TargetType(typeof(IEendraadschemaScreenBindeable))]
     public partial class EendraadschemaScreenViewModel : ObservableObject, IEendraadschemaScreenBindeable, IDisposable
     {

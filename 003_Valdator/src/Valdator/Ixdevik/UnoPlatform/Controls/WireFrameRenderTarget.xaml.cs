@@ -22,6 +22,8 @@ using Windows.UI.Core;
 
 namespace Valdator.Ixdevik.UnoPlatform.Controls;
 
+using EditMode = global::EditMode;
+
 public sealed partial class WireFrameRenderTarget : UserControl, ISpaceConverterProvider, IKeyboardFocusTarget
 {
     private PropertyScrollerMenu _propertyScrollerMenu;

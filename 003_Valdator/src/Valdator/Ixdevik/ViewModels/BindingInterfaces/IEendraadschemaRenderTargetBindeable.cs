@@ -1,4 +1,5 @@
 namespace Valdator.Ixdevik.ViewModels.BindingInterfaces;
+using EditMode = global::EditMode;
 using Valdator.Drawing;
 using Valdator.Math;
 using Valdator.Ixdevik.Model;
