@@ -14,7 +14,7 @@ internal static class LicenseContentExtensions
         }
         // Recording is paused while defaults are filled into the record, and the finally block
         // resumes it even if mapping throws.
-        UndoEngineProvider.GetUndoEngine()?.SuspendRecording();
+        UndoEngineProvider.GetUndoEngine()?.SuspendRecord();
         try
         {
             info.Licensee = info.Licensee ?? new ContactInfo();
@@ -52,7 +52,7 @@ internal static class LicenseContentExtensions
         }
         finally
         {
-            UndoEngineProvider.GetUndoEngine()?.ResumeRecording();
+            UndoEngineProvider.GetUndoEngine()?.ResumeRecord();
         }
     }
 }

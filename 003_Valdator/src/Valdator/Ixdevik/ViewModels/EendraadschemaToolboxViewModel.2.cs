@@ -19,7 +19,7 @@ public partial class EendraadschemaToolboxViewModel : ObservableObject, IEendraa
         // When the full toolbox is not enabled, only one empty category is added and everything
         // below is skipped. That includes the clipboard, favourites and loose-node setup and the
         // update of _defaultCategoryIndex, so that field keeps whatever value it had before.
-        if (!UndoEngineProvider.IsFullToolboxEnabled())
+        if (!UndoEngineProvider.IsScaled())
         {
             Categories.Add(new ToolboxCategory(m_drawingResourceFactory, m_resourceStore));
         }
