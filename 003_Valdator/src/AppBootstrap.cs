@@ -192,6 +192,7 @@ public sealed class AppBootstrap
         NativeGeometry.Initialize();
 
         UndoEngineProvider.SetScaled(true);
+        Valdator.Ixdevik.Globals.IsRuntime = true;
 
         AppState.SetServices(_manager);
 

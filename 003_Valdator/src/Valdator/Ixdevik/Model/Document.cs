@@ -968,7 +968,7 @@ namespace Valdator.Ixdevik.Model
 
             if (Globals.IsRuntime)
             {
-                DIContainer.Instance.Get<Valdator.Ixdevik.Rendering.Model.External.IExternalModelFactory>().CreatePoempBak();
+                ServiceHost.GetServiceLocator().GetRequiredService<IPoempBakFactory>().CreatePoempBak();
             }
 
             while (m_rootNodes.Count < 2)
