@@ -10,6 +10,8 @@ using Valdator.Ixdevik.Model.Actions;
 using Valdator.Ixdevik.ViewModels.BindingInterfaces;
 using CommunityToolkit.Mvvm.Input;
 
+using Valdator.Ixdevik.Platform;
+
 namespace Valdator.Ixdevik.ViewModels;
 
 using EditMode = global::EditMode;
@@ -34,7 +36,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
     private bool m_maxKringenReached = false;
     private bool m_freeDrawing = false;
     private bool m_renderNaamKring = false;
-    private EditMode m_mode;
+    private global::EditMode m_mode;
     private Node m_nodeThatShouldBeSelected;
     private Vector2D? m_worldPosMouseDragStart;
     private Vector2D? m_worldPosNodeDragStart;
@@ -81,7 +83,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
 
     private void OnTabletPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(Valdator.Ixdevik.Model.TabletInfo.InsertPointPixelDiameter))
+        if (e.PropertyName == nameof(Valdator.Ixdevik.Model.InstellingenTablet.InsertPointPixelDiameter))
         {
             OnPropertyChanged(nameof(InsertPointPixelWidth));
         }
@@ -222,7 +224,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
             return area;
         }
     }
-    public EditMode Mode
+    public global::EditMode Mode
     {
         get => m_mode;
         set
@@ -232,7 +234,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
             // Switching to select mode drops the template and selects the node remembered during
             // add mode; any other mode clears the selection.
             Node nodeToSelect = null;
-            if (value == EditMode.Select)
+            if (value == global::EditMode.Select)
             {
                 nodeToSelect = m_nodeThatShouldBeSelected;
                 NodeTemplateToAdd = null;
@@ -346,7 +348,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
     public bool SetSelection(Node selectedNode, bool selectTree)
     {
         // Nodes that cannot be selected result in an empty selection.
-        if (selectedNode != null && selectedNode.Selecteerbaar == Selecteerbaarheid.Nee)
+        if (selectedNode != null && selectedNode.Selecteerbaar == JaNee.Nee)
         {
             selectedNode = null;
         }
@@ -898,7 +900,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
             return;
         }
 
-        if (Mode == EditMode.Select)
+        if (Mode == global::EditMode.Select)
         {
             this.SetSelection(clickedNode, false);
         }
@@ -948,7 +950,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
                 editable = newSatellite as IHasAbbreviation;
                 if (editable == null)
                 {
-                    DrawingModeChangeRequest?.Invoke(this, new MarkEventArgs(EditMode.Select));
+                    DrawingModeChangeRequest?.Invoke(this, new MarkEventArgs(global::EditMode.Select));
                 }
             }
             else if (clickedNode != null
@@ -1408,13 +1410,13 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
 
         if (mouseButton.LeftButton)
         {
-            if (Mode == EditMode.Select)
+            if (Mode == global::EditMode.Select)
             {
                 HandleLeftMouseButtonDown_SelectMode(clickedNode, worldPos);
                 return;
             }
 
-            if (Mode == EditMode.Add && NodeTemplateToAdd != null)
+            if (Mode == global::EditMode.Add && NodeTemplateToAdd != null)
             {
                 HandleLeftMouseButtonDown_AddMode(clickedNode, worldPos);
                 return;
@@ -1429,7 +1431,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
     private void OnDoubleTapped2(Vector2D worldPos)
     {
         // Not editing anything (yet) if we're not in Select Mode, so abort
-        if (Mode != EditMode.Select)
+        if (Mode != global::EditMode.Select)
         {
             return;
         }
@@ -1448,9 +1450,9 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
         if (switchToSelectMode)
         {
             this.SetSelection(node, false);
-            if (Mode != EditMode.Select)
+            if (Mode != global::EditMode.Select)
             {
-                DrawingModeChangeRequest?.Invoke(this, new MarkEventArgs(EditMode.Select));
+                DrawingModeChangeRequest?.Invoke(this, new MarkEventArgs(global::EditMode.Select));
             }
         }
         EditableDoubleClicked?.Invoke(this, new ItemEventArgs(editable, new NodeEditableGeometry(node)));
@@ -1813,7 +1815,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
     {
         // If this method should be used on android it needs a way to check if
         // it has been called before.
-        if (mouseButton.RightButton && Mode == EditMode.Select && clickedNode != null && clickedNode is { IsSatellite: true })
+        if (mouseButton.RightButton && Mode == global::EditMode.Select && clickedNode != null && clickedNode is { IsSatellite: true })
         {
             clickedNode.Hoek = clickedNode.Hoek + 90;
         }
@@ -1905,7 +1907,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
         // right-clicking a satellite goes on to rotation.
         if (mouseButton.RightButton && clickedNode != null && !clickedNode.IsSatellite)
         {
-            if (Mode == EditMode.Select)
+            if (Mode == global::EditMode.Select)
             {
                 HandleRightMouseButtonDown(clickedNode);
             }
