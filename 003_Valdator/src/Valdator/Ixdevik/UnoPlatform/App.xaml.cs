@@ -432,6 +432,10 @@ namespace Valdator.Ixdevik.UnoPlatform
                     mainVm.GrondplanScreen.PropertyChanged += OnTransparencyModeChanged;
                     mainVm.ApplicationCloseRequested += OnExitRequested;
                     _externalDocumentHandler.ShowMainForm(mainVm);
+                    // Documents macOS asks the program to open take the same route.
+                    MacOSDocumentActivation.Install();
+                    MacOSDocumentActivation.Attach(OpenDocumentAsync);
+                    MacOSDocumentActivation.LogInstallDiagnostics();
                 }
 
                 if (visualCatalog)

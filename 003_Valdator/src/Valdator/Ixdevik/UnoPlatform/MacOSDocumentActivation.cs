@@ -85,6 +85,20 @@ internal static partial class MacOSDocumentActivation
         }
     }
 
+    /// <summary>
+    /// Uno's application delegate class, loading Uno's native library when the class is not there
+    /// yet; zero while neither has it.
+    /// </summary>
+    private static IntPtr ResolveDelegateClass()
+    {
+        var delegateClass = objc_getClass(DelegateClassName);
+        if (delegateClass == IntPtr.Zero && NativeLibrary.TryLoad(UnoNativeLibrary, typeof(MacOSDocumentActivation).Assembly, null, out _))
+        {
+            delegateClass = objc_getClass(DelegateClassName);
+        }
+        return delegateClass;
+    }
+
     public static void LogInstallDiagnostics()
     {
         if (!OperatingSystem.IsMacOS())

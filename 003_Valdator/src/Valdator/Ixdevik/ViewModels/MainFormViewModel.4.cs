@@ -49,6 +49,22 @@ namespace Valdator.Ixdevik.ViewModels
             }
         }
 
+        /// <summary>
+        /// A change of language reaches the text store; a changed installer in the settings gives
+        /// the open document the installer's signature when its installer is the licensee.
+        /// </summary>
+        private void m_instellingen_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(Instellingen.Taal))
+            {
+                ResourceStore?.SetText(Instellingen.Taal);
+            }
+            if (e.PropertyName == nameof(Instellingen.Installateur) && Document?.Installateur?.IsLicentienemer == true)
+            {
+                Document.HandtekeningInstallateur = XmlCloner.CloneViaXml(Instellingen.Installateur.Handtekening);
+            }
+        }
+
         public ITextStore ResourceStore { get; set; }
 
         public string DocumentId => ResourceStrings.GetString(-1795075185);
