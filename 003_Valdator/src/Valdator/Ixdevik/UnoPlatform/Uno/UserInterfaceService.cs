@@ -479,5 +479,4 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
   /// Always completes with false without asking for consent.
   /// </summary>
   public Task<bool> ShowPrivacyConsentsAsync(Instellingen settings) => Task.FromResult(false);
-
 }
