@@ -129,7 +129,7 @@ public sealed partial class DocumentPrinter2
         Brush2 textBrush = _resourceHelper.SolidBrush(Color.Black);
 
         // The white background has to be drawn first, because everything after it paints on top.
-        a.DrawRectangle(brush, card ? wae : wad, ay, w, v);
+        a.StrokeEllipse(brush, card ? wae : wad, ay, w - (card ? wae : wad), v - ay);
 
         if (image is not null && rec is not null)
         {

@@ -1,12 +1,12 @@
 // Stand-in of the admin centre (the licence and website server of the program), for runs and
 // tests on this machine. Licence and lease calls always refuse with 403; the other calls the
 // start makes get the plainest answer the program accepts; the print service's render call makes
-// a plain PDF (PDFsharp) of the document it is sent.
+// a plain PDF (PDFsharp, DocumentPdf) of the document it is sent.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.Json;
-using System.Xml.Linq;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
@@ -15,8 +15,6 @@ using Microsoft.AspNetCore.Hosting.Server.Features;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
 
 namespace AdminCenter
 {
@@ -31,7 +29,10 @@ namespace AdminCenter
             WebApplicationBuilder builder = WebApplication.CreateSlimBuilder();
             builder.WebHost.UseUrls(url);
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
+            // A large print request comes gzipped.
+            builder.Services.AddRequestDecompression();
             WebApplication app = builder.Build();
+            app.UseRequestDecompression();
             Map(app);
             await app.StartAsync();
             string address = app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First();
@@ -69,45 +70,34 @@ namespace AdminCenter
         }
 
         /// <summary>
+        /// The print service's fields, under the names the program reads them by: its hidden
+        /// strings, which it reads (the string table being absent) as the loader's placeholder
+        /// "[id]" for each id. The type of a message, the type of the result (also the name of a
+        /// progress line's page number), the result's PDF, a progress line's page count.
+        /// </summary>
+        private const string TypeField = "[-1795010383]";
+        private const string ResultType = "[-1795010235]";
+        private const string DataField = "[-1795010243]";
+        private const string TotalField = "[-1795010210]";
+
+        /// <summary>
         /// Answers as the print service streams: a "data:" line of progress per page, "data:[DONE]",
         /// then the result, the PDF in base64.
         /// </summary>
         private static async Task RenderAsync(HttpContext context)
         {
             RenderRequest request = await context.Request.ReadFromJsonAsync<RenderRequest>();
-            byte[] pdf = MakePdf(request);
+            byte[] pdf = DocumentPdf.Render(request?.Document, request?.Title);
             context.Response.ContentType = "text/event-stream";
-            await context.Response.WriteAsync("data:" + JsonSerializer.Serialize(new { type = "progress", page = 1, total = 1 }) + "\n");
+            await context.Response.WriteAsync("data:" + JsonSerializer.Serialize(new Dictionary<string, object> { [TypeField] = "page", [ResultType] = 1, [TotalField] = 1 }) + "\n");
             await context.Response.WriteAsync("data:[DONE]\n");
-            await context.Response.WriteAsync(JsonSerializer.Serialize(new { type = "result", data = Convert.ToBase64String(pdf) }));
-        }
-
-        /// <summary>
-        /// One A4 page, landscape if asked, framed; the title and the document's root element go
-        /// into the PDF's information (this machine may have no fonts to draw text with).
-        /// </summary>
-        private static byte[] MakePdf(RenderRequest request)
-        {
-            using var document = new PdfDocument();
-            document.Info.Title = request?.Title ?? string.Empty;
-            document.Info.Subject = request?.Document == null ? string.Empty : XDocument.Parse(request.Document).Root?.Name.LocalName;
-            PdfPage page = document.AddPage();
-            page.Size = PdfSharp.PageSize.A4;
-            page.Orientation = request?.Landscape == true ? PdfSharp.PageOrientation.Landscape : PdfSharp.PageOrientation.Portrait;
-            using (XGraphics graphics = XGraphics.FromPdfPage(page))
-            {
-                graphics.DrawRectangle(XPens.Black, 20, 20, page.Width.Point - 40, page.Height.Point - 40);
-            }
-            using var stream = new MemoryStream();
-            document.Save(stream);
-            return stream.ToArray();
+            await context.Response.WriteAsync(JsonSerializer.Serialize(new Dictionary<string, object> { [TypeField] = ResultType, [DataField] = Convert.ToBase64String(pdf) }));
         }
 
         private sealed class RenderRequest
         {
             public string Document { get; set; }
             public string Title { get; set; }
-            public bool Landscape { get; set; }
         }
 
         /// <summary>

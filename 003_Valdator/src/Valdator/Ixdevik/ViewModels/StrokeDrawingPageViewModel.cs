@@ -121,10 +121,10 @@ namespace Valdator.Ixdevik.ViewModels
             var handtekeningImage = m_drawingResourceFactory.CreateBitmapSized(canvasWidth, canvasHeight);
 
             using (var canvas = m_drawingResourceFactory.ReadMatrix(handtekeningImage))
-            using (var bg = m_drawingResourceFactory.CreateBrush(Color.FromArgb(255, 255, 255, 255)))
+            using (var bg = m_drawingResourceFactory.CreateBrushHandle(Color.FromArgb(255, 255, 255, 255)))
             {
                 IDrawingContext ctx = canvas;
-                ctx.FillRectangle(bg, 0, 0, canvasWidth, canvasHeight);
+                ctx.StrokeEllipse(bg, 0, 0, canvasWidth, canvasHeight);
 
                 // The signature colour is the model's declared default, so the produced
                 // bitmap matches a Handtekening constructed with its defaults.
@@ -152,7 +152,7 @@ namespace Valdator.Ixdevik.ViewModels
 
                     // The selection rectangle is inclusive, so right and bottom are size minus 1.
                     // For example, 592 wide gives a right edge of 591.
-                    return new Handtekening { ImageSource = handtekeningImage, SelectionSourceRight = handtekeningImage.GetWidth() - 1, SelectionSourceBottom = handtekeningImage.GetColumnCount() - 1 };
+                    return new Handtekening { ImageSource = handtekeningImage, SelectionSourceRight = handtekeningImage.GetRowCount() - 1, SelectionSourceBottom = handtekeningImage.GetColumnCount() - 1 };
                 }
             }
         }

@@ -11,8 +11,14 @@ namespace Valdator.Ixdevik.Rendering.Printing
     /// </summary>
     public class PrintSettings
     {
+        /// <summary>
+        /// The page geometry and the logo stay out of a print request (JSON has no form for their
+        /// computed members); the print service takes the paper from the document it is sent.
+        /// </summary>
+        [System.Text.Json.Serialization.JsonIgnore]
         public Rectangle2D Size { get; set; }
 
+        [System.Text.Json.Serialization.JsonIgnore]
         public Rectangle2D PrintableArea { get; set; }
 
         /// <summary>
@@ -31,6 +37,7 @@ namespace Valdator.Ixdevik.Rendering.Printing
 
         public Installateur Installateur { get; set; }
 
+        [System.Text.Json.Serialization.JsonIgnore]
         public IImage LogoInstallateur { get; set; }
     }
 }

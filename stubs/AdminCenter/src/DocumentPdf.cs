@@ -1,0 +1,151 @@
+// Part of the admin-centre stand-in: the print service's rendering, plainly. It lays out the
+// document it is sent (the program's document XML) on pages of the document's paper format, in
+// landscape: a framed page with a title block (installation place, customer, date, page number)
+// and the document's circuits (letter and name), then a framed page per floor-plan page with its
+// title. It does not draw the diagrams themselves. Texts are drawn with a font of this machine
+// (fonts under /usr/share/fonts); without one the pages carry their frames only.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using PdfSharp.Drawing;
+using PdfSharp.Fonts;
+using PdfSharp.Pdf;
+
+namespace AdminCenter
+{
+    internal static class DocumentPdf
+    {
+        private static readonly bool HasFont = MachineFontResolver.Register();
+
+        /// <summary>
+        /// The paper formats' sizes in points, the long side first.
+        /// </summary>
+        private static readonly Dictionary<string, (double Long, double Short)> Papers = new()
+        {
+            ["A4"] = (842, 595),
+            ["A3"] = (1191, 842),
+            ["A2"] = (1684, 1191),
+            ["A1"] = (2384, 1684),
+            ["A0"] = (3370, 2384),
+        };
+
+        public static byte[] Render(string documentXml, string title)
+        {
+            XElement root = string.IsNullOrEmpty(documentXml) ? new XElement("Document") : XDocument.Parse(documentXml).Root;
+            using var pdf = new PdfDocument();
+            pdf.Info.Title = title ?? string.Empty;
+            pdf.Info.Subject = root.Name.LocalName;
+
+            (double width, double height) = Papers.TryGetValue(Value(root, "Papierformaat") ?? "A4", out var paper) ? paper : Papers["A4"];
+            List<XElement> floorPlans = root.Descendants().Where(e => e.Name.LocalName == "GrondplanPage").ToList();
+            int total = 1 + floorPlans.Count;
+
+            XElement klant = root.Elements().FirstOrDefault(e => e.Name.LocalName == "Klant");
+            string[] block =
+            {
+                Value(klant, "PlaatsInstallatie"),
+                Value(klant, "Naam"),
+                Value(root, "Datum"),
+            };
+            // The circuits in document order, each with the first name one of its nodes gives.
+            IEnumerable<string> circuits = root.Descendants()
+                .Where(e => !string.IsNullOrEmpty(Value(e, "Kring")))
+                .GroupBy(e => Value(e, "Kring"))
+                .Select(g => g.Key + "  " + g.Select(e => Value(e, "NaamKring")).FirstOrDefault(n => !string.IsNullOrWhiteSpace(n)));
+            DrawPage(pdf, width, height, 1, total, block, circuits);
+
+            for (int i = 0; i < floorPlans.Count; i++)
+            {
+                DrawPage(pdf, width, height, i + 2, total, new[] { Value(floorPlans[i], "Titel"), Value(floorPlans[i], "Type") }, Array.Empty<string>());
+            }
+
+            using var stream = new MemoryStream();
+            pdf.Save(stream);
+            return stream.ToArray();
+        }
+
+        private static void DrawPage(PdfDocument pdf, double width, double height, int number, int total, IEnumerable<string> block, IEnumerable<string> lines)
+        {
+            PdfPage page = pdf.AddPage();
+            page.Width = XUnit.FromPoint(width);
+            page.Height = XUnit.FromPoint(height);
+            using XGraphics graphics = XGraphics.FromPdfPage(page);
+            var frame = new XRect(20, 20, width - 40, height - 40);
+            var titleBlock = new XRect(frame.Right - 260, frame.Bottom - 90, 260, 90);
+            graphics.DrawRectangle(XPens.Black, frame);
+            graphics.DrawRectangle(XPens.Black, titleBlock);
+            if (!HasFont)
+            {
+                return;
+            }
+
+            var font = new XFont("DejaVu Sans", 9);
+            double y = titleBlock.Top + 14;
+            foreach (string text in block.Append(number + " / " + total).Where(t => !string.IsNullOrEmpty(t)))
+            {
+                graphics.DrawString(text, font, XBrushes.Black, titleBlock.Left + 8, y);
+                y += 14;
+            }
+
+            y = frame.Top + 20;
+            foreach (string text in lines.TakeWhile(_ => y < titleBlock.Top - 10))
+            {
+                graphics.DrawString(text, font, XBrushes.Black, frame.Left + 12, y);
+                y += 13;
+            }
+        }
+
+        /// <summary>
+        /// An element's value under name: its attribute, else its child element's text.
+        /// </summary>
+        private static string Value(XElement element, string name)
+        {
+            return element?.Attributes().FirstOrDefault(a => a.Name.LocalName == name)?.Value
+                ?? element?.Elements().FirstOrDefault(e => e.Name.LocalName == name)?.Value;
+        }
+
+        /// <summary>
+        /// Every typeface asked for is drawn with the first TrueType font of this machine, its bold
+        /// face where there is one.
+        /// </summary>
+        private sealed class MachineFontResolver : IFontResolver
+        {
+            private readonly string regular;
+            private readonly string bold;
+
+            private MachineFontResolver(string regular, string bold)
+            {
+                this.regular = regular;
+                this.bold = bold;
+            }
+
+            public static bool Register()
+            {
+                string[] fonts = Directory.Exists("/usr/share/fonts")
+                    ? Directory.GetFiles("/usr/share/fonts", "*.ttf", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal).ToArray()
+                    : Array.Empty<string>();
+                string regular = fonts.FirstOrDefault(f => Path.GetFileName(f) == "DejaVuSans.ttf") ?? fonts.FirstOrDefault();
+                if (regular == null)
+                {
+                    return false;
+                }
+
+                string bold = fonts.FirstOrDefault(f => Path.GetFileName(f) == "DejaVuSans-Bold.ttf") ?? regular;
+                GlobalFontSettings.FallbackFontResolver ??= new MachineFontResolver(regular, bold);
+                return true;
+            }
+
+            public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
+            {
+                return new FontResolverInfo(isBold ? bold : regular);
+            }
+
+            public byte[] GetFont(string faceName)
+            {
+                return File.ReadAllBytes(faceName);
+            }
+        }
+    }
+}
