@@ -10,6 +10,8 @@ using Valdator.Ixdevik.Model.Actions;
 using Valdator.Ixdevik.ViewModels.BindingInterfaces;
 using CommunityToolkit.Mvvm.Input;
 
+using Valdator.Ixdevik.Platform;
+
 namespace Valdator.Ixdevik.ViewModels;
 
 public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewModel, ISelectionContext, IEendraadschemaRenderTargetBindeable, System.ComponentModel.INotifyPropertyChanged, IViewEvents
@@ -32,7 +34,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
     private bool m_maxKringenReached = false;
     private bool m_freeDrawing = false;
     private bool m_renderNaamKring = false;
-    private EditMode m_mode;
+    private global::EditMode m_mode;
     private Node m_nodeThatShouldBeSelected;
     private Vector2D? m_worldPosMouseDragStart;
     private Vector2D? m_worldPosNodeDragStart;
@@ -79,7 +81,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
 
     private void OnTabletPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
     {
-        if (e.PropertyName == nameof(Valdator.Ixdevik.Model.TabletInfo.InsertPointPixelDiameter))
+        if (e.PropertyName == nameof(Valdator.Ixdevik.Model.InstellingenTablet.InsertPointPixelDiameter))
         {
             OnPropertyChanged(nameof(InsertPointPixelWidth));
         }
@@ -220,7 +222,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
             return area;
         }
     }
-    public EditMode Mode
+    public global::EditMode Mode
     {
         get => m_mode;
         set
@@ -230,7 +232,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
             // Switching to select mode drops the template and selects the node remembered during
             // add mode; any other mode clears the selection.
             Node nodeToSelect = null;
-            if (value == EditMode.Select)
+            if (value == global::EditMode.Select)
             {
                 nodeToSelect = m_nodeThatShouldBeSelected;
                 NodeTemplateToAdd = null;
@@ -344,7 +346,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
     public bool SetSelection(Node selectedNode, bool selectTree)
     {
         // Nodes that cannot be selected result in an empty selection.
-        if (selectedNode != null && selectedNode.Selecteerbaar == Selecteerbaarheid.Nee)
+        if (selectedNode != null && selectedNode.Selecteerbaar == JaNee.Nee)
         {
             selectedNode = null;
         }
@@ -896,7 +898,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
             return;
         }
 
-        if (Mode == EditMode.Select)
+        if (Mode == global::EditMode.Select)
         {
             this.SetSelection(clickedNode, false);
         }
@@ -946,7 +948,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
                 editable = newSatellite as IHasAbbreviation;
                 if (editable == null)
                 {
-                    DrawingModeChangeRequest?.Invoke(this, new MarkEventArgs(EditMode.Select));
+                    DrawingModeChangeRequest?.Invoke(this, new MarkEventArgs(global::EditMode.Select));
                 }
             }
             else if (clickedNode != null
@@ -1406,13 +1408,13 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
 
         if (mouseButton.LeftButton)
         {
-            if (Mode == EditMode.Select)
+            if (Mode == global::EditMode.Select)
             {
                 HandleLeftMouseButtonDown_SelectMode(clickedNode, worldPos);
                 return;
             }
 
-            if (Mode == EditMode.Add && NodeTemplateToAdd != null)
+            if (Mode == global::EditMode.Add && NodeTemplateToAdd != null)
             {
                 HandleLeftMouseButtonDown_AddMode(clickedNode, worldPos);
                 return;
@@ -1427,7 +1429,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
     private void OnDoubleTapped2(Vector2D worldPos)
     {
         // Not editing anything (yet) if we're not in Select Mode, so abort
-        if (Mode != EditMode.Select)
+        if (Mode != global::EditMode.Select)
         {
             return;
         }
@@ -1446,9 +1448,9 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
         if (switchToSelectMode)
         {
             this.SetSelection(node, false);
-            if (Mode != EditMode.Select)
+            if (Mode != global::EditMode.Select)
             {
-                DrawingModeChangeRequest?.Invoke(this, new MarkEventArgs(EditMode.Select));
+                DrawingModeChangeRequest?.Invoke(this, new MarkEventArgs(global::EditMode.Select));
             }
         }
         EditableDoubleClicked?.Invoke(this, new ItemEventArgs(editable, new NodeEditableGeometry(node)));
@@ -1811,7 +1813,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
     {
         // If this method should be used on android it needs a way to check if
         // it has been called before.
-        if (mouseButton.RightButton && Mode == EditMode.Select && clickedNode != null && clickedNode is { IsSatellite: true })
+        if (mouseButton.RightButton && Mode == global::EditMode.Select && clickedNode != null && clickedNode is { IsSatellite: true })
         {
             clickedNode.Hoek = clickedNode.Hoek + 90;
         }
@@ -1903,7 +1905,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
         // right-clicking a satellite goes on to rotation.
         if (mouseButton.RightButton && clickedNode != null && !clickedNode.IsSatellite)
         {
-            if (Mode == EditMode.Select)
+            if (Mode == global::EditMode.Select)
             {
                 HandleRightMouseButtonDown(clickedNode);
             }
