@@ -17,7 +17,6 @@ public interface IApplicationDialogService
     Task<MessageResult> ShowImportFileDialog(EmbeddedFile file, bool isNew);
     Task<Handtekening> ShowImportPictureSelectionDialog(SourceImage image);
     Task<Handtekening> ShowDrawSignatureDialog();
-    Task<MessageResult> ShowHandtekening(Document document, Handtekening handtekening, Valdator.Math.Vector2D start);
     Task<string> ShowDisclaimerAsync(CableLabel disclaimerData, bool accept = false);
     Task<bool> ShowPrivacyConsentsAsync(Instellingen instellingen);
     Task<MessageResult> ShowPrintPreviewAsync(Document document, string documentName = null);
