@@ -27,7 +27,7 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
     private IPrintPreviewPageBindeable _subscribedViewModel;
     private Color? _previewCanvasColor;
     private double _appliedFitScale;
-    private bool _autoFitEnabled;
+    private bool _autoFitEnabled = true;
 
     private static readonly Color FallbackPreviewCanvasColor = Color.FromArgb(255, 122, 122, 122);
     private static readonly Color SheetColor = Color.FromArgb(255, 255, 255, 255);
@@ -208,9 +208,9 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
         var origin = converter.ToPixelSpaceFromViewSpace(new Vector2D(0f, 0f));
 
         // Canvas-sized backdrop behind the sheet.
-        using (var canvasBrush = _resourceFactory.CreateBrush(canvasColor))
+        using (var canvasBrush = _resourceFactory.CreateBrushHandle(canvasColor))
         {
-            g.DrawRectangle(canvasBrush, origin.X, origin.Y, viewWidth, viewHeight);
+            g.StrokeEllipse(canvasBrush, origin.X, origin.Y, viewWidth, viewHeight);
         }
 
         if (_pageBitmap is null)
@@ -221,9 +221,9 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
         var pageWidth = converter.ToPixelSpace((float)_pageBitmap.Width);
         var pageHeight = converter.ToPixelSpace((float)_pageBitmap.Height);
 
-        using (var sheetBrush = _resourceFactory.CreateBrush(SheetColor))
+        using (var sheetBrush = _resourceFactory.CreateBrushHandle(SheetColor))
         {
-            g.DrawRectangle(sheetBrush, 0f, 0f, pageWidth, pageHeight);
+            g.StrokeEllipse(sheetBrush, 0f, 0f, pageWidth, pageHeight);
         }
 
         DrawPageBitmap(e.Canvas, 0f, 0f, pageWidth, pageHeight);
@@ -234,6 +234,16 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
         }
 
         DrawPreviewWatermark(g, pageWidth, pageHeight);
+    }
+
+    /// <summary>
+    /// The page's picture scaled into the sheet.
+    /// </summary>
+    private void DrawPageBitmap(SkiaSharp.SKCanvas canvas, float x, float y, float width, float height)
+    {
+        var bitmap = ((IServiceLocator)_pageBitmap).GetService<SkiaSharp.SKBitmap>();
+        using var image = SkiaSharp.SKImage.FromBitmap(bitmap);
+        canvas.DrawImage(image, SkiaSharp.SKRect.Create(x, y, width, height), new SkiaSharp.SKSamplingOptions(SkiaSharp.SKCubicResampler.Mitchell));
     }
 
     /// <summary>
@@ -278,7 +288,7 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
             g.SetClip(new Rectangle2D(0f, 0f, pageWidth, pageHeight));
 
             using var font = _resourceFactory.CreateFontBold(WatermarkFontFamily, fontSize);
-            using var brush = _resourceFactory.CreateBrush(WatermarkColor);
+            using var brush = _resourceFactory.CreateBrushHandle(WatermarkColor);
             var angle = System.Math.PI * WatermarkAngleDegrees / 180d;
             // This vector is the direction across the bands, at right angles to the rotated text
             // baseline.

@@ -9,8 +9,14 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation;
 
 public sealed partial class PrintPreviewPage : IForceBindingsUpdate
 {
+    public PrintPreviewPage(IPrintPreviewPageBindeable viewModel) : this()
+    {
+        DataContext = viewModel;
+    }
+
     public PrintPreviewPage()
     {
+        _resourceFactory = ServiceHost.GetServiceLocator().GetRequiredService<IBrushFactory>();
         InitializeComponent();
         DataContextChanged += OnDataContextChanged;
         Unloaded += OnUnloaded;
@@ -20,7 +26,7 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
         PreviewRenderTarget.WheelNavigationRequested += OnWheelNavigationRequested;
         // The scale callback is what turns auto-fit off after a user zoom and redraws at the new
         // scale.
-        PreviewRenderTarget.RegisterPropertyChangedCallback(RenderCanvas.RenderScaleProperty, (_, _) => OnRenderScaleChanged());
+        PreviewRenderTarget.RegisterPropertyChangedCallback(RenderTarget.RenderScaleProperty, (_, _) => OnRenderScaleChanged());
     }
 
     /// <summary>
