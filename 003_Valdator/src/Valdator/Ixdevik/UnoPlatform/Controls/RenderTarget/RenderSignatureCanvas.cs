@@ -86,8 +86,22 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
         public List<Handtekening> Signatures { get; set; }
         public float RenderScale { get; set; }
 
+        private readonly ILicenseState m_ixdevikFileService;
+        private readonly Instellingen m_instellingen;
+        private readonly ITextStore m_resourceStore;
+        private readonly IBrushFactory m_drawingResources;
+
+        /// <summary>
+        /// The licence state, settings, texts and drawing factory are the program's own, taken from
+        /// its services.
+        /// </summary>
         public RenderSignatureCanvas()
         {
+            IServiceResolver services = ServiceHost.GetServiceLocator();
+            m_ixdevikFileService = services.GetRequiredService<ILicenseState>();
+            m_instellingen = services.GetRequiredService<Instellingen>();
+            m_resourceStore = services.GetRequiredService<ITextStore>();
+            m_drawingResources = services.GetRequiredService<IBrushFactory>();
         }
 
         protected override void RenderOverride(SKCanvas canvas, global::Windows.Foundation.Size area)
@@ -110,7 +124,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
 
             InstallerSettings assemblageOpties = new();
             assemblageOpties.SetIsPrimary(m_ixdevikFileService.IsControleOrganisme);
-            assemblageOpties.SetPlacement(m_instellingen.LogoInstallateur);
+            assemblageOpties.SetPlacement(m_instellingen.LogoInstallateur as IMatrix);
             assemblageOpties.SetIsSecondary(m_ixdevikFileService.EducationOnly);
             assemblageOpties.SetInstaller(m_ixdevikFileService.LicenseInstallateur);
 
@@ -118,7 +132,10 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
 
             var g = SkiaInterop.WrapCanvas(canvas);
 
-            g.ClearArea(m_drawingResources.ToDrawingBrush(Drawing.Color.Gray), new Valdator.Math.Rectangle2D(0f, 0f, (float)(int)area.Width, (float)(int)area.Height));
+            using (BrushHandle gray = m_drawingResources.CreateBrushHandle(Drawing.Color.Gray))
+            {
+                g.StrokeEllipse(gray, new Valdator.Math.Rectangle2D(0f, 0f, (float)(int)area.Width, (float)(int)area.Height));
+            }
 
             // Draws only when there is a signature or a FixedOffset, because the offset comes from
             // one of the two.
@@ -148,10 +165,13 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
 
                 // Clips to the page so the title block cannot paint outside it onto the gray
                 // background.
-                g.PushClip(boundingArea);
-                g.ClearArea(m_drawingResources.ToDrawingBrush(Drawing.Color.White), boundingArea);
+                g.SetClip(boundingArea);
+                using (BrushHandle white = m_drawingResources.CreateBrushHandle(Drawing.Color.White))
+                {
+                    g.StrokeEllipse(white, boundingArea);
+                }
 
-                factory.DrawTitleBlock(g, frameRect, null, m_resourceStore.GetLocalizedString(Document.Nl.Trj_, Document.Taal), 1, 1, installateur, Signatures, false);
+                factory.DrawTitleBlock(g, frameRect, null, m_resourceStore.GetString("Text.Eendraadschema", Document.Taal), 1, 1, installateur, Signatures, false);
 
                 g.RestoreState(restore);
                 canvas.Flush();
