@@ -1,0 +1,98 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading.Tasks;
+using ClosedXML.Excel;
+using Valdator.Ixdevik.Export;
+using Valdator.Ixdevik.Model;
+using Valdator.Ixdevik.UnoPlatform.Uno;
+using Valdator.Ixdevik.ViewModels;
+using Valdator.Math;
+using Valdator.Tests.Start;
+using Xunit;
+
+namespace Valdator.Tests.Print;
+
+/// <summary>
+/// Print to PDF, the home-automation export and the materials list's export, each through the
+/// program's own view models and services; the admin centre is its stand-in.
+/// </summary>
+[Collection("Start")]
+public class PrintJobsTests : IDisposable
+{
+    private readonly StartFixture fixture;
+    private readonly string m_folder = Directory.CreateTempSubdirectory("valdator-print-").FullName;
+
+    public PrintJobsTests(StartFixture fixture) => this.fixture = fixture;
+
+    public void Dispose() => Directory.Delete(m_folder, true);
+
+    private static Document Plan()
+    {
+        var document = new Document();
+        document.AddStandardNodes();
+        var page = new GrondplanPage();
+        document.Grondplan.Pages.Add(page);
+        page.GrondplanElementen.Add(new Muur { P1 = new Vector2D(0f, 0f), P2 = new Vector2D(4000f, 0f) });
+        page.GrondplanElementen.Add(new Muur { P1 = new Vector2D(4000f, 0f), P2 = new Vector2D(4000f, 3000f) });
+        return document;
+    }
+
+    [Fact]
+    public async Task PrintSavesThePdfTheAdminCentreRenders()
+    {
+        var texts = new DerivedMarker();
+        LicenseManager licence = StartFixture.CreateLicenseManager(fixture.Url, texts);
+        PrintJobs.RegisterDrawing();
+        // The notice is acknowledged: that is the print's consent.
+        var settings = new Instellingen { AcknowledgedNoticeVersion = "2026-01-01" };
+        var messages = new MessageDialogService(texts, new MessageBoxPresenter());
+        var files = new FileDialogs(Path.Combine(m_folder, "plan.pdf"));
+        var screen = new PrintScreenViewModel(files, null, licence, settings, texts, messages, new BackgroundTaskRunner(texts, new NoProgress()), new PrivacyConsentService(settings, null, messages, null))
+        {
+            Document = Plan(),
+        };
+
+        await screen.PrintDocumentCommand.ExecuteAsync(null);
+
+        byte[] pdf = File.ReadAllBytes(Path.Combine(m_folder, "plan.pdf"));
+        Assert.Equal("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
+        Assert.Equal(Path.Combine(m_folder, "plan.pdf"), files.Opened);
+    }
+
+    [Fact]
+    public void Nhc1ExportWritesThePlanAsAJpeg()
+    {
+        var texts = new DerivedMarker();
+        LicenseManager licence = StartFixture.CreateLicenseManager(fixture.Url, texts);
+        PrintJobs.RegisterDrawing();
+        // The usage events the export reports go to the collector the running program holds.
+        var services = new ErrorReportWriter();
+        services.SetStatisticsCollector(new Valdator.Ixdevik.Statistics.StatisticsCollectorFactory().Create("", "n/a", DateTime.MinValue, m_folder, "", "nl", "", "", ""));
+        AppState.SetServices(services);
+        IServiceResolver locator = ServiceHost.GetServiceLocator();
+        var exporter = new DocumentExporter(texts, licence, locator.GetRequiredService<IBrushFactory>(), locator.GetRequiredService<IRenderPalette>(), Microsoft.Extensions.Options.Options.Create(new ExportConfig()));
+        string file = Path.Combine(m_folder, "plan.jpg");
+
+        exporter.ExportDocument("plan", Plan(), file, ExportFormat.Nhc1);
+
+        byte[] jpeg = File.ReadAllBytes(file);
+        Assert.Equal(new byte[] { 0xFF, 0xD8 }, jpeg.Take(2));
+    }
+
+    [Fact]
+    public async Task BomExportWritesEveryLineToTheWorkbook()
+    {
+        PrintJobs.RegisterDrawing();
+        var files = new FileDialogs(Path.Combine(m_folder, "bom.xlsx"));
+        var bom = new BomScreenViewModel(new DerivedMarker(), files) { Document = Plan() };
+
+        await bom.ExportCommand.ExecuteAsync(null);
+
+        using var workbook = new XLWorkbook(Path.Combine(m_folder, "bom.xlsx"));
+        IXLWorksheet sheet = workbook.Worksheets.First();
+        Assert.NotEmpty(bom.Lines);
+        Assert.Equal(bom.Lines.Select(l => l.Description), sheet.RowsUsed().Skip(1).Select(r => r.Cell(sheet.Row(1).CellsUsed().Count() == 4 ? 2 : 1).GetString()));
+    }
+}
