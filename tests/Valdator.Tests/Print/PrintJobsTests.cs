@@ -93,6 +93,7 @@ public class PrintJobsTests : IDisposable
         using var workbook = new XLWorkbook(Path.Combine(m_folder, "bom.xlsx"));
         IXLWorksheet sheet = workbook.Worksheets.First();
         Assert.NotEmpty(bom.Lines);
-        Assert.Equal(bom.Lines.Select(l => l.Description), sheet.RowsUsed().Skip(1).Select(r => r.Cell(sheet.Row(1).CellsUsed().Count() == 4 ? 2 : 1).GetString()));
+        // Under the header row, a row per line; its first text is the line's description.
+        Assert.Equal(bom.Lines.Select(l => l.Description), sheet.RowsUsed().Skip(1).Select(r => r.Cells().Select(c => c.GetString()).First(v => v.Length > 0)));
     }
 }
