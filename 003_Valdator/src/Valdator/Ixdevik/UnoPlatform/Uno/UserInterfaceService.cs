@@ -151,7 +151,7 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
     return Task.FromResult(Enum.IsDefined(typeof(ExportFormat), filterIndex) ? (ExportFormat)filterIndex : ExportFormat.HomeCenter);
   }
 
-  public async Task<(MessageResult, string)> SavePrintDialogAsync(string documentName)
+  public async Task<(MessageResult result, string filename)> SavePrintDialogAsync(string documentName)
   {
     // A blank or whitespace-only name falls back to a fixed default; otherwise ".pdf" is appended,
     // so "Report" becomes "Report.pdf".
