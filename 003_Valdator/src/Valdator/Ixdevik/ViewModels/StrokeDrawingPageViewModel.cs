@@ -124,7 +124,7 @@ namespace Valdator.Ixdevik.ViewModels
             using (var bg = m_drawingResourceFactory.CreateBrushHandle(Color.FromArgb(255, 255, 255, 255)))
             {
                 IDrawingContext ctx = canvas;
-                ctx.DrawRectangle(bg, 0, 0, canvasWidth, canvasHeight);
+                ctx.StrokeEllipse(bg, 0, 0, canvasWidth, canvasHeight);
 
                 // The signature colour is the model's declared default, so the produced
                 // bitmap matches a Handtekening constructed with its defaults.
