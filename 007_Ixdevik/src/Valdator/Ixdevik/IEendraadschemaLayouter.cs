@@ -1,6 +1,4 @@
-using Valdator.GeometryService;
 using Valdator.Math;
-using Valdator.Ixdevik.Geometry;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.Rendering;
 using System.Collections.Generic;

@@ -185,27 +185,6 @@ internal static partial class MacOSDocumentActivation
         }
     }
 
-    /// <summary>
-    /// Uno's application delegate class, or zero when it is not registered. The class comes with Uno's
-    /// native macOS library; when it is not found the library is loaded (as the host resolves it) and the
-    /// class looked up again.
-    /// </summary>
-    private static IntPtr ResolveDelegateClass()
-    {
-        IntPtr delegateClass = objc_getClass(DelegateClassName);
-        if (delegateClass != IntPtr.Zero)
-        {
-            return delegateClass;
-        }
-
-        if (NativeLibrary.TryLoad(UnoNativeLibrary, typeof(MacOSDocumentActivation).Assembly, null, out _))
-        {
-            delegateClass = objc_getClass(DelegateClassName);
-        }
-
-        return delegateClass;
-    }
-
     private static void Dispatch(string path)
     {
         Func<string, Task>? target;
