@@ -165,6 +165,34 @@ namespace Valdator.Ixdevik.ViewModels
 
 		#region methods
 		/// <summary>
+		/// Starts editing: the draft is a copy of the live settings as the settings file holds them,
+		/// and each tab's view model edits its part of the draft.
+		/// </summary>
+		public void BeginEdit()
+		{
+			var serializer = new System.Xml.Serialization.XmlSerializer(typeof(Instellingen));
+			using (var stream = new System.IO.MemoryStream())
+			{
+				serializer.Serialize(stream, _liveInstellingen);
+				stream.Position = 0;
+				Draft = (Instellingen)serializer.Deserialize(stream);
+			}
+			var lic = _ixdevikFileService?.LicenseContent;
+			Language = new LanguageSettingsViewModel(Draft);
+			User = new UserSettingsViewModel(Draft.Gebruiker, (System.Collections.Generic.IReadOnlyList<string>)lic?.NamedUsers ?? Array.Empty<string>(), _fileDialogService, _drawingResourceFactory, _resourceStore);
+			User.PropertyChanged += OnDraftPropertyChanged;
+			Installer = new InstallerSettingsViewModel(Draft.Installateur, _ixdevikFileService?.LicenseInstallateur, Draft, _fileDialogService, _applicationDialogService, _drawingResourceFactory, _resourceStore);
+			SingleLineDiagram = new SingleLineDiagramSettingsViewModel(Draft.Tablet);
+			SituationPlan = new SituationPlanSettingsViewModel(Draft);
+			Backup = new BackupSettingsViewModel(Draft.Backup, _fileDialogService, _messageDialogService, _resourceStore);
+			Library = new LibrarySettingsViewModel(Draft.Bib);
+			ControleOrganisme = new ControleOrganismeSettingsViewModel(Draft.StandaardControleOrganisme, _applicationDialogService, _resourceStore);
+			Privacy = new PrivacySettingsViewModel(Draft, _applicationDialogService, _disclaimerDocumentProvider);
+			ValidationError = null;
+			SetLabels();
+		}
+
+		/// <summary>
 		/// Labels are rebuilt whenever the named-user selection changes.
 		/// </summary>
 		private void OnDraftPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)

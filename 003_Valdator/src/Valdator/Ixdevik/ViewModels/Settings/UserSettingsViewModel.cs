@@ -57,6 +57,28 @@ public partial class UserSettingsViewModel : ObservableObject, IUserSettingsBind
 
     public Valdator.Ixdevik.Model.Gebruiker Gebruiker { get; }
     public IReadOnlyList<string> NamedUsers { get; }
+
+    /// <summary>
+    /// The position in NamedUsers of the user's name, -1 when it is none of them; picking one
+    /// makes it the user's name.
+    /// </summary>
+    public int NamedUserIndex
+    {
+        get
+        {
+            for (int i = 0; i < NamedUsers.Count; i++)
+            {
+                if (NamedUsers[i] == Gebruiker.Naam) return i;
+            }
+            return -1;
+        }
+        set
+        {
+            if (value < 0 || value >= NamedUsers.Count || value == NamedUserIndex) return;
+            Naam = NamedUsers[value];
+            OnPropertyChanged(nameof(NamedUserIndex));
+        }
+    }
     public string Naam
     {
         get => Gebruiker.Naam;
