@@ -479,9 +479,4 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
   /// Always completes with false without asking for consent.
   /// </summary>
   public Task<bool> ShowPrivacyConsentsAsync(Instellingen settings) => Task.FromResult(false);
-
-  /// <summary>
-  /// Always completes with Cancel without showing anything; DialogService2 shows the print preview.
-  /// </summary>
-  public Task<MessageResult> ShowPrintPreviewAsync(Document document, string? documentName = null) => Task.FromResult(MessageResult.Cancel);
 }
