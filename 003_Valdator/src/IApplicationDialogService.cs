@@ -22,5 +22,6 @@ public interface IApplicationDialogService
     Task<MessageResult> ShowPrintPreviewAsync(Document document, string documentName = null);
     MessageResult ShowInstellingenForm(IServiceResolver owner);
     Task ShowSettingsDialogAsync();
+    Task<MessageResult> ShowHandtekening(Document document, Handtekening handtekening, Valdator.Math.Vector2D defaultOffset);
     Task<bool?> ShowUpdateForm(UpdateInfo info, bool onShutdown);
 }
