@@ -5,8 +5,8 @@ using Valdator.Ixdevik.Export;
 using Valdator.Ixdevik.Model;
 
 /// <summary>
-/// Page exporter that tiles every floor plan page into one JPEG and shrinks it until it meets the
-/// configured pixel and byte limits.
+/// Page exporter that tiles every floor plan page into one picture (a PNG, transparent where the
+/// plan is white) and shrinks it until it meets the configured pixel and byte limits.
 /// </summary>
 [Priority(148)]
 internal sealed class PageExporter
@@ -224,7 +224,7 @@ internal sealed class PageExporter
 					bitmapFinal.ReplaceColor(whiteColor, bgColor);
 
 					var memOut = new MemoryStream();
-					((IMatrix)bitmapFinal).SaveToStream(memOut, Valdator.Drawing.ImageFormat.Jpeg);
+					((IMatrix)bitmapFinal).SaveToStream(memOut, Valdator.Drawing.ImageFormat.Png);
 
 					memOut.Flush();
 

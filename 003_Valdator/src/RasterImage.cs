@@ -76,13 +76,12 @@ public abstract class RasterImage : EncapsulatePlatformDisposable<RasterImage, S
 
     }
     /// <summary>
-    /// PNG, or JPEG at quality 90.
+    /// Only PNG is accepted. Any other format throws before anything is written to the stream.
     /// </summary>
     public void SaveToStream(Stream stream, ImageFormat format)
     {
-        if (format == ImageFormat.Jpeg) {
-            _impl.Encode(stream, SKEncodedImageFormat.Jpeg, 90);
-            return;
+        if (format != ImageFormat.Png) {
+            throw new NotSupportedException();
         }
         _impl.Encode(stream, SKEncodedImageFormat.Png, 100);
     }

@@ -62,7 +62,7 @@ public class PrintJobsTests : IDisposable
     }
 
     [Fact]
-    public void Nhc1ExportWritesThePlanAsAJpeg()
+    public void Nhc1ExportWritesThePlanAsAPicture()
     {
         var texts = new DerivedMarker();
         LicenseManager licence = StartFixture.CreateLicenseManager(fixture.Url, texts);
@@ -73,12 +73,14 @@ public class PrintJobsTests : IDisposable
         AppState.SetServices(services);
         IServiceResolver locator = ServiceHost.GetServiceLocator();
         var exporter = new DocumentExporter(texts, licence, locator.GetRequiredService<IBrushFactory>(), locator.GetRequiredService<IRenderPalette>(), Microsoft.Extensions.Options.Options.Create(new ExportConfig()));
-        string file = Path.Combine(m_folder, "plan.jpg");
+        string file = Path.Combine(m_folder, "plan.png");
 
         exporter.ExportDocument("plan", Plan(), file, ExportFormat.Nhc1);
 
-        byte[] jpeg = File.ReadAllBytes(file);
-        Assert.Equal(new byte[] { 0xFF, 0xD8 }, jpeg.Take(2));
+        using SkiaSharp.SKBitmap picture = SkiaSharp.SKBitmap.Decode(file);
+        // The plan's walls are drawn in black; where it is white the picture is transparent.
+        Assert.Contains(picture.Pixels, p => p == SkiaSharp.SKColors.Black);
+        Assert.Contains(picture.Pixels, p => p.Alpha == 0);
     }
 
     [Fact]
