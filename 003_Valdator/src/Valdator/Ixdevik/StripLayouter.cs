@@ -29,8 +29,8 @@ namespace Valdator.Ixdevik
 			{
 				return;
 			}
-			EendraadschemaLayouter layouter = new EendraadschemaLayouter();
-			layouter.BuildLayout(rootNodes, marginForNameKring, context);
+			CircuitLayoutEngine layouter = new CircuitLayoutEngine();
+			layouter.LayoutNodes(rootNodes, marginForNameKring, context);
 
 			float offset = 0;
 			foreach (Node root in rootNodes)
