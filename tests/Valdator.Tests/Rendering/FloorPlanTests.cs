@@ -5,6 +5,7 @@ using SkiaSharp;
 using Valdator.Math;
 using Valdator.Ixdevik;
 using Valdator.Ixdevik.Model;
+using Valdator.Ixdevik.RenderTargets;
 using Xunit;
 
 namespace Valdator.Tests.Rendering;
@@ -21,7 +22,7 @@ public class FloorPlanTests
         public Node LooseNodeToAdd => null;
         public Grondplan Grondplan => Document.Grondplan;
         public GrondplanPage CurrentPage => Document.Grondplan.Pages[0];
-        public SnapMode2 Mode => default;
+        public GrondplanMode Mode => default;
         public IEnumerable<GrondplanElement> IterateAllElementsOnCurrentPageIncludingCurrent => CurrentPage.GrondplanElementen;
         public IEnumerable<Designable> IterateAllDesignablesOnCurrentPage => CurrentPage.IterateDesignablesOnPage;
         public Rectangle2D SelectionArea => null;
