@@ -218,7 +218,7 @@ public sealed partial class ImageSelectionControl : UserControl
         using BrushHandle bg2 = m_resourceFactory.CreateBrushHandle(Drawing.Color.LightGray);
         Rectangle2D visibleViewport = ViewportInPixelSpace;
 
-        g.DrawRectangle(bg, visibleViewport.Left, visibleViewport.Top, visibleViewport.Width, visibleViewport.Height);
+        g.StrokeEllipse(bg, visibleViewport);
 
         // The + 1 covers a partial cell at the right and bottom; (h + w) odd gives the alternating
         // pattern, and the white fill behind shows through on the even cells.
@@ -227,13 +227,13 @@ public sealed partial class ImageSelectionControl : UserControl
             for (int h = 0; h < (int)(visibleViewport.Height / CheckerCellPx) + 1; ++h)
             {
                 if ((h + w) % 2 != 0)
-                    g.DrawRectangle(bg2, visibleViewport.Left + w * CheckerCellPx, visibleViewport.Top + h * CheckerCellPx, CheckerCellPx, CheckerCellPx);
+                    g.StrokeEllipse(bg2, visibleViewport.Left + w * CheckerCellPx, visibleViewport.Top + h * CheckerCellPx, CheckerCellPx, CheckerCellPx);
             }
         }
 
         // White under the image bounds only, so transparent pixels appear white on the image and
         // checkered outside it.
-        g.DrawRectangle(bg, 0, 0, m_source.GetRowCount() * scale, m_source.GetColumnCount() * scale);
+        g.StrokeEllipse(bg, 0, 0, m_source.GetRowCount() * scale, m_source.GetColumnCount() * scale);
 
         // Image blitted at world (0,0) — full source resolution preserved
         g.DrawBitmap(m_source, 0, 0, m_source.GetRowCount() * scale, m_source.GetColumnCount() * scale);
@@ -288,13 +288,13 @@ public sealed partial class ImageSelectionControl : UserControl
         using StrokeStyle handleStroke = m_resourceFactory.CreatePen(new Drawing.Color(0xFF, 0x00, 0x78, 0xD7), 1.5f);
 
         // Top strip
-        g.DrawRectangle(overlayBrush, vl, vt, vw, st - vt);
+        g.StrokeEllipse(overlayBrush, vl, vt, vw, st - vt);
         // Bottom strip
-        g.DrawRectangle(overlayBrush, vl, sb, vw, vb - sb);
+        g.StrokeEllipse(overlayBrush, vl, sb, vw, vb - sb);
         // Left strip (between top and bottom strips)
-        g.DrawRectangle(overlayBrush, vl, st, sl - vl, sh);
+        g.StrokeEllipse(overlayBrush, vl, st, sl - vl, sh);
         // Right strip
-        g.DrawRectangle(overlayBrush, sr, st, vr - sr, sh);
+        g.StrokeEllipse(overlayBrush, sr, st, vr - sr, sh);
 
         // Selection border
         g.CopyArea(borderBrush, borderPen, sl, st, sw, sh);
