@@ -6,10 +6,13 @@ using Valdator.Math;
 using Valdator.Ixdevik;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.RenderTargets;
+using Valdator.Tests.Model;
 using Xunit;
 
 namespace Valdator.Tests.Rendering;
 
+// The nodes and elements are built through the process-wide undo engine.
+[Collection(ModelCollection.Name)]
 public class FloorPlanTests
 {
     /// <summary>
@@ -36,36 +39,32 @@ public class FloorPlanTests
         var document = new Document();
         var page = new GrondplanPage();
         document.Grondplan.Pages.Add(page);
-        var wall = new Muur { P1 = new Vector2D(20f, 20f), P2 = new Vector2D(120f, 20f) };
-        var arc = new Boog { P1 = new Vector2D(20f, 60f), P2 = new Vector2D(120f, 60f), P3 = new Vector2D(70f, 40f) };
-        var door = new Deur { P1 = new Vector2D(20f, 100f), P2 = new Vector2D(60f, 100f) };
+        // Plan units are millimetres; a wall is 200 thick and a symbol 35 plan units per node unit.
+        var wall = new Muur { P1 = new Vector2D(1000f, 1000f), P2 = new Vector2D(5000f, 1000f) };
+        var arc = new Boog { P1 = new Vector2D(1000f, 3000f), P2 = new Vector2D(5000f, 3000f), P3 = new Vector2D(3000f, 2400f) };
+        var door = new Deur { P1 = new Vector2D(1000f, 4600f), P2 = new Vector2D(1900f, 4600f) };
         page.GrondplanElementen.Add(wall);
         page.GrondplanElementen.Add(arc);
         page.GrondplanElementen.Add(door);
         var light = new Lichtpunt();
         document.RootNodes.Add(light);
-        var symbol = new GrondplanNode(light) { Position = new Vector2D(90f, 110f) };
+        var symbol = new GrondplanNode { NodeId = light.Id, Position = new Vector2D(4000f, 5000f) };
         page.GrondplanNodes.Add(symbol);
 
-        using var bitmap = new SKBitmap(200, 160);
+        const float scale = 0.05f;
+        using var bitmap = new SKBitmap(300, 300);
         using (var canvas = new SKCanvas(bitmap))
         {
             canvas.Clear(SKColors.White);
-            var snapshot = new LayoutSnapshot(false, false, 200f, 160f, 10f, 50f, new FixedView(1f), 1f, null, null);
+            var snapshot = new LayoutSnapshot(false, false, 6000f, 6000f, 100f, 1000f, new FixedView(scale), 0.02f, null, null);
             new PlanRenderer().Render(SkiaInterop.WrapCanvas(canvas), snapshot, new PlanPage { Document = document }, new PaletteCache(new PlatformGraphicsFactory()));
         }
 
-        foreach (var element in new GrondplanElement[] { wall, arc, door })
+        foreach (Designable designable in new Designable[] { wall, arc, door, symbol })
         {
-            Assert.True(RenderingFixture.InkIn(bitmap, element.WorldArea, new Vector2D(0f, 0f), 1f) > 0, $"{element.GetType().Name} has no ink");
+            Assert.True(RenderingFixture.InkIn(bitmap, designable.BoundingBoxWorld, new Vector2D(0f, 0f), scale) > 0, $"{designable.GetType().Name} has no ink");
         }
-        Assert.True(RenderingFixture.InkIn(bitmap, symbol.WorldArea, new Vector2D(0f, 0f), 1f) > 0, "the placed symbol has no ink");
-    }
-
-    [Fact]
-    public void AnElementTypeWithoutARendererIsRefused()
-    {
-        var registry = RendererRegistry.CreateRegistry();
-        Assert.Throws<KeyNotFoundException>(() => registry.GetElementRenderer(new Muur()));
+        // Away from them the paper stays blank.
+        Assert.Equal(0, RenderingFixture.InkIn(bitmap, new Rectangle2D(2500f, 4000f, 1000f, 600f), new Vector2D(0f, 0f), scale));
     }
 }

@@ -4,10 +4,13 @@ using SkiaSharp;
 using Valdator.Math;
 using Valdator.Ixdevik;
 using Valdator.Ixdevik.Model;
+using Valdator.Tests.Model;
 using Xunit;
 
 namespace Valdator.Tests.Rendering;
 
+// The nodes and elements are built through the process-wide undo engine.
+[Collection(ModelCollection.Name)]
 public class SingleLineDiagramTests
 {
     private static (StartNode Root, Schakelaar Switch, Contactdoos Socket, Lichtpunt Light, Nota Note) Circuit()
@@ -32,13 +35,13 @@ public class SingleLineDiagramTests
         var layouter = new CircuitLayoutEngine();
         layouter.LayoutNodes(new Node[] { root }, 0f, default);
 
-        // Each child hangs after its parent: its in point lies beyond the parent's first out
-        // point, in the out point's direction.
-        foreach (var (parent, child) in new (Node, Node)[] { (switchNode, socket), (socket, light), (light, note) })
+        // As CircuitLayoutEngine chains them: the start node's child on its out point, every
+        // later child 2 units beyond its parent's out point, in the out point's direction.
+        foreach (var (parent, child, gap) in new (Node, Node, float)[] { (root, switchNode, 0f), (switchNode, socket, 2f), (socket, light, 2f), (light, note, 2f) })
         {
             var outPoint = parent.OutPoints[0];
-            var along = (child.InPoint.Position - outPoint.Position) * Vector2D.FromMagnitudeAndRotation(1f, outPoint.Rotation);
-            Assert.True(along > 0f, $"{child.GetType().Name} is not placed after {parent.GetType().Name}");
+            var expected = outPoint.Position + Vector2D.FromMagnitudeAndRotation(gap, outPoint.Rotation);
+            Assert.True((child.InPoint.Position - expected).Magnitude < 0.01f, $"{child.GetType().Name} is not placed after {parent.GetType().Name}");
         }
 
         const float scale = 4f;
@@ -58,6 +61,7 @@ public class SingleLineDiagramTests
         {
             Assert.True(RenderingFixture.InkIn(bitmap, node.WorldArea, offset, scale) > 0, $"{node.GetType().Name} has no ink");
         }
+        Assert.True(RenderingFixture.InkIn(bitmap, bounds, offset, scale) < bitmap.Width * bitmap.Height / 4, "the diagram is inked all over");
     }
 
     [Fact]
@@ -108,10 +112,11 @@ public class SingleLineDiagramTests
     }
 
     [Fact]
-    public void ANodeTypeWithoutARendererIsRefused()
+    public void ATypeWithoutARendererIsRefused()
     {
         var registry = RendererRegistry.CreateRegistry();
         Assert.Throws<KeyNotFoundException>(() => registry.GetNodeRenderer(new Schakelaar()));
+        Assert.Throws<KeyNotFoundException>(() => registry.GetElementRenderer(new Muur()));
         Assert.Throws<System.ArgumentException>(() => registry.RegisterNodeRenderer(typeof(Schakelaar), typeof(string)));
     }
 
@@ -124,5 +129,7 @@ public class SingleLineDiagramTests
             using var renderer = RendererRegistry.GetInstance().GetNodeRenderer(node);
             Assert.Equal(typeof(GraphicsNodeElement<>).MakeGenericType(node.GetType()), renderer.GetType());
         }
+        using var elementRenderer = RendererRegistry.GetInstance().GetElementRenderer(new Rechthoek());
+        Assert.IsType<GraphicsElementHolder<Rechthoek>>(elementRenderer);
     }
 }
