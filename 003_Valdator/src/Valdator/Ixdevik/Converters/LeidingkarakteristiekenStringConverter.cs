@@ -14,7 +14,7 @@ namespace Valdator.Ixdevik.Converters
     public class LeidingkarakteristiekenStringConverter : StringConverterWithMaxStringLength
     {
         public LeidingkarakteristiekenStringConverter() : base(
-           StandardValues.LeidingkarakteristiekenStandardValues.PropertyEditorValues.ToList())
+           Model.StandardValues.LeidingkarakteristiekenStandardValues.PropertyEditorValues.ToList())
         {
         }
     }

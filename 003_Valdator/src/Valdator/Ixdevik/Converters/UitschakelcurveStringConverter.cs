@@ -9,7 +9,7 @@ namespace Valdator.Ixdevik.Converters
     public class UitschakelcurveStringConverter : StringConverterWithMaxStringLength
     {
         public UitschakelcurveStringConverter() : base(
-           StandardValues.UitschakelcurveStandardValues.PropertyEditorValues.ToList())
+           Model.StandardValues.UitschakelcurveStandardValues.PropertyEditorValues.ToList())
         {
         }
     }
