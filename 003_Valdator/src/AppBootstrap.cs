@@ -250,6 +250,8 @@ public sealed class AppBootstrap
         var drawingResourceFactory = new Valdator.Drawing.Platform.SkiaSharp.DrawingResourceFactory();
         Valdator.DIContainer.ServiceRegistrar.Register<Valdator.Drawing.IDrawingResourceFactory, Valdator.Drawing.Platform.SkiaSharp.DrawingResourceFactory>(drawingResourceFactory);
         Valdator.DIContainer.ServiceRegistrar.Register<Valdator.Ixdevik.IDrawingResources, Valdator.Ixdevik.DrawingResources>(new Valdator.Ixdevik.DrawingResources(drawingResourceFactory));
+        // The model's copies (Node.Clone) take their cloner from the same container.
+        Valdator.DIContainer.ServiceRegistrar.Register<Valdator.Util.IObjectCloner, DeepCloner>(new DeepCloner());
         GraphicsRenderers.Register(RendererRegistry.GetInstance(), typeof(Valdator.Ixdevik.Rendering.RegisterMe).Assembly);
         ServiceRegistry.GetInstance().RegisterAssembly(typeof(IDesignableAdapterFactory).Assembly);
     }

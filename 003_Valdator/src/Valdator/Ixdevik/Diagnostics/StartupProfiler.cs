@@ -130,10 +130,18 @@ internal class StartupProfiler
                         break;
                     case OperandType.InlineNone:
                         break;
+                    case OperandType.InlineSwitch:
+                        {
+                            // A count, then that many 4-byte branch offsets; the count is the
+                            // operand.
+                            int count = BitConverter.ToInt32(il, pos);
+                            pos += 4 + 4 * count;
+                            operand = count;
+                            break;
+                        }
                     default:
-                        // Any operand kind not handled here, such as InlineSwitch or InlineSig,
-                        // stops the enumeration with an exception rather than losing track of the
-                        // position.
+                        // Any operand kind not handled here, such as InlineSig, stops the
+                        // enumeration with an exception rather than losing track of the position.
                         throw new NotSupportedException(ResourceStrings.GetString(-1795012747) + opCode.OperandType);
                 }
 
