@@ -85,6 +85,20 @@ internal static partial class MacOSDocumentActivation
         }
     }
 
+    /// <summary>
+    /// Uno's application delegate class, loading Uno's native library when the class is not there
+    /// yet; zero while neither has it.
+    /// </summary>
+    private static IntPtr ResolveDelegateClass()
+    {
+        var delegateClass = objc_getClass(DelegateClassName);
+        if (delegateClass == IntPtr.Zero && NativeLibrary.TryLoad(UnoNativeLibrary, typeof(MacOSDocumentActivation).Assembly, null, out _))
+        {
+            delegateClass = objc_getClass(DelegateClassName);
+        }
+        return delegateClass;
+    }
+
     public static void LogInstallDiagnostics()
     {
         if (!OperatingSystem.IsMacOS())
@@ -169,27 +183,6 @@ internal static partial class MacOSDocumentActivation
                 s_log.Error("macOS application:openFiles reply failed.", ex);
             }
         }
-    }
-
-    /// <summary>
-    /// Uno's application delegate class, or zero when it is not registered. The class comes with Uno's
-    /// native macOS library; when it is not found the library is loaded (as the host resolves it) and the
-    /// class looked up again.
-    /// </summary>
-    private static IntPtr ResolveDelegateClass()
-    {
-        IntPtr delegateClass = objc_getClass(DelegateClassName);
-        if (delegateClass != IntPtr.Zero)
-        {
-            return delegateClass;
-        }
-
-        if (NativeLibrary.TryLoad(UnoNativeLibrary, typeof(MacOSDocumentActivation).Assembly, null, out _))
-        {
-            delegateClass = objc_getClass(DelegateClassName);
-        }
-
-        return delegateClass;
     }
 
     private static void Dispatch(string path)

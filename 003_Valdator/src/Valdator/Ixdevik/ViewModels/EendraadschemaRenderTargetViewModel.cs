@@ -14,6 +14,8 @@ using Valdator.Ixdevik.Platform;
 
 namespace Valdator.Ixdevik.ViewModels;
 
+using EditMode = global::EditMode;
+
 public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewModel, ISelectionContext, IEendraadschemaRenderTargetBindeable, System.ComponentModel.INotifyPropertyChanged, IViewEvents
 {
     private readonly IModifierKeyProvider m_modifierKeyProvider;

@@ -27,7 +27,7 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
     private IPrintPreviewPageBindeable _subscribedViewModel;
     private Color? _previewCanvasColor;
     private double _appliedFitScale;
-    private bool _autoFitEnabled;
+    private bool _autoFitEnabled = true;
 
     private static readonly Color FallbackPreviewCanvasColor = Color.FromArgb(255, 122, 122, 122);
     private static readonly Color SheetColor = Color.FromArgb(255, 255, 255, 255);
@@ -210,7 +210,7 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
         // Canvas-sized backdrop behind the sheet.
         using (var canvasBrush = _resourceFactory.CreateBrushHandle(canvasColor))
         {
-            g.DrawRectangle(canvasBrush, origin.X, origin.Y, viewWidth, viewHeight);
+            g.StrokeEllipse(canvasBrush, origin.X, origin.Y, viewWidth, viewHeight);
         }
 
         if (_pageBitmap is null)
@@ -223,7 +223,7 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
 
         using (var sheetBrush = _resourceFactory.CreateBrushHandle(SheetColor))
         {
-            g.DrawRectangle(sheetBrush, 0f, 0f, pageWidth, pageHeight);
+            g.StrokeEllipse(sheetBrush, 0f, 0f, pageWidth, pageHeight);
         }
 
         DrawPageBitmap(e.Canvas, 0f, 0f, pageWidth, pageHeight);
@@ -234,6 +234,16 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
         }
 
         DrawPreviewWatermark(g, pageWidth, pageHeight);
+    }
+
+    /// <summary>
+    /// The page's picture scaled into the sheet.
+    /// </summary>
+    private void DrawPageBitmap(SkiaSharp.SKCanvas canvas, float x, float y, float width, float height)
+    {
+        var bitmap = ((IServiceLocator)_pageBitmap).GetService<SkiaSharp.SKBitmap>();
+        using var image = SkiaSharp.SKImage.FromBitmap(bitmap);
+        canvas.DrawImage(image, SkiaSharp.SKRect.Create(x, y, width, height), new SkiaSharp.SKSamplingOptions(SkiaSharp.SKCubicResampler.Mitchell));
     }
 
     /// <summary>

@@ -86,8 +86,22 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
         public List<Handtekening> Signatures { get; set; }
         public float RenderScale { get; set; }
 
+        private readonly ILicenseState m_ixdevikFileService;
+        private readonly Instellingen m_instellingen;
+        private readonly ITextStore m_resourceStore;
+        private readonly IBrushFactory m_drawingResources;
+
+        /// <summary>
+        /// The licence state, settings, texts and drawing factory are the program's own, taken from
+        /// its services.
+        /// </summary>
         public RenderSignatureCanvas()
         {
+            IServiceResolver services = ServiceHost.GetServiceLocator();
+            m_ixdevikFileService = services.GetRequiredService<ILicenseState>();
+            m_instellingen = services.GetRequiredService<Instellingen>();
+            m_resourceStore = services.GetRequiredService<ITextStore>();
+            m_drawingResources = services.GetRequiredService<IBrushFactory>();
         }
 
         protected override void RenderOverride(SKCanvas canvas, global::Windows.Foundation.Size area)
@@ -118,9 +132,9 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
 
             var g = SkiaInterop.WrapCanvas(canvas);
 
-            using (BrushHandle background = m_drawingResources.CreateBrushHandle(Drawing.Color.Gray))
+            using (BrushHandle gray = m_drawingResources.CreateBrushHandle(Drawing.Color.Gray))
             {
-                g.DrawRectangle(background, 0f, 0f, (float)(int)area.Width, (float)(int)area.Height);
+                g.StrokeEllipse(gray, new Valdator.Math.Rectangle2D(0f, 0f, (float)(int)area.Width, (float)(int)area.Height));
             }
 
             // Draws only when there is a signature or a FixedOffset, because the offset comes from
@@ -152,12 +166,12 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
                 // Clips to the page so the title block cannot paint outside it onto the gray
                 // background.
                 g.SetClip(boundingArea);
-                using (BrushHandle page = m_drawingResources.CreateBrushHandle(Drawing.Color.White))
+                using (BrushHandle white = m_drawingResources.CreateBrushHandle(Drawing.Color.White))
                 {
-                    g.DrawRectangle(page, boundingArea.Left, boundingArea.Top, boundingArea.Width, boundingArea.Height);
+                    g.StrokeEllipse(white, boundingArea);
                 }
 
-                factory.DrawTitleBlock(g, frameRect, null, m_resourceStore.GetString("Installatie taal:", Document.Taal), 1, 1, installateur, Signatures, false);
+                factory.DrawTitleBlock(g, frameRect, null, m_resourceStore.GetString("Text.Eendraadschema", Document.Taal), 1, 1, installateur, Signatures, false);
 
                 g.RestoreState(restore);
                 canvas.Flush();
