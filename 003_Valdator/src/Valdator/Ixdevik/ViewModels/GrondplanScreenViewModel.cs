@@ -123,6 +123,8 @@ namespace Valdator.Ixdevik.ViewModels
                         previous.SelectionChanged -= RenderTargetViewModel_SelectionChanged;
                         previous.CurrentTwoPointElementChanged -= RenderTargetViewModel_CurrentTwoPointElementChanged;
                         previous.FocusedVergrendelbareChanged -= RenderTargetViewModel_FocusedVergrendelbareChanged;
+                        previous.ModeChanged -= RenderTarget_CapabilitiesChanged;
+                        previous.ScaleChanged -= RenderTarget_PageRenderScaleChanged;
                     }
 
                     if (_renderTargetViewModel is not null)
@@ -130,6 +132,8 @@ namespace Valdator.Ixdevik.ViewModels
                         _renderTargetViewModel.SelectionChanged += RenderTargetViewModel_SelectionChanged;
                         _renderTargetViewModel.CurrentTwoPointElementChanged += RenderTargetViewModel_CurrentTwoPointElementChanged;
                         _renderTargetViewModel.FocusedVergrendelbareChanged += RenderTargetViewModel_FocusedVergrendelbareChanged;
+                        _renderTargetViewModel.ModeChanged += RenderTarget_CapabilitiesChanged;
+                        _renderTargetViewModel.ScaleChanged += RenderTarget_PageRenderScaleChanged;
                     }
 
                     // The grid state is pushed to every newly assigned render target.
@@ -1503,6 +1507,9 @@ namespace Valdator.Ixdevik.ViewModels
 
             // The page number shown is 1-based; without a document this reads page 1 of 0.
             CurrentPageText = string.Format(CultureInfo.InvariantCulture, Text.Pagina___0___van___1_, currentPageIndex + 1, pagesCount);
+            // The plan's zoom limits are the slider's ends on this page's scale.
+            RenderTargetViewModel.PageMinZoomLevel = TrackerToRenderScale(MinZoomLevel);
+            RenderTargetViewModel.PageMaxZoomLevel = TrackerToRenderScale(MaxZoomLevel);
             OnPropertyChanged(nameof(CurrentPage));
             OnPropertyChanged(ResourceStrings.GetString(-1794921196));
             OnPropertyChanged(ResourceStrings.GetString(-1795069657));

@@ -27,6 +27,10 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 			this.Resources["CategoriesNodeColumnWidth"] = new GridLength(FlyOutNodeSelectionMenu.CategoriesNodeColumnWidth);
 
 			this.InitializeComponent();
+			// The view model and its render target name their changes by hidden strings, which no
+			// change path matches: the bindings are re-read on each change of either.
+			Util.ViewModelBindingsRefresher.Attach(this, () => Bindings?.Update());
+			Util.ViewModelBindingsRefresher.Attach(this, () => Bindings?.Update(), () => ViewModel?.RenderTargetBindeable);
 
 			WireEditableValueField(
 				box: WallWidthEditor,

@@ -90,7 +90,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			.SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7_XamlApply(__p1 =>
 			{
 				this._component_4 = __p1;
-				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)ResourceStrings.GetString(-1795105159)
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)nameof(SituationPlanSelectionMenuBehaviour.SelectCategoryFirstCommand)
 				});
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 0);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
@@ -125,7 +125,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			.SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7_XamlApply(__p1 =>
 			{
 				this._component_6 = __p1;
-				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)ResourceStrings.GetString(-1795105228)
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)nameof(SituationPlanSelectionMenuBehaviour.SelectCategoryPreviousCommand)
 				});
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 1);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
@@ -194,7 +194,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			{
 				__nameScope.RegisterName(ResourceStrings.GetString(-1795129295), __p1);
 				__that.CategoryList = __p1;
-				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ItemsRepeater.ItemsSourceProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)ResourceStrings.GetString(-1795097284)
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ItemsRepeater.ItemsSourceProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)nameof(SituationPlanSelectionMenuBehaviour.Categories)
 				});
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
@@ -225,7 +225,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				.SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7_XamlApply(__p1 =>
 				{
 					this._component_12 = __p1;
-					__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ItemsRepeater.ItemsSourceProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)ResourceStrings.GetString(-1795105035)
+					__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ItemsRepeater.ItemsSourceProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)nameof(SituationPlanSelectionMenuBehaviour.Things)
 					});
 					global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.ItemsRepeater.ItemTemplateProperty, ResourceStrings.GetString(-1795105032), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__ParseContext_);
 					global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
@@ -292,7 +292,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			.SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7_XamlApply(__p1 =>
 			{
 				this._component_16 = __p1;
-				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)ResourceStrings.GetString(-1795105127)
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)nameof(SituationPlanSelectionMenuBehaviour.SelectCategoryNextCommand)
 				});
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 0);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
@@ -327,7 +327,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			.SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7_XamlApply(__p1 =>
 			{
 				this._component_18 = __p1;
-				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)ResourceStrings.GetString(-1795104931)
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)nameof(SituationPlanSelectionMenuBehaviour.SelectCategoryLastCommand)
 				});
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 1);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay

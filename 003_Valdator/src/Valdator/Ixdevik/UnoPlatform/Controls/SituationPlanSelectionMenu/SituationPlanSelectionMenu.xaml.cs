@@ -115,6 +115,9 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
             // sizes while it loads.
             Resources["SituationPlanCategoriesTabWidth"] = new GridLength(CategoriesTabWidth);
             Resources["SituationPlanCategoriesTabHeight"] = new GridLength(CategoriesTabHeight);
+            // The tab template reads the two sizes under its own (hidden) keys.
+            Resources[ResourceStrings.GetString(-1795129224)] = Resources["SituationPlanCategoriesTabWidth"];
+            Resources[ResourceStrings.GetString(-1795128910)] = Resources["SituationPlanCategoriesTabHeight"];
             this.InitializeComponent();
             // Bindings without change paths follow the menu's behaviour (see ViewModelBindingsRefresher).
             global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher.Attach(this, () => Bindings?.Update(), () => Behaviour);
