@@ -31,6 +31,8 @@ namespace Valdator.Ixdevik.ViewModels
             _applicationDialogService = applicationDialogService;
             _backgroundTask = backgroundTask;
             _authorizationCenter = authorizationCenter;
+            // New symbols and coloured elements start in the colour the node tool starts in.
+            _defaultColor = IRenderPalette.DefaultStroke;
 
             renderTargetViewModel.UserInterfaceService = backgroundTask;
             renderTargetViewModel.EditableDoubleClicked += RenderTarget_EditableDoubleClicked;

@@ -257,8 +257,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
             void SituationPlanSelectionMenu.ISituationPlanSelectionMenu_Bindings.Update()
             {
                 var owner = Owner;
-                // Component 12 is not in this list or in StopTracking, but it does appear in
-                // UpdateResources, so it takes part in resource bindings only.
+                // The category rail and the item list (component 12) read the behaviour's
+                // members, so they are re-read here too.
                 global::Uno.UI.Xaml.BindingHelper.ApplyXBind(owner._component_2);
 				global::Uno.UI.Xaml.BindingHelper.ApplyXBind(owner._component_3);
 				global::Uno.UI.Xaml.BindingHelper.ApplyXBind(owner._component_4);
@@ -269,6 +269,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				global::Uno.UI.Xaml.BindingHelper.ApplyXBind(owner._component_9);
 				global::Uno.UI.Xaml.BindingHelper.ApplyXBind(owner._component_10);
 				global::Uno.UI.Xaml.BindingHelper.ApplyXBind(owner._component_11);
+				global::Uno.UI.Xaml.BindingHelper.ApplyXBind(owner.CategoryList);
+				global::Uno.UI.Xaml.BindingHelper.ApplyXBind(owner._component_12);
 				global::Uno.UI.Xaml.BindingHelper.ApplyXBind(owner._component_13);
 				global::Uno.UI.Xaml.BindingHelper.ApplyXBind(owner._component_14);
 				global::Uno.UI.Xaml.BindingHelper.ApplyXBind(owner._component_15);

@@ -148,7 +148,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 										return (false, default);
 									}
 									return (false, default);
-								}, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */))));
+								}, null, new[] { nameof(ISituationPlanMenuSubItemBindable.Background) } /* the member the getter reads; its item notifies it by name */))));
 								// The tooltip is attached to the Grid, not to the Image. It
 								// therefore covers the whole entry area, including any space
 								// around the icon.

@@ -91,7 +91,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 					};
 					_component_5 = topBorder;
 					topBorder.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.HeightProperty, CreateXBind(ResourceStrings.GetString(-1795128861), item => TryGetInstance_xBind_38(item, out var value) ? (true, value) : (false, null)));
-					topBorder.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, CreateXBind(ResourceStrings.GetString(-1795128836), item => TryGetInstance_xBind_39(item, out var value) ? (true, value) : (false, null)));
+					topBorder.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, CreateXBind(ResourceStrings.GetString(-1795128836), item => TryGetInstance_xBind_39(item, out var value) ? (true, value) : (false, null), nameof(ISituationPlanMenuCategoryBindable.TabEdgeBrush)));
 					global::Uno.UI.FrameworkElementHelper.SetBaseUri(topBorder, baseUri);
 					grid.Children.Add(topBorder);
 
@@ -105,7 +105,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 					};
 					_component_6 = bottomBorder;
 					bottomBorder.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.HeightProperty, CreateXBind(ResourceStrings.GetString(-1795128861), item => TryGetInstance_xBind_40(item, out var value) ? (true, value) : (false, null)));
-					bottomBorder.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, CreateXBind(ResourceStrings.GetString(-1795128836), item => TryGetInstance_xBind_41(item, out var value) ? (true, value) : (false, null)));
+					bottomBorder.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, CreateXBind(ResourceStrings.GetString(-1795128836), item => TryGetInstance_xBind_41(item, out var value) ? (true, value) : (false, null), nameof(ISituationPlanMenuCategoryBindable.TabEdgeBrush)));
 					global::Uno.UI.FrameworkElementHelper.SetBaseUri(bottomBorder, baseUri);
 					grid.Children.Add(bottomBorder);
 
@@ -119,7 +119,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 					};
 					_component_7 = rightBorder;
 					rightBorder.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.WidthProperty, CreateXBind(ResourceStrings.GetString(-1795128861), item => TryGetInstance_xBind_42(item, out var value) ? (true, value) : (false, null)));
-					rightBorder.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, CreateXBind(ResourceStrings.GetString(-1795128938), item => TryGetInstance_xBind_43(item, out var value) ? (true, value) : (false, null)));
+					rightBorder.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, CreateXBind(ResourceStrings.GetString(-1795128938), item => TryGetInstance_xBind_43(item, out var value) ? (true, value) : (false, null), nameof(ISituationPlanMenuCategoryBindable.ActiveEdgeBrush)));
 					global::Uno.UI.FrameworkElementHelper.SetBaseUri(rightBorder, baseUri);
 					grid.Children.Add(rightBorder);
 
@@ -128,7 +128,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 					// In WinUI a panel with a null background is not hit-testable, so this bound
 					// brush must be non-null for the tile to react to the pointer outside the
 					// icon.
-					grid.SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, CreateXBind(ResourceStrings.GetString(-1795128925), item => TryGetInstance_xBind_45(item, out var value) ? (true, value) : (false, null)));
+					grid.SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, CreateXBind(ResourceStrings.GetString(-1795128925), item => TryGetInstance_xBind_45(item, out var value) ? (true, value) : (false, null), nameof(ISituationPlanMenuCategoryBindable.Background)));
 					// The handlers hold the owner only through a weak reference, so a tile left
 					// alive elsewhere does not keep the whole menu in memory.
 					var __UseConΞ0_GriΞ4_GriΞ0_CanΞ0_IteRep_IteTemΞ0_DatTemΞ0_Gri_PoiEnt_PointerEntered_Handler = new __SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7.__UseConΞ0_GriΞ4_GriΞ0_CanΞ0_IteRep_IteTemΞ0_DatTemΞ0_Gri_PoiEnt_PointerEntered_Handler((__ResourceOwner_1 as global::Uno.UI.DataBinding.IWeakReferenceProvider).WeakReference);
@@ -176,7 +176,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				/// ISituationPlanMenuCategoryBindable, the binding reports no value, so the tile is
 				/// left unset and no invalid cast is thrown.
 				/// </summary>
-				private static global::Microsoft.UI.Xaml.Data.BindingBase CreateXBind(string path, Func<global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.ISituationPlanMenuCategoryBindable, (bool, object)> tryGetValue)
+				private static global::Microsoft.UI.Xaml.Data.BindingBase CreateXBind(string path, Func<global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.ISituationPlanMenuCategoryBindable, (bool, object)> tryGetValue, string changePath = null)
 				{
 					return global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(
 						new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay },
@@ -185,7 +185,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 							null,
 							context => context is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.ISituationPlanMenuCategoryBindable item ? tryGetValue(item) : (false, null),
 							null,
-							new[] { path }));
+							changePath == null ? null : new[] { changePath } /* path is a hidden string; the member the getter reads, where its item notifies it by name */));
 				}
 
 				private global::Microsoft.UI.Xaml.Controls.ColumnDefinition _component_0

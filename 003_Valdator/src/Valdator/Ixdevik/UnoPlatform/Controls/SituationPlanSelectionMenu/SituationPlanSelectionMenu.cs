@@ -90,8 +90,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			.SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7_XamlApply(__p1 =>
 			{
 				this._component_4 = __p1;
-				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)nameof(SituationPlanSelectionMenuBehaviour.SelectCategoryFirstCommand)
-				});
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx ? (true, __ctx.Behaviour.SelectCategoryFirstCommand) : (false, default), null, null /* path: a hidden string; the behaviour's member is read */)));
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 0);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_2(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
@@ -125,8 +125,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			.SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7_XamlApply(__p1 =>
 			{
 				this._component_6 = __p1;
-				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)nameof(SituationPlanSelectionMenuBehaviour.SelectCategoryPreviousCommand)
-				});
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx ? (true, __ctx.Behaviour.SelectCategoryPreviousCommand) : (false, default), null, null /* path: a hidden string; the behaviour's member is read */)));
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 1);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_4(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
@@ -194,8 +194,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			{
 				__nameScope.RegisterName(ResourceStrings.GetString(-1795129295), __p1);
 				__that.CategoryList = __p1;
-				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ItemsRepeater.ItemsSourceProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)nameof(SituationPlanSelectionMenuBehaviour.Categories)
-				});
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ItemsRepeater.ItemsSourceProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx ? (true, __ctx.Behaviour.Categories) : (false, default), null, null /* path: a hidden string; the behaviour's member is read */)));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 				__p1.CreationComplete();
 			})));
@@ -225,8 +225,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 				.SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7_XamlApply(__p1 =>
 				{
 					this._component_12 = __p1;
-					__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ItemsRepeater.ItemsSourceProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)nameof(SituationPlanSelectionMenuBehaviour.Things)
-					});
+					__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ItemsRepeater.ItemsSourceProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
+					}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx ? (true, __ctx.Behaviour.Things) : (false, default), null, null /* path: a hidden string; the behaviour's member is read */)));
 					global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.ItemsRepeater.ItemTemplateProperty, ResourceStrings.GetString(-1795105032), isThemeResourceExtension: false, isHotReloadSupported: false, context: global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__ParseContext_);
 					global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795104470));
 					__p1.CreationComplete();
@@ -292,8 +292,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			.SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7_XamlApply(__p1 =>
 			{
 				this._component_16 = __p1;
-				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)nameof(SituationPlanSelectionMenuBehaviour.SelectCategoryNextCommand)
-				});
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx ? (true, __ctx.Behaviour.SelectCategoryNextCommand) : (false, default), null, null /* path: a hidden string; the behaviour's member is read */)));
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 0);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_14(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
@@ -327,8 +327,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 			.SituationPlanSelectionMenu_8adb79d31a12345bbb48e080b8c9bac7_XamlApply(__p1 =>
 			{
 				this._component_18 = __p1;
-				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Path = (global::Microsoft.UI.Xaml.PropertyPath)nameof(SituationPlanSelectionMenuBehaviour.SelectCategoryLastCommand)
-				});
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
+				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx ? (true, __ctx.Behaviour.SelectCategoryLastCommand) : (false, default), null, null /* path: a hidden string; the behaviour's member is read */)));
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 1);
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay
 				}.BindingApply(__that, (b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t, _ => _ is global::Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu.SituationPlanSelectionMenu __ctx && TryGetInstance_xBind_16(__ctx, out var inst) ? (true, inst) : (false, default), null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */)));
