@@ -11,24 +11,14 @@ namespace Valdator.Tests.Start;
 [Collection("Start")]
 public class TextStoreTests
 {
-#pragma warning disable CS0618 // DIContainer.Reset: the container is static.
     [Fact]
     public void TheLanguageTableAnswersInTheSettingsLanguage()
     {
-        DIContainer.Reset();
-        try
-        {
-            var settings = new Instellingen { Taal = "fr" };
+        var settings = new Instellingen { Taal = "fr" };
 
-            Assert.Equal("Français", AppBootstrap.CreateLocalized<DerivedMarker>(settings).GetString("Language.DisplayName"));
-            AppBootstrap.CreateResourceStore(settings);
-            Assert.Equal("Français", new GlobalDisplayNameAttribute("Language.DisplayName").DisplayName);
-            Assert.Equal("Text.Unknown", new GlobalDisplayNameAttribute("Text.Unknown").DisplayName);
-        }
-        finally
-        {
-            DIContainer.Reset();
-        }
+        Assert.Equal("Français", AppBootstrap.CreateLocalized<DerivedMarker>(settings).GetString("Language.DisplayName"));
+        AppBootstrap.CreateResourceStore(settings);
+        Assert.Equal("Français", new GlobalDisplayNameAttribute("Language.DisplayName").DisplayName);
+        Assert.Equal("Text.Unknown", new GlobalDisplayNameAttribute("Text.Unknown").DisplayName);
     }
-#pragma warning restore CS0618
 }
