@@ -42,14 +42,15 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
         {
             var binding = new Binding { Mode = mode };
             // The provider resolves against this control, not the DataContext, so bindings keep
-            // working when DataContext changes; paths list the properties whose change
-            // notifications refresh the value.
+            // working when DataContext changes. The paths name members the menu does not have (a
+            // binding on a path that never resolves is never set), so none are given: the bindings
+            // are re-read on each change of the menu's behaviour (ViewModelBindingsRefresher).
             binding = global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(
                 binding,
                 this,
                 ctx => ctx is FlyOutNodeSelectionMenu owner && source(owner, out var value) ? (true, value) : (false, (object)null),
                 null,
-                paths);
+                null);
             target.SetBinding(property, binding);
         }
 

@@ -84,14 +84,14 @@ public sealed partial class FlyOutNodeSelectionMenu : UserControl
                 __that._component_0 = icon;
                 // Height is bound while Width is left unset, so the image scales to IconSize in
                 // height and keeps its aspect ratio.
-                icon.SetBinding(Image.SourceProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_34, "ImageSource"));
-                icon.SetBinding(FrameworkElement.HeightProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_35, "IconSize"));
+                icon.SetBinding(Image.SourceProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_34, "UnoIconImage"));
+                icon.SetBinding(FrameworkElement.HeightProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_35, "ImageHeight"));
                 FrameworkElementHelper.SetBaseUri(icon, "");
                 icon.CreationComplete();
                 iconGrid.Children.Add(icon);
 
                 __that._component_1 = iconGrid;
-                iconGrid.SetBinding(Panel.BackgroundProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_36, "BackgroundOver"));
+                iconGrid.SetBinding(Panel.BackgroundProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_36, "IconAreaBackground"));
                 // Handlers hold the resource owner through a weak reference, so a live menu item
                 // does not keep the owning control alive after it is closed.
                 var iconEntered = new __UseConΞ0_GriΞ4_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTemΞ0_GriΞ0_Gri_PoiEnt_PointerEntered_Handler((__ResourceOwner_1 as IWeakReferenceProvider).WeakReference);
@@ -113,8 +113,8 @@ public sealed partial class FlyOutNodeSelectionMenu : UserControl
                 __that._component_2 = backgroundGrid;
                 // The background grid and the arrow grid share column 1 and bind to the same
                 // Visibility, so the sub-menu column is drawn or hidden as a whole.
-                backgroundGrid.SetBinding(Panel.BackgroundProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_37, "Background"));
-                backgroundGrid.SetBinding(UIElement.VisibilityProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_38, "Visibility"));
+                backgroundGrid.SetBinding(Panel.BackgroundProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_37, "NotExpanderBackground"));
+                backgroundGrid.SetBinding(UIElement.VisibilityProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_38, "NotExpanderButtonVisibility"));
                 // The width comes from the ButtonOuterSize resource and must match the arrow grid
                 // below, which uses the same key, or the two layers in column 1 will not line up.
                 ResourceResolverSingleton.Instance.ApplyResource(backgroundGrid, FrameworkElement.WidthProperty, "ButtonOuterSize", false, false, GlobalStaticResources.__ParseContext_);
@@ -159,8 +159,8 @@ public sealed partial class FlyOutNodeSelectionMenu : UserControl
                 // Tag and AutomationId are TwoWay bindings without a path; they update only on a
                 // full binding refresh, not on property change notifications.
                 arrowGrid.SetBinding(FrameworkElement.TagProperty, BindToNodeSet(BindingMode.TwoWay, TryGetInstance_xBind_39, null));
-                arrowGrid.SetBinding(Panel.BackgroundProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_40, "BackgroundOver"));
-                arrowGrid.SetBinding(UIElement.VisibilityProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_41, "Visibility"));
+                arrowGrid.SetBinding(Panel.BackgroundProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_40, "ExpanderBackgrond"));
+                arrowGrid.SetBinding(UIElement.VisibilityProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_41, "ExpanderButtonVisibility"));
                 arrowGrid.SetBinding(AutomationProperties.AutomationIdProperty, BindToNodeSet(BindingMode.TwoWay, TryGetInstance_xBind_42, null));
                 var arrowEntered = new __UseConΞ0_GriΞ4_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTemΞ0_GriΞ2_Gri_PoiEnt_PointerEntered_Handler((__ResourceOwner_1 as IWeakReferenceProvider).WeakReference);
                 arrowGrid.PointerEntered += arrowEntered.Invoke;
@@ -187,7 +187,7 @@ public sealed partial class FlyOutNodeSelectionMenu : UserControl
                 // full-width line under the icon and the arrow.
                 Grid.SetRow(separator, 1);
                 Grid.SetColumnSpan(separator, 2);
-                separator.SetBinding(Shape.FillProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_43, "SetSep"));
+                separator.SetBinding(Shape.FillProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_43, "SeparatorBrush"));
                 FrameworkElementHelper.SetBaseUri(separator, "");
                 separator.CreationComplete();
                 setItemGrid.Children.Add(separator);
@@ -209,7 +209,7 @@ public sealed partial class FlyOutNodeSelectionMenu : UserControl
                 // they follow the data only when all bindings are refreshed.
                 topEdge.SetBinding(FrameworkElement.HeightProperty, BindToNodeSet(BindingMode.TwoWay, TryGetInstance_xBind_44, null));
                 topEdge.SetBinding(Shape.FillProperty, BindToNodeSet(BindingMode.TwoWay, TryGetInstance_xBind_45, null));
-                topEdge.SetBinding(UIElement.VisibilityProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_46, "Visibility"));
+                topEdge.SetBinding(UIElement.VisibilityProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_46, "DropIndicatorAboveVisibility"));
                 FrameworkElementHelper.SetBaseUri(topEdge, "");
                 topEdge.CreationComplete();
                 setItemGrid.Children.Add(topEdge);
@@ -227,7 +227,7 @@ public sealed partial class FlyOutNodeSelectionMenu : UserControl
                 Grid.SetColumnSpan(bottomEdge, 2);
                 bottomEdge.SetBinding(FrameworkElement.HeightProperty, BindToNodeSet(BindingMode.TwoWay, TryGetInstance_xBind_47, null));
                 bottomEdge.SetBinding(Shape.FillProperty, BindToNodeSet(BindingMode.TwoWay, TryGetInstance_xBind_48, null));
-                bottomEdge.SetBinding(UIElement.VisibilityProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_49, "Visibility"));
+                bottomEdge.SetBinding(UIElement.VisibilityProperty, BindToNodeSet(BindingMode.OneWay, TryGetInstance_xBind_49, "DropIndicatorBelowVisibility"));
                 FrameworkElementHelper.SetBaseUri(bottomEdge, "");
                 bottomEdge.CreationComplete();
                 setItemGrid.Children.Add(bottomEdge);

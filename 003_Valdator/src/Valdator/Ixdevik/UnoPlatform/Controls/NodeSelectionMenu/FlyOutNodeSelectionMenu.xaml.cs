@@ -133,6 +133,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
             };
 
             MenuBehaviour = Behaviour;
+            // Bindings without change paths follow the menu's behaviour (see ViewModelBindingsRefresher).
+            global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher.Attach(this, () => Bindings?.Update(), () => Behaviour);
 
             // Add keyboard shortcut handling
             IsTabStop = true;
