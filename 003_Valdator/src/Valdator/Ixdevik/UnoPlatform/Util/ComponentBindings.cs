@@ -23,6 +23,22 @@ namespace Valdator.Ixdevik.UnoPlatform
 
         public void StopTracking() => ForEach(global::Uno.UI.Xaml.BindingHelper.SuspendXBind);
 
+        /// <summary>
+        /// Re-reads the bindings on the given properties that the components take from their DataContext (a
+        /// template's item), as a binding without change paths does not follow the item's changes.
+        /// </summary>
+        public void Reapply(params DependencyProperty[] properties) => ForEach(c =>
+        {
+            foreach (var property in properties)
+            {
+                if (c is FrameworkElement element && element.GetBindingExpression(property) is { DataContext: { } item } binding)
+                {
+                    binding.DataContext = null;
+                    binding.DataContext = item;
+                }
+            }
+        });
+
         private void ForEach(Action<DependencyObject> action)
         {
             foreach (var component in _components())

@@ -108,6 +108,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
                     ApplyBaseUri(fph_image_logo_container);
 
                     __rootInstance = fph_image_logo_container;
+                    // Bindings without change paths follow the selection and hover of the tile's category (see ViewModelBindingsRefresher).
+                    global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher.Attach(fph_image_logo_container, () => Components.Reapply(Panel.BackgroundProperty, Shape.FillProperty));
                     if(__rootInstance is FrameworkElement __rootInstanceFE)
                     {
                         __rootInstanceFE.Loading += __UpdateBindingsAndResources;
