@@ -241,6 +241,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 			Bindings = new ControleorganismeDetailsView_Bindings(this);
 			Loading += __UpdateBindingsAndResources;
 			Unloaded += __StopTracking;
+			global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher.Attach(this, () => Bindings?.Update());
 		}
 
 		private static ColumnDefinition Column(double value, GridUnitType unit, double minWidth = 0d)
@@ -270,7 +271,10 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 					t,
 					ctx => ctx is ControleorganismeDetailsView view && getter(view, out var value) ? (true, value) : (false, null),
 					setter == null ? null : new global::System.Action<object, object>((ctx, value) => { if (ctx is ControleorganismeDetailsView view) { setter(view, value); } }),
-					path == null ? null : new[] { path })));
+					// No change path: the paths are hidden strings, placeholders where their table is absent,
+					// and a binding that follows one never gets its value; the bindings are re-read on each
+					// change of the view model instead (ViewModelBindingsRefresher).
+					null)));
 		}
 
 		private TextBlock CreateTextBlock(string styleKey, Binding binding, XBindGetter getter, string path)

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Microsoft.UI.Text;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Automation;
@@ -32,37 +33,37 @@ public sealed partial class KlantDetailsView : UserControl
 		Resources[ResourceStrings.GetString(ZeroValueResourceKey)] = 0d;
 
 		var header = new TextBlock { Style = FindResource(HeaderStyleKey) as Style };
-		Bind(header, TextBlock.TextProperty, -1795126814, BindingMode.OneWay);
+		Bind(header, TextBlock.TextProperty, TryGetInstance_xBind_1, null, BindingMode.OneWay);
 
 		var firstRow = Row(new[] { Pixels(120), Star, GridLength.Auto, Pixels(200) },
-			Label(0, -1795121651),
-			Field(1, TryGetInstance_xBind_3, -1795121629),
-			Label(2, -1795121421),
-			Field(3, TryGetInstance_xBind_6, -1795121509));
+			Label(0, TryGetInstance_xBind_2),
+			Field(1, TryGetInstance_xBind_3, TryGetInstance_xBind_4, TrySetInstance_xBind_4),
+			Label(2, TryGetInstance_xBind_5),
+			Field(3, TryGetInstance_xBind_6, TryGetInstance_xBind_7, TrySetInstance_xBind_7));
 
 		var secondRow = Row(new[] { Pixels(120), Star, GridLength.Auto, Pixels(70), GridLength.Auto, Pixels(70) },
-			Label(0, -1795121284),
-			Field(1, TryGetInstance_xBind_9, -1795121392),
-			Label(2, -1795121356),
-			Field(3, TryGetInstance_xBind_12, -1795121208),
-			Label(4, -1795121172),
-			Field(5, TryGetInstance_xBind_15, -1795121277));
+			Label(0, TryGetInstance_xBind_8),
+			Field(1, TryGetInstance_xBind_9, TryGetInstance_xBind_10, TrySetInstance_xBind_10),
+			Label(2, TryGetInstance_xBind_11),
+			Field(3, TryGetInstance_xBind_12, TryGetInstance_xBind_13, TrySetInstance_xBind_13),
+			Label(4, TryGetInstance_xBind_14),
+			Field(5, TryGetInstance_xBind_15, TryGetInstance_xBind_16, TrySetInstance_xBind_16));
 
 		var thirdRow = Row(new[] { Pixels(120), Pixels(70), GridLength.Auto, Star, GridLength.Auto, Pixels(120) },
-			Label(0, -1795121254),
-			Field(1, TryGetInstance_xBind_18, -1795121220),
-			Label(2, -1795122082),
-			Field(3, TryGetInstance_xBind_21, -1795122064),
-			Label(4, -1795122158),
-			Field(5, TryGetInstance_xBind_24, -1795122136));
+			Label(0, TryGetInstance_xBind_17),
+			Field(1, TryGetInstance_xBind_18, TryGetInstance_xBind_19, TrySetInstance_xBind_19),
+			Label(2, TryGetInstance_xBind_20),
+			Field(3, TryGetInstance_xBind_21, TryGetInstance_xBind_22, TrySetInstance_xBind_22),
+			Label(4, TryGetInstance_xBind_23),
+			Field(5, TryGetInstance_xBind_24, TryGetInstance_xBind_25, TrySetInstance_xBind_25));
 
 		var fourthRow = Row(new[] { Pixels(120), Pixels(140), GridLength.Auto, Pixels(140), GridLength.Auto, Star },
-			Label(0, -1795121970),
-			Field(1, TryGetInstance_xBind_27, -1795121952),
-			Label(2, -1795122041),
-			Field(3, TryGetInstance_xBind_30, -1795122018),
-			Label(4, -1795122006),
-			Field(5, TryGetInstance_xBind_33, -1795121841));
+			Label(0, TryGetInstance_xBind_26),
+			Field(1, TryGetInstance_xBind_27, TryGetInstance_xBind_28, TrySetInstance_xBind_28),
+			Label(2, TryGetInstance_xBind_29),
+			Field(3, TryGetInstance_xBind_30, TryGetInstance_xBind_31, TrySetInstance_xBind_31),
+			Label(4, TryGetInstance_xBind_32),
+			Field(5, TryGetInstance_xBind_33, TryGetInstance_xBind_34, TrySetInstance_xBind_34));
 
 		var titleBox = new TextBox
 		{
@@ -70,7 +71,7 @@ public sealed partial class KlantDetailsView : UserControl
 			Style = FindResource(FieldStyleKey) as Style,
 		};
 		SetOnce(titleBox, AutomationProperties.AutomationIdProperty, TryGetInstance_xBind_35);
-		Bind(titleBox, TextBox.TextProperty, -1795126857, BindingMode.TwoWay, UpdateSourceTrigger.PropertyChanged);
+		Bind(titleBox, TextBox.TextProperty, TryGetInstance_xBind_36, TrySetInstance_xBind_36, BindingMode.TwoWay, UpdateSourceTrigger.PropertyChanged);
 
 		var fixedLabel = new TextBlock { Style = FindResource(LabelStyleKey) as Style };
 		Grid.SetColumn(fixedLabel, 0);
@@ -78,33 +79,33 @@ public sealed partial class KlantDetailsView : UserControl
 
 		var sectionRow = Row(new[] { Pixels(111), Star },
 			fixedLabel,
-			Field(1, TryGetInstance_xBind_38, -1795127723));
+			Field(1, TryGetInstance_xBind_38, TryGetInstance_xBind_39, TrySetInstance_xBind_39));
 
 		var optionCheckBox = new CheckBox
 		{
 			Margin = new Thickness(111, 2, 0, 2),
 			Style = FindResource(CheckBoxStyleKey) as Style,
 		};
-		Bind(optionCheckBox, ContentControl.ContentProperty, -1795127711, BindingMode.OneWay);
+		Bind(optionCheckBox, ContentControl.ContentProperty, TryGetInstance_xBind_40, null, BindingMode.OneWay);
 		SetOnce(optionCheckBox, AutomationProperties.AutomationIdProperty, TryGetInstance_xBind_41);
-		Bind(optionCheckBox, ToggleButton.IsCheckedProperty, -1795127808, BindingMode.TwoWay);
+		Bind(optionCheckBox, ToggleButton.IsCheckedProperty, TryGetInstance_xBind_42, TrySetInstance_xBind_42, BindingMode.TwoWay);
 
 		var optionPanel = new StackPanel { Spacing = 2 };
 		optionPanel.Children.Add(Row(new[] { Pixels(111), Star, GridLength.Auto, Pixels(70), GridLength.Auto, Pixels(70) },
-			Label(0, -1795121284),
-			Field(1, TryGetInstance_xBind_44, -1795127772),
-			Label(2, -1795121356),
-			Field(3, TryGetInstance_xBind_47, -1795127751),
-			Label(4, -1795121172),
-			Field(5, TryGetInstance_xBind_50, -1795127586)));
+			Label(0, TryGetInstance_xBind_43),
+			Field(1, TryGetInstance_xBind_44, TryGetInstance_xBind_45, TrySetInstance_xBind_45),
+			Label(2, TryGetInstance_xBind_46),
+			Field(3, TryGetInstance_xBind_47, TryGetInstance_xBind_48, TrySetInstance_xBind_48),
+			Label(4, TryGetInstance_xBind_49),
+			Field(5, TryGetInstance_xBind_50, TryGetInstance_xBind_51, TrySetInstance_xBind_51)));
 		optionPanel.Children.Add(Row(new[] { Pixels(111), Pixels(70), GridLength.Auto, Star, GridLength.Auto, Pixels(120) },
-			Label(0, -1795121254),
-			Field(1, TryGetInstance_xBind_53, -1795127562),
-			Label(2, -1795122082),
-			Field(3, TryGetInstance_xBind_56, -1795127671),
-			Label(4, -1795122158),
-			Field(5, TryGetInstance_xBind_59, -1795127636)));
-		Bind(optionPanel, UIElement.VisibilityProperty, -1795127808, BindingMode.OneWay,
+			Label(0, TryGetInstance_xBind_52),
+			Field(1, TryGetInstance_xBind_53, TryGetInstance_xBind_54, TrySetInstance_xBind_54),
+			Label(2, TryGetInstance_xBind_55),
+			Field(3, TryGetInstance_xBind_56, TryGetInstance_xBind_57, TrySetInstance_xBind_57),
+			Label(4, TryGetInstance_xBind_58),
+			Field(5, TryGetInstance_xBind_59, TryGetInstance_xBind_60, TrySetInstance_xBind_60)));
+		Bind(optionPanel, UIElement.VisibilityProperty, TryGetInstance_xBind_61, null, BindingMode.OneWay,
 			converter: FindResource(VisibilityConverterKey) as IValueConverter);
 		SetOnce(optionPanel, AutomationProperties.AutomationIdProperty, TryGetInstance_xBind_62);
 
@@ -133,22 +134,23 @@ public sealed partial class KlantDetailsView : UserControl
 			Style = FindResource(CardBorderStyleKey) as Style,
 			Child = panel,
 		};
+		global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher.Attach(this, UpdateBindings);
 	}
 
-	private TextBlock Label(int column, int textKey)
+	private TextBlock Label(int column, OneTimeValueProvider text)
 	{
 		var label = new TextBlock { Style = FindResource(LabelStyleKey) as Style };
 		Grid.SetColumn(label, column);
-		Bind(label, TextBlock.TextProperty, textKey, BindingMode.OneWay);
+		Bind(label, TextBlock.TextProperty, text, null, BindingMode.OneWay);
 		return label;
 	}
 
-	private TextBox Field(int column, OneTimeValueProvider automationId, int textKey)
+	private TextBox Field(int column, OneTimeValueProvider automationId, OneTimeValueProvider text, XBindSetter setText)
 	{
 		var box = new TextBox { Style = FindResource(FieldStyleKey) as Style };
 		Grid.SetColumn(box, column);
 		SetOnce(box, AutomationProperties.AutomationIdProperty, automationId);
-		Bind(box, TextBox.TextProperty, textKey, BindingMode.TwoWay, UpdateSourceTrigger.PropertyChanged);
+		Bind(box, TextBox.TextProperty, text, setText, BindingMode.TwoWay, UpdateSourceTrigger.PropertyChanged);
 		return box;
 	}
 
@@ -167,20 +169,31 @@ public sealed partial class KlantDetailsView : UserControl
 
 	private static GridLength Pixels(double value) => new(value, GridUnitType.Pixel);
 
-	private void Bind(FrameworkElement target, DependencyProperty property, int pathKey, BindingMode mode,
+	private delegate bool XBindSetter(KlantDetailsView view, object value);
+
+	/// <summary>The elements bound through this view's x:Bind accessors, re-read by UpdateBindings.</summary>
+	private readonly List<DependencyObject> _xBoundElements = new();
+
+	/// <summary>
+	/// Binds through the view's x:Bind accessors (getter, and setter for two-way). No change path is
+	/// given: the paths of this view are hidden strings, placeholders where their table is absent, and a
+	/// binding that follows one never gets its value; the bindings are re-read on each change of the view
+	/// model instead (ViewModelBindingsRefresher).
+	/// </summary>
+	private void Bind(FrameworkElement target, DependencyProperty property, OneTimeValueProvider getter, XBindSetter? setter, BindingMode mode,
 		UpdateSourceTrigger trigger = UpdateSourceTrigger.Default, IValueConverter? converter = null)
 	{
-		// Every binding reads from this view, so each path key must resolve to a property of
-		// KlantDetailsView.
-		target.SetBinding(property, new Binding
-		{
-			Source = this,
-			Path = new PropertyPath(ResourceStrings.GetString(pathKey)),
-			Mode = mode,
-			UpdateSourceTrigger = trigger,
-			Converter = converter,
-		});
+		target.SetBinding(property, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(
+			new Binding { Mode = mode, UpdateSourceTrigger = trigger, Converter = converter }, this, (b, t) =>
+				global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t,
+					ctx => ctx is KlantDetailsView view && getter(view, out var value) ? (true, value) : (false, null),
+					setter == null ? null : (ctx, value) => { if (ctx is KlantDetailsView view) setter(view, value); },
+					null)));
+		if (!_xBoundElements.Contains(target))
+			_xBoundElements.Add(target);
 	}
+
+	private void UpdateBindings() => _xBoundElements.ForEach(global::Uno.UI.Xaml.BindingHelper.ApplyXBind);
 
 	private void SetOnce(DependencyObject target, DependencyProperty property, OneTimeValueProvider provider)
 	{

@@ -68,6 +68,11 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
   /// </summary>
   public async Task<(MessageResult, string)> OpenFileDialogAsync(IEnumerable<GroupEntry> filters, string initialFolder)
   {
+    if (!HasFilePicker)
+    {
+      var typedPath = await AskPathAsync(ResourceKeysMainWindow.ButtonOpenLabel, initialFolder ?? StartFolder + Path.DirectorySeparatorChar);
+      return typedPath is null ? (MessageResult.Cancel, string.Empty) : (MessageResult.Ok, typedPath);
+    }
     var openPicker = new FileOpenPicker();
     foreach (var filter in filters)
     {
@@ -109,6 +114,22 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
 
   public async Task<(MessageResult, string, int)> SaveFileDialogAsync(IEnumerable<GroupEntry> filters, string initialFilename, int initialFilterIndex = 0)
   {
+    if (!HasFilePicker)
+    {
+      // The suggestion ends in the extension of the initial filter; without filters (their texts are
+      // absent) in the program's document extension, which its settings name.
+      var choices = filters.ToList();
+      var extension = Path.HasExtension(initialFilename) ? string.Empty
+        : choices.Count > 0 ? choices[System.Math.Min(initialFilterIndex, choices.Count - 1)].GetValues().FirstOrDefault(ext => !ext.Contains('*')) ?? string.Empty
+        : ServiceHost.GetServiceLocator().GetRequiredService<IFileInfo>().GetFilePath();
+      var typedPath = await AskPathAsync(ResourceKeysMainWindow.ButtonSaveAsLabel, Path.Combine(StartFolder, (initialFilename ?? string.Empty) + extension));
+      if (typedPath is null)
+      {
+        return (MessageResult.Cancel, null!, 0);
+      }
+      var typedIndex = choices.FindIndex(f => f.GetValues().Any(ext => ext.Equals(Path.GetExtension(typedPath), StringComparison.OrdinalIgnoreCase)));
+      return (MessageResult.Ok, typedPath, typedIndex >= 0 ? typedIndex : initialFilterIndex);
+    }
     FileSavePicker savePicker = new FileSavePicker();
     savePicker.SuggestedStartLocation = PickerLocationId.DocumentsLibrary;
     if (!string.IsNullOrEmpty(initialFilename))
@@ -166,6 +187,11 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
   /// </summary>
   public async Task<(MessageResult, string)> PickFolderAsync(string initialFolder)
   {
+    if (!HasFilePicker)
+    {
+      var typedFolder = await AskPathAsync(ResourceKeysMainWindow.ButtonOpenLabel, initialFolder ?? StartFolder);
+      return typedFolder is null ? (MessageResult.Cancel, null!) : (MessageResult.Ok, typedFolder);
+    }
     var folderPicker = new FolderPicker
     {
       SuggestedStartLocation = PickerLocationId.DocumentsLibrary
@@ -186,6 +212,25 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
 
     return (MessageResult.Ok, folder.Path);
   }
+  /// <summary>
+  /// The X11 host's pickers ask the desktop portal over the DBus session bus; where there is no session
+  /// bus they answer nothing, and the path is typed instead.
+  /// </summary>
+  private static bool HasFilePicker => !OperatingSystem.IsLinux() || Tmds.DBus.Protocol.Address.Session is not null;
+
+  /// <summary>The folder the pickers start in: the documents library, or the home folder where there is none.</summary>
+  private static string StartFolder => Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) is { Length: > 0 } documents ? documents : Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
+
+  /// <summary>
+  /// Asks for a path in a text box; null when cancelled or left empty.
+  /// </summary>
+  private async Task<string?> AskPathAsync(string titleKey, string suggestedPath)
+  {
+    var pathBox = new TextBox { Text = suggestedPath, MinWidth = 480, VerticalAlignment = VerticalAlignment.Top };
+    var result = await DialogService.ShowDialogAsync(dialogContent: pathBox, title: m_resourceStore.GetString(titleKey));
+    return result == MessageResult.Ok && !string.IsNullOrWhiteSpace(pathBox.Text) ? pathBox.Text.Trim() : null;
+  }
+
   public MessageResult ShowMessage(string messageId, string captionId, MessageButtons buttons, MessageIcon icon)
     => m_messageDialogService.ShowMessage(messageId, captionId, buttons, icon);
 
