@@ -24,6 +24,29 @@ public sealed partial class ExtraView : UserControl
     {
         var root = new StackPanel { Spacing = 8 };
 
+        // The state header: the licence state and its details.
+        root.Children.Add(BoundText("Header"));
+        root.Children.Add(BoundText("HeaderDetails"));
+
+        // The activation-key entry, shown while unlicensed (or entering another key), and the shop link.
+        var keyEntry = new StackPanel { Spacing = 4 };
+        Bind(keyEntry, UIElement.VisibilityProperty, "EnterActivationKeyVisible");
+        var keyEntryBox = new TextBox();
+        Bind(keyEntryBox, TextBox.PlaceholderTextProperty, "ActivationKeyPlaceholder");
+        Bind(keyEntryBox, TextBox.TextProperty, "ActivationKey", BindingMode.TwoWay);
+        keyEntry.Children.Add(keyEntryBox);
+        keyEntry.Children.Add(BoundButton("ButtonActiveer", "ActivateCommand", null));
+        root.Children.Add(keyEntry);
+
+        // The shop panel shows in the states where the lease panel and the key dialog do not, so the
+        // outcome of an activation shows here once.
+        var shop = new StackPanel { Spacing = 4 };
+        Bind(shop, UIElement.VisibilityProperty, "ShopLinkVisible");
+        shop.Children.Add(BoundText("LastActionDetails", "LastActionDetailsVisible"));
+        shop.Children.Add(BoundText("ShopInfoText"));
+        shop.Children.Add(BoundButton("ButtonGaNaarWebshop", "NavigateToShopCommand", null));
+        root.Children.Add(shop);
+
         var licensee = new StackPanel { Spacing = 4 };
         Bind(licensee, UIElement.VisibilityProperty, "ShopLinkVisible");
         licensee.Children.Add(BoundText("LicenseeHeader"));
@@ -166,6 +189,7 @@ public sealed partial class ExtraView : UserControl
         {
             Path = new PropertyPath(path),
             Mode = mode,
+            UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged,
             Converter = BindingValueConverter,
         });
     }
