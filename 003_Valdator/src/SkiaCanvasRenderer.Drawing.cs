@@ -291,7 +291,8 @@ public sealed partial class SkiaCanvasRenderer
 	}
 
 	/// <summary>
-	/// The alignment says which point of the text lies on (x, y); Skia draws from the baseline.
+	/// The alignment says which point of the text lies on (x, y); Skia draws from the baseline. Each line
+	/// break starts a new line (as GDI draws it), the block of lines placed as the alignment says.
 	/// </summary>
 	public override void DrawText(string text, TextStyle font, Brush2 brush, float x, float y, TextAlignment alignment)
 	{
@@ -301,7 +302,18 @@ public sealed partial class SkiaCanvasRenderer
 		}
 
 		var skFont = FontOf(font);
-		this._impl.DrawText(text, x, ComputeVertOffset(skFont, y, alignment, 0f), ToSkTextAlign(alignment), skFont, FillOf(brush));
+		var lines = text.Replace("\r\n", "\n").Split('\n');
+		float lineDistance = skFont.Metrics.Descent - skFont.Metrics.Ascent;
+		float first = alignment switch
+		{
+			TextAlignment.BottomLeft or TextAlignment.BottomCenter or TextAlignment.BottomRight => -(lines.Length - 1) * lineDistance,
+			TextAlignment.MiddleLeft or TextAlignment.CenterCenter or TextAlignment.CenterRight => -(lines.Length - 1) * lineDistance / 2f,
+			_ => 0f
+		};
+		for (int i = 0; i < lines.Length; i++)
+		{
+			this._impl.DrawText(lines[i], x, ComputeVertOffset(skFont, y + first + i * lineDistance, alignment, 0f), ToSkTextAlign(alignment), skFont, FillOf(brush));
+		}
 	}
 
 	public override Size2D MeasureText(string text, TextStyle font)
