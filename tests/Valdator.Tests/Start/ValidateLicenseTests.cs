@@ -1,5 +1,7 @@
 using System.Threading.Tasks;
 using Valdator.Ixdevik.Model;
+using Valdator.Ixdevik.Statistics;
+using Valdator.Ixdevik.UnoPlatform.Statistics;
 using Valdator.Ixdevik.UnoPlatform.Uno;
 using Xunit;
 
@@ -29,6 +31,8 @@ public class ValidateLicenseTests
         services.RegisterInstance<ITextStore, DerivedMarker>(texts);
         services.RegisterInstance<IActivationService, PrivacyConsentService>(new PrivacyConsentService(settings, null, messages, null));
         services.RegisterInstance<IFileInfo, RenderSettings>(new RenderSettings());
+        services.RegisterInstance<IStatDataFactory, StatDataFactory>(new StatDataFactory());
+        services.RegisterInstance<IStatisticsCollectorFactory, StatisticsCollectorFactory>(new StatisticsCollectorFactory());
 
         StartupValidation result = await AppBootstrap.ValidateLicenseAsync(ServiceHost.GetServiceLocator(), new[] { "plan.ixdevik" });
 
@@ -38,5 +42,7 @@ public class ValidateLicenseTests
         Assert.True(new DocumentOpenQueue().ConfirmAction(result.DocumentPath));
         Assert.False(new DocumentOpenQueue().ConfirmAction("plan.txt"));
         Assert.Equal(LicenseState.Unlicensed_Demo, manager.State);
+        // The usage events of the jobs (exports) go to the collector the start builds.
+        Assert.NotNull(AppBootstrap.GetServiceContainer().GetStatisticsCollector());
     }
 }
