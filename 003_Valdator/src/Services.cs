@@ -297,7 +297,7 @@ public interface IFileDialogService
     Task<(MessageResult, string)> SavePrintDialogAsync(string initialPath);
     Task<(MessageResult, string)> PickFolderAsync(string initialPath);
     Task OpenFile(string path);
-    Task<ExportFormat> MapFileFilterIndexToAssetFileTypeAsync(int filterIndex);
+    Task<ExportFormat?> MapFileFilterIndexToAssetFileTypeAsync(int filterIndex);
 }
 
 public interface IControlOrganismRepository

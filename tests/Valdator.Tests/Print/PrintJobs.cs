@@ -37,7 +37,7 @@ internal sealed class FileDialogs : IFileDialogService
     public Task<(MessageResult, string, int)> SaveFileDialogAsync(IEnumerable<GroupEntry> filters, string initialPath, int filterIndex) => Task.FromResult((MessageResult.Ok, path, filterIndex));
     public Task<(MessageResult, string)> SavePrintDialogAsync(string initialPath) => Task.FromResult((MessageResult.Ok, path));
     public Task<(MessageResult, string)> PickFolderAsync(string initialPath) => Task.FromResult((MessageResult.Cancel, (string)null));
-    public Task<ExportFormat> MapFileFilterIndexToAssetFileTypeAsync(int filterIndex) => Task.FromResult((ExportFormat)filterIndex);
+    public Task<ExportFormat?> MapFileFilterIndexToAssetFileTypeAsync(int filterIndex) => Task.FromResult((ExportFormat?)filterIndex);
 
     public Task OpenFile(string file)
     {

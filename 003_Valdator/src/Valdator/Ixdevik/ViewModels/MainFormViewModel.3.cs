@@ -349,12 +349,11 @@ namespace Valdator.Ixdevik.ViewModels
 
         public async Task ExportDocument()
         {
-            // The export dialog opens with filter index 2. The chosen filter index decides the
-            // export format.
+            // The export dialog opens with filter index 2. The file dialog service then gives the
+            // export format (it asks for it); a cancelled choice exports nothing.
             var (dialogResult, fileName, filterIndex) = await FileDialogService.SaveFileDialogAsync(GroupEntry.ParseGroups(ResourceStore.GetString(ResourceKeysDocument.ExportFilesFileTypeExtension)), DocumentDetails.GetFirst(), 2);
-            if (dialogResult == MessageResult.Ok)
+            if (dialogResult == MessageResult.Ok && await FileDialogService.MapFileFilterIndexToAssetFileTypeAsync(filterIndex) is ExportFormat exportType)
             {
-                ExportFormat exportType = await FileDialogService.MapFileFilterIndexToAssetFileTypeAsync(filterIndex);
                 var exporter = ServiceHost.GetServiceLocator().GetRequiredService<IDocumentExporter>();
                 await BackgroundTask.RunAsync("Exporterbaar", "Even geduld aub...", () => exporter.ExportDocument(DocumentDetails.GetFirst(), Document, fileName, exportType));
             }

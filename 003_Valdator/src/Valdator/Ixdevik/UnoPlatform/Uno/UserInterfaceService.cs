@@ -143,13 +143,11 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
   }
 
   /// <summary>
-  /// The export dialog lists the formats in the order ExportFormat declares them (HomeCenter, Nhc2,
-  /// Nhc1); an index past them is the first.
+  /// The picker's file type does not tell the formats apart (both background-image formats write
+  /// the same type), so the format is chosen in the export format dialog; null when it is cancelled.
   /// </summary>
-  public Task<ExportFormat> MapFileFilterIndexToAssetFileTypeAsync(int filterIndex)
-  {
-    return Task.FromResult(Enum.IsDefined(typeof(ExportFormat), filterIndex) ? (ExportFormat)filterIndex : ExportFormat.HomeCenter);
-  }
+  public Task<ExportFormat?> MapFileFilterIndexToAssetFileTypeAsync(int filterIndex)
+    => ServiceHost.GetServiceLocator().GetRequiredService<IDrawingStore>().SelectExportFormatAsync();
 
   public async Task<(MessageResult, string)> SavePrintDialogAsync(string documentName)
   {
