@@ -32,6 +32,19 @@ namespace Valdator.Ixdevik.ViewModels
         [NotifyPropertyChangedFor(nameof(SignatureOffset))]
         private Vector2D defaultOffset;
 
+        /// <summary>
+        /// The services are the program's own; the worker builds the shaded bitmap.
+        /// </summary>
+        public SignaturePageViewModel()
+        {
+            IServiceResolver services = ServiceHost.GetServiceLocator();
+            m_fileDialogService = services.GetRequiredService<IFileDialogService>();
+            m_applicationDialogService = services.GetRequiredService<IApplicationDialogService>();
+            m_resourceStore = services.GetRequiredService<ITextStore>();
+            m_drawingResourceFactory = services.GetRequiredService<IBrushFactory>();
+            m_worker = new CoalescingRunner<ShadowBitmapBuilder, IMatrix>(builder => builder.BuildBitmap());
+        }
+
         public event EventHandler Confirmed;
         public event EventHandler Cancelled;
 

@@ -230,7 +230,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                 VerticalAlignment = VerticalAlignment.Center,
             };
             ApplyTextResources(label);
-            SetXBind(label, TextBlock.TextProperty, BindingMode.OneWay, labelGetter, null, new[] { labelPath });
+            SetXBind(label, TextBlock.TextProperty, BindingMode.OneWay, labelGetter, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
 
             var content = new StackPanel
             {
@@ -277,7 +277,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
             // The command is bound once while the tooltip stays OneWay, so tooltip text can change
             // at runtime but the command cannot.
             SetXBind(button, ButtonBase.CommandProperty, BindingMode.OneTime, commandGetter, null, null);
-            SetXBind(button, ToolTipService.ToolTipProperty, BindingMode.OneWay, toolTipGetter, null, new[] { toolTipPath });
+            SetXBind(button, ToolTipService.ToolTipProperty, BindingMode.OneWay, toolTipGetter, null, null /* change paths: hidden strings, see ViewModelBindingsRefresher */);
             grid.Children.Add(button);
             return button;
         }
