@@ -14,5 +14,10 @@ public sealed partial class ImageSelectionControl : UserControl
     {
         // Builds the XAML tree that creates RenderTargetCtrl, which every other member uses.
         this.InitializeComponent();
+        // The drawing factory is the program's own; the render target's size and scale changes fit
+        // and redraw the picture.
+        m_resourceFactory = ServiceHost.GetServiceLocator().GetRequiredService<IBrushFactory>();
+        RenderTargetCtrl.SizeChanged += OnRenderTargetSizeChanged;
+        RenderTargetCtrl.RegisterPropertyChangedCallback(RenderTarget.RenderTarget.RenderScaleProperty, OnRenderTargetRenderScaleChanged);
     }
 }
