@@ -65,7 +65,9 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 				Margin = new Thickness(0, 0, 8, 0),
 				VerticalAlignment = VerticalAlignment.Center,
 				BorderThickness = new Thickness(0),
-				Template = global::Uno.UI.Helpers.MarkupHelper.CreateControlTemplate(this, Build_PagΞ0_GriΞ0_TabVie_TabStrFooΞ0_StaPanΞ0_But_TemΞ0_ConTem),
+				// The default button template: the footer template (Build_PagΞ0_..._ConTem) takes content, padding,
+				// background and corners from the button by property names that are hidden strings, which bind nothing
+				// without the string table, so under it the badge shows neither its state colour nor its text.
 			};
 			var authorizationContent = new StackPanel { Orientation = Orientation.Horizontal, Spacing = 6 };
 			var authorizationIconGrid = new Grid { Width = 14, Height = 14, VerticalAlignment = VerticalAlignment.Center };
