@@ -119,7 +119,9 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 			upperBorder.Child = upperPanel;
 			_component_27 = upperBorder;
 			ApplyStaticResource(upperBorder, FrameworkElement.StyleProperty, ResourceStrings.GetString(-1795121792));
-			BindToSelf(upperBorder, UIElement.VisibilityProperty, new Binding { Mode = BindingMode.OneWay, Converter = ResolveConverter(ResourceStrings.GetString(-1795121755)) }, TryGetInstance_xBind_28, null, ResourceStrings.GetString(-1795121831));
+			// The converter's key is a hidden string; where its table is absent the lookup finds nothing and
+			// the inverse converter the key names is taken (the compact layout shows unless stacked).
+			BindToSelf(upperBorder, UIElement.VisibilityProperty, new Binding { Mode = BindingMode.OneWay, Converter = ResolveConverter(ResourceStrings.GetString(-1795121755)) ?? new global::Valdator.Ixdevik.UnoPlatform.Util.InverseBooleanToVisibilityConverter() }, TryGetInstance_xBind_28, null, ResourceStrings.GetString(-1795121831));
 			root.Children.Add(upperBorder);
 
 			Border lowerBorder = new Border();
@@ -241,7 +243,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 			Bindings = new ControleorganismeDetailsView_Bindings(this);
 			Loading += __UpdateBindingsAndResources;
 			Unloaded += __StopTracking;
-			global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher.Attach(this, () => Bindings?.Update());
+			var refresher = new global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher(DispatcherQueue, () => Bindings?.Update());
+			DataContextChanged += (_, _) => refresher.TrackAndUpdate(DataContext);
 		}
 
 		private static ColumnDefinition Column(double value, GridUnitType unit, double minWidth = 0d)

@@ -106,7 +106,9 @@ public sealed partial class KlantDetailsView : UserControl
 			Label(4, TryGetInstance_xBind_58),
 			Field(5, TryGetInstance_xBind_59, TryGetInstance_xBind_60, TrySetInstance_xBind_60)));
 		Bind(optionPanel, UIElement.VisibilityProperty, TryGetInstance_xBind_61, null, BindingMode.OneWay,
-			converter: FindResource(VisibilityConverterKey) as IValueConverter);
+			// The converter's key is a hidden string; where its table is absent the lookup finds nothing and
+			// the inverse converter the key names is taken (the site address shows unless it is the same).
+			converter: FindResource(VisibilityConverterKey) as IValueConverter ?? new global::Valdator.Ixdevik.UnoPlatform.Util.InverseBooleanToVisibilityConverter());
 		SetOnce(optionPanel, AutomationProperties.AutomationIdProperty, TryGetInstance_xBind_62);
 
 		var sectionPanel = new StackPanel { Spacing = 2 };
@@ -134,7 +136,8 @@ public sealed partial class KlantDetailsView : UserControl
 			Style = FindResource(CardBorderStyleKey) as Style,
 			Child = panel,
 		};
-		global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher.Attach(this, UpdateBindings);
+		var refresher = new global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher(DispatcherQueue, UpdateBindings);
+		DataContextChanged += (_, _) => refresher.TrackAndUpdate(DataContext);
 	}
 
 	private TextBlock Label(int column, OneTimeValueProvider text)
