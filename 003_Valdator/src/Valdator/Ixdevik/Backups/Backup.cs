@@ -271,8 +271,8 @@ namespace Valdator.Ixdevik.Backups
                     if (data.DocumentStream == null)
                         continue;
 
-                    if (!data.BackupFolder.EndsWith("\\"))
-                        data.BackupFolder += "\\";
+                    if (!data.BackupFolder.EndsWith(Path.DirectorySeparatorChar))
+                        data.BackupFolder += Path.DirectorySeparatorChar;
 
                     DateTime datum = DateTime.Now;
 

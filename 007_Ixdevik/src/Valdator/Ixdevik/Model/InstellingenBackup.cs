@@ -16,12 +16,12 @@ namespace Valdator.Ixdevik.Model
 		private int _intervalMinuten = 5;
 		private string _map;
 		/// <summary>
-		/// Default folder is IxdevikAutoSave under the user's Documents folder. The backslash is
-		/// joined by hand, so this is a Windows-style path.
+		/// Default folder is IxdevikAutoSave under the user's Documents folder (made by the first
+		/// backup where it does not exist yet).
 		/// </summary>
 		public InstellingenBackup()
 		{
-			_map = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + @"\IxdevikAutoSave";
+			_map = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments, Environment.SpecialFolderOption.DoNotVerify), "IxdevikAutoSave");
 		}
 				
 		/// <summary>
