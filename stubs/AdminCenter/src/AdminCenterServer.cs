@@ -65,7 +65,7 @@ namespace AdminCenter
             app.MapPost("/v1/print/render", RenderAsync);
             app.MapGet("/pages/notice", () => Results.Content(Page("Notice", "The notice of the local admin-centre stand-in."), "text/html"));
             app.MapGet("/pages/privacy", () => Results.Content(Page("Privacy", "The privacy statement of the local admin-centre stand-in."), "text/html"));
-            app.MapGet("/pages/controleorganismen.xml", () => Results.Content("<?xml version=\"1.0\" encoding=\"utf-8\"?><ControleOrganismenInfo />", "application/xml"));
+            app.MapGet("/pages/controleorganismen.xml", () => Results.Content(ControleOrganismen, "application/xml"));
             app.MapGet("/pages/{name}", (string name) => Results.Content(Page(name, "A page of the local admin-centre stand-in."), "text/html"));
         }
 
@@ -114,6 +114,20 @@ namespace AdminCenter
                 traceId = Guid.NewGuid().ToString("N"),
             }, statusCode: StatusCodes.Status403Forbidden);
         }
+
+        /// <summary>
+        /// The list of inspection bodies the program downloads (ControleOrganismenInfo): two sample
+        /// entries of this stand-in.
+        /// </summary>
+        private const string ControleOrganismen = """
+            <?xml version="1.0" encoding="utf-8"?>
+            <ControleOrganismenInfo>
+              <ControleOrganismen>
+                <Controleorganisme><Naam>Keuringsorganisme A (stand-in)</Naam><Ondernemingsnummer>0000.000.001</Ondernemingsnummer><Telefoon>000 00 00 01</Telefoon><Email>a@organisme.invalid</Email><Adres><Straat>Stationsstraat</Straat><Nummer>1</Nummer><Postcode>1000</Postcode><Gemeente>Brussel</Gemeente><Land>Belgie</Land></Adres></Controleorganisme>
+                <Controleorganisme><Naam>Keuringsorganisme B (stand-in)</Naam><Ondernemingsnummer>0000.000.002</Ondernemingsnummer><Telefoon>000 00 00 02</Telefoon><Email>b@organisme.invalid</Email><Adres><Straat>Kerkplein</Straat><Nummer>2</Nummer><Postcode>2000</Postcode><Gemeente>Antwerpen</Gemeente><Land>Belgie</Land></Adres></Controleorganisme>
+              </ControleOrganismen>
+            </ControleOrganismenInfo>
+            """;
 
         private static string Page(string title, string text)
         {
