@@ -733,15 +733,11 @@ public partial class PrintScreenViewModel : ObservableObject, IPrintScreenBindea
     [RelayCommand]
     private async Task ChangeSignatureOwnerAsync()
     {
-        var handtekening = Document.HandtekeningEigenaar ?? Handtekening.DefaultHandtekeningEigenaar;
-        if (await ApplicationDialogService.ShowHandtekening(Document, handtekening, new Vector2D(handtekening.OffsetX, handtekening.OffsetY)) != MessageResult.Ok)
+        if (await ChangeSignatureAsync(Document.HandtekeningEigenaar, Handtekening.DefaultHandtekeningEigenaar, h => Document.HandtekeningEigenaar = h))
         {
-            return;
+            OnPropertyChanged(nameof(SignatureOwner));
+            SignatureRedrawToken = new();
         }
-
-        Document.HandtekeningEigenaar = handtekening;
-        OnPropertyChanged(nameof(SignatureOwner));
-        SignatureRedrawToken = new();
     }
 
     /// <summary>
@@ -750,15 +746,29 @@ public partial class PrintScreenViewModel : ObservableObject, IPrintScreenBindea
     [RelayCommand]
     private async Task ChangeSignatureInstallerAsync()
     {
-        var handtekening = Document.HandtekeningInstallateur ?? Handtekening.DefaultHandtekeningInstallateur;
-        if (await ApplicationDialogService.ShowHandtekening(Document, handtekening, new Vector2D(handtekening.OffsetX, handtekening.OffsetY)) != MessageResult.Ok)
+        if (await ChangeSignatureAsync(Document.HandtekeningInstallateur, Handtekening.DefaultHandtekeningInstallateur, h => Document.HandtekeningInstallateur = h))
         {
-            return;
+            OnPropertyChanged(nameof(SignatureInstaller));
+            SignatureRedrawToken = new();
+        }
+    }
+
+    /// <summary>
+    /// The dialog edits a copy of the signature, which stands on the document while the dialog (it
+    /// draws the document's signatures) is open; a cancel puts the original back. Reset returns it
+    /// to the default place.
+    /// </summary>
+    private async Task<bool> ChangeSignatureAsync(Handtekening original, Handtekening defaultHandtekening, Action<Handtekening> setHandtekening)
+    {
+        var copy = original is null ? defaultHandtekening : XmlCloner.CloneViaXml(original);
+        setHandtekening(copy);
+        if (await ApplicationDialogService.ShowHandtekening(Document, copy, new Vector2D(defaultHandtekening.OffsetX, defaultHandtekening.OffsetY)) == MessageResult.Ok)
+        {
+            return true;
         }
 
-        Document.HandtekeningInstallateur = handtekening;
-        OnPropertyChanged(nameof(SignatureInstaller));
-        SignatureRedrawToken = new();
+        setHandtekening(original);
+        return false;
     }
 
     [RelayCommand]
