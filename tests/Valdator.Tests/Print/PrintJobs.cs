@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading.Tasks;
 using Valdator.Tests.Rendering;
 
@@ -54,4 +55,18 @@ internal sealed class NoProgress : IDialogService2, IProgressReporter
     public IProgressReporter Show(string caption, string message) => this;
     public void Report(string message, double? progress) { }
     public void Dispose() { }
+}
+
+/// <summary>
+/// The signature dialog: it moves the signature it is given 10 mm to the right and answers Answer.
+/// </summary>
+public class SignatureDialog : DispatchProxy
+{
+    public MessageResult Answer { get; set; }
+
+    protected override object Invoke(MethodInfo targetMethod, object[] args)
+    {
+        ((Valdator.Ixdevik.Model.Handtekening)args[1]).OffsetX += 10f;
+        return Task.FromResult(Answer);
+    }
 }

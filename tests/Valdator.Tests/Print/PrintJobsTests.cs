@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using ClosedXML.Excel;
@@ -59,6 +60,28 @@ public class PrintJobsTests : IDisposable
         byte[] pdf = File.ReadAllBytes(Path.Combine(m_folder, "plan.pdf"));
         Assert.Equal("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
         Assert.Equal(Path.Combine(m_folder, "plan.pdf"), files.Opened);
+    }
+
+    [Fact]
+    public async Task SignatureIsKeptOnlyWhenItsDialogIsConfirmed()
+    {
+        var texts = new DerivedMarker();
+        LicenseManager licence = StartFixture.CreateLicenseManager(fixture.Url, texts);
+        PrintJobs.RegisterDrawing();
+        var dialogs = DispatchProxy.Create<IApplicationDialogService, SignatureDialog>();
+        var screen = new PrintScreenViewModel(null, dialogs, licence, new Instellingen(), texts, null, null, null) { Document = Plan() };
+        var signature = new Handtekening { OffsetX = -155f };
+        screen.Document.HandtekeningEigenaar = signature;
+
+        // The dialog moves the signature 10 mm; cancelled, the document keeps it as it was.
+        ((SignatureDialog)(object)dialogs).Answer = MessageResult.Cancel;
+        await screen.ChangeSignatureOwnerCommand.ExecuteAsync(null);
+        Assert.Same(signature, screen.Document.HandtekeningEigenaar);
+        Assert.Equal(-155f, signature.OffsetX);
+
+        ((SignatureDialog)(object)dialogs).Answer = MessageResult.Ok;
+        await screen.ChangeSignatureOwnerCommand.ExecuteAsync(null);
+        Assert.Equal(-145f, screen.Document.HandtekeningEigenaar.OffsetX);
     }
 
     [Fact]
