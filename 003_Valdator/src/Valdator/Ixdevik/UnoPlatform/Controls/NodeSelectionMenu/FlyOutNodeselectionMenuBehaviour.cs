@@ -648,6 +648,7 @@ internal class FlyOutNodeselectionMenuBehaviour : INotifyPropertyChanged, INodeM
         }
 
         OnPropertyChanged(nameof(SelectedNodeId));
+        OnPropertyChanged(nameof(SelectedNode));
     }
 
     public void SetHoveredElement(string? elementId)
