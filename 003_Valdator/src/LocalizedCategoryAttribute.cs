@@ -3,7 +3,7 @@ using System.ComponentModel;
 /// <summary>
 /// Category attribute that keeps the category key so its display name can be looked up when needed.
 /// </summary>
-public sealed class LocalizedCategoryAttribute : CategoryAttribute
+public sealed class LocalizedCategoryAttribute : Valdator.Globalization.GlobalCategoryAttribute
 {
 	private readonly string categoryName;
 
@@ -19,7 +19,7 @@ public sealed class LocalizedCategoryAttribute : CategoryAttribute
 	}
 
 	/// <summary>
-	/// The stored key is passed through GetLocalizedString each time this is called.
+	/// The stored key is passed through GetLocalizedString (the text store's text for it) each time this is called.
 	/// </summary>
 	public string GetLocalizedCategoryName()
 	{

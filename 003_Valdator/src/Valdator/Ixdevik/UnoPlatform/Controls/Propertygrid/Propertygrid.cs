@@ -129,6 +129,10 @@ public sealed partial class Propertygrid : UserControl
         foreach (var (category, i) in m_behaviour.Categories.Select((value, i) => (value, i)))
         {
             var pg = new PropertiesCategory { DataContext = category };
+            // The list's properties are registered under hidden-string names, which a binding cannot
+            // name (a placeholder reads as an indexer path), so they are handed on here.
+            pg.List.ColorScheme = category.ColorScheme;
+            pg.List.Properties = category.Properties;
             // Two-way binding to one behaviour value keeps the label column the same width in
             // every category.
             pg.SetBinding(PropertiesCategory.LabelWidthProperty, new Binding { Path = new PropertyPath(nameof(PropertygridBehaviour.LabelWidth)), Source = m_behaviour, Mode = BindingMode.TwoWay });
