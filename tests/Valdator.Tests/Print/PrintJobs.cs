@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading.Tasks;
 using Valdator.Tests.Rendering;
 
@@ -37,7 +38,7 @@ internal sealed class FileDialogs : IFileDialogService
     public Task<(MessageResult, string, int)> SaveFileDialogAsync(IEnumerable<GroupEntry> filters, string initialPath, int filterIndex) => Task.FromResult((MessageResult.Ok, path, filterIndex));
     public Task<(MessageResult, string)> SavePrintDialogAsync(string initialPath) => Task.FromResult((MessageResult.Ok, path));
     public Task<(MessageResult, string)> PickFolderAsync(string initialPath) => Task.FromResult((MessageResult.Cancel, (string)null));
-    public Task<ExportFormat> MapFileFilterIndexToAssetFileTypeAsync(int filterIndex) => Task.FromResult((ExportFormat)filterIndex);
+    public Task<ExportFormat?> MapFileFilterIndexToAssetFileTypeAsync(int filterIndex) => Task.FromResult((ExportFormat?)filterIndex);
 
     public Task OpenFile(string file)
     {
@@ -54,4 +55,18 @@ internal sealed class NoProgress : IDialogService2, IProgressReporter
     public IProgressReporter Show(string caption, string message) => this;
     public void Report(string message, double? progress) { }
     public void Dispose() { }
+}
+
+/// <summary>
+/// The signature dialog: it moves the signature it is given 10 mm to the right and answers Answer.
+/// </summary>
+public class SignatureDialog : DispatchProxy
+{
+    public MessageResult Answer { get; set; }
+
+    protected override object Invoke(MethodInfo targetMethod, object[] args)
+    {
+        ((Valdator.Ixdevik.Model.Handtekening)args[1]).OffsetX += 10f;
+        return Task.FromResult(Answer);
+    }
 }
