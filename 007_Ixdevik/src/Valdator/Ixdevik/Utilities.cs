@@ -421,7 +421,7 @@ namespace Valdator.Ixdevik
 		{
 			get
 			{
-				string directory = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\Valdator\\Ixdevik Elektrotechnische Software";
+				string directory = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Valdator", "Ixdevik Elektrotechnische Software");
 				// The suffix is appended only when it is not already there, so it is never
 				// doubled.
 				if (!directory.EndsWith(ResourceStringLoader.GetString(12705678)))
