@@ -119,7 +119,9 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 			upperBorder.Child = upperPanel;
 			_component_27 = upperBorder;
 			ApplyStaticResource(upperBorder, FrameworkElement.StyleProperty, ResourceStrings.GetString(-1795121792));
-			BindToSelf(upperBorder, UIElement.VisibilityProperty, new Binding { Mode = BindingMode.OneWay, Converter = ResolveConverter(ResourceStrings.GetString(-1795121755)) }, TryGetInstance_xBind_28, null, ResourceStrings.GetString(-1795121831));
+			// The converter's key is a hidden string; where its table is absent the lookup finds nothing and
+			// the inverse converter the key names is taken (the compact layout shows unless stacked).
+			BindToSelf(upperBorder, UIElement.VisibilityProperty, new Binding { Mode = BindingMode.OneWay, Converter = ResolveConverter(ResourceStrings.GetString(-1795121755)) ?? new global::Valdator.Ixdevik.UnoPlatform.Util.InverseBooleanToVisibilityConverter() }, TryGetInstance_xBind_28, null, ResourceStrings.GetString(-1795121831));
 			root.Children.Add(upperBorder);
 
 			Border lowerBorder = new Border();
@@ -241,6 +243,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 			Bindings = new ControleorganismeDetailsView_Bindings(this);
 			Loading += __UpdateBindingsAndResources;
 			Unloaded += __StopTracking;
+			var refresher = new global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher(DispatcherQueue, () => Bindings?.Update());
+			DataContextChanged += (_, _) => refresher.TrackAndUpdate(DataContext);
 		}
 
 		private static ColumnDefinition Column(double value, GridUnitType unit, double minWidth = 0d)
@@ -270,7 +274,10 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 					t,
 					ctx => ctx is ControleorganismeDetailsView view && getter(view, out var value) ? (true, value) : (false, null),
 					setter == null ? null : new global::System.Action<object, object>((ctx, value) => { if (ctx is ControleorganismeDetailsView view) { setter(view, value); } }),
-					path == null ? null : new[] { path })));
+					// No change path: the paths are hidden strings, placeholders where their table is absent,
+					// and a binding that follows one never gets its value; the bindings are re-read on each
+					// change of the view model instead (ViewModelBindingsRefresher).
+					null)));
 		}
 
 		private TextBlock CreateTextBlock(string styleKey, Binding binding, XBindGetter getter, string path)
