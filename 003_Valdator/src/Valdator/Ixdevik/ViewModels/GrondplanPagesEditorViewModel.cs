@@ -179,7 +179,7 @@ public partial class GrondplanPagesEditorViewModel : ObservableObject, IGrondpla
     public string CancelLabel { get; }
 
     /// <summary>
-    /// Renders a JPEG preview for one grondplan page and returns its bytes,
+    /// Renders a PNG preview (the format the program's bitmaps write) for one grondplan page and returns its bytes,
     /// or <c>null</c> when the page cannot be rendered.
     /// </summary>
     /// <param name="renderer">The grondplan page renderer.</param>
@@ -188,12 +188,12 @@ public partial class GrondplanPagesEditorViewModel : ObservableObject, IGrondpla
     /// <param name="height">The height in pixels used for the rendered page; it
     /// lets the caller render either the compact or the full kaderontwerp
     /// preview.</param>
-    /// <returns>The JPEG bytes, or <c>null</c>.</returns>
+    /// <returns>The PNG bytes, or <c>null</c>.</returns>
     private static byte[] RenderThumbnail(TrapRenderer renderer, Document document, int pageIndex, int height)
     {
         try
         {
-            // The layer is disposed when the block ends, including when saving the JPEG throws.
+            // The layer is disposed when the block ends, including when saving the PNG throws.
             using (RasterImage2 renderTarget = renderer.CreateLayer(document, pageIndex, c_thumbWidth, height, c_thumbMaxScale))
             {
                 // A null layer means this page produced no preview; the item keeps a null preview
@@ -205,7 +205,7 @@ public partial class GrondplanPagesEditorViewModel : ObservableObject, IGrondpla
 
                 using (MemoryStream memoryStream = new())
                 {
-                    ((IMatrix)renderTarget).SaveToStream(memoryStream, Valdator.Drawing.ImageFormat.Jpeg);
+                    ((IMatrix)renderTarget).SaveToStream(memoryStream, Valdator.Drawing.ImageFormat.Png);
                     return memoryStream.ToArray();
                 }
             }

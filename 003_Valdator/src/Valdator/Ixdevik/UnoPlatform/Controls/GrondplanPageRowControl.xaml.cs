@@ -7,6 +7,8 @@ using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Shapes;
 
+using System;
+
 namespace Valdator.Ixdevik.UnoPlatform.Controls;
 
 public sealed partial class GrondplanPageRowControl : global::Microsoft.UI.Xaml.Controls.UserControl
@@ -99,9 +101,10 @@ public sealed partial class GrondplanPageRowControl : global::Microsoft.UI.Xaml.
 			Foreground = new SolidColorBrush(global::Windows.UI.Color.FromArgb(255, 0, 1, 62)),
 			Content = "Opslaan",
 		};
-		BindToControl(saveButton, ToolTipService.ToolTipProperty, "ToolTipText", BindingMode.OneTime);
-		BindToControl(saveButton, ButtonBase.CommandProperty, "SaveRowTextCommand", BindingMode.OneTime);
-		BindToControl(saveButton, ButtonBase.CommandParameterProperty, string.Empty, BindingMode.OneTime);
+		_component_0 = saveButton;
+		BindToRow(saveButton, ToolTipService.ToolTipProperty, TryGetInstance_xBind_1, BindingMode.OneWay);
+		BindToRow(saveButton, ButtonBase.CommandProperty, TryGetInstance_xBind_2, BindingMode.OneWay);
+		BindToRow(saveButton, ButtonBase.CommandParameterProperty, TryGetInstance_xBind_3, BindingMode.OneWay);
 		headerGrid.Children.Add(saveButton);
 		rootPanel.Children.Add(headerGrid);
 
@@ -122,7 +125,8 @@ public sealed partial class GrondplanPageRowControl : global::Microsoft.UI.Xaml.
 			Foreground = new SolidColorBrush(global::Windows.UI.Color.FromArgb(255, 240, 240, 240)),
 		};
 		Grid.SetColumn(rowTextBlock, 0);
-		BindToControl(rowTextBlock, TextBlock.TextProperty, "RowText", BindingMode.OneTime);
+		_component_1 = rowTextBlock;
+		BindToRow(rowTextBlock, TextBlock.TextProperty, TryGetInstance_xBind_4, BindingMode.OneWay);
 		contentGrid.Children.Add(rowTextBlock);
 
 		var drawingBorder = new Border
@@ -147,8 +151,9 @@ public sealed partial class GrondplanPageRowControl : global::Microsoft.UI.Xaml.
 			Stretch = Stretch.Uniform,
 		};
 		Grid.SetRow(drawingImage, 0);
-		BindToControl(drawingImage, Image.SourceProperty, "DrawingSvgURI", BindingMode.OneTime, svgByteToImageConverter);
-		BindToControl(drawingImage, UIElement.VisibilityProperty, "IsLandscapeVisibility", BindingMode.OneTime, inverseBooleanToVisibilityConverter);
+		_component_2 = drawingImage;
+		BindToRow(drawingImage, Image.SourceProperty, TryGetInstance_xBind_5, BindingMode.OneWay, svgByteToImageConverter);
+		BindToRow(drawingImage, UIElement.VisibilityProperty, TryGetInstance_xBind_6, BindingMode.OneWay, inverseBooleanToVisibilityConverter);
 		drawingGrid.Children.Add(drawingImage);
 
 		var alternateDrawingImage = new Image
@@ -157,8 +162,9 @@ public sealed partial class GrondplanPageRowControl : global::Microsoft.UI.Xaml.
 			Stretch = Stretch.Uniform,
 		};
 		Grid.SetRow(alternateDrawingImage, 0);
-		BindToControl(alternateDrawingImage, Image.SourceProperty, "DrawingSvgURI", BindingMode.OneTime, svgByteToImageConverter);
-		BindToControl(alternateDrawingImage, UIElement.VisibilityProperty, "IsLandscapeVisibility", BindingMode.OneTime, booleanToVisibilityConverter);
+		_component_3 = alternateDrawingImage;
+		BindToRow(alternateDrawingImage, Image.SourceProperty, TryGetInstance_xBind_7, BindingMode.OneWay, svgByteToImageConverter);
+		BindToRow(alternateDrawingImage, UIElement.VisibilityProperty, TryGetInstance_xBind_8, BindingMode.OneWay, booleanToVisibilityConverter);
 		drawingGrid.Children.Add(alternateDrawingImage);
 
 		var sideBySideGrid = new Grid();
@@ -168,11 +174,11 @@ public sealed partial class GrondplanPageRowControl : global::Microsoft.UI.Xaml.
 		{
 			BorderBrush = new SolidColorBrush(global::Microsoft.UI.Colors.Black),
 			BorderThickness = new Thickness(0, 1, 1, 0),
-			Child = CreateMetroTextBox(metroTextBoxStyle, "NorthText"),
+			Child = _component_4 = CreateMetroTextBox(metroTextBoxStyle, TryGetInstance_xBind_9, TryGetInstance_xBind_10, TrySetInstance_xBind_10),
 		};
 		Grid.SetColumn(sideBySideNorthBorder, 0);
 		sideBySideGrid.Children.Add(sideBySideNorthBorder);
-		var sideBySideEastTextBox = CreateMetroTextBox(metroTextBoxStyle, "EastText");
+		var sideBySideEastTextBox = _component_5 = CreateMetroTextBox(metroTextBoxStyle, TryGetInstance_xBind_11, TryGetInstance_xBind_12, TrySetInstance_xBind_12);
 		sideBySideEastTextBox.Width = 160;
 		var sideBySideEastBorder = new Border
 		{
@@ -183,7 +189,8 @@ public sealed partial class GrondplanPageRowControl : global::Microsoft.UI.Xaml.
 		Grid.SetColumn(sideBySideEastBorder, 1);
 		sideBySideGrid.Children.Add(sideBySideEastBorder);
 		Grid.SetRow(sideBySideGrid, 1);
-		BindToControl(sideBySideGrid, UIElement.VisibilityProperty, "IsLandscapeVisibility", BindingMode.OneTime, booleanToVisibilityConverter);
+		_component_6 = sideBySideGrid;
+		BindToRow(sideBySideGrid, UIElement.VisibilityProperty, TryGetInstance_xBind_13, BindingMode.OneWay, booleanToVisibilityConverter);
 		drawingGrid.Children.Add(sideBySideGrid);
 
 		var stackedGrid = new Grid();
@@ -193,7 +200,7 @@ public sealed partial class GrondplanPageRowControl : global::Microsoft.UI.Xaml.
 		{
 			BorderBrush = new SolidColorBrush(global::Microsoft.UI.Colors.Black),
 			BorderThickness = new Thickness(0, 1, 0, 0),
-			Child = CreateMetroTextBox(metroTextBoxStyle, "NorthText"),
+			Child = _component_7 = CreateMetroTextBox(metroTextBoxStyle, TryGetInstance_xBind_14, TryGetInstance_xBind_15, TrySetInstance_xBind_15),
 		};
 		Grid.SetRow(stackedNorthBorder, 0);
 		stackedGrid.Children.Add(stackedNorthBorder);
@@ -218,7 +225,7 @@ public sealed partial class GrondplanPageRowControl : global::Microsoft.UI.Xaml.
 		};
 		Grid.SetColumn(secondCellBorder, 1);
 		stackedBottomGrid.Children.Add(secondCellBorder);
-		var stackedEastTextBox = CreateMetroTextBox(metroTextBoxStyle, "EastText");
+		var stackedEastTextBox = _component_8 = CreateMetroTextBox(metroTextBoxStyle, TryGetInstance_xBind_16, TryGetInstance_xBind_17, TrySetInstance_xBind_17);
 		stackedEastTextBox.Width = 160;
 		stackedEastTextBox.VerticalAlignment = VerticalAlignment.Top;
 		var stackedEastBorder = new Border
@@ -234,7 +241,8 @@ public sealed partial class GrondplanPageRowControl : global::Microsoft.UI.Xaml.
 		stackedGrid.Children.Add(stackedBottomGrid);
 
 		Grid.SetRow(stackedGrid, 2);
-		BindToControl(stackedGrid, UIElement.VisibilityProperty, "IsLandscapeVisibility", BindingMode.OneTime, inverseBooleanToVisibilityConverter);
+		_component_9 = stackedGrid;
+		BindToRow(stackedGrid, UIElement.VisibilityProperty, TryGetInstance_xBind_18, BindingMode.OneWay, inverseBooleanToVisibilityConverter);
 		drawingGrid.Children.Add(stackedGrid);
 
 		drawingBorder.Child = drawingGrid;
@@ -253,18 +261,20 @@ public sealed partial class GrondplanPageRowControl : global::Microsoft.UI.Xaml.
 		{
 			Foreground = new SolidColorBrush(global::Microsoft.UI.Colors.White),
 		};
-		BindToControl(landscapeLabel, TextBlock.TextProperty, "IsLandscapeLabel", BindingMode.OneTime);
+		_component_10 = landscapeLabel;
+		BindToRow(landscapeLabel, TextBlock.TextProperty, TryGetInstance_xBind_19, BindingMode.OneWay);
 		var landscapeCheckBox = new CheckBox
 		{
 			Margin = new Thickness(0, 0, 0, 10),
 			Content = landscapeLabel,
 		};
-		BindToControl(landscapeCheckBox, ToggleButton.IsCheckedProperty, "IsLandscapeVisibility", BindingMode.TwoWay);
+		_component_11 = landscapeCheckBox;
+		BindToRow(landscapeCheckBox, ToggleButton.IsCheckedProperty, TryGetInstance_xBind_20, BindingMode.TwoWay, null, TrySetInstance_xBind_20);
 		exportPanel.Children.Add(landscapeCheckBox);
 
-		exportPanel.Children.Add(CreateExportButton("Grid", "IsLandscapeOpslaanText", "SaveRowTextCommand"));
-		exportPanel.Children.Add(CreateExportButton("Pdf", "IsLandscapePdfText", "SaveRowTextCommand"));
-		var bitmapButton = CreateExportButton("Bitmap", "IsLandscapeBitmapText", "SaveRowTextCommand");
+		exportPanel.Children.Add(_component_12 = CreateExportButton("Grid", TryGetInstance_xBind_21, TryGetInstance_xBind_22, TryGetInstance_xBind_23));
+		exportPanel.Children.Add(_component_13 = CreateExportButton("Pdf", TryGetInstance_xBind_24, TryGetInstance_xBind_25, TryGetInstance_xBind_26));
+		var bitmapButton = _component_14 = CreateExportButton("Bitmap", TryGetInstance_xBind_27, TryGetInstance_xBind_28, TryGetInstance_xBind_29);
 		bitmapButton.Margin = new Thickness(0, 10, 0, 0);
 		exportPanel.Children.Add(bitmapButton);
 
@@ -275,20 +285,18 @@ public sealed partial class GrondplanPageRowControl : global::Microsoft.UI.Xaml.
 		Name = "componentsHolder";
 	}
 
-	private TextBox CreateMetroTextBox(Style style, string textPath)
+	private TextBox CreateMetroTextBox(Style style, RowValueGetter placeholder, RowValueGetter text, Func<GrondplanPageRowControl, object, bool> writeText)
 	{
 		var textBox = new TextBox
 		{
 			Style = style,
 		};
-		// An empty path binds to the source itself, so the placeholder gets this control's string
-		// form.
-		BindToControl(textBox, TextBox.PlaceholderTextProperty, string.Empty, BindingMode.OneWay);
-		BindToControl(textBox, TextBox.TextProperty, textPath, BindingMode.TwoWay);
+		BindToRow(textBox, TextBox.PlaceholderTextProperty, placeholder, BindingMode.OneWay);
+		BindToRow(textBox, TextBox.TextProperty, text, BindingMode.TwoWay, null, writeText);
 		return textBox;
 	}
 
-	private Button CreateExportButton(string content, string toolTipPath, string commandPath)
+	private Button CreateExportButton(string content, RowValueGetter toolTip, RowValueGetter command, RowValueGetter commandParameter)
 	{
 		var button = new Button
 		{
@@ -298,11 +306,27 @@ public sealed partial class GrondplanPageRowControl : global::Microsoft.UI.Xaml.
 			HorizontalAlignment = HorizontalAlignment.Left,
 			Content = content,
 		};
-		BindToControl(button, ToolTipService.ToolTipProperty, toolTipPath, BindingMode.OneTime);
-		BindToControl(button, ButtonBase.CommandProperty, commandPath, BindingMode.OneTime);
-		// The empty path passes this control as the command parameter.
-		BindToControl(button, ButtonBase.CommandParameterProperty, string.Empty, BindingMode.OneTime);
+		BindToRow(button, ToolTipService.ToolTipProperty, toolTip, BindingMode.OneWay);
+		BindToRow(button, ButtonBase.CommandProperty, command, BindingMode.OneWay);
+		// The row's page is the command's parameter.
+		BindToRow(button, ButtonBase.CommandParameterProperty, commandParameter, BindingMode.OneWay);
 		return button;
+	}
+
+	private delegate bool RowValueGetter(GrondplanPageRowControl row, out object value);
+
+	/// <summary>
+	/// Binds to a value the row's page (Item) or the pages editor (EditorViewModel) gives, read by one of the
+	/// row's getters (x:Bind style, this control as the source); Bindings.Update reads them again when either
+	/// changes. A two-way binding writes back through the given setter.
+	/// </summary>
+	private void BindToRow(FrameworkElement target, DependencyProperty property, RowValueGetter getter, BindingMode mode, IValueConverter converter = null, Func<GrondplanPageRowControl, object, bool> setter = null)
+	{
+		target.SetBinding(property, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new Binding { Mode = mode, Converter = converter }, this,
+			(b, t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(b, t,
+				ctx => ctx is GrondplanPageRowControl row && getter(row, out var value) ? (true, value) : (false, null),
+				setter == null ? null : (ctx, value) => { if (ctx is GrondplanPageRowControl row) setter(row, value); },
+				null)));
 	}
 
 	/// <summary>
