@@ -178,11 +178,13 @@ namespace Valdator.Ixdevik.ViewModels
                     if (previous is not null)
                     {
                         previous.SelectedItemChanged -= GrondplanToolbox_SelectedItemChanged;
+                        previous.PropertyChanged -= GrondplanToolbox_PropertyChanged;
                     }
 
                     if (_grondplanToolboxViewModel is not null)
                     {
                         _grondplanToolboxViewModel.SelectedItemChanged += GrondplanToolbox_SelectedItemChanged;
+                        _grondplanToolboxViewModel.PropertyChanged += GrondplanToolbox_PropertyChanged;
                     }
                 }
             }
