@@ -1,20 +1,19 @@
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.ViewModels;
 using Valdator.Math;
-using Valdator.Tests.Model;
-using Valdator.Tests.Rendering;
+using Valdator.Tests.Print;
 using Xunit;
 
 namespace Valdator.Tests.Editing;
 
-// The pages and walls are built through the process-wide undo engine.
-[Collection(ModelCollection.Name)]
+// The previews draw through the process-wide services, which the start's fixture resets.
+[Collection("Start")]
 public class FloorPlanPagesTests
 {
     [Fact]
     public void ThePagesEditorPreviewsEachPageAndAppliesItsNewOrder()
     {
-        RenderingFixture.EnsureRegistered();
+        PrintJobs.RegisterDrawing();
         var document = new Document();
         var first = new GrondplanPage();
         var second = new GrondplanPage();
