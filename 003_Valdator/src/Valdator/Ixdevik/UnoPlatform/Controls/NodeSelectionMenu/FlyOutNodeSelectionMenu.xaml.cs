@@ -89,6 +89,12 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
             Resources["CategoriesTabHeightGridLength"] = new GridLength(CategoriesTabHeight);
             Resources[nameof(FlyoutExpandButtonWidth)] = FlyoutExpandButtonWidth;
             Resources["CategoriesNodeColumWidth"] = CategoriesNodeColumnWidth;
+            // The rail column and the tab template read these sizes under their own keys (the
+            // template's are hidden), and the set rows their expand column under ButtonOuterSize.
+            Resources["FlyOutNodeSelection.FlyOutColumn.Width"] = Resources["CategoriesTabWidthGridLength"];
+            Resources[ResourceStrings.GetString(-1795129224)] = Resources["CategoriesTabWidthGridLength"];
+            Resources[ResourceStrings.GetString(-1795128910)] = Resources["CategoriesTabHeightGridLength"];
+            Resources["ButtonOuterSize"] = (double)FlyoutExpandButtonWidth;
 
             InitializeComponent();
             ColorScheme = NodeSelectionColorScheme.Create();
