@@ -22,6 +22,8 @@ namespace Valdator.Ixdevik.ViewModels.BindingInterfaces
         IAsyncRelayCommand CloseApplicationCommand { get; }
         IAsyncRelayCommand ExportDocumentCommand { get; }
         IRelayCommand ShowLicenseScreenCommand { get; }
+        IRelayCommand OpenPackageSection { get; }
+        IAsyncRelayCommand OpenTabConfigurationSection { get; }
 
         IAsyncRelayCommand<RenderContext> KeyDownCommand { get; }
 
