@@ -10,6 +10,7 @@ public interface IApplicationDialogService
 {
     Task<Controleorganisme> ShowControleorganismeSelectionDialog();
     Task<GeleiderKleur> ShowConductorColorPickerAsync(GeleiderKleur color);
+    Task<List<GeleiderKleur>> ShowConductorColorEditorAsync(List<GeleiderKleur> colors);
     Task<Valdator.Drawing.Color?> ShowColorPickerAsync(Valdator.Drawing.Color color);
     Task<bool> ShowGrondplanPageSchaalDialogAsync(GrondplanPage page);
     Task<bool> ShowGrondplanPagesEditorAsync(Document document);

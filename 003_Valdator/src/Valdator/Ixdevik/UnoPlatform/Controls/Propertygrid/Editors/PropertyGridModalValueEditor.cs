@@ -43,6 +43,9 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.Propertygrid.Editors
 
         private void OnDataContextChanged(FrameworkElement sender, DataContextChangedEventArgs args)
         {
+            // The command binding's path is a hidden string, which a binding cannot follow (the
+            // placeholder reads as an indexer), so the button takes the property's command here.
+            OpenEditorButton.Command = (args.NewValue as PropertygridPropertyTypeModal)?.OpenEditorCommand;
             if (!_displayControlLoaded)
             {
                 // A DataContext of any other type, including null, builds nothing and leaves the

@@ -10,11 +10,13 @@ using Valdator.Ixdevik.UnoPlatform.Util;
 internal class GeleiderKleurenModalEditorFactory : IPropertyEditor
 {
 	/// <summary>
-	/// Always returns no change with a null value, so callers must check the flag before using the
-	/// value.
+	/// Opens the program's conductor colour editor on the cable's colours; a cancelled editor hands the
+	/// same list back, which reports no change.
 	/// </summary>
 	public async Task<(bool, object)> EditAsync(object? currentValue, PropertyDescriptor? descriptor)
 	{
-		return (false, null);
+		var colors = currentValue as List<GeleiderKleur> ?? new List<GeleiderKleur>();
+		var result = await ServiceHost.GetServiceLocator().GetRequiredService<IApplicationDialogService>().ShowConductorColorEditorAsync(colors);
+		return (!ReferenceEquals(result, colors), result);
 	}
 }
