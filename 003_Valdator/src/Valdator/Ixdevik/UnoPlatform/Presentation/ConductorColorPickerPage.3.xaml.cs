@@ -273,7 +273,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 									}
 
 									return (true, instance);
-								});
+								}, null, null /* the (bool, value) overload: the three-argument one binds the pair itself */);
 							}
 							)
 						);
@@ -380,7 +380,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 									}
 
 									return (true, instance);
-								});
+								}, null, null /* the (bool, value) overload: the three-argument one binds the pair itself */);
 							}
 							)
 						);

@@ -60,7 +60,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 			{IsParsing = true, TextWrapping = global::Microsoft.UI.Xaml.TextWrapping.Wrap}, (__p1) => {
 _component_0 = __p1;
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_1(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{"Item"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_1(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();
 }))}, (__p1) => {
@@ -72,7 +72,7 @@ __p1.CreationComplete();
 			{IsParsing = true, TextWrapping = global::Microsoft.UI.Xaml.TextWrapping.Wrap}, (__p1) => {
 _component_1 = __p1;
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_2(___tctx, out var result)) { return (false, default);}{return (true, result);}}, null, new[]{"Item"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_2(___tctx, out var result)) { return (false, default);}{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();
 }))}, (__p1) => {
@@ -84,7 +84,7 @@ __p1.CreationComplete();
 			{IsParsing = true, TextWrapping = global::Microsoft.UI.Xaml.TextWrapping.Wrap}, (__p1) => {
 _component_2 = __p1;
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_3(___tctx, out var result)) { return (false, default);}{return (true, result);}}, null, new[]{"Item"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_3(___tctx, out var result)) { return (false, default);}{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();
 }))}, (__p1) => {
@@ -100,7 +100,7 @@ __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.Selector.SelectedI
 if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_4(___tctx, out var result)) { return (false, default); }{return (true, result);}}, (___ctx, __value) => {
 if (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx){
 TrySetInstance_xBind_4(___tctx, __value);
-}}, new[]{"SelectedTabIndex"})));
+}}, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Control.BorderBrushProperty, "ContentBrush", isThemeResourceExtension: false, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();
@@ -129,9 +129,9 @@ StandardPanel = __p1;
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ItemsControl.ItemsSourceProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
 if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_5(___tctx, out var result)) { return (false, default);}{return (true, result);}}, null, null)));
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.Selector.SelectedItemProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_6(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{"SelectedTab"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_6(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 __p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.VisibilityProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Converter = (global::Microsoft.UI.Xaml.Data.IValueConverter)global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("BooleanToVisibilityConverter", typeof(global::Microsoft.UI.Xaml.Data.IValueConverter), GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_7(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{"IsStandardTabsVisible"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_7(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 global::Microsoft.Xaml.Interactivity.Interaction.GetBehaviors(__p1).Add(global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Valdator.Ixdevik.UnoPlatform.Behaviours.ListViewSelectionChangedCommandBehavior>(ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2XamlApplyExtensions.ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2_XamlApply(new global::Valdator.Ixdevik.UnoPlatform.Behaviours.ListViewSelectionChangedCommandBehavior(), (c) => {
 _component_5 = c;
 c.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Behaviours.ListViewSelectionChangedCommandBehavior.CommandProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
@@ -161,9 +161,9 @@ UtpPanel = __p1;
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ItemsControl.ItemsSourceProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
 if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_9(___tctx, out var result)) { return (false, default);}{return (true, result);}}, null, null)));
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.Selector.SelectedItemProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_10(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{"SelectedTab"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_10(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 __p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.VisibilityProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Converter = (global::Microsoft.UI.Xaml.Data.IValueConverter)global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("BooleanToVisibilityConverter", typeof(global::Microsoft.UI.Xaml.Data.IValueConverter), GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_11(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{"IsUtpTabsVisible"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_11(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 global::Microsoft.Xaml.Interactivity.Interaction.GetBehaviors(__p1).Add(global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Valdator.Ixdevik.UnoPlatform.Behaviours.ListViewSelectionChangedCommandBehavior>(ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2XamlApplyExtensions.ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2_XamlApply(new global::Valdator.Ixdevik.UnoPlatform.Behaviours.ListViewSelectionChangedCommandBehavior(), (c) => {
 _component_7 = c;
 c.SetBinding(global::Valdator.Ixdevik.UnoPlatform.Behaviours.ListViewSelectionChangedCommandBehavior.CommandProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
@@ -197,7 +197,7 @@ _component_8 = __p1;
 global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 0);
 global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 0);
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_13(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{"LblEffectiveColor"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_13(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty, "BodyTextBlockStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();
@@ -213,7 +213,7 @@ __p1.CreationComplete();
 			{IsParsing = true, Width = (double)20, Height = (double)20}, (__p1) => {
 _component_9 = __p1;
 __p1.SetBinding(global::Microsoft.UI.Xaml.Shapes.Shape.FillProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Converter = (global::Microsoft.UI.Xaml.Data.IValueConverter)global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("DrawingColorToBrushConverter", typeof(global::Microsoft.UI.Xaml.Data.IValueConverter), GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_14(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{"EffectiveColor"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_14(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();
 })));
@@ -221,7 +221,7 @@ __p1.CreationComplete();
 			{IsParsing = true, VerticalAlignment = global::Microsoft.UI.Xaml.VerticalAlignment.Center}, (__p1) => {
 _component_10 = __p1;
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_15(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{"LblCurrentColor"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_15(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty, "StrongTextBlockStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();
@@ -237,7 +237,7 @@ global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 1);
 __p1.SetBinding(global::Microsoft.UI.Xaml.Automation.AutomationProperties.AutomationIdProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
 if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_16(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null)));
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_17(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{"ComposeRequestEyeDropperCommand"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_17(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();
 })));
@@ -247,7 +247,7 @@ _component_12 = __p1;
 global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 1);
 global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 0);
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_18(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{"LblRedOrHue"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_18(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty, "BodyTextBlockStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();
@@ -276,7 +276,7 @@ __p1.CreationComplete();
 			{IsParsing = true, VerticalAlignment = global::Microsoft.UI.Xaml.VerticalAlignment.Center}, (__p1) => {
 _component_14 = __p1;
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_20(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{"LblCurrentColor"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_20(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty, "StrongTextBlockStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();
@@ -333,7 +333,7 @@ __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBox.TextProperty, global:
 if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_26(___tctx, out var result)) { return (false, default); }{return (true, result);}}, (___ctx, __value) => {
 if (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx){
 TrySetInstance_xBind_26(___tctx, __value);
-}}, new[]{"Ref"})));
+}}, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();
 })));
@@ -346,7 +346,7 @@ _component_19 = __p1;
 __nameScope.RegisterName("ComposePanel", __p1);
 ComposePanel = __p1;
 __p1.SetBinding(global::Microsoft.UI.Xaml.UIElement.VisibilityProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Converter = (global::Microsoft.UI.Xaml.Data.IValueConverter)global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("BooleanToVisibilityConverter", typeof(global::Microsoft.UI.Xaml.Data.IValueConverter), GlobalStaticResources.__ParseContext_), Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_27(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{"IsComposeVisible"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_27(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
 __p1.CreationComplete();
 })));
@@ -376,7 +376,7 @@ _component_20 = __p1;
 __nameScope.RegisterName("CancelButton", __p1);
 CancelButton = __p1;
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ContentControl.ContentProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_28(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{"LblCancel"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_28(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 ConductorColorPickerPage.__ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2.__PagΞ0_GriΞ1_StaPanΞ0_But_Cli_Click_Handler handler2 = new ConductorColorPickerPage.__ConductorColorPickerPage_e5408788f56ce6103a8a4e2ebaaadbb2.__PagΞ0_GriΞ1_StaPanΞ0_But_Cli_Click_Handler(((global::Uno.UI.DataBinding.IWeakReferenceProvider)this).WeakReference);
 __p1.Click += new global::Microsoft.UI.Xaml.RoutedEventHandler(handler2.Invoke);
 global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, ResourceStrings.GetString(-1795037406));
@@ -391,7 +391,7 @@ _component_21 = __p1;
 __nameScope.RegisterName("OkButton", __p1);
 OkButton = __p1;
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ContentControl.ContentProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
-if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_29(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, new[]{"LblOk"})));
+if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_29(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null /* change paths name no member of the page: see ViewModelBindingsRefresher */)));
 global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty, "AccentButtonStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 __p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Primitives.ButtonBase.CommandProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding(){Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime}, this, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => {
 if (! (___ctx is global::Valdator.Ixdevik.UnoPlatform.Presentation.ConductorColorPickerPage ___tctx)){return (false, default);}if (!TryGetInstance_xBind_30(___tctx, out var result)) { return (false, default); }{return (true, result);}}, null, null)));
