@@ -6,12 +6,18 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.Propertygrid.Models;
 
 using Drawing = Valdator.Drawing;
 
-internal class PropertygridPropertyTypeColor(object objectToEdit, PropertyDescriptor property)
-	: AbstractPropertygridProperty<Drawing.Color?>(
-		objectToEdit,
-		property,
-		Editors.PropertyEditorType.ColorEditor)
+internal class PropertygridPropertyTypeColor : AbstractPropertygridProperty<Drawing.Color?>
 {
+	public PropertygridPropertyTypeColor(object objectToEdit, PropertyDescriptor property)
+		: base(
+			objectToEdit,
+			property,
+			Editors.PropertyEditorType.ColorEditor)
+	{
+		GetFunc = () => GetColorValue(m_descriptor);
+		SetAction = val => SetColorValue(m_descriptor, val);
+	}
+
 	/// <summary>
 	/// Only Color? counts as nullable; a plain Color property must never be given null.
 	/// </summary>
