@@ -7,8 +7,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.Propertygrid.Editors.StringColle
 /// <c>List&lt;string&gt;</c>, concrete <c>IEnumerable&lt;string&gt;</c>). Opens the program's string
 /// collection editor (<see cref="IStringCollectionEditor"/>) titled with the property's name, converts the
 /// result back to the declared CLR shape via
-/// <see cref="StringCollectionConversion.ConvertToDeclaredType"/>, and returns
-/// <c>(true, null)</c> when the user cancels.
+/// <see cref="StringCollectionConversion.ConvertToDeclaredType"/>, and reports no change when the user
+/// cancels.
 /// </summary>
 internal class StringCollectionModalEditorFactory : IPropertyEditor
 {
@@ -21,10 +21,9 @@ internal class StringCollectionModalEditorFactory : IPropertyEditor
         var editor = ServiceHost.GetServiceLocator().GetRequiredService<IStringCollectionEditor>();
         var result = await editor.ShowStringCollectionEditorAsync(items, descriptor?.DisplayName);
 
-        // A cancelled dialog returns handled with a null result, so the caller must not treat null
-        // as a new value.
+        // A cancelled dialog reports no change, so the property keeps its list.
         if (result is null)
-            return (true, null);
+            return (false, null);
 
         // Converted to the declared type so a List<string> property receives a List<string> rather
         // than an array.
