@@ -22,6 +22,10 @@ namespace Valdator.Ixdevik.ViewModels
         public LooseNodeSelectorViewModel(GrondplanRenderTargetViewModel renderTarget)
         {
             m_renderTarget = renderTarget;
+            // The zoom limits of the floor plan's slider ends at its automatic print scale ((1 + 10) / 500
+            // and (200 + 10) / 500); without them the picker's plan is drawn at scale 0.
+            m_renderTarget.PageMinZoomLevel = 11 / 500d;
+            m_renderTarget.PageMaxZoomLevel = 210 / 500d;
             m_renderTarget.PropertyChanged += RenderTarget_PropertyChanged;
         }
 

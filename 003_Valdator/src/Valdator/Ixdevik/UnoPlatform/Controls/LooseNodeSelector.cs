@@ -24,6 +24,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
         {
             this.InitializeComponent();
             this.DataContextChanged += this.OnDataContextChanged;
+            // The plan's render target names its changes with hidden strings (see ViewModelBindingsRefresher).
+            Util.ViewModelBindingsRefresher.Attach(this, () => Bindings?.Update(), () => ViewModel?.RenderTargetBindeable);
         }
 
         /// <summary>
