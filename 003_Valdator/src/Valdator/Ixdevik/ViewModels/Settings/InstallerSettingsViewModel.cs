@@ -90,14 +90,17 @@ public partial class InstallerSettingsViewModel : ObservableObject, IInstallerSe
     }
 
     /// <summary>
-    /// Lets the installer draw a new signature; a cancelled dialog (no signature back) keeps the current one.
+    /// Edits a copy of the installer's signature (or the default one) in the signature dialog, placed
+    /// at the default installer offset; only OK stores it, clipped, so Cancel keeps the current one.
     /// </summary>
     [RelayCommand]
     private async Task ModifySignature()
     {
-        var handtekening = await _applicationDialogService.ShowDrawSignatureDialog();
-        if (handtekening != null)
+        var defaultHandtekening = Handtekening.DefaultHandtekeningInstallateur;
+        var handtekening = Installateur.Handtekening is null ? defaultHandtekening : XmlCloner.CloneViaXml(Installateur.Handtekening);
+        if (await _applicationDialogService.ShowHandtekening(new Document(), handtekening, new Valdator.Math.Vector2D(defaultHandtekening.OffsetX, defaultHandtekening.OffsetY)) == MessageResult.Ok)
         {
+            handtekening.ClipImageSource();
             Installateur.Handtekening = handtekening;
         }
     }
