@@ -31,8 +31,9 @@ public sealed partial class IxdevikColorPicker : UserControl
 			commonStates.States.Add(CreateHighlightState("Pressed", swatchBorder));
 			commonStates.States.Add(CreateState("Disabled"));
 			// The groups go on the template root because the button's visual state changes look
-			// for them there; the state names must match the ones the button requests.
-			VisualStateManager.GetVisualStateGroups(swatchBorder).Add(commonStates);
+			// for them there; the state names must match the ones the button requests. The root has
+			// no groups yet, and the empty list read for it is fixed-size, so the groups are set.
+			VisualStateManager.SetVisualStateGroups(swatchBorder, new[] { commonStates });
 
 			return swatchBorder;
 		}

@@ -75,6 +75,8 @@ public sealed partial class ConductorColorPickerPage : Page, IForceBindingsUpdat
             {
                 customColor.Color2 = picked;
             }
+            // The page's bindings follow the view model itself, not the custom colour item.
+            Bindings?.Update();
         }
     }
 }
