@@ -26,6 +26,10 @@ internal sealed partial class RenderTarget : UserControl, ISpaceConverterProvide
         InitializeComponent();
         _scrollCalculator = new ScrollCalculator();
         DrawingCanvas.Init(_scrollCalculator);
+        // The canvas draws no background, so a press hits the container around it and never reaches the
+        // canvas's own press handler: the press here gives the canvas the focus, from which keys route to the
+        // key handlers of the render target and the page.
+        PointerPressed += (_, _) => CaptureFocus();
         DrawingCanvas.Render += (_, g) => Render?.Invoke(this, g);
         DrawingCanvas.WheelNavigationRequested += (_, e) => WheelNavigationRequested?.Invoke(this, e);
         DrawingCanvas.FitToViewRequested += (_, _) =>
