@@ -10,12 +10,6 @@ namespace Valdator.Ixdevik.ViewModels
         /// <summary>The footer's licence badge: shows the activation tab.</summary>
         public IRelayCommand RequestAuthorizationCommand => ShowLicenseScreenCommand;
 
-        /// <summary>The footer's package overview: the licence and its package are on the activation tab.</summary>
-        public IRelayCommand OpenPackageSection => ShowLicenseScreenCommand;
-
-        /// <summary>The footer's tab configuration: opens the settings.</summary>
-        public IAsyncRelayCommand OpenTabConfigurationSection => ActivationScreen.OpenSettingsCommand;
-
         public IRelayCommand RefreshCurrentTabContentCommand => TabItemChangedCommand;
 
         public IAsyncRelayCommand ExecuteGlobalHotKeyCommand => KeyDownCommand;

@@ -112,7 +112,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 			_component_5 = packageOverviewButton;
 			ApplyResource(packageOverviewButton, FrameworkElement.StyleProperty, "ShellButtonStyle");
 			SetXBinding(packageOverviewButton, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_7);
-			SetXBinding(packageOverviewButton, ButtonBase.CommandProperty, BindingMode.OneWay, (MainPage page, out object o) => (o = page.ViewModel?.OpenPackageSection) != null, "OpenPackageSection");
+			SetXBinding(packageOverviewButton, ButtonBase.CommandProperty, BindingMode.OneWay, TryGetInstance_xBind_8, "OpenPackageSection");
 			SetXBinding(packageOverviewButton, ToolTipService.ToolTipProperty, BindingMode.OneWay, TryGetInstance_xBind_9, "PackageOverviewTooltipText");
 			footer.Children.Add(packageOverviewButton);
 
@@ -124,7 +124,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 			_component_7 = tabConfigurationButton;
 			ApplyResource(tabConfigurationButton, FrameworkElement.StyleProperty, "ShellButtonStyle");
 			SetXBinding(tabConfigurationButton, AutomationProperties.AutomationIdProperty, BindingMode.OneTime, TryGetInstance_xBind_10);
-			SetXBinding(tabConfigurationButton, ButtonBase.CommandProperty, BindingMode.OneWay, (MainPage page, out object o) => (o = page.ViewModel?.OpenTabConfigurationSection) != null, "OpenTabConfigurationSection");
+			SetXBinding(tabConfigurationButton, ButtonBase.CommandProperty, BindingMode.OneWay, TryGetInstance_xBind_11, "OpenTabConfigurationSection");
 			SetXBinding(tabConfigurationButton, ToolTipService.ToolTipProperty, BindingMode.OneWay, TryGetInstance_xBind_12, "TabConfigurationTooltipText");
 			footer.Children.Add(tabConfigurationButton);
 

@@ -22,8 +22,6 @@ namespace Valdator.Ixdevik.ViewModels.BindingInterfaces
         IAsyncRelayCommand CloseApplicationCommand { get; }
         IAsyncRelayCommand ExportDocumentCommand { get; }
         IRelayCommand ShowLicenseScreenCommand { get; }
-        IRelayCommand OpenPackageSection { get; }
-        IAsyncRelayCommand OpenTabConfigurationSection { get; }
 
         IAsyncRelayCommand<RenderContext> KeyDownCommand { get; }
 
