@@ -1024,9 +1024,9 @@ namespace Valdator.Ixdevik.ViewModels
 
 		private void m_document_PropertyChanged(object? sender, PropertyChangedEventArgs e)
 		{
-			// Only changes to the single-line diagram affect the placed counts, so every other
-			// property change is ignored.
-			if (e.PropertyName != nameof(Document.RootNodes))
+			// Only changes to the floor plan affect the placed counts, so every other property
+			// change is ignored.
+			if (e.PropertyName != nameof(Document.Grondplan))
 				return;
 
 			if (m_documentInfo == null)
