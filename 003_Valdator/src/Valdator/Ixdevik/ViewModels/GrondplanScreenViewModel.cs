@@ -500,7 +500,7 @@ namespace Valdator.Ixdevik.ViewModels
                 catch (Exception ex)
                 {
                     s_log.Warn($"Dingen die je naar het grondplanvenster slaat moeten gewoon jouw bestanden zijn: '{filePaths[0]}'. Dus niet: '{ex}");
-                    _messageDialogService!.ShowMessage(Text.Error, Text.Het_bestand_is_beschadigd_of_op_een_andere_niet_te_openen_manier_corrupt, MessageButtons.OK, MessageIcon.Error);
+                    _messageDialogService!.ShowMessage(Text.Het_bestand_is_beschadigd_of_op_een_andere_niet_te_openen_manier_corrupt, Text.Error, MessageButtons.OK, MessageIcon.Error);
                     return;
                 }
 
@@ -563,7 +563,7 @@ namespace Valdator.Ixdevik.ViewModels
                 {
                     s_log.Warn($"Dingen die je naar het grondplanvenster slaat moeten gewoon jouw bestanden zijn: '{filePaths[0]}'. Dus niet: '{ex}");
                     figuur?.Dispose();
-                    _messageDialogService!.ShowMessage(Text.Error, Text.Het_bestand_is_beschadigd_of_op_een_andere_niet_te_openen_manier_corrupt, MessageButtons.OK, MessageIcon.Error);
+                    _messageDialogService!.ShowMessage(Text.Het_bestand_is_beschadigd_of_op_een_andere_niet_te_openen_manier_corrupt, Text.Error, MessageButtons.OK, MessageIcon.Error);
                     return;
                 }
 
@@ -755,7 +755,7 @@ namespace Valdator.Ixdevik.ViewModels
             // once.
             if (currentPage is not null && currentPage.IsEmpty == false)
             {
-                MessageResult answer = await _messageDialogService!.ShowMessageAsync(Text.Deze_pagina_verwijderen_, Text.Deze_pagina_is_niet_leeg__n_nDeze_pagina_verwijderen_, MessageButtons.YesNo, MessageIcon.Warning);
+                MessageResult answer = await _messageDialogService!.ShowMessageAsync(Text.Deze_pagina_is_niet_leeg__n_nDeze_pagina_verwijderen_, Text.Deze_pagina_verwijderen_, MessageButtons.YesNo, MessageIcon.Warning);
                 if (answer != MessageResult.Yes)
                 {
                     return;
@@ -1046,7 +1046,7 @@ namespace Valdator.Ixdevik.ViewModels
                 catch (Exception ex)
                 {
                     s_log.Warn($"{ResourceStrings.GetString(-1795068481)}{ResourceStrings.GetString(-1794919840)}{fileName}'. Dus niet: '{ex}");
-                    _messageDialogService!.ShowMessage(Text.Error, Text.Het_bestand_is_beschadigd_of_op_een_andere_niet_te_openen_manier_corrupt, MessageButtons.OK, MessageIcon.Error);
+                    _messageDialogService!.ShowMessage(Text.Het_bestand_is_beschadigd_of_op_een_andere_niet_te_openen_manier_corrupt, Text.Error, MessageButtons.OK, MessageIcon.Error);
                     GrondplanToolboxViewModel.SelectedItem = null;
                     return;
                 }
@@ -1090,7 +1090,7 @@ namespace Valdator.Ixdevik.ViewModels
             catch (Exception ex)
             {
                 s_log.Warn($"{ResourceStrings.GetString(-1795069320)}{fileName}'. Dus niet: '{ex}");
-                _messageDialogService!.ShowMessage(Text.Error, Text.Het_bestand_is_beschadigd_of_op_een_andere_niet_te_openen_manier_corrupt, MessageButtons.OK, MessageIcon.Error);
+                _messageDialogService!.ShowMessage(Text.Het_bestand_is_beschadigd_of_op_een_andere_niet_te_openen_manier_corrupt, Text.Error, MessageButtons.OK, MessageIcon.Error);
                 GrondplanToolboxViewModel.SelectedItem = null;
                 return;
             }
