@@ -70,6 +70,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
         {
             Bindings = new GrondplanPageRowControl_Bindings(this);
             this.InitializeComponent();
+            // The row's bindings have no change paths; they follow its page (the DataContext) through ViewModelBindingsRefresher.
+            global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher.Attach(this, () => Bindings.Update());
         }
     }
 }
