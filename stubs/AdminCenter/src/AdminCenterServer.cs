@@ -1,7 +1,8 @@
 // Stand-in of the admin centre (the licence and website server of the program), for runs and
 // tests on this machine. Licence and lease calls always refuse with 403; the other calls the
 // start makes get the plainest answer the program accepts; the print service's render call makes
-// a plain PDF (PDFsharp, DocumentPdf) of the document it is sent.
+// a plain PDF (PDFsharp, DocumentPdf) of the document it is sent. Given a folder of update
+// packages, it offers the newest one that is newer than the program asking and serves it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,9 +23,10 @@ namespace AdminCenter
     {
         /// <summary>
         /// Starts the server at url ("http://127.0.0.1:0" takes a free port) and answers the address
-        /// it listens on.
+        /// it listens on. updateFolder holds the update packages, each named by its version
+        /// ("2.0.0.zip"); none is offered without it.
         /// </summary>
-        public static async Task<(WebApplication App, string Url)> StartAsync(string url)
+        public static async Task<(WebApplication App, string Url)> StartAsync(string url, string updateFolder = null)
         {
             WebApplicationBuilder builder = WebApplication.CreateSlimBuilder();
             builder.WebHost.UseUrls(url);
@@ -33,13 +35,13 @@ namespace AdminCenter
             builder.Services.AddRequestDecompression();
             WebApplication app = builder.Build();
             app.UseRequestDecompression();
-            Map(app);
+            Map(app, updateFolder);
             await app.StartAsync();
             string address = app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First();
             return (app, address.TrimEnd('/') + "/");
         }
 
-        private static void Map(WebApplication app)
+        private static void Map(WebApplication app, string updateFolder)
         {
             app.MapPost("/v1/devices/activated", () => Refuse("The activation key is not known to this admin centre."));
             app.MapGet("/v1/devices/lease", () => Refuse("This admin centre grants no lease."));
@@ -57,7 +59,8 @@ namespace AdminCenter
                     privacyConsents = site + "privacy",
                 });
             });
-            app.MapPost("/v1/version", () => Results.Json(new { }));
+            app.MapPost("/v1/version", async (HttpRequest request) => Offer(request, updateFolder, (await request.ReadFromJsonAsync<VersionRequest>())?.ApplicationVersion));
+            app.MapGet("/v1/version/packages/{name}", (string name) => Packages(updateFolder).FirstOrDefault(p => Path.GetFileName(p.File) == name).File is { } file ? Results.File(file) : Results.NotFound());
             app.MapGet("/v1/events/ping", () => Results.Json("pong"));
             app.MapPost("/v1/events/log", () => Results.Ok());
             app.MapPost("/v1/events/log2", () => Results.Json(new { data = Array.Empty<string>() }));
@@ -92,6 +95,42 @@ namespace AdminCenter
             await context.Response.WriteAsync("data:" + JsonSerializer.Serialize(new Dictionary<string, object> { [TypeField] = "page", [ResultType] = 1, [TotalField] = 1 }) + "\n");
             await context.Response.WriteAsync("data:[DONE]\n");
             await context.Response.WriteAsync(JsonSerializer.Serialize(new Dictionary<string, object> { [TypeField] = ResultType, [DataField] = Convert.ToBase64String(pdf) }));
+        }
+
+        /// <summary>
+        /// The newest package newer than the version the program sends, as the program reads it
+        /// (UpdateInfo): its version and the address this server serves it at; nothing when none
+        /// is newer.
+        /// </summary>
+        private static IResult Offer(HttpRequest request, string updateFolder, string sent)
+        {
+            Version current = ParseVersion(sent) ?? new Version();
+            var newest = Packages(updateFolder).Where(p => p.Version > current).OrderByDescending(p => p.Version).FirstOrDefault();
+            return newest.File == null ? Results.Json(new { }) : Results.Json(new
+            {
+                version = Path.GetFileNameWithoutExtension(newest.File),
+                downloadLink = $"{request.Scheme}://{request.Host}/v1/version/packages/{Uri.EscapeDataString(Path.GetFileName(newest.File))}",
+            });
+        }
+
+        private static IEnumerable<(string File, Version Version)> Packages(string updateFolder)
+        {
+            return (Directory.Exists(updateFolder) ? Directory.GetFiles(updateFolder) : Array.Empty<string>())
+                .Select(f => (f, ParseVersion(Path.GetFileNameWithoutExtension(f))))
+                .Where(p => p.Item2 != null);
+        }
+
+        /// <summary>
+        /// A dotted version with its missing parts as 0, as the program compares versions.
+        /// </summary>
+        private static Version ParseVersion(string text)
+        {
+            return Version.TryParse(text, out Version v) ? new Version(v.Major, v.Minor, Math.Max(v.Build, 0), Math.Max(v.Revision, 0)) : null;
+        }
+
+        private sealed class VersionRequest
+        {
+            public string ApplicationVersion { get; set; }
         }
 
         private sealed class RenderRequest

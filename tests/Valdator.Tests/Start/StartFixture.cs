@@ -27,9 +27,18 @@ public sealed class StartFixture : IAsyncLifetime
 
     public string Url { get; private set; }
 
-    public async Task InitializeAsync() => (server, Url) = await AdminCenterServer.StartAsync("http://127.0.0.1:0");
+    /// <summary>
+    /// The stand-in's folder of update packages, empty unless a test puts one in.
+    /// </summary>
+    public string UpdateFolder { get; } = Directory.CreateTempSubdirectory("valdator-updates-").FullName;
 
-    public async Task DisposeAsync() => await server.DisposeAsync();
+    public async Task InitializeAsync() => (server, Url) = await AdminCenterServer.StartAsync("http://127.0.0.1:0", UpdateFolder);
+
+    public async Task DisposeAsync()
+    {
+        await server.DisposeAsync();
+        Directory.Delete(UpdateFolder, true);
+    }
 
     /// <summary>
     /// A licence manager whose admin centre is at adminCentreUrl and whose lease and key files

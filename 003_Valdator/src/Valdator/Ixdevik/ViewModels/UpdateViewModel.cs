@@ -92,6 +92,8 @@ namespace Valdator.Ixdevik.ViewModels {
         /// </summary>
         [RelayCommand(CanExecute =nameof(DownloadNotStarted))]
         private async Task StartUpdateProcess() {
+            // Shows the progress while the download runs.
+            DownloadStarted = true;
             // Work runs on the thread pool; Progress captures no UI context there, so
             // ProgressValue changes are raised from pool threads.
             await Task.Run(async () => {
@@ -107,6 +109,11 @@ namespace Valdator.Ixdevik.ViewModels {
                 // enabled.
                 DownloadStarted = await GithubVersionInfoService.InstallUpdate(!OnShutdown, updateSetup, VersionInfo.Version);
             });
+            // A setup handed on ends the dialog with true, as the start waits for.
+            if (DownloadStarted) {
+                Result = true;
+                Confirmed?.Invoke(this, EventArgs.Empty);
+            }
         }
 
 

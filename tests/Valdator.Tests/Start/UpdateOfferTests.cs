@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Net.Http;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace Valdator.Tests.Start;
+
+/// <summary>
+/// The start's update check (StartupChecks.ExecuteAsync) against the admin-centre stand-in given
+/// update packages.
+/// </summary>
+[Collection("Start")]
+public class UpdateOfferTests
+{
+    private readonly StartFixture fixture;
+
+    public UpdateOfferTests(StartFixture fixture) => this.fixture = fixture;
+
+    [Fact]
+    public async Task OnlyANewerPackageIsOffered()
+    {
+        LicenseManager manager = StartFixture.CreateLicenseManager(fixture.Url, new DerivedMarker());
+        Version running = Version.Parse(VersionComparer.GetEntryVersion());
+        string Package(string version)
+        {
+            string file = Path.Combine(fixture.UpdateFolder, version + ".zip");
+            File.WriteAllText(file, "setup " + version);
+            return file;
+        }
+
+        try
+        {
+            Package(running.ToString());
+            Package("0.0.1");
+            Assert.Null(await StartupChecks.ExecuteAsync(AdminCenterFactory.CreateAsDefault(), manager.GetLicenseDetails()));
+
+            string newer = (running.Major + 1) + ".0";
+            Package(newer);
+            UpdateInfo offer = await StartupChecks.ExecuteAsync(AdminCenterFactory.CreateAsDefault(), manager.GetLicenseDetails());
+
+            Assert.Equal(newer, offer.Version);
+            Assert.Equal("setup " + newer, await new HttpClient().GetStringAsync(offer.DownloadLink));
+        }
+        finally
+        {
+            Array.ForEach(Directory.GetFiles(fixture.UpdateFolder), File.Delete);
+        }
+    }
+}
