@@ -366,12 +366,16 @@ public sealed class AppBootstrap
 
         await consents.DeactivateAsync();
         // The usage events (exports, error reports) go to the collector built from the licence
-        // details and this machine's identity, as the older start built it.
-        var details = licenseManager.GetLicenseDetails();
-        IStatDataFactory statData = resolver.GetRequiredService<IStatDataFactory>();
-        _statisticsCollector = resolver.GetRequiredService<IStatisticsCollectorFactory>().Create(details.Fingerprint, details.LicenseReference, details.LicenseExpiryDate, Path.GetDirectoryName(GetLogFilePath()), details.NamedUser, details.Language, ((ILicenseViewState)licenseManager).GetFingerprintInfo()?.Fingerprint, statData.GetCompId(), statData.Hash);
-        _statisticsCollector.Start();
-        _manager.SetStatisticsCollector(_statisticsCollector);
+        // details and this machine's identity, as the older start built it; only with usage
+        // analysis allowed.
+        if (consents.IsActive())
+        {
+            var details = licenseManager.GetLicenseDetails();
+            IStatDataFactory statData = resolver.GetRequiredService<IStatDataFactory>();
+            _statisticsCollector = resolver.GetRequiredService<IStatisticsCollectorFactory>().Create(details.Fingerprint, details.LicenseReference, details.LicenseExpiryDate, Path.GetDirectoryName(GetLogFilePath()), details.NamedUser, details.Language, ((ILicenseViewState)licenseManager).GetFingerprintInfo()?.Fingerprint, statData.GetCompId(), statData.Hash);
+            _statisticsCollector.Start();
+            _manager.SetStatisticsCollector(_statisticsCollector);
+        }
         RegisterAssemblies();
         return new StartupValidation(true, imported ? null : filename, consents.IsActive());
     }

@@ -41,7 +41,7 @@ public sealed class DocumentExporter : IDocumentExporter
             default:
                 return;
             case ExportFormat.HomeCenter:
-                AppState.GetServices().GetStatisticsCollector().DiagnosticsEvent("Feature", "EasyPanelExport");
+                AppState.GetServices().GetStatisticsCollector()?.DiagnosticsEvent("Feature", "EasyPanelExport");
                 new PageImageExporter(
                     _brushFactory,
                     _renderPalette,
@@ -49,7 +49,7 @@ public sealed class DocumentExporter : IDocumentExporter
                 ).ExportPages(document, _licenseState, _textStore, title);
                 return;
             case ExportFormat.Nhc2:
-                AppState.GetServices().GetStatisticsCollector().DiagnosticsEvent("Feature", "Nhc2HidasExport");
+                AppState.GetServices().GetStatisticsCollector()?.DiagnosticsEvent("Feature", "Nhc2HidasExport");
                 new PageExporter(
                     _brushFactory,
                     _renderPalette,
@@ -58,7 +58,7 @@ public sealed class DocumentExporter : IDocumentExporter
                 ).ExportPages(document, _licenseState, _textStore, title, ModeKind.Secondary);
                 return;
             case ExportFormat.Nhc1:
-                AppState.GetServices().GetStatisticsCollector().DiagnosticsEvent("Feature", "Nhc1HolyrosliExport");
+                AppState.GetServices().GetStatisticsCollector()?.DiagnosticsEvent("Feature", "Nhc1HolyrosliExport");
                 new PageExporter(
                     _brushFactory,
                     _renderPalette,
