@@ -560,9 +560,11 @@ namespace Valdator.Ixdevik.UnoPlatform
                     }
                     catch (Exception e)
                     {
-                        // A start whose checks failed does not go on to the main window.
+                        // A start whose checks failed does not go on to the main window: the
+                        // report and the crash dialog (or the known diagnostic's message) come
+                        // first.
                         s_log.Error("Fout bij initialiseren van instellingen", e);
-                        AppBootstrap.GetServiceContainer()?.WriteReport("Fout bij initialiseren van instellingen", e, ReportKind.Error);
+                        await _exceptionHooks!.HandleStartupFailureAsync(e);
                         Microsoft.UI.Xaml.Application.Current.Exit();
                     }
                 }
