@@ -50,10 +50,9 @@ namespace AdminCenter
                 Value(root, "Datum"),
             };
             // The circuits in document order, each with the first name one of its nodes gives.
-            IEnumerable<string> circuits = root.Descendants()
-                .Where(e => !string.IsNullOrEmpty(Value(e, "Kring")))
-                .GroupBy(e => Value(e, "Kring"))
-                .Select(g => g.Key + "  " + g.Select(e => Value(e, "NaamKring")).FirstOrDefault(n => !string.IsNullOrWhiteSpace(n)));
+            IEnumerable<string> circuits = Kringen(root)
+                .GroupBy(k => k.Value, k => Value(k.Key, "NaamKring"))
+                .Select(g => g.Key + "  " + g.FirstOrDefault(n => !string.IsNullOrWhiteSpace(n)));
             DrawPage(pdf, width, height, 1, total, block, circuits);
 
             for (int i = 0; i < floorPlans.Count; i++)
@@ -95,6 +94,64 @@ namespace AdminCenter
                 graphics.DrawString(text, font, XBrushes.Black, frame.Left + 12, y);
                 y += 13;
             }
+        }
+
+        /// <summary>
+        /// The circuit of each node of the diagram, in document order, as the program computes it
+        /// (RecomputeKringen): a node with a fixed letter (VasteLetter) or hanging under a
+        /// distribution board starts one, others take their parent's. A start without a fixed
+        /// letter takes the next name of its nearest numbered board: its number and A, B, ... (no
+        /// board: A, B, ...), skipping the fixed letters.
+        /// </summary>
+        private static List<KeyValuePair<XElement, string>> Kringen(XElement root)
+        {
+            List<XElement> nodes = root.Descendants().Where(e => e.Parent?.Name.LocalName == "Children" && e.Parent.Parent?.Attribute("Id") != null).ToList();
+            HashSet<string> fixedLetters = nodes.Where(StartsKring).Select(n => Value(n, "VasteLetter")).Where(l => !string.IsNullOrEmpty(l)).ToHashSet();
+            var kringen = new Dictionary<XElement, string>();
+            var counts = new Dictionary<string, int>();
+            foreach (XElement node in nodes)
+            {
+                string kring = kringen.GetValueOrDefault(node.Parent.Parent);
+                if (StartsKring(node))
+                {
+                    kring = Value(node, "VasteLetter");
+                    if (string.IsNullOrEmpty(kring))
+                    {
+                        string board = node.Ancestors().Where(a => a.Name.LocalName == "Verdeelbord").Select(a => Value(a, "Nummer")).FirstOrDefault(n => !string.IsNullOrWhiteSpace(n)) ?? string.Empty;
+                        int index = counts.GetValueOrDefault(board);
+                        counts[board] = index + 1;
+                        kring = Enumerable.Range(0, int.MaxValue).Select(i => board + Letter(i)).Where(l => !fixedLetters.Contains(l)).ElementAt(index);
+                    }
+                }
+                kringen[node] = kring;
+            }
+            return kringen.Where(k => k.Value != null).ToList();
+        }
+
+        /// <summary>
+        /// The node types' own rules of IsStartOfNewKring, then the common one.
+        /// </summary>
+        private static bool StartsKring(XElement node)
+        {
+            switch (node.Name.LocalName)
+            {
+                case "StartNode":
+                case "Aarding":
+                case "Aardingsstrip":
+                    return false;
+                case "AutomatischeSchakelaar" when double.TryParse(Value(node, "VerliesStroomsterkte"), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out double residual) && residual > 0:
+                    return Value(node, "VerliesstroomschakelaarNummeren") == "Ja";
+                default:
+                    return !string.IsNullOrEmpty(Value(node, "VasteLetter")) || node.Parent.Parent.Name.LocalName == "Verdeelbord";
+            }
+        }
+
+        /// <summary>
+        /// 0 gives A, 25 Z, 26 AA, 701 ZZ, 702 AAA.
+        /// </summary>
+        private static string Letter(int number)
+        {
+            return (number >= 26 ? Letter(number / 26 - 1) : string.Empty) + (char)('A' + number % 26);
         }
 
         /// <summary>
