@@ -196,7 +196,7 @@ public sealed class AppBootstrap
 
         AppState.SetServices(_manager);
 
-        log4net.GlobalContext.Properties["LogFilePath"] = GetLogFilePath();
+        log4net.GlobalContext.Properties["LogFilePath"] = Path.GetFullPath(GetLogFilePath());
         log4net.Config.XmlConfigurator.Configure(new System.IO.FileInfo(GetApplicationDataPath()));
         // Records whether configuration actually succeeded; the configure call itself does not
         // throw on a missing file.
