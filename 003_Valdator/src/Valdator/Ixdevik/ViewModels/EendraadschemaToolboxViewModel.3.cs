@@ -304,7 +304,10 @@ namespace Valdator.Ixdevik.ViewModels
                 return;
 
             if (!m_favorieteenLoaded)
+            {
                 LoadFavorieten();
+                m_favorieteenLoaded = true;
+            }
 
             var nsFav = new NodeSet();
             nsFav.Nodes.Add(node);

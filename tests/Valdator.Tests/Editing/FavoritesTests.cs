@@ -1,0 +1,47 @@
+using System;
+using System.IO;
+using Valdator.Ixdevik.Model;
+using Valdator.Ixdevik.UnoPlatform;
+using Valdator.Ixdevik.ViewModels;
+using Valdator.Tests.Model;
+using Valdator.Tests.Rendering;
+using Xunit;
+
+namespace Valdator.Tests.Editing;
+
+// The data directory and the toolbox's full-category flag are process-wide.
+[Collection(ModelCollection.Name)]
+public class FavoritesTests
+{
+    [Fact]
+    public void AFavoriteJustAddedCanBeDeleted()
+    {
+        string previous = AppUtilities.GetDataDirectory();
+        AppUtilities.SetDataDirectory(Path.Combine(Path.GetTempPath(), "valdator-favorites-" + Guid.NewGuid().ToString("N")));
+        Directory.CreateDirectory(AppUtilities.GetDataDirectory());
+        try
+        {
+            // The toolbox as the single-line diagram screen builds it after the start.
+            RenderingFixture.EnsureRegistered();
+            DIContainer.ServiceRegistrar.Register<Valdator.Util.IObjectCloner, DeepCloner>(new DeepCloner());
+            UndoEngineProvider.SetScaled(true);
+            var toolbox = new EendraadschemaToolboxViewModel(new LooseNodeSelectorViewModel(new GrondplanRenderTargetViewModel(null, null)), new DerivedMarker(), new ImageResourceStore(), new PlatformGraphicsFactory());
+            toolbox.BuildCategories();
+            var node = new Lichtpunt();
+
+            toolbox.AddFavoriteNode(node);
+            Assert.Single(Favorieten.Load());
+            toolbox.SelectedNode = node;
+            Assert.True(toolbox.DeleteCurrentFavoriteNodeCommand.CanExecute(null));
+            toolbox.DeleteCurrentFavoriteNodeCommand.Execute(null);
+
+            Assert.Empty(toolbox.CatFavorites.GetNodeSets());
+            Assert.Empty(Favorieten.Load());
+        }
+        finally
+        {
+            Directory.Delete(AppUtilities.GetDataDirectory(), true);
+            AppUtilities.SetDataDirectory(previous);
+        }
+    }
+}
