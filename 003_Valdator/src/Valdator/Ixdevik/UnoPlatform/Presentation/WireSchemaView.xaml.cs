@@ -62,6 +62,7 @@ public sealed partial class WireSchemaView
     }
 
     private Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher _bindingsRefresher;
+    private Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher _renderTargetBindingsRefresher;
 
     protected override void OnDataContextChanged(Microsoft.UI.Xaml.DependencyPropertyChangedEventArgs e)
     {
@@ -76,9 +77,11 @@ public sealed partial class WireSchemaView
 
         var vm = ViewModel;
         // The view's bindings carry no change paths; they are re-read for the new view model and
-        // on each of its changes.
+        // on each of its changes, and of its render target's (the zoom buttons change its scale).
         _bindingsRefresher ??= new Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher(DispatcherQueue, () => Bindings?.Update());
         _bindingsRefresher.TrackAndUpdate(vm);
+        _renderTargetBindingsRefresher ??= new Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher(DispatcherQueue, () => Bindings?.Update());
+        _renderTargetBindingsRefresher.TrackAndUpdate(vm?.RenderTargetBindeable);
         if (vm is not null)
         {
             // Seed the host width before Initialize so the view model starts from the current
