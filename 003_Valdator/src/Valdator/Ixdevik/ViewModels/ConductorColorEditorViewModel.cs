@@ -266,8 +266,9 @@ public class ConductorColorItemViewModel :
                 return;
             Model.Kleur2 = value;
             OnPropertyChanged(nameof(Color2));
-            // HasNoColor2 is derived from Kleur2, so bindings to it need a notice whenever Color2
-            // changes.
+            // HasColor2 and HasNoColor2 are derived from Kleur2, so bindings to them need a notice
+            // whenever Color2 changes.
+            OnPropertyChanged(nameof(HasColor2));
             OnPropertyChanged(nameof(HasNoColor2));
         }
     }

@@ -58,12 +58,14 @@ public partial class ConductorColorPickerViewModel : ObservableObject, IConducto
 
     /// <summary>
     /// Starts from the given colour: the preset with the same colours is selected, on the tab that
-    /// holds it; a colour no preset has is shown on the compose tab. Null starts with no colour.
+    /// holds it; a colour no preset has is shown on the compose tab. Null starts with an empty
+    /// colour to compose.
     /// </summary>
     public void Initialize(GeleiderKleur? color)
     {
         if (color == null)
         {
+            CustomColor = new ConductorColorItemViewModel(new GeleiderKleur());
             return;
         }
         foreach (var (presets, tab) in new[] { (_standardColors, 0), (_utpColors, 1) })
