@@ -378,6 +378,9 @@ public partial class InstallateurDetailScreenViewModel
         OnPropertyChanged(nameof(PrintAsideData));
         OnPropertyChanged(nameof(PrintOnlyLogo));
         OnPropertyChanged(nameof(LogoBase64));
+        OnPropertyChanged(nameof(IsLogoModeNone));
+        OnPropertyChanged(nameof(IsLogoModeAsideData));
+        OnPropertyChanged(nameof(IsLogoModeOnlyLogo));
     }
 
     // --- handlers -----------------------------------------------------------
