@@ -62,7 +62,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 						Margin = new global::Microsoft.UI.Xaml.Thickness(0, 3, 0, 3),
 					};
 					_component_3 = image;
-					image.SetBinding(global::Microsoft.UI.Xaml.Controls.Image.SourceProperty, CreateXBind(ResourceStrings.GetString(-1795129029), item => TryGetInstance_xBind_36(item, out var value) ? (true, value) : (false, null)));
+					image.SetBinding(global::Microsoft.UI.Xaml.Controls.Image.SourceProperty, CreateXBind(ResourceStrings.GetString(-1795129029), item => TryGetInstance_xBind_36(item, out var value) ? (true, value) : (false, null), nameof(ISituationPlanMenuCategoryBindable.UnoIconImage)));
 					global::Uno.UI.FrameworkElementHelper.SetBaseUri(image, baseUri);
 					grid.Children.Add(image);
 
