@@ -20,8 +20,10 @@ public sealed partial class ConductorColorPickerPage : Page, IForceBindingsUpdat
         DataContext = viewModel;
 
         this.InitializeComponent();
-        // Bindings without change paths follow the view model (see ViewModelBindingsRefresher).
-        global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher.Attach(this, () => Bindings?.Update());
+        // Bindings without change paths follow the view model (see ViewModelBindingsRefresher) and
+        // its current custom colour, whose colour button and swatch follow HasColor2 and Color2.
+        var customColorRefresher = new global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher(DispatcherQueue, () => Bindings?.Update());
+        global::Valdator.Ixdevik.UnoPlatform.Util.ViewModelBindingsRefresher.Attach(this, () => { customColorRefresher.Track(ViewModel?.CustomColor); Bindings?.Update(); });
         this.Loaded += OnLoaded;
     }
 
@@ -75,8 +77,6 @@ public sealed partial class ConductorColorPickerPage : Page, IForceBindingsUpdat
             {
                 customColor.Color2 = picked;
             }
-            // The page's bindings follow the view model itself, not the custom colour item.
-            Bindings?.Update();
         }
     }
 }
