@@ -102,9 +102,9 @@ public partial class ConductorColorPickerViewModel : ObservableObject, IConducto
     /// <summary>
     /// Only the editable copy in CustomColor is returned, never the preset itself, so edits made on
     /// the compose tab are what the caller receives. Null when CustomColor is not a
-    /// ConductorColorItemViewModel.
+    /// ConductorColorItemViewModel or has no colour yet (nothing composed).
     /// </summary>
-    public GeleiderKleur? Result => (CustomColor as ConductorColorItemViewModel)?.Model;
+    public GeleiderKleur? Result => CustomColor is ConductorColorItemViewModel { Color1: not null } custom ? custom.Model : null;
 
     [RelayCommand(CanExecute = nameof(CanSelectStandardPreset))]
     private void SelectStandardPreset(IConductorColorItemBindeable? item)
