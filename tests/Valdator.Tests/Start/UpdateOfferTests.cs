@@ -2,13 +2,14 @@ using System;
 using System.IO;
 using System.Net.Http;
 using System.Threading.Tasks;
+using Valdator.Ixdevik.ViewModels;
 using Xunit;
 
 namespace Valdator.Tests.Start;
 
 /// <summary>
-/// The start's update check (StartupChecks.ExecuteAsync) against the admin-centre stand-in given
-/// update packages.
+/// The start's update check (StartupChecks.ExecuteAsync) and the update page's download, against the
+/// admin-centre stand-in given update packages.
 /// </summary>
 [Collection("Start")]
 public class UpdateOfferTests
@@ -45,6 +46,30 @@ public class UpdateOfferTests
         finally
         {
             Array.ForEach(Directory.GetFiles(fixture.UpdateFolder), File.Delete);
+        }
+    }
+
+    [Fact]
+    public async Task AFailedDownloadShowsItsErrorAndGivesTheButtonsBack()
+    {
+        ServiceHost.Reset();
+        ServiceHost.GetServiceRegistry().RegisterInstance<IFileExporter, PackageDownloader>(new PackageDownloader());
+        // A package the stand-in no longer holds: the download answers 404.
+        string version = Guid.NewGuid().ToString("N");
+        var update = new UpdateViewModel { VersionInfo = new UpdateInfo { Version = version, DownloadLink = fixture.Url + "/v1/version/packages/" + version + ".zip" } };
+
+        try
+        {
+            await update.StartUpdateProcessCommand.ExecuteAsync(null);
+
+            Assert.Contains("404", update.ErrorMessage);
+            Assert.True(update.DownloadNotStarted);
+            Assert.True(update.StartUpdateProcessCommand.CanExecute(null));
+            Assert.Null(update.Result);
+        }
+        finally
+        {
+            Directory.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Ixdevik", "Documents", "PdfUploads", version));
         }
     }
 }

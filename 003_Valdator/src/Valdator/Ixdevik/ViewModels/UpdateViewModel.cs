@@ -96,19 +96,26 @@ namespace Valdator.Ixdevik.ViewModels {
             DownloadStarted = true;
             // Work runs on the thread pool; Progress captures no UI context there, so
             // ProgressValue changes are raised from pool threads.
-            await Task.Run(async () => {
-                Progress<int> progress = new Progress<int>(value => {
+            try {
+                await Task.Run(async () => {
+                    Progress<int> progress = new Progress<int>(value => {
 
-                    ProgressValue = value;
+                        ProgressValue = value;
+                    });
+                    // OnShutdown is passed to the download and its negation to the install, so the
+                    // install runs immediately only when not deferred to shutdown.
+                    string updateSetup = await GithubVersionInfoService.DownloadRelease(VersionInfo, OnShutdown, progress);
+
+                    // DownloadStarted takes the install result, so a false result leaves both commands
+                    // enabled.
+                    DownloadStarted = await GithubVersionInfoService.InstallUpdate(!OnShutdown, updateSetup, VersionInfo.Version);
                 });
-                // OnShutdown is passed to the download and its negation to the install, so the
-                // install runs immediately only when not deferred to shutdown.
-                string updateSetup = await GithubVersionInfoService.DownloadRelease(VersionInfo, OnShutdown, progress);
-
-                // DownloadStarted takes the install result, so a false result leaves both commands
-                // enabled.
-                DownloadStarted = await GithubVersionInfoService.InstallUpdate(!OnShutdown, updateSetup, VersionInfo.Version);
-            });
+            } catch (Exception ex) {
+                // A failed download shows its error and gives the buttons back.
+                s_log.Error(nameof(StartUpdateProcess), ex);
+                ErrorMessage = ex.Message;
+                DownloadStarted = false;
+            }
             // A setup handed on ends the dialog with true, as the start waits for.
             if (DownloadStarted) {
                 Result = true;
