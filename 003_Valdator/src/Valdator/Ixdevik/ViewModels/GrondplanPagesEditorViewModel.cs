@@ -407,7 +407,7 @@ public partial class GrondplanPagesEditorViewModel : ObservableObject, IGrondpla
         }
 
         // The maximum is formatted with the invariant culture before it goes into the message.
-        _messageDialogService.ShowMessage(i18n.GrondplanPagesEditor_MaximumPagesReached, new[] { maximum.ToString(CultureInfo.InvariantCulture) }, i18n.GrondplanPagesEditor_Title, MessageButtons.OK, MessageIcon.Information);
+        _messageDialogService.ShowMessage(i18n.GrondplanPagesEditor_MaximumPagesReached + " " + maximum.ToString(CultureInfo.InvariantCulture), i18n.GrondplanPagesEditor_Title, MessageButtons.OK, MessageIcon.Information);
         return false;
     }
 
