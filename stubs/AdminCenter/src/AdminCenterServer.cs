@@ -2,7 +2,8 @@
 // tests on this machine. Licence and lease calls always refuse with 403; the other calls the
 // start makes get the plainest answer the program accepts; the print service's render call makes
 // a plain PDF (PDFsharp, DocumentPdf) of the document it is sent. Given a folder of update
-// packages, it offers the newest one that is newer than the program asking and serves it.
+// packages, it offers the newest one that is newer than the program asking and serves it, with
+// one of its plain pages as the release notes.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -99,8 +100,8 @@ namespace AdminCenter
 
         /// <summary>
         /// The newest package newer than the version the program sends, as the program reads it
-        /// (UpdateInfo): its version and the address this server serves it at; nothing when none
-        /// is newer.
+        /// (UpdateInfo): its version, the address this server serves it at and a plain page of this
+        /// server as its release notes; nothing when none is newer.
         /// </summary>
         private static IResult Offer(HttpRequest request, string updateFolder, string sent)
         {
@@ -110,6 +111,7 @@ namespace AdminCenter
             {
                 version = Path.GetFileNameWithoutExtension(newest.File),
                 downloadLink = $"{request.Scheme}://{request.Host}/v1/version/packages/{Uri.EscapeDataString(Path.GetFileName(newest.File))}",
+                releaseNotesLink = $"{request.Scheme}://{request.Host}/pages/releasenotes",
             });
         }
 
