@@ -1,9 +1,10 @@
 // Stand-in of the admin centre (the licence and website server of the program), for runs and
 // tests on this machine. Licence and lease calls always refuse with 403; the other calls the
 // start makes get the plainest answer the program accepts; the print service's render call makes
-// a plain PDF (PDFsharp, DocumentPdf) of the document it is sent. Given a folder of update
-// packages, it offers the newest one that is newer than the program asking and serves it, with
-// one of its plain pages as the release notes.
+// a plain PDF (PDFsharp, DocumentPdf) of the document it is sent, marked "demo" when unlicensed and
+// protected by the owner password it is sent. Given a folder of update packages, it offers the
+// newest one that is newer than the program asking and serves it, with one of its plain pages as
+// the release notes.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -86,12 +87,14 @@ namespace AdminCenter
 
         /// <summary>
         /// Answers as the print service streams: a "data:" line of progress per page, "data:[DONE]",
-        /// then the result, the PDF in base64.
+        /// then the result, the PDF in base64. A request without the licence summary (the bearer
+        /// token) is unlicensed: its pages get the demo mark.
         /// </summary>
         private static async Task RenderAsync(HttpContext context)
         {
             RenderRequest request = await context.Request.ReadFromJsonAsync<RenderRequest>();
-            byte[] pdf = DocumentPdf.Render(request?.Document, request?.Title);
+            bool unlicensed = string.IsNullOrEmpty(context.Request.Headers.Authorization);
+            byte[] pdf = DocumentPdf.Render(request?.Document, request?.Title, unlicensed, request?.Settings?.RetryReadFile == true, request?.OwnerPassword);
             context.Response.ContentType = "text/event-stream";
             await context.Response.WriteAsync("data:" + JsonSerializer.Serialize(new Dictionary<string, object> { [TypeField] = "page", [ResultType] = 1, [TotalField] = 1 }) + "\n");
             await context.Response.WriteAsync("data:[DONE]\n");
@@ -138,7 +141,18 @@ namespace AdminCenter
         private sealed class RenderRequest
         {
             public string Document { get; set; }
+            public PrintSettings Settings { get; set; }
             public string Title { get; set; }
+            public string OwnerPassword { get; set; }
+        }
+
+        /// <summary>
+        /// The print settings' flag set when the program is not licensed: at most one page of
+        /// each part.
+        /// </summary>
+        private sealed class PrintSettings
+        {
+            public bool RetryReadFile { get; set; }
         }
 
         /// <summary>

@@ -1,9 +1,12 @@
 // Part of the admin-centre stand-in: the print service's rendering, plainly. It lays out the
 // document it is sent (the program's document XML) on pages of the document's paper format, in
-// landscape: a framed page with a title block (installation place, customer, date, page number)
-// and the document's circuits (letter and name), then a framed page per floor-plan page with its
-// title. It does not draw the diagrams themselves. Texts are drawn with a font of this machine
-// (fonts under /usr/share/fonts); without one the pages carry their frames only.
+// landscape, the parts its print settings choose, in the program's order: a framed page with a
+// title block (installation place, customer, date, page number) for the single-line diagram, a
+// framed page per floor-plan page with its title, a page with the document's circuits (letter and
+// name), a page for the materials list. It does not draw the diagrams or the materials. An
+// unlicensed print gets a light "demo" text over each page, as the program's preview. Texts are
+// drawn with a font of this machine (fonts under /usr/share/fonts); without one the pages carry
+// their frames only. An owner password given protects the PDF (none is asked to open it).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -31,7 +34,10 @@ namespace AdminCenter
             ["A0"] = (3370, 2384),
         };
 
-        public static byte[] Render(string documentXml, string title)
+        /// <summary>
+        /// demo marks each page; onePagePerPart (unlicensed) prints at most one floor-plan page.
+        /// </summary>
+        public static byte[] Render(string documentXml, string title, bool demo, bool onePagePerPart, string ownerPassword)
         {
             XElement root = string.IsNullOrEmpty(documentXml) ? new XElement("Document") : XDocument.Parse(documentXml).Root;
             using var pdf = new PdfDocument();
@@ -39,8 +45,7 @@ namespace AdminCenter
             pdf.Info.Subject = root.Name.LocalName;
 
             (double width, double height) = Papers.TryGetValue(Value(root, "Papierformaat") ?? "A4", out var paper) ? paper : Papers["A4"];
-            List<XElement> floorPlans = root.Descendants().Where(e => e.Name.LocalName == "GrondplanPage").ToList();
-            int total = 1 + floorPlans.Count;
+            IEnumerable<XElement> floorPlans = root.Descendants().Where(e => e.Name.LocalName == "GrondplanPage").Take(onePagePerPart ? 1 : int.MaxValue);
 
             XElement klant = root.Elements().FirstOrDefault(e => e.Name.LocalName == "Klant");
             string[] block =
@@ -53,11 +58,31 @@ namespace AdminCenter
             IEnumerable<string> circuits = Kringen(root)
                 .GroupBy(k => k.Value, k => Value(k.Key, "NaamKring"))
                 .Select(g => g.Key + "  " + g.FirstOrDefault(n => !string.IsNullOrWhiteSpace(n)));
-            DrawPage(pdf, width, height, 1, total, block, circuits);
-
-            for (int i = 0; i < floorPlans.Count; i++)
+            // The parts the print screen ticks, under the document's own flags (absent: their default).
+            var pages = new List<(IEnumerable<string> Block, IEnumerable<string> Lines)>();
+            if (Flag(root, "PrintEendraadschema", true))
             {
-                DrawPage(pdf, width, height, i + 2, total, new[] { Value(floorPlans[i], "Titel"), Value(floorPlans[i], "Type") }, Array.Empty<string>());
+                pages.Add((block, Array.Empty<string>()));
+            }
+            if (Flag(root, "PrintSituatieschema", true))
+            {
+                pages.AddRange(floorPlans.Select(p => ((IEnumerable<string>)new[] { Value(p, "Titel"), Value(p, "Type") }, (IEnumerable<string>)Array.Empty<string>())));
+            }
+            if (Flag(root, "PrintLijstKringen", true))
+            {
+                pages.Add((block, circuits));
+            }
+            if (Flag(root, "PrintMateriaallijst", false))
+            {
+                pages.Add((block, Array.Empty<string>()));
+            }
+            for (int i = 0; i < pages.Count; i++)
+            {
+                DrawPage(pdf, width, height, i + 1, pages.Count, pages[i].Block, pages[i].Lines, demo);
+            }
+            if (!string.IsNullOrEmpty(ownerPassword))
+            {
+                pdf.SecuritySettings.OwnerPassword = ownerPassword;
             }
 
             using var stream = new MemoryStream();
@@ -65,7 +90,7 @@ namespace AdminCenter
             return stream.ToArray();
         }
 
-        private static void DrawPage(PdfDocument pdf, double width, double height, int number, int total, IEnumerable<string> block, IEnumerable<string> lines)
+        private static void DrawPage(PdfDocument pdf, double width, double height, int number, int total, IEnumerable<string> block, IEnumerable<string> lines, bool demo)
         {
             PdfPage page = pdf.AddPage();
             page.Width = XUnit.FromPoint(width);
@@ -78,6 +103,18 @@ namespace AdminCenter
             if (!HasFont)
             {
                 return;
+            }
+
+            if (demo)
+            {
+                var mark = new XFont("DejaVu Sans", 48, XFontStyleEx.Bold);
+                for (double row = 0, markY = 48; markY < height; row++, markY += 60)
+                {
+                    for (double markX = row % 2 * -80; markX < width; markX += 160)
+                    {
+                        graphics.DrawString("demo", mark, XBrushes.LightGray, markX, markY);
+                    }
+                }
             }
 
             var font = new XFont("DejaVu Sans", 9);
@@ -152,6 +189,14 @@ namespace AdminCenter
         private static string Letter(int number)
         {
             return (number >= 26 ? Letter(number / 26 - 1) : string.Empty) + (char)('A' + number % 26);
+        }
+
+        /// <summary>
+        /// A flag of the document under name; absent (the serializer leaves out a default) gives absent.
+        /// </summary>
+        private static bool Flag(XElement element, string name, bool absent)
+        {
+            return bool.TryParse(Value(element, name), out bool flag) ? flag : absent;
         }
 
         /// <summary>
