@@ -59,7 +59,7 @@ namespace Valdator.Ixdevik.Editors
         /// </summary>
         public GeleiderKleurModelView Copy()
         {
-            return new GeleiderKleurModelView(ObjectCopier.CopyOverXml(Model));
+            return new GeleiderKleurModelView(XmlCloner.CloneViaXml(Model));
         }
 
         public string KleurTekst
@@ -120,9 +120,9 @@ namespace Valdator.Ixdevik.Editors
         }
 
         /// <summary>
-        /// Maps a GDI+ colour to WPF channel by channel, keeping alpha.
+        /// Maps a model colour to WPF channel by channel, keeping alpha.
         /// </summary>
-        private Color ConvertColor(System.Drawing.Color color)
+        private Color ConvertColor(Valdator.Drawing.Color color)
         {
             return Color.FromArgb(color.A, color.R, color.G, color.B);
         }
@@ -162,7 +162,7 @@ namespace Valdator.Ixdevik.Editors
             }
         }
 
-        public System.Drawing.Color? Kleur1
+        public Valdator.Drawing.Color? Kleur1
         {
             get { return Model.Kleur1; }
             set
@@ -177,7 +177,7 @@ namespace Valdator.Ixdevik.Editors
         /// <summary>
         /// Also raises both HasValue flags, since they are derived from Kleur2.
         /// </summary>
-        public System.Drawing.Color? Kleur2
+        public Valdator.Drawing.Color? Kleur2
         {
             get { return Model.Kleur2; }
             set

@@ -2,7 +2,7 @@ namespace Valdator.Ixdevik.WinForms
 {
     using System.Windows.Forms;
 
-    using Valdator.Ixdevik.Authorization.Online;
+    using DeviceInfo = Valdator.Ixdevik.Authorization.Online.DeviceInfo;
 
     /// <summary>
     /// Wraps Windows.Forms.SystemInformation in order to isolate the dependency of Windows.Forms.
