@@ -21,8 +21,8 @@ public sealed partial class DocumentPrinter2
     }
 
     /// <summary>
-    /// The installer whose details are printed: for a licensee the licence's installer (or one named
-    /// by the "your details" text when the licence names none), otherwise the document's.
+    /// The installer whose details are printed: for a licensee the licence's installer (or
+    /// the "your details" text when the licence names none), otherwise the document's.
     /// </summary>
     private string? GetInstallateurSectionText(out Installateur? printInst)
     {
@@ -34,8 +34,13 @@ public sealed partial class DocumentPrinter2
 
         if (_document.Installateur.IsLicentienemer)
         {
-            printInst = _licenceHelper.GetInstaller()
-                ?? new Installateur { Naam = _localizer.GetString(ResourceStrings.GetString(-1794906838), _document.Taal) };
+            printInst = _licenceHelper.GetInstaller();
+            if (printInst is null)
+            {
+                // Only the text: a model object made here would record its name in the undo history,
+                // from the preview's worker thread.
+                return _localizer.GetString(ResourceStrings.GetString(-1794906838), _document.Taal);
+            }
         }
         else
         {

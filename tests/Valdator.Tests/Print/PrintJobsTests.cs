@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using ClosedXML.Excel;
 using Valdator.Ixdevik.Export;
 using Valdator.Ixdevik.Model;
+using Valdator.Ixdevik.Rendering.Printing;
 using Valdator.Ixdevik.UnoPlatform.Uno;
 using Valdator.Ixdevik.ViewModels;
 using Valdator.Math;
@@ -60,6 +61,24 @@ public class PrintJobsTests : IDisposable
         byte[] pdf = File.ReadAllBytes(Path.Combine(m_folder, "plan.pdf"));
         Assert.Equal("%PDF", Encoding.ASCII.GetString(pdf, 0, 4));
         Assert.Equal(Path.Combine(m_folder, "plan.pdf"), files.Opened);
+    }
+
+    [Fact]
+    public void PreviewLeavesTheUndoHistoryAsItWas()
+    {
+        PrintJobs.RegisterDrawing();
+        Document document = Plan();
+        document.Installateur.IsLicentienemer = true;
+        ServiceHost.GetServiceRegistry().RegisterInstance<ITextStore, DerivedMarker>(new DerivedMarker());
+        Valdator.Ixdevik.Globals.UndoEngine.Reset();
+        var factory = ServiceHost.GetServiceLocator().GetRequiredService<IBrushFactory>();
+        int pages = 0;
+
+        // Unlicensed, as the preview's worker thread draws it: the title block names no licence installer.
+        new DocumentPrinter(new PrintSettings().ApplyPaperFormat(document.Papierformaat)).Print(document, (w, h) => factory.ReadMatrix(factory.CreateBitmapSized((int)w, (int)h)), () => pages++);
+
+        Assert.True(pages > 0);
+        Assert.False(Valdator.Ixdevik.Globals.UndoEngine.CanUndo);
     }
 
     [Fact]
