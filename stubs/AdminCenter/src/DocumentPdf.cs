@@ -2,7 +2,7 @@
 // document it is sent (the program's document XML) on pages of the document's paper format, in
 // landscape, the parts its print settings choose, in the program's order: a framed page with a
 // title block (installation place, customer, date, page number) for the single-line diagram, a
-// framed page per floor-plan page with its title, a page with the document's circuits (letter and
+// framed page per floor-plan page with its title, a page with the document's circuits, if any (letter and
 // name), a page for the materials list. It does not draw the diagrams or the materials. An
 // unlicensed print gets a light "demo" text over each page, as the program's preview. Texts are
 // drawn with a font of this machine (fonts under /usr/share/fonts); without one the pages carry
@@ -68,7 +68,7 @@ namespace AdminCenter
             {
                 pages.AddRange(floorPlans.Select(p => ((IEnumerable<string>)new[] { Value(p, "Titel"), Value(p, "Type") }, (IEnumerable<string>)Array.Empty<string>())));
             }
-            if (Flag(root, "PrintLijstKringen", true))
+            if (Flag(root, "PrintLijstKringen", true) && circuits.Any())
             {
                 pages.Add((block, circuits));
             }
