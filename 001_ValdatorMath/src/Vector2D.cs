@@ -2,6 +2,7 @@ namespace Valdator.Math;
 
 using System.Drawing;
 using System.Runtime.Serialization;
+using System.Xml.Serialization;
 
 /// <summary>
 /// A point or displacement in the plane. Rotation is the angle in radians from the +X axis
@@ -39,8 +40,10 @@ public struct Vector2D
     public float Magnitude => MathF.Sqrt(MagnitudeSquared);
 
     /// <summary>
-    /// In (-π, π]. Setting it turns the vector and keeps its magnitude.
+    /// In (-π, π]. Setting it turns the vector and keeps its magnitude. Kept out of the document's
+    /// XML, which holds X and Y only.
     /// </summary>
+    [XmlIgnore]
     public float Rotation
     {
         get => MathF.Atan2(Y, X);

@@ -74,7 +74,7 @@ public class DocumentFileTests : IDisposable
         page.GrondplanElementen.Add(new Deur { P1 = new Vector2D(1000f, 0f), P2 = new Vector2D(1900f, 0f) });
         var symbool = new Lichtpunt();
         document.AddLooseNode(symbool);
-        page.GrondplanNodes.Add(new GrondplanNode { NodeId = symbool.Id, Position = new Vector2D(2000f, 1500f) });
+        page.GrondplanNodes.Add(new GrondplanNode { NodeId = symbool.Id, Position = new Vector2D(11700f, 2500f) });
         // The underlay as an older file holds it, its bytes inline; registering moves them into the
         // document's shared contents.
         var onderlegger = new SvgElement

@@ -66,6 +66,13 @@ public class UpdateOfferTests
             Assert.True(update.DownloadNotStarted);
             Assert.True(update.StartUpdateProcessCommand.CanExecute(null));
             Assert.Null(update.Result);
+
+            // A second try shows no error of the first while its download runs.
+            string? errorWhileStarted = "";
+            update.PropertyChanged += (_, e) => { if (e.PropertyName == nameof(update.DownloadStarted) && update.DownloadStarted) errorWhileStarted = update.ErrorMessage; };
+            await update.StartUpdateProcessCommand.ExecuteAsync(null);
+            Assert.Null(errorWhileStarted);
+            Assert.Contains("404", update.ErrorMessage);
         }
         finally
         {

@@ -92,7 +92,8 @@ namespace Valdator.Ixdevik.ViewModels {
         /// </summary>
         [RelayCommand(CanExecute =nameof(DownloadNotStarted))]
         private async Task StartUpdateProcess() {
-            // Shows the progress while the download runs.
+            // Shows the progress while the download runs, without the error of an earlier try.
+            ErrorMessage = null;
             DownloadStarted = true;
             // Work runs on the thread pool; Progress captures no UI context there, so
             // ProgressValue changes are raised from pool threads.
