@@ -228,17 +228,17 @@ namespace App.Presentation
                     }
                     else
                     {
-                        if (item.Kleur2 == null && color.Kleur2 != null==false)
+                        if ((item.Kleur2 == null) != (color.Kleur2 == null))
                         {
-                            return true;
+                            return false;
                         }
                     }
                 }
                 // Each color is converted to the platform type before comparing, so values are
                 // compared in the same type.
-                if ((item.Kleur1.Value==color.Kleur1.Value.ToPlatform()))
+                if (item.Kleur1 == null || (item.Kleur1.Value==color.Kleur1.Value.ToPlatform()))
                 {
-                    if ((item.Kleur2.Value==color.Kleur2.Value.ToPlatform()))
+                    if (item.Kleur2 == null ? color.Kleur2 == null : (color.Kleur2 != null && item.Kleur2.Value==color.Kleur2.Value.ToPlatform()))
                     {
                         return (item.KleurTekst==color.KleurTekst);
                     }
