@@ -33,6 +33,8 @@ namespace App.Presentation
 
         private System.ComponentModel.BackgroundWorker m_dlWorker = new System.ComponentModel.BackgroundWorker();
 
+        private bool m_bRestartWorker;
+
         public GroundPlanPagesView()
         {
             this.InitializeComponent();
@@ -72,6 +74,14 @@ namespace App.Presentation
                 }
             });
             this.m_dlWorker.ProgressChanged += new ProgressChangedEventHandler(this.OnThumbnailProgressChanged);
+            this.m_dlWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler((sender, e) =>
+            {
+                if (this.m_bRestartWorker)
+                {
+                    this.m_bRestartWorker = false;
+                    this.m_dlWorker.RunWorkerAsync();
+                }
+            });
 
             this.Unloaded += new RoutedEventHandler((sender, e) =>
             {
@@ -256,11 +266,15 @@ namespace App.Presentation
 
             this.UpdatePageIndices();
 
-            // A worker still busy from an earlier document is not restarted, so this document's
-            // thumbnails may not be rendered.
+            // A worker still busy from an earlier document is run again once it completes, so this
+            // document's thumbnails are rendered.
             if (!this.m_dlWorker.IsBusy)
             {
                 this.m_dlWorker.RunWorkerAsync();
+            }
+            else
+            {
+                this.m_bRestartWorker = true;
             }
         }
 
@@ -452,6 +466,11 @@ namespace App.Presentation
             base.Dispatcher.BeginInvoke(new System.Action(() =>
             {
                 if (e.ListChangedType != ListChangedType.ItemAdded)
+                {
+                    return;
+                }
+
+                if (e.NewIndex < 0 || e.NewIndex >= this.m_mGrondplanPagesViewModel.GrondplanPages.Count)
                 {
                     return;
                 }
