@@ -117,7 +117,7 @@ public abstract partial class BomBuilder<T_Item, T_Generator>
                                 sb.Append(asch.VerliesstroomschakelaarType);
                             }
                             sb.Append(", ");
-                            sb.Append('Δ'); sb.Append(asch.VerliesStroomsterkte); sb.Append("BomOmschr_mA");
+                            sb.Append('Δ'); sb.Append(asch.VerliesStroomsterkte); sb.Append(Local("BomOmschr_mA"));
                         }
                         else
                         {
