@@ -134,6 +134,14 @@ public sealed class DocumentCache : IRemoteLoader
                 Task<CableLabel> started = RefreshAndCacheAsync(kind, getUrl, vTag);
                 _inFlight[flightKey] = started;
                 t                    = started;
+                started.ContinueWith(_ =>
+                {
+                    lock (_inFlightGate)
+                    {
+                        if (_inFlight.TryGetValue(flightKey, out Task<CableLabel> current) && current == started)
+                            _inFlight.Remove(flightKey);
+                    }
+                }, TaskScheduler.Default);
             }
         }
 
