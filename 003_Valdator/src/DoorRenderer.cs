@@ -100,7 +100,7 @@ internal sealed class DoorRenderer : ElementHolder<Deur>
                 // Flips the arrow for right-sliding doors; state is restored below so the
                 // transforms do not leak into later elements.
                 if (GetElement().Type == DeurType.SchuifdeurRechts)
-                    deviceContext.Scale(-1f, 1.1f);
+                    deviceContext.Scale(-1f, 1f);
                 num1 = 30f;
                 num6 = 50f;
                 num5 = 250f;
