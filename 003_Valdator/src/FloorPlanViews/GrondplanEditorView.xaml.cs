@@ -136,7 +136,7 @@ namespace FloorPlanViews {
             var original = value;
             // work on a copy of the document and drop its dangling nodes
             this.document = ObjectCopier.CopyOverXml<Valdator.Ixdevik.Model.Document>(original);
-            this.document.CleanupDanglingGrondplanNodes();
+            this.document?.CleanupDanglingGrondplanNodes();
             this.viewModel.GrondplanPages.Clear();
             this.viewModel.GrondplanPages.Add(null);
             if (((this.document != null) && (this.document.Grondplan != null) && (this.document.Grondplan.Pages != null) && (original != null) && (original.Grondplan != null) && (original.Grondplan.Pages != null) && (original.Grondplan.Pages.Count == this.document.Grondplan.Pages.Count))) {
