@@ -171,11 +171,10 @@ public sealed partial class WireColorSelectorView : UserControl
 		{
 			return false;
 		}
-		// When both second colours are missing, the first colours are not compared and the text is
-		// not checked.
+		// When both second colours are missing, only the first colours and the text are compared.
 		if (!h.Kleur2.HasValue && !m.Kleur2.HasValue)
 		{
-			return true;
+			return h.Kleur1 == m.Kleur1?.ToPlatform() && h.KleurTekst == m.KleurTekst;
 		}
 		// Text is only compared once both colour pairs are equal.
 		if (h.Kleur1 == m.Kleur1?.ToPlatform() && h.Kleur2 == m.Kleur2?.ToPlatform())
