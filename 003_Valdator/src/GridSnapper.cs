@@ -9,12 +9,12 @@ internal sealed class GridSnapper
     public static Vector2D SnapToGrid(Vector2D point, float gridSize)
     {
         float x = (float)(System.Math.Floor(point.X / gridSize) * gridSize);
-        if (point.X % gridSize > gridSize / 2f)
+        if (point.X - x > gridSize / 2f)
         {
             x += gridSize;
         }
         float y = (float)(System.Math.Floor(point.Y / gridSize) * gridSize);
-        if (point.Y % gridSize > gridSize / 2f)
+        if (point.Y - y > gridSize / 2f)
         {
             y += gridSize;
         }
