@@ -288,9 +288,9 @@ public sealed partial class TrapRenderer
 
         long fingerprint = ComputeConnectionFingerprint(trappen);
         cache = connectionRenderCache;
-        // Both the count and the hash must match. A reused instance therefore holds stale TrapPair
-        // references only if the stair coordinates are identical.
-        if (cache != null && cache.TrapCount == trappen.Count && cache.Hash == fingerprint)
+        // The count, the hash and the stair instances must all match, so a reused entry never holds
+        // stale TrapPair references.
+        if (cache != null && cache.TrapCount == trappen.Count && cache.Hash == fingerprint && SameTrapInstances(cache.Traps, trappen))
         {
             return cache;
         }
@@ -310,6 +310,7 @@ public sealed partial class TrapRenderer
         var result = new ConnectionCache();
         result.TrapCount = trappen.Count;
         result.Hash = fingerprint;
+        result.Traps = new System.Collections.Generic.List<Trap>(trappen);
         result.Connections = connections;
         result.ConnectionLookup = connectionsByTrapAndSide;
         connectionRenderCache = result;
@@ -334,6 +335,24 @@ public sealed partial class TrapRenderer
         }
 
         return hash;
+    }
+
+    private static bool SameTrapInstances(System.Collections.Generic.List<Trap> cached, System.Collections.Generic.List<Trap> current)
+    {
+        if (cached == null || cached.Count != current.Count)
+        {
+            return false;
+        }
+
+        for (int i = 0; i < cached.Count; i++)
+        {
+            if (!ReferenceEquals(cached[i], current[i]))
+            {
+                return false;
+            }
+        }
+
+        return true;
     }
 
     private static long ComputeConnectionFingerprint(System.Collections.Generic.List<Trap> traps)
@@ -556,6 +575,7 @@ public sealed partial class TrapRenderer
     {
         public int TrapCount;
         public long Hash;
+        public System.Collections.Generic.List<Trap> Traps;
         public System.Collections.Generic.List<TrapPair> Connections;
         public System.Collections.Generic.Dictionary<(Trap, bool), TrapPair> ConnectionLookup;
     }
