@@ -55,6 +55,7 @@ public sealed class PaletteCache : IRenderPalette
     private static Dictionary<float, TextStyle> textFontCache = new Dictionary<float, TextStyle>();
     private static Dictionary<float, TextStyle> lightFontCache = new Dictionary<float, TextStyle>();
     private static Dictionary<float, TextStyle> boldFontCache = new Dictionary<float, TextStyle>();
+    private static float fontCacheSchaal = float.NaN;
 
     private static Dictionary<Valdator.Drawing.Color, Dictionary<float, IStyleProvider>> outlinePenCache = new Dictionary<Valdator.Drawing.Color, Dictionary<float, IStyleProvider>>();
     private static Dictionary<Valdator.Drawing.Color, Dictionary<float, IStyleProvider>> altOutlinePenCache = new Dictionary<Valdator.Drawing.Color, Dictionary<float, IStyleProvider>>();
@@ -98,10 +99,18 @@ public sealed class PaletteCache : IRenderPalette
     /// </summary>
     private TextStyle GetCachedFont(IDictionary<float, TextStyle> cache, IDrawingContext d, string fontNaam, float benodigdeDikte, bool geenHoverEffect, Func<string, float, TextStyle> maakFont)
     {
-        float grootte = this.ScaledSize(d, geenHoverEffect, benodigdeDikte);
+        float schaal = this.SchaalOpdracht(d, geenHoverEffect);
+        if (!geenHoverEffect && schaal != fontCacheSchaal)
+        {
+            textFontCache.Clear();
+            lightFontCache.Clear();
+            boldFontCache.Clear();
+            fontCacheSchaal = schaal;
+        }
+        float grootte = benodigdeDikte * schaal;
 
-        // Float keys match only on exact equality. Each distinct scale factor adds a new entry, so
-        // the cache grows with every new zoom level.
+        // Float keys match only on exact equality. A change in the measured scale factor empties
+        // the font caches, so entries of earlier zoom levels are not kept.
         if (cache.ContainsKey(grootte)) return cache[grootte];
 
         var font = maakFont.Invoke(fontNaam, grootte);
@@ -309,17 +318,17 @@ public sealed class PaletteCache : IRenderPalette
     }
     public IStyleProvider PaintForWidth(float schaal)
     {
-        // The width follows the inverse of the scale: schaal 4 gives 0.25. Each distinct scale
-        // adds its own cached pen.
-        return this.OutlinePen(IRenderPalette.ShadowStroke, 1f / schaal);
+        // The width follows the inverse of the scale: schaal 4 gives 0.25. Each call creates a
+        // new pen.
+        return resources.CreateOutline(IRenderPalette.ShadowStroke, 1f / schaal);
     }
     public IStyleProvider PaintForSize(float schaal)
     {
-        return this.OutlinePen(IRenderPalette.ShadowStroke, 2f / schaal);
+        return resources.CreateOutline(IRenderPalette.ShadowStroke, 2f / schaal);
     }
     public IStyleProvider PaintForLevel(float schaal)
     {
-        return this.OutlinePen(IRenderPalette.ShadowStroke, 4f / schaal);
+        return resources.CreateOutline(IRenderPalette.ShadowStroke, 4f / schaal);
     }
     public BrushHandle BaseOutline()
     {
@@ -387,7 +396,7 @@ public sealed class PaletteCache : IRenderPalette
     public IStyleProvider PaintForSegmentWidth(Valdator.Drawing.Color k, TwoPointGrondplanElement den, float schaal)
     {
         float sqsDkt = 2f / schaal;
-        return this.OutlinePen(k, sqsDkt);
+        return resources.CreateOutline(k, sqsDkt);
     }
     public BrushHandle OutlineForSegment(Valdator.Drawing.Color k, TwoPointGrondplanElement den)
     {
@@ -407,7 +416,7 @@ public sealed class PaletteCache : IRenderPalette
             schaal = 1f;
         }
         float dikte = 0.25f / schaal;
-        return this.OutlinePen(k, dikte);
+        return resources.CreateOutline(k, dikte);
     }
     public IStyleProvider PaintForEdge(Valdator.Drawing.Color k, TwoPointGrondplanElement den)
     {
