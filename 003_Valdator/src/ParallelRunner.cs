@@ -12,6 +12,12 @@ public static class ParallelRunner
 	/// </summary>
 	private static readonly SemaphoreSlim throttle = new SemaphoreSlim(GetDegreeOfParallelism(), GetDegreeOfParallelism());
 
+	/// <summary>
+	/// True while the current thread runs an action that holds a slot of the shared limit.
+	/// </summary>
+	[ThreadStatic]
+	private static bool insideAction;
+
 	public static int GetDegreeOfParallelism()
 	{
 		// Never below 1, so the semaphore always has a slot.
@@ -22,8 +28,8 @@ public static class ParallelRunner
 	{
 		ArgumentNullException.ThrowIfNull(items, "items");
 		ArgumentNullException.ThrowIfNull(action, "action");
-		// Fewer than two items or a single processor run in order on the calling thread.
-		if (items.Count < 2 || GetDegreeOfParallelism() < 2)
+		// Fewer than two items, a single processor or a call from inside an action run in order on the calling thread.
+		if (items.Count < 2 || GetDegreeOfParallelism() < 2 || insideAction)
 		{
 			foreach (T item in items)
 			{
@@ -37,12 +43,15 @@ public static class ParallelRunner
 		}, (Action<T>)delegate(T item)
 		{
 			ParallelRunner.throttle.Wait();
+			bool wasInside = insideAction;
+			insideAction = true;
 			try
 			{
 				action(item);
 			}
 			finally
 			{
+				insideAction = wasInside;
 				ParallelRunner.throttle.Release();
 			}
 		});
