@@ -134,9 +134,9 @@ public sealed class SceneDrawer
 		new NodeRenderer(new System.Collections.ObjectModel.Collection<Node>(selection.RootNodes), selection.RenderNaamKring, false, options.GetScale()).Draw(context, options.GetOption().RenderScale, false, palette);
 		if (options.GetEnabled())
 		{
-			if (selection.Layouter is INodeIterator guideLayouter)
+			if (selection.Layouter is INodeIterator guideLayouter && selection.RootNodes != null && selection.RootNodes.Count > 0)
 			{
-				// Assumes at least one root node, as RootNodes[0] is read without a check.
+				// Guides are drawn only when there is at least one root node; only the first root is used.
 				IEnumerable<float> guidePositions = guideLayouter.IterateNodeValues(selection.RootNodes[0], context, false);
 				using (StrokeStyle guideLineStyle = palette.EmptyBrush())
 				{
