@@ -24,11 +24,11 @@ public sealed partial class SvgProcessor : IByteTransformer
         using var reader = new StreamReader(stream, System.Text.Encoding.UTF8);
         var svgContent = reader.ReadToEnd();
 
-        // Drop everything after the first closing marker of the document.
+        // Drop everything after the last closing marker of the document.
         var terminator = ResourceStrings.GetString(-1794985148);
-        // Only the first match counts, compared without regard to case. Anything after it is
+        // Only the last match counts, compared without regard to case. Anything after it is
         // dropped so that trailing bytes cannot make the parse fail.
-        var endIdx = svgContent.IndexOf(terminator, StringComparison.OrdinalIgnoreCase);
+        var endIdx = svgContent.LastIndexOf(terminator, StringComparison.OrdinalIgnoreCase);
         if (endIdx >= 0)
             svgContent = svgContent.Substring(0, endIdx + terminator.Length);
 
@@ -130,12 +130,11 @@ public sealed partial class SvgProcessor : IByteTransformer
         classes.AddRange(GetAncestorClasses(textEl));
 
         // Classes are listed as the element's own first, then each ancestor from nearest to
-        // farthest. Because every match overwrites the previous one, the style found last in that
-        // order is the one used.
+        // farthest. The first style found in that order is the one used.
         TextStyle? style = null;
         foreach (var cls in classes)
         {
-            if (styles.TryGetValue(cls, out var found))
+            if (style is null && styles.TryGetValue(cls, out var found))
                 style = found;
         }
 
