@@ -153,7 +153,7 @@ public sealed class TwoPointDrawingTool : InteractionBase
         rectangleList.Add(rectangle2D2);
         // Once typed input completes, the endpoint is kept as the start of the next element and
         // the element is committed.
-        if (_elementEditor.IsReplacingFirstKey())
+        if (key == '\r' && _elementEditor.IsReplacingFirstKey())
         {
           _previousP2 = new Vector2D?(_elementEditor.GetEditedElement().P2);
           CommitElement();
