@@ -351,12 +351,11 @@ public struct Color
 		// Un-premultiply color for the final output
 		if (out_a > 0.0)
 		{
-			// The channels are clamped before division, so a small alpha can push the result above
-			// 1. For example, r 0.5 with a 0.25 gives 2.0. When alpha is 0, the colour is kept
-			// premultiplied.
-			out_r /= out_a;
-			out_g /= out_a;
-			out_b /= out_a;
+			// A small alpha can push the quotient above 1, for example r 0.5 with a 0.25 gives 2.0,
+			// so each result is capped at 1. When alpha is 0, the colour is kept premultiplied.
+			out_r = System.Math.Min(out_r / out_a, 1);
+			out_g = System.Math.Min(out_g / out_a, 1);
+			out_b = System.Math.Min(out_b / out_a, 1);
 		}
 
 		// Convert back to byte (0-255)
