@@ -54,9 +54,9 @@ namespace Valdator.Ixdevik.BOM
 
             // Number of minimum-width columns that fit, counting one fewer gap than columns; e.g.
             // 180 mm wide gives (180+3)/(120+3) = 1 column.
-            int kolomsPerPagina = (int)((printableAreaMm.Width + c_marginBetweenColumns) / (c_minWidthColumn + c_marginBetweenColumns));
+            int kolomsPerPagina = System.Math.Max(1, (int)((printableAreaMm.Width + c_marginBetweenColumns) / (c_minWidthColumn + c_marginBetweenColumns)));
             // Spreads the free width evenly; with 1 column it is the full printable width. If
-            // fewer than 120 mm are printable, the column count is 0 and this divides by zero.
+            // fewer than 120 mm are printable, one column of the full printable width is used.
             float wKolom = (printableAreaMm.Width - c_marginBetweenColumns * (kolomsPerPagina - 1)) / kolomsPerPagina;
 
             int page = 0;
