@@ -253,7 +253,8 @@ namespace Valdator.Ixdevik.Backups
                     BackupThreadData data = null;
                     lock (m_backupTasksLock)
                     {
-                        data = m_backupTasks.Dequeue();
+                        if (m_backupTasks.Count > 0)
+                            data = m_backupTasks.Dequeue();
                         // The event stays set while tasks remain, so the loop drains the queue
                         // without waiting.
                         if (m_backupTasks.Count == 0)
