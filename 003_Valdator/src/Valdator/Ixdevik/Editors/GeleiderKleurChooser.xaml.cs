@@ -48,7 +48,7 @@ namespace Valdator.Ixdevik.Editors
                 // Returns the working copy in Custom, not the list item, so edits on the custom
                 // tab never change the predefined colours. Null until a selection or GeleiderKleur
                 // assignment has run.
-                return m_dataContext.Custom.Model;
+                return m_dataContext.Custom == null ? null : m_dataContext.Custom.Model;
             }
 
             set
