@@ -337,6 +337,10 @@ namespace Valdator.Ixdevik
 					// Werk de totale area van dit nodeschema bij.
 					area = Utilities.MergeRectangles(area.Value, newChildArea);
 				}
+				else
+				{
+					area = Utilities.MergeRectangles(area.Value, newChildArea);
+				}
 
 				// This runs after the overlap merge, so the earthing node is moved after it has
 				// already been added to area.
