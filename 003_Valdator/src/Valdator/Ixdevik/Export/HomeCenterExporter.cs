@@ -81,6 +81,8 @@ namespace Valdator.Ixdevik.Export
                     float scaleY = renderPageWorld == null || renderPageWorld.Height == 0 ? 1 : (imageSize.Height - pageMarginInPixels) / renderPageWorld.Height;
                     float scale = System.Math.Min(scaleX, scaleY);
 
+                    graphics.Dispose();
+                    bitmap.Dispose();
                     var bitmap2 = new Bitmap(imageSize.Width, imageSize.Height);
                     graphics = Graphics.FromImage(bitmap2);
                     Utilities.SetGraphicsRenderingModeHighQuality(graphics);
@@ -108,6 +110,7 @@ namespace Valdator.Ixdevik.Export
                         PrintWɑtermɑrk(authorizationCenter, resourceStore, graphics, imageSize);
                     }
                     // Opaque white becomes transparent, as in the single-image export.
+                    graphics.Dispose();
                     var bitmap3 = new Bitmap(bitmap2.Width, bitmap2.Height);
                     graphics = Graphics.FromImage(bitmap3);
                     System.Drawing.Imaging.ImageAttributes imageAttr = new System.Drawing.Imaging.ImageAttributes();
@@ -120,6 +123,10 @@ namespace Valdator.Ixdevik.Export
                        0, 0, bitmap2.Width, bitmap2.Height, GraphicsUnit.Pixel, imageAttr);
                     var pageImageFilename = string.Format("{0}p{1}.png", scaleDirectory, pageNr);
                     bitmap3.Save(pageImageFilename, System.Drawing.Imaging.ImageFormat.Png);
+                    graphics.Dispose();
+                    imageAttr.Dispose();
+                    bitmap2.Dispose();
+                    bitmap3.Dispose();
 
                     // Uses the same scale and offsets as the render, so the written X/Y are pixel
                     // coordinates in this image size.
