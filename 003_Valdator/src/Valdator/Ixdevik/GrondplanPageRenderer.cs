@@ -89,7 +89,7 @@ namespace Valdator.Ixdevik
 					renderScale = System.Math.Min(renderScale, maxScale.Value);
 				}
 				// Create bitmap large enough for content
-				bmp = new Bitmap((int)(contentBoundingBox.Width * renderScale), (int)(contentBoundingBox.Height * renderScale), PixelFormat.Format32bppArgb);
+				bmp = new Bitmap(System.Math.Max(1, (int)(contentBoundingBox.Width * renderScale)), System.Math.Max(1, (int)(contentBoundingBox.Height * renderScale)), PixelFormat.Format32bppArgb);
 			}
 
 			g = Graphics.FromImage(bmp);
