@@ -52,7 +52,7 @@ namespace Valdator.Ixdevik.Model
         public override bool CanBeAddedAsSatelliteOnly => true;
         [XmlIgnore]
         [Browsable(false)]
-        [ProtoMember(30001)]
+        [ProtoIgnore]
         public BaseMark Buddy
         {
             get => m_buddy;
