@@ -45,6 +45,7 @@ namespace Valdator.Ixdevik.Model
         private DomoticaFunctie m_domoticaFunctie = DomoticaFunctie.Output;
         [DefaultValue(DomoticaFunctie.Output)]
         [XmlAttribute]
+        [ProtoMember(18007)]
         [LocalizedCategory("Text.Model.CustomNode")]
         [TranslatedDisplayName("Text.Model.DomoticaFunctie")]
         public DomoticaFunctie DomoticaFunctie
@@ -56,6 +57,7 @@ namespace Valdator.Ixdevik.Model
         private int m_aantal = 1;
         [DefaultValue(1)]
         [XmlAttribute]
+        [ProtoMember(18008)]
         [TypeConverter(typeof(Converters.EmptyIs1IntConverter))]
         [LocalizedCategory("Text.Model.CustomNode")]
         [TranslatedDisplayName("Text.Model.Aantal")]
