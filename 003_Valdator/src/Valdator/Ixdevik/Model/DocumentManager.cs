@@ -38,7 +38,7 @@ public class DocumentManager
 
 
 		/* Controleer of de parent Start of BewakingsCircuit is, want sommige nodes mogen hier wel onder */
-		var hasBewakingsCircuit = false;
+		var hasBewakingsCircuit = parent is Verdeelbord;
 
 		// Walks the ancestors upward and stops at the first StartNode, so a Verdeelbord above the
 		// StartNode does not count.
