@@ -399,6 +399,7 @@ namespace Valdator.Ixdevik.Model
             m_selectionBottom_ModelSpace = other.m_selectionBottom_ModelSpace;
             m_uniformColor = other.m_uniformColor;
             m_layout = other.m_layout;
+            m_gespiegeld = other.m_gespiegeld;
             // The handler is detached while the layers are copied, so the copy does not invalidate
             // once per item.
             m_disabledLayers.ListChanged -= DisabledLayers_ListChanged;
