@@ -99,6 +99,7 @@ namespace Valdator.Ixdevik.Model
                 // value clears it.
                 if (!string.IsNullOrEmpty(value) && File.Exists(value))
                 {
+                    PathGuard.ValidateFileName(value, nameof(value));
                     var imageBytes = File.ReadAllBytes(value);
                     this.m_imageAsBase64 = Convert.ToBase64String(imageBytes);
                     this.m_image = AppUtilities.DeserializeFromBase64(this.m_imageAsBase64);
