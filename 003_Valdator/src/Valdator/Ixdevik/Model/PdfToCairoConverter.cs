@@ -224,7 +224,8 @@ namespace Valdator.Ixdevik.Model
 					return null;
 
 				// Stdout is read to the end before WaitForExit so a full pipe cannot block the
-				// child. Stderr is redirected but never read.
+				// child. Stderr is drained in the background for the same reason.
+				_ = process.StandardError.ReadToEndAsync();
 				var stdout = process.StandardOutput.ReadToEnd();
 				process.WaitForExit();
 				if (process.ExitCode != 0)
