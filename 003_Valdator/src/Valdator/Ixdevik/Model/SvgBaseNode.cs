@@ -175,9 +175,14 @@ namespace Valdator.Ixdevik.Model
 
 		public override void CreateBitmapFull()
 		{
-			// Assumes CreateModel leaves a renderer; an empty renderer here would throw.
+			// Without a renderer no image is made and the load is marked as failed.
 			CreateModel();
-			BitmapFull = m_svgRenderer.Render(UniformColor);
+			BitmapFull = m_svgRenderer?.Render(UniformColor);
+			if (BitmapFull == null)
+			{
+				s_log.Warn("CreateBitmapFull: " + FileName + ": geen model.");
+				MarkLoadFailed();
+			}
 		}
 
 		protected override void CreateBitmapSelection()
