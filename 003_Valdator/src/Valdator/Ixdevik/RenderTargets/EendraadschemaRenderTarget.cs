@@ -751,7 +751,7 @@ namespace Valdator.Ixdevik.RenderTargets
 
                 foreach (Node node in addedNode.IterateDownInclusive)
                 {
-                    addedNode.IsCut = false;
+                    node.IsCut = false;
                 }
 
                 transaction.Complete();
@@ -1216,9 +1216,9 @@ namespace Valdator.Ixdevik.RenderTargets
 
             if (m_showPageBreaks)
             {
-                if (m_layouter is EendraadschemaLayouter layouter2)
+                if (m_layouter is EendraadschemaLayouter layouter2 && m_rootNodes.Count > 0)
                 {
-                    // This indexes the first root node without a count check, so page breaks are
+                    // This indexes the first root node after a count check, so page breaks are
                     // only shown once at least one root node exists.
                     IEnumerable<float> manualPageBreaks = layouter2.GetPossiblePageBreaks(m_rootNodes[0], g, false);
                     using (Pen pen = new Pen(Color.FromArgb(80, Color.Red), 0.25f))
