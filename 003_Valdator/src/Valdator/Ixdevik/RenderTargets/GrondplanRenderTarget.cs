@@ -1830,7 +1830,7 @@ namespace Valdator.Ixdevik.RenderTargets
 						if (hit.Count == 0)
 						{
 							// Deselect all
-							if (ModifierKeyProvider.ModifierHasShiftKey)
+							if (!ModifierKeyProvider.ModifierHasShiftKey)
 							{
 								SetSelection(IterateAllDesignablesOnCurrentPage, false);
 							}
