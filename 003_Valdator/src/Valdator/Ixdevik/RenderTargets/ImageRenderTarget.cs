@@ -48,11 +48,11 @@ namespace Valdator.Ixdevik.RenderTargets
 
       int pixHeight = m_image.Height;
       int pixWidth = m_image.Width;
-      // The division is between ints, so the zoom is truncated to a whole number before the cast:
-      // a 500 px high view on a 300 px image gives 1, not 1.67, and a view smaller than the image
-      // gives 0.
-      float zh = pixHeight > 0 ? (float)((ClientSize.Height - MarginTop - MarginBottom) / pixHeight) : 1f;
-      float zw = pixWidth > 0 ? (float)((ClientSize.Width - MarginLeft - MarginRight) / pixWidth) : 1f;
+      // The division is done in floating point, so the zoom keeps its fraction:
+      // a 500 px high view on a 300 px image gives 1.67, and a view smaller than the image
+      // gives a factor below 1.
+      float zh = pixHeight > 0 ? (float)(ClientSize.Height - MarginTop - MarginBottom) / pixHeight : 1f;
+      float zw = pixWidth > 0 ? (float)(ClientSize.Width - MarginLeft - MarginRight) / pixWidth : 1f;
 
       // Taking the smaller factor keeps the whole image inside the view on both axes.
       var z = System.Math.Min(zh, zw);
