@@ -45,10 +45,8 @@ namespace Valdator.Ixdevik.UnoPlatform
 				}));
 				style.Setters.Add(__PreserveProperties(new global::Microsoft.UI.Xaml.Setter
 				{
-					// Background is set through the FrameworkElement property rather than the
-					// Border one; both name the same Background value on a Border, so either
-					// setter fills the panel.
-					Property = global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty,
+					// Background is set through the Border property, which fills the panel.
+					Property = global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty,
 				}.AppResources_4133df67617d0dcc276ae1651627fe86_XamlApply(__p1 =>
 				{
 					__p1.Value = global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic(
