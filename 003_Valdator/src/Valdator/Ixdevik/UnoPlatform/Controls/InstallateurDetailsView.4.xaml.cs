@@ -237,9 +237,9 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
                 global::Microsoft.UI.Xaml.Controls.Grid.SetColumn((global::Microsoft.UI.Xaml.UIElement)__p1, 0);
                 // Border brush from a resource.
                 global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1, global::Microsoft.UI.Xaml.Controls.Border.BorderBrushProperty, (object)ResourceStrings.GetString(-1795120478), isThemeResourceExtension: false, isDictionaryInlineResource: false, parseContext: (object)GlobalStaticResources.__ParseContext_);
-                // Background is applied through FrameworkElement.BackgroundProperty and resolved
+                // Background is applied through Border.BackgroundProperty and resolved
                 // by resource key.
-                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, (object)ResourceStrings.GetString(-1795127036), isThemeResourceExtension: false, isDictionaryInlineResource: false, parseContext: (object)GlobalStaticResources.__ParseContext_);
+                global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource((global::Microsoft.UI.Xaml.DependencyObject)__p1, global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, (object)ResourceStrings.GetString(-1795127036), isThemeResourceExtension: false, isDictionaryInlineResource: false, parseContext: (object)GlobalStaticResources.__ParseContext_);
                 // Base URI for the border.
                 global::Uno.UI.FrameworkElementHelper.SetBaseUri((global::Microsoft.UI.Xaml.FrameworkElement)__p1, ResourceStrings.GetString(-1795126631));
                 ((global::Microsoft.UI.Xaml.FrameworkElement)__p1).CreationComplete();
