@@ -331,10 +331,7 @@ public sealed partial class FlyOutNodeSelectionMenu : UserControl
 	void EndGesture()
 	{
 		// Capture is only ever taken on promotion, so it is only released then.
-		if (m_isDragPromoted)
-		{
-			Container!.ReleasePointerCaptures();
-		}
+		var wasDragPromoted = m_isDragPromoted;
 
 		m_gesturePointerId = null;
 		m_gestureSourceSetId = null;
@@ -344,6 +341,11 @@ public sealed partial class FlyOutNodeSelectionMenu : UserControl
 		m_isDragPromoted = false;
 		ClearResolvedTarget();
 		HideDragCaption();
+
+		if (wasDragPromoted)
+		{
+			Container!.ReleasePointerCaptures();
+		}
 	}
 
 	void MarkTargetRefused()
