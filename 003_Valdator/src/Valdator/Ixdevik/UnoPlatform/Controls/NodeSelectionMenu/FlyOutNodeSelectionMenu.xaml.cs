@@ -55,7 +55,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
             nameof(SelectedCategoryIndex),
             typeof(int),
             typeof(FlyOutNodeSelectionMenu),
-            new PropertyMetadata(null, OnSelectedCategoryIndexChanged));
+            new PropertyMetadata(0, OnSelectedCategoryIndexChanged));
 
         public static readonly DependencyProperty SelectedNodeProperty = DependencyProperty.Register(
             nameof(SelectedNode),
