@@ -503,6 +503,7 @@ internal class FlyOutNodeselectionMenuBehaviour : INotifyPropertyChanged, INodeM
                     SetSelectedNodeSet(nodeSetMenu.SetId);
                     // Exchange active variant symbol
                     SetSelectedNode(nodeSetMenu.SetId, nodeMenu.Id, false);
+                    return;
                 }
             }
         }
