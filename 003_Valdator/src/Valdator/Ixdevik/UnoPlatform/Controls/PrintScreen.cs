@@ -70,7 +70,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
                         // load.
                         if(!global::Valdator.Ixdevik.UnoPlatform.Controls.PrintScreen.TryGetInstance_xBind_34(screen, out var ret)) return (false, default(object));
                         return (true, ret);
-                    }, null, new[]{"TwoWay:ViewModel.CanGoBack"})));
+                    }, null, new[]{"ViewModel.CanGoBack"})));
                 (__p1).SetBinding(
                     global::Microsoft.UI.Xaml.Controls.Primitives.ToggleButton.IsCheckedProperty,
                     (global::Microsoft.UI.Xaml.Data.BindingBase)global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.TwoWay }, __that, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx =>
