@@ -76,8 +76,8 @@ partial class PropertygridBehaviour : INotifyPropertyChanged
         // Reanalyze resets a user-set label width, but setting ObjectToEdit does not.
         LabelWidthUserDefined = false;
         AnalyzeObject();
-        // Categories changes here too, yet only LabelWidth is raised, unlike the ObjectToEdit
-        // setter.
+        // Categories changes here too, so it is raised like in the ObjectToEdit setter.
+        OnPropertyChanged(nameof(Categories));
         OnPropertyChanged(nameof(LabelWidth));
     }
 
