@@ -31,6 +31,7 @@ internal sealed partial class RenderTarget : UserControl, ISpaceConverterProvide
         // key handlers of the render target and the page.
         PointerPressed += (_, _) => CaptureFocus();
         DrawingCanvas.Render += (_, g) => Render?.Invoke(this, g);
+        SizeChanged += (_, _) => CalculateViewInPixelArea();
         DrawingCanvas.WheelNavigationRequested += (_, e) => WheelNavigationRequested?.Invoke(this, e);
         DrawingCanvas.FitToViewRequested += (_, _) =>
         {
