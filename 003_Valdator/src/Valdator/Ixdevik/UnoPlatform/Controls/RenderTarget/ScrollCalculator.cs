@@ -226,7 +226,7 @@ internal partial class ScrollCalculator : ObservableObject, ICoordinateConverter
     }
 
     /// <summary>
-    /// Translation is clamped to the range [view size minus scroll size, -scroll start]. An axis
+    /// Translation is clamped to the range [view size minus scroll far edge, -scroll start]. An axis
     /// whose extent fits in the view is left untouched rather than reset.
     /// </summary>
     private void SetTranslation(float horizontal, float vertical)
@@ -234,13 +234,13 @@ internal partial class ScrollCalculator : ObservableObject, ICoordinateConverter
         var scrollArea = this.EffectiveScrollArea;
         if (scrollArea.Width > this.ViewArea.Width)
         {
-            var clampedHorizontal = System.Math.Max(this.ViewArea.Width - scrollArea.Width, System.Math.Min(-scrollArea.Left, horizontal));
+            var clampedHorizontal = System.Math.Max(this.ViewArea.Width - scrollArea.Right, System.Math.Min(-scrollArea.Left, horizontal));
             this.HorizontalScrollValue = -1 * clampedHorizontal;
         }
 
         if (scrollArea.Height > this.ViewArea.Height)
         {
-            var clampedVertical = System.Math.Max(this.ViewArea.Height - scrollArea.Height, System.Math.Min(-scrollArea.Top, vertical));
+            var clampedVertical = System.Math.Max(this.ViewArea.Height - scrollArea.Bottom, System.Math.Min(-scrollArea.Top, vertical));
             this.VerticalScrollValue = -1 * clampedVertical;
         }
     }
