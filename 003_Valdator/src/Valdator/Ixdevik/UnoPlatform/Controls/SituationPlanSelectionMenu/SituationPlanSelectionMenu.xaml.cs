@@ -73,10 +73,11 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
                     control.ColorScheme)));
                 // Rebuilding the categories drops any selection, so the current index is applied
                 // again and a bound SelectedItem then takes priority over the first item.
+                var selectedItem = control.SelectedItem;
                 control.Behaviour.SetSelectedCategoryAndSelectFirstItem(control.SelectedCategoryIndex);
-                if (control.SelectedItem != null)
+                if (selectedItem != null)
                 {
-                    control.Behaviour.SelectedItem = control.SelectedItem;
+                    control.Behaviour.SelectedItem = selectedItem;
                 }
                 control.QueueCategoryRailUpdate();
             }
