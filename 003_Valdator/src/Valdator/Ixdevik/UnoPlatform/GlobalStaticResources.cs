@@ -277,7 +277,7 @@ public sealed partial class GlobalStaticResources
             __get_rhs_0.Setters.Add(
                 __PreserveProperties<global::Microsoft.UI.Xaml.Setter>(AppResources_4133df67617d0dcc276ae1651627fe86XamlApplyExtensions.AppResources_4133df67617d0dcc276ae1651627fe86_XamlApply(new global::Microsoft.UI.Xaml.Setter
                 {
-                    Property = global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty,
+                    Property = global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty,
                 }, (__p1) =>
                 {
                     // This uses the same deferred lookup as the border brush. Renaming the key
