@@ -120,7 +120,7 @@ public sealed partial class SettingsScreen : Page, IForceBindingsUpdate
         {
             __that._component_44 = element;
             ApplyStaticResource(element, Border.BorderBrushProperty, ResourceStrings.GetString(-1795046942), true);
-            ApplyStaticResource(element, FrameworkElement.BackgroundProperty, ResourceStrings.GetString(-1795080702), true);
+            ApplyStaticResource(element, Border.BackgroundProperty, ResourceStrings.GetString(-1795080702), true);
             CompleteElement(element);
         }
 
