@@ -401,7 +401,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 				);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(
 					__p1,
-					global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty,
+					global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty,
 					"Ixdevik.Windows.GenericResources.BarBackgroundBrush",
 					isThemeResourceExtension: true,
 					isHotReloadSupported: false,
