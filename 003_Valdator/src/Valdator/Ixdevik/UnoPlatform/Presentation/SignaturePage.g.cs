@@ -104,7 +104,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                 i_1.Setters.Add(GlobalStaticResources.__PreserveProperties(
                     SignaturePage_884dde75a36ba4d8247114cbc9cc4f47XamlApplyExtensions.SignaturePage_884dde75a36ba4d8247114cbc9cc4f47_XamlApply(
                         global::Uno.UI.Helpers.Xaml.SetterExtensions.ApplyThemeResourceUpdateValues(
-                            new global::Microsoft.UI.Xaml.Setter { Property = global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty}
+                            new global::Microsoft.UI.Xaml.Setter { Property = global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty}
                         , "SurfaceBackgroundBrush", GlobalStaticResources.__ParseContext_, true, false),
                         BackgroundHandler ??= new SignaturePage_884dde75a36ba4d8247114cbc9cc4f47XamlApplyExtensions.XamlApplyHandler0(ResolveIconBackground)
                     )
@@ -150,7 +150,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                 i_1.Setters.Add(GlobalStaticResources.__PreserveProperties(
                     SignaturePage_884dde75a36ba4d8247114cbc9cc4f47XamlApplyExtensions.SignaturePage_884dde75a36ba4d8247114cbc9cc4f47_XamlApply(
                         global::Uno.UI.Helpers.Xaml.SetterExtensions.ApplyThemeResourceUpdateValues(
-                            new global::Microsoft.UI.Xaml.Setter { Property = global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty}
+                            new global::Microsoft.UI.Xaml.Setter { Property = global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty}
                         , "SurfaceBackgroundBrush", GlobalStaticResources.__ParseContext_, true, false),
                         AlignedBackgroundHandler ??= new SignaturePage_884dde75a36ba4d8247114cbc9cc4f47XamlApplyExtensions.XamlApplyHandler0(ResolveAlignedBackground)
                     )
