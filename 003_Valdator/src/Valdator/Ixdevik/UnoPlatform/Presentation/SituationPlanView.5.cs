@@ -260,7 +260,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 				Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 3);
 				// Background and border brush are static resources resolved once here, not theme
 				// resources.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, "BasePageBackgroundHover", isThemeResourceExtension: false, isDictionaryResourceExtension: false, parseContext: GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, "BasePageBackgroundHover", isThemeResourceExtension: false, isDictionaryResourceExtension: false, parseContext: GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BorderBrushProperty, "WraithButtonFilling", isThemeResourceExtension: false, isDictionaryResourceExtension: false, parseContext: GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "Valdator_Ixdevik_UnoPlatform_Presentation_SituationPlanView.xaml");
 				__p1.CreationComplete();
