@@ -65,10 +65,16 @@ public sealed partial class StrokeDrawingPage : Page
         if (e.OldValue is ObservableCollection<ObservableCollection<Vector2D>> old)
         {
             old.CollectionChanged -= page.OnStrokesCollectionChanged;
+            page.OnStrokesCollectionChanged(old, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
 
         if (e.NewValue is ObservableCollection<ObservableCollection<Vector2D>> newCollection)
         {
+            foreach (var stroke in newCollection)
+            {
+                page.OnStrokesCollectionChanged(newCollection, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, stroke));
+            }
+
             newCollection.CollectionChanged += page.OnStrokesCollectionChanged;
         }
     }
