@@ -241,8 +241,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 			global::Uno.UI.Xaml.BindingHelper.UpdateResourceBindings(Owner._component_33);
 			global::Uno.UI.Xaml.BindingHelper.UpdateResourceBindings(Owner._component_34);
 			global::Uno.UI.Xaml.BindingHelper.UpdateResourceBindings(Owner._component_35);
-			// Components 36 and 37 are passed together in a single call.
-			global::Uno.UI.Xaml.BindingHelper.UpdateResourceBindings(Owner._component_36, Owner._component_37);
+			global::Uno.UI.Xaml.BindingHelper.UpdateResourceBindings(Owner._component_36);
+			global::Uno.UI.Xaml.BindingHelper.UpdateResourceBindings(Owner._component_37);
 			global::Uno.UI.Xaml.BindingHelper.UpdateResourceBindings(Owner._component_38);
 			global::Uno.UI.Xaml.BindingHelper.UpdateResourceBindings(Owner._component_39);
 			global::Uno.UI.Xaml.BindingHelper.UpdateResourceBindings(Owner._component_40);
