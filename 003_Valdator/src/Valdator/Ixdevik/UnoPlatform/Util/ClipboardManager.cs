@@ -310,6 +310,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
                 return; // Error already logged in TryClipboard; clipboard write failed.
             }
 
+            _format = null;
+            _data = null;
             RememberSequenceNumber(nameof(SetText));
         }
 
