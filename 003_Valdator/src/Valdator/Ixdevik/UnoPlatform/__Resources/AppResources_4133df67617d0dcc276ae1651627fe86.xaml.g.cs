@@ -58,7 +58,7 @@ namespace Valdator.Ixdevik.UnoPlatform.__Resources
 				{
 					Host.__nameScope.RegisterName("RootGrid", instance0);
 					__that.RootGrid = instance0;
-					instance0.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding
+					instance0.SetBinding(global::Microsoft.UI.Xaml.Controls.Grid.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding
 					{
 						Path = new global::Microsoft.UI.Xaml.PropertyPath("Background"),
 						RelativeSource = new global::Microsoft.UI.Xaml.Data.RelativeSource(global::Microsoft.UI.Xaml.Data.RelativeSourceMode.TemplatedParent)
