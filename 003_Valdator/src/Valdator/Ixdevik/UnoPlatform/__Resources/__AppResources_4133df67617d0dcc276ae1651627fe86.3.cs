@@ -360,7 +360,7 @@ namespace Valdator.Ixdevik.UnoPlatform.__Resources
 					// Background is bound to the button here, and the pointer-over and pressed
 					// setters later override the same Background property while their state is
 					// active.
-					BindToTemplatedParent(__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, -1795128925);
+					BindToTemplatedParent(__p1, global::Microsoft.UI.Xaml.Controls.Grid.BackgroundProperty, -1795128925);
 					BindToTemplatedParent(__p1, global::Microsoft.UI.Xaml.Controls.Grid.BorderBrushProperty, -1795100948);
 					BindToTemplatedParent(__p1, global::Microsoft.UI.Xaml.Controls.Grid.BorderThicknessProperty, -1795105557);
 					BindToTemplatedParent(__p1, global::Microsoft.UI.Xaml.Controls.Grid.CornerRadiusProperty, -1795044157);
