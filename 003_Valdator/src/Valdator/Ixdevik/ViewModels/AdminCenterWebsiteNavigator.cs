@@ -102,8 +102,8 @@ public partial class AdminCenterWebsiteNavigator : IWebNavigator
 
   private static string Fallback(string relativePath)
   {
-    // The relative paths passed in already start with "/#", so the result contains "/#/#/...".
-    return "https://admin.example/" + CurrentLanguage() + "/#" + relativePath;
+    // The relative paths passed in already start with "/#", so they are appended as they are.
+    return "https://admin.example/" + CurrentLanguage() + relativePath;
   }
 
   private bool IsValidHttpUrl(string input)
