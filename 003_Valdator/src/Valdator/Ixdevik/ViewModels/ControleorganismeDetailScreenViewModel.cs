@@ -22,6 +22,7 @@ public partial class ControleorganismeDetailScreenViewModel
     /// </summary>
     private Controleorganisme _controleorganisme = new();
     private string _headerText = "Controleorganisme";
+    private Adres _subscribedAdres;
 
     public ControleorganismeDetailScreenViewModel(
         IApplicationDialogService userInterfaceService,
@@ -60,9 +61,9 @@ public partial class ControleorganismeDetailScreenViewModel
             // Handlers are detached from the outgoing instance before the swap. If they stayed
             // attached, edits to an object no longer shown would still raise change events on this
             // screen.
-            if (_controleorganisme?.Adres is not null)
+            if (_subscribedAdres is not null)
             {
-                _controleorganisme.Adres.PropertyChanged -= OnAdresPropertyChanged;
+                _subscribedAdres.PropertyChanged -= OnAdresPropertyChanged;
             }
 
             if (_controleorganisme is not null)
@@ -79,12 +80,13 @@ public partial class ControleorganismeDetailScreenViewModel
                 _controleorganisme.PropertyChanged += OnControleorganismePropertyChanged;
             }
 
-            // Only the Adres present at assignment time gets a handler. Later Adres replacement is
-            // picked up through the "Adres" change on the parent, which re-raises the address
-            // fields.
-            if (_controleorganisme?.Adres is not null)
+            // The Adres present at assignment time gets a handler. Later Adres replacement is
+            // picked up through the "Adres" change on the parent, which moves the handler and
+            // re-raises the address fields.
+            _subscribedAdres = _controleorganisme?.Adres;
+            if (_subscribedAdres is not null)
             {
-                _controleorganisme.Adres.PropertyChanged += OnAdresPropertyChanged;
+                _subscribedAdres.PropertyChanged += OnAdresPropertyChanged;
             }
 
             // The flattened fields read through the new instance, so all of them are raised even
@@ -312,6 +314,17 @@ public partial class ControleorganismeDetailScreenViewModel
         // A replaced Adres changes every address field at once.
         if (property == nameof(Controleorganisme.Adres))
         {
+            if (_subscribedAdres is not null)
+            {
+                _subscribedAdres.PropertyChanged -= OnAdresPropertyChanged;
+            }
+
+            _subscribedAdres = Controleorganisme?.Adres;
+            if (_subscribedAdres is not null)
+            {
+                _subscribedAdres.PropertyChanged += OnAdresPropertyChanged;
+            }
+
             RaiseAdresScalars();
             return;
         }
