@@ -847,6 +847,7 @@ namespace Valdator.Ixdevik.ViewModels
             if (e.PropertyName == nameof(ToolboxViewModel.SelectedNode))
             {
                 UpdateCapabilities();
+                DeleteSelectedCommand?.NotifyCanExecuteChanged();
 
                 // A toolbox selection always becomes the template to add, whatever the current
                 // mode.
