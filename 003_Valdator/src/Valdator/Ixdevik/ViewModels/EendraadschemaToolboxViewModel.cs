@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using Valdator.Ixdevik.Model;
@@ -25,6 +26,8 @@ namespace Valdator.Ixdevik.ViewModels
 		private ITextStore m_resourceStore;
 		private Valdator.Ixdevik.UnoPlatform.ResourceStoreBase m_imageResourceStore;
 		private IBrushFactory m_drawingResourceFactory;
+		private readonly Dictionary<NodeSet, List<(int Index, Node Node)>> m_hiddenFavoriteNodes = new Dictionary<NodeSet, List<(int Index, Node Node)>>();
+		private readonly List<(int Index, NodeSet Set)> m_hiddenFavoriteSets = new List<(int Index, NodeSet Set)>();
 
         public Collection<ToolboxCategory> Categories
         { get; private set; } = new Collection<ToolboxCategory>();
@@ -83,6 +86,8 @@ namespace Valdator.Ixdevik.ViewModels
                 // The list is cleared before loading. A missing or null store then leaves it empty
                 // rather than stale.
                 CatFavorites.GetNodeSets().Clear();
+                m_hiddenFavoriteNodes.Clear();
+                m_hiddenFavoriteSets.Clear();
                 var favorieten = Favorieten.Load();
                 if (favorieten is null)
                 {
@@ -95,8 +100,19 @@ namespace Valdator.Ixdevik.ViewModels
                     {
                         if (m_isLooseNodeToolbox)
                         {
-                            // The loose-node toolbox shows no Mark nodes. If a set is left empty
-                            // by this, it is skipped below.
+                            // The loose-node toolbox shows no Mark nodes. They are kept aside so
+                            // saving writes them back at their places; a set holding only Mark
+                            // nodes is not shown.
+                            var marks = nodeSet.Nodes.Select((n, i) => (Index: i, Node: n)).Where(m => m.Node is Mark).ToList();
+                            if (marks.Count != 0 && marks.Count == nodeSet.Nodes.Count)
+                            {
+                                m_hiddenFavoriteSets.Add((favorieten.IndexOf(nodeSet), nodeSet));
+                                continue;
+                            }
+                            if (marks.Count != 0)
+                            {
+                                m_hiddenFavoriteNodes[nodeSet] = marks;
+                            }
                             nodeSet.Nodes = nodeSet.Nodes.Where(n => n is not Mark).ToList();
                         }
                         if (nodeSet.Nodes.Count != 0)
@@ -126,9 +142,30 @@ namespace Valdator.Ixdevik.ViewModels
 			var fav = new Favorieten();
             foreach (var ns in CatFavorites.GetNodeSets())
             {
+                if (m_hiddenFavoriteNodes.TryGetValue(ns, out var marks))
+                {
+                    foreach (var m in marks) { ns.Nodes.Insert(System.Math.Min(m.Index, ns.Nodes.Count), m.Node); }
+                }
                 fav.Add(ns);
             }
-            fav.Save();
+            foreach (var (index, ns) in m_hiddenFavoriteSets)
+            {
+                fav.Insert(System.Math.Min(index, fav.Count), ns);
+            }
+            try
+            {
+                fav.Save();
+            }
+            finally
+            {
+                foreach (var ns in CatFavorites.GetNodeSets())
+                {
+                    if (m_hiddenFavoriteNodes.TryGetValue(ns, out var marks))
+                    {
+                        foreach (var m in marks) { ns.Nodes.Remove(m.Node); }
+                    }
+                }
+            }
 		}
 
         [RelayCommand(CanExecute = nameof(CanDeleteCurrentFavoriteNode))]
