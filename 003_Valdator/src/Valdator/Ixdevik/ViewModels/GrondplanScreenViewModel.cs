@@ -1828,7 +1828,7 @@ namespace Valdator.Ixdevik.ViewModels
             // The rotated elements are selected again so the selection follows the transformed
             // elements.
             RenderTargetViewModel.SetSelection(designables, true);
-            RotationAngleInDegrees = rotationAngleInDegrees.ToString("F1");
+            RotationAngleInDegrees = rotationAngleInDegrees.ToString("F1", CultureInfo.InvariantCulture);
         }
 
         private bool CanRotateSelected() => CanExecuteActionOnSelected;
