@@ -198,6 +198,13 @@ public partial class ImportFileDialogViewModel : ObservableObject, IImportFileDi
 
     UnsubscribeFromLayerItems();
 
+    // A rebuild still running for the previous file must not fill its result into the new one.
+    if (_bitmapCts != null)
+    {
+      _bitmapCts.Cancel();
+      IsProcessing = false;
+    }
+
     _embeddedFile = embeddedFile;
     _isInitialImport = initialImport;
 
