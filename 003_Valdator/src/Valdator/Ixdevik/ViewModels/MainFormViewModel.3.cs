@@ -360,7 +360,7 @@ namespace Valdator.Ixdevik.ViewModels
         }
 
         /// <summary>
-        /// Writes the document as XML. FileMode.Create truncates an existing file, and
+        /// Writes the document as XML to a temporary file that then replaces the target, and
         /// FileShare.None keeps other handles out during the write. Any exception is logged and
         /// shown, leaves the document dirty and returns false.
         /// </summary>
@@ -371,7 +371,8 @@ namespace Valdator.Ixdevik.ViewModels
             {
                 PathGuard.ValidateFileName(fileName, "fileName");
 
-                using (var stream = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.None))
+                string tempFileName = fileName + ".tmp";
+                using (var stream = new FileStream(tempFileName, FileMode.Create, FileAccess.Write, FileShare.None))
                 {
                     var serializer = new XmlSerializer(typeof(Document));
                     // The current application version is stamped before serializing. Reopening the
@@ -383,13 +384,16 @@ namespace Valdator.Ixdevik.ViewModels
                     }
                     s_log.DebugFormat("Document wordt geserialiseerd '{0}'", (object)fileName);
                     serializer.Serialize(stream, Document);
+                    // Forces the data to disk before the dirty flag is cleared.
+                    stream.Flush(true);
+                    stream.Dispose();
+                    if (File.Exists(fileName)) File.Replace(tempFileName, fileName, null);
+                    else File.Move(tempFileName, fileName);
                     FileName = fileName;
                     var details = new LabelPair();
                     details.SetFirst(Path.GetFileNameWithoutExtension(fileName));
                     this.DocumentDetails = details;
                     Backup.SaveBackup();
-                    // Forces the data to disk before the dirty flag is cleared.
-                    stream.Flush(true);
                     Document.ClearDirty();
                     UpdateWindowTitle();
                     s_log.DebugFormat("Document opslaan '{0}' SUCCESS", (object)fileName);
