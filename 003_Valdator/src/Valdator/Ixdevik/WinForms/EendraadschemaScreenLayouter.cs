@@ -88,7 +88,7 @@ namespace Valdator.Ixdevik.WinForms
 
         private void m_splitContainer_SplitterMoved(object sender, EventArgs e)
         {
-            if(m_toolbox.LooseNodesVisible == false)
+            if(m_toolbox.LooseNodesVisible == false || m_toolbox.Visible == false)
             {
                 return;
             }
