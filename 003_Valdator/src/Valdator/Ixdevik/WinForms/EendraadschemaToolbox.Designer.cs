@@ -269,7 +269,7 @@ namespace Valdator.Ixdevik.WinForms
                 return;
 
             if (dragData.DragStartedInExpandedArea == false
-                && dropInMainArea == false
+                && dropInMainArea == true
                 && dropItem.RootNode != nodeToInsert)
             {
                 // Move Node from main to favorites.
@@ -285,7 +285,7 @@ namespace Valdator.Ixdevik.WinForms
             }
             else if (
               dragData.DragStartedInExpandedArea == true &&
-              dropInMainArea == false)
+              dropInMainArea == true)
             {
                 // Move node from expanded to favorites.
 
