@@ -97,10 +97,13 @@ namespace Valdator.Ixdevik.WinForms
             // The worker starts idle and waits for the first BitmapsDirty request.
             m_backgroundWorker.RunWorkerAsync();
 
-            var menu = new System.Windows.Forms.ContextMenuStrip();
-            menu.Items.Add(m_resourceStore.GetSafe("Text.EnableAllLayers"), null, new System.EventHandler(this.SelectAllLayers));
-            menu.Items.Add(m_resourceStore.GetSafe("Text.DisableAllLayers"), null, new System.EventHandler(this.UnselectAllLayers));
-            m_flowPnlLayers.ContextMenuStrip = menu;
+            if (m_resourceStore != null)
+            {
+                var menu = new System.Windows.Forms.ContextMenuStrip();
+                menu.Items.Add(m_resourceStore.GetSafe("Text.EnableAllLayers"), null, new System.EventHandler(this.SelectAllLayers));
+                menu.Items.Add(m_resourceStore.GetSafe("Text.DisableAllLayers"), null, new System.EventHandler(this.UnselectAllLayers));
+                m_flowPnlLayers.ContextMenuStrip = menu;
+            }
 
             // CloseDisabled must be set before the form loads. Graying the system menu entry
             // disables the title bar close button.
@@ -333,7 +336,17 @@ namespace Valdator.Ixdevik.WinForms
                 }
                 m_working = true;
                 m_backgroundWorker.ReportProgress(50);
-                work.CreateBitmaps();
+                try
+                {
+                    work.CreateBitmaps();
+                }
+                catch (Exception)
+                {
+                    // A failed render is skipped; the loop keeps waiting for the next request.
+                    m_working = false;
+                    m_backgroundWorker.ReportProgress(50);
+                    continue;
+                }
                 m_working = false;
                 // The finished copy travels as UserState, so the handler on the UI thread merges
                 // it into m_embeddedFile. The worker thread never touches the live object.
