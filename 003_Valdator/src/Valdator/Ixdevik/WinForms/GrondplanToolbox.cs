@@ -479,8 +479,15 @@ namespace Valdator.Ixdevik.WinForms
             }
 
             int tabInfoIndex = CreateTabInfos().IndexOf(tabInfo);
-            // Moves forward from the current tab to the circuit that owns the node.
-            TabDown(tabInfoIndex - m_tabInfoIndexSelectedTab);
+            // Moves from the current tab to the circuit that owns the node.
+            if (tabInfoIndex < m_tabInfoIndexSelectedTab)
+            {
+                TabUp(m_tabInfoIndexSelectedTab - tabInfoIndex);
+            }
+            else
+            {
+                TabDown(tabInfoIndex - m_tabInfoIndexSelectedTab);
+            }
 
             ToolBoxControlNode controlNode = null;
             // The loop does not stop early. If several selectable controls share the node id, the
@@ -761,7 +768,13 @@ namespace Valdator.Ixdevik.WinForms
                     toolBase.SelectedChanged -= toolBoxControl_SelectedChanged;
                 }
             }
+            List<Control> oldControls = m_flowLayoutPanel.Controls.Cast<Control>().ToList();
             m_flowLayoutPanel.Controls.Clear();
+            foreach (Control control in oldControls)
+            {
+                m_toolTip.SetToolTip(control, null);
+                control.Dispose();
+            }
 
             IList<GrondplanToolboxTabInfo> infos = CreateTabInfos();
             GrondplanToolboxTabInfo info = infos[m_tabInfoIndexSelectedTab];
@@ -1304,7 +1317,7 @@ namespace Valdator.Ixdevik.WinForms
                 // distance to the tab found.
                 for (int i = m_tabInfoIndexSelectedTab + 1; i < m_grondplanToolboxTabInfos.Count; i++)
                 {
-                    if (m_grondplanToolboxTabInfos[i].KringInfo.AlleNodesOpGrondplan == false)
+                    if (m_grondplanToolboxTabInfos[i].KringInfo != null && m_grondplanToolboxTabInfos[i].KringInfo.AlleNodesOpGrondplan == false)
                     {
                         TabDown(i - m_tabInfoIndexSelectedTab);
                         return;
