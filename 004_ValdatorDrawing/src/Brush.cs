@@ -5,9 +5,9 @@ using DI = System.Drawing;
 
 public class Brush : EncapsulatePlatformDisposable<Brush, DI.Brush>, IBrushDisposable
 {
-    public static Brush Black { get; } = new Brush(DI.Brushes.Black, true);
+    public static Brush Black { get; } = new Brush(DI.Brushes.Black, false);
 
-    public static Brush White { get; } = new Brush(DI.Brushes.White, true);
+    public static Brush White { get; } = new Brush(DI.Brushes.White, false);
 
     private Brush(DI.Brush impl, bool isOwner)
         : base(impl, isOwner)
