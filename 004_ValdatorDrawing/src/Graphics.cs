@@ -346,7 +346,7 @@ public class Graphics: AbstractGraphics<Graphics, System.Drawing.Graphics>
 	{
 		if(font is not IEncapsulatePlatform to_convert)
 			throw new NotSupportedException();
-		var s_format = ConvertFormatting(formating);
+		using var s_format = (System.Drawing.StringFormat)ConvertFormatting(formating).Clone();
 		if(measureTrailingSpaces)
 			s_format.FormatFlags |= System.Drawing.StringFormatFlags.MeasureTrailingSpaces;
 		// An empty positions array gives an empty result without calling GDI+.
