@@ -52,11 +52,10 @@ namespace Valdator.Drawing
 					_impl = null;
 					return;
 				}
-				// The stream is disposed straight after FromStream, while GDI+ expects the source
-				// stream to stay open for the image's lifetime.
-				using (var stream = new MemoryStream(value.ImageData)) {
-					_impl = System.Drawing.Image.FromStream(stream);
-				}
+				// The stream is left open because GDI+ expects the source stream to stay open for
+				// the image's lifetime.
+				var stream = new MemoryStream(value.ImageData);
+				_impl = System.Drawing.Image.FromStream(stream);
 			}
 		}
 
@@ -116,7 +115,7 @@ namespace Valdator.Drawing
 
 		/// <summary>
 		/// A bitmap is deep-copied over its full area in the same pixel format; a metafile gets a
-		/// new wrapper around the same GDI+ object.
+		/// new wrapper around a copy of the GDI+ object.
 		/// </summary>
 		public object Clone()
 		{
@@ -127,7 +126,7 @@ namespace Valdator.Drawing
 			}
 			if (_impl is System.Drawing.Imaging.Metafile sysMetafile)
 			{
-				return new Metafile(sysMetafile, _isOwner);
+				return new Metafile((System.Drawing.Imaging.Metafile)sysMetafile.Clone(), _isOwner);
 			}
 			throw new NotSupportedException();
 		}
