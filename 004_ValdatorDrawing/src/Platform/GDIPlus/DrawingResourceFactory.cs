@@ -100,7 +100,7 @@ namespace Valdator.Drawing.Platform.GDIPlus
 		/// </summary>
 		public IBitmapDisposable GetBitmapFromPngStream(Stream stream)
 		{
-			using var memoryStream = new MemoryStream();
+			var memoryStream = new MemoryStream();
 			stream.CopyTo(memoryStream);
 			memoryStream.Position = 0;
 			return new System.Drawing.Bitmap(memoryStream).WrappedWithOwnership;
