@@ -159,6 +159,10 @@ namespace Valdator
 				{
 					return;
 				}
+				if (serviceFactories.ContainsKey(asString))
+				{
+					serviceCache.Remove(asString);
+				}
 				serviceFactories[asString] = () =>
 				{
 					// The factory receives this container, so it can resolve its own dependencies.
