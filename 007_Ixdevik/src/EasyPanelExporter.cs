@@ -42,8 +42,8 @@ internal sealed class EasyPanelExporter
 
         try
         {
-            // Exceptions from building and from writing are only logged. The caller gets no
-            // signal, and FileMode.Create may already have truncated an existing file.
+            // Exceptions from building and from writing are logged and passed on to the caller,
+            // and FileMode.Create may already have truncated an existing file.
             IxdevikImportFile eaf = this.CreateImportFile(document, resourceStore: resourceStore);
             XmlSerializer       xmlSerializer = new XmlSerializer(typeof(IxdevikImportFile));
             using FileStream stream = new FileStream(path: fileName, mode: FileMode.Create, access: FileAccess.Write, share: FileShare.None);
@@ -52,6 +52,7 @@ internal sealed class EasyPanelExporter
         catch (Exception ex)
         {
             Log.Error(message: "Serialisatie mislukt", exception: ex);
+            throw;
         }
     }
     
