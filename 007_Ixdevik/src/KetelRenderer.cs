@@ -54,10 +54,11 @@ internal sealed class KetelRenderer : NodeRenderer<Ketel> {
 
             case Energiebron.GasVentilator:
                 // The path comes from the DI container rather than from resources; it is filled
-                // once and is not disposed here.
-                IGraphicsPathDisposable path = DIContainer.Instance.Get<IDrawingResourceFactory>().GetGraphicsPath();
-                path.AddLines([new(0, -1.5f), new(-1.5f, 1.5f), new(1.5f, 1.5f)]);
-                graphics.FillPath(symbolBrush, path);
+                // once and disposed after drawing.
+                using (IGraphicsPathDisposable path = DIContainer.Instance.Get<IDrawingResourceFactory>().GetGraphicsPath()) {
+                    path.AddLines([new(0, -1.5f), new(-1.5f, 1.5f), new(1.5f, 1.5f)]);
+                    graphics.FillPath(symbolBrush, path);
+                }
                 break;
 
             case Energiebron.VasteBrandstof:
