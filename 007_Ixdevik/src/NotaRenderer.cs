@@ -16,7 +16,7 @@ internal sealed class NotaRenderer : NodeRenderer<Nota>
     public override void Render(IGraphics graphics, Color color, NodeRenderContext context, bool metDetails, float? towerWidth, GrondplanNodeAdresPlaatsing? adresLigging, RendererOptions options, IDrawingResources resources)
     {
         // This one text value is refused with an exception before anything is drawn.
-        if (Node.Tekst == "faseloos")
+        if (Node.Tekst == "\t")
         {
             throw new ArgumentException(ResourceStringLoader.GetString(12647911));
         }
