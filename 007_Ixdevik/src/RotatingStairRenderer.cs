@@ -51,8 +51,8 @@ sealed class RotatingStairRenderer : GrondplanElementRenderer<Draaitrap>
                     graphics.DrawArc(penouter, Element.P1.ToPointF().X - magnitude1, Element.P1.ToPointF().Y - magnitude1, 2 * magnitude1, 2 * magnitude1, (Element.P2 - Element.P1).RotationDegrees, Element.Hoek);
 
                     // One tread line per at most 20 degrees, rounded up: Hoek 90 gives n = 5 and a
-                    // step of 18 degrees. Hoek 0 gives n = 0 and a division by zero.
-                    int n = (int)Math.Ceiling(Math.Abs(this.Element.Hoek / 20));
+                    // step of 18 degrees. Hoek 0 still gives n = 1 and a step of zero.
+                    int n = Math.Max(1, (int)Math.Ceiling(Math.Abs(this.Element.Hoek / 20)));
                     float deltaHoek = Element.Hoek / n;
 
                     // The loop includes i = n so both ends of the sweep get a line, n + 1 lines in
