@@ -11,8 +11,8 @@ using System.Web;
 namespace Valdator.Ixdevik.Cloud
 {
     /// <summary>
-    /// One HttpClient serves every call. Headers are set on its defaults just before each request,
-    /// so they apply to whatever this instance sends next.
+    /// One HttpClient serves every call. Headers are set on each request message,
+    /// so concurrent calls never share them.
     /// </summary>
     public class HttpBackend : IHttpBackend
     {
@@ -28,30 +28,32 @@ namespace Valdator.Ixdevik.Cloud
 
         public async Task<Response<T>> GetAsync<T>(string path, string acceptLanguage = null, string bearerToken = null) where T : class
         {
-            SetupHttpClient(_httpClient, acceptLanguage, bearerToken);
+            var request = CreateRequest(HttpMethod.Get, path, acceptLanguage, bearerToken);
 
-            HttpResponseMessage response = await _httpClient.GetAsync(path);
+            HttpResponseMessage response = await _httpClient.SendAsync(request);
             return await RetreiveResponse<T>(response);
         }
 
         public async Task<Response<T>> PostAsync<T>(string path, object body, string acceptLanguage = null, string bearerToken = null) where T : class
         {
-            SetupHttpClient(_httpClient, acceptLanguage, bearerToken);
+            var request = CreateRequest(HttpMethod.Post, path, acceptLanguage, bearerToken);
             // Web defaults mean camelCase property names and case-insensitive reading.
             var content = new StringContent(JsonSerializer.Serialize<object>(body, new JsonSerializerOptions(JsonSerializerDefaults.Web)),
                 System.Text.Encoding.UTF8, "application/json");
 
-            HttpResponseMessage response = await _httpClient.PostAsync(path, content);
+            request.Content = content;
+            HttpResponseMessage response = await _httpClient.SendAsync(request);
             return await RetreiveResponse<T>(response);
         }
 
         public async Task<Response<string>> PostWithNoResponseAsync(string path, object body, string acceptLanguage = null, string bearerToken = null)
         {
-            SetupHttpClient(_httpClient, acceptLanguage, bearerToken);
+            var request = CreateRequest(HttpMethod.Post, path, acceptLanguage, bearerToken);
             var content = new StringContent(JsonSerializer.Serialize<object>(body, new JsonSerializerOptions(JsonSerializerDefaults.Web)),
                 System.Text.Encoding.UTF8, "application/json");
 
-            HttpResponseMessage response = await _httpClient.PostAsync(path, content);
+            request.Content = content;
+            HttpResponseMessage response = await _httpClient.SendAsync(request);
             // The response body is not read; only the status code decides the result.
             return RetreiveResponse(response);
         }
@@ -68,6 +70,16 @@ namespace Valdator.Ixdevik.Cloud
             httpClient.DefaultRequestHeaders.Authorization = null;
             if (!string.IsNullOrEmpty(bearerToken))
                 httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
+        }
+
+        private HttpRequestMessage CreateRequest(HttpMethod method, string path, string acceptLanguage, string bearerToken)
+        {
+            var request = new HttpRequestMessage(method, path);
+            if (!string.IsNullOrEmpty(acceptLanguage))
+                request.Headers.AcceptLanguage.Add(new StringWithQualityHeaderValue(acceptLanguage));
+            if (!string.IsNullOrEmpty(bearerToken))
+                request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
+            return request;
         }
 
         private async Task<Response<T>> RetreiveResponse<T>(HttpResponseMessage response) where T : class
