@@ -42,7 +42,7 @@ public abstract class BaseMark : Node, ISnappable
 
     [XmlIgnore]
     [Browsable(false)]
-    [ProtoMember(30001)]
+    [ProtoIgnore]
     public BaseMark Buddy
     {
         get => m_buddy;
