@@ -81,7 +81,7 @@ public class Document : INotifyPropertyChanged
 
         // CheckCharacters is off so the file still loads if it contains characters that are not
         // valid in XML.
-        var settings = new XmlReaderSettings { CheckCharacters = false };
+        var settings = new XmlReaderSettings { CheckCharacters = false, CloseInput = true };
         // Setters run during deserializing must not become undo steps. The finally block resumes
         // recording even if the file fails to parse.
         Globals.UndoEngine.SuspendRecord();
@@ -108,7 +108,7 @@ public class Document : INotifyPropertyChanged
     /// </summary>
     private static string ReadAutomatischeVersieFromFile(string fileName)
     {
-        var settings = new XmlReaderSettings { CheckCharacters = false };
+        var settings = new XmlReaderSettings { CheckCharacters = false, CloseInput = true };
         using var xr = XmlReader.Create(new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read), settings);
         while (xr.Read())
         {
@@ -754,7 +754,7 @@ public class Document : INotifyPropertyChanged
                     Kortsluitstroom = instellingenBib?.AutomatischeSchakelaar_Kortsluitstroom,
                     NominaleStroomsterkte = System.Math.Max(instellingenBib?.AutomatischeSchakelaar_NominaleStroomsterkte_NieuwDocument ?? 40, 40),
                     VerliesStroomsterkte = 30,
-                    VerliesstroomschakelaarType = "300 mA"
+                    VerliesstroomschakelaarType = "30 mA"
                 };
 
                 nodeVerdeelbord.AddChild(automatischeSchakelaar2)
