@@ -22,9 +22,9 @@ namespace Valdator.Ixdevik.Model
             bool childIsAutomaat = automaat is { IsAutomaat: true } || child is Smeltveiligheid;
             bool parentIsAutomaat = automaatParent is { IsAutomaat: true } || parent is Smeltveiligheid;
 
-            bool hasVerdeelBordParent = false;
+            bool hasVerdeelBordParent = parent is Verdeelbord;
             // Walks up from parent, stopping at the start node; the stricter rules below apply
-            // only when a Verdeelbord lies above parent.
+            // only when parent is a Verdeelbord or a Verdeelbord lies above parent.
             foreach (Node upstreamNode in parent.IterateUpExclusive)
             {
                 if (upstreamNode is StartNode)
