@@ -135,7 +135,7 @@ namespace Valdator.Ixdevik.Model {
 			set {
 				if (UndoEngine.SetPropertyAndRecord(this, ref m_dimmer, value, (i, j) => i.Dimmer = j)) {
 					InvalidateWorldArea();
-					base.OnPropertyChanged(ResourceStringLoader.GetString(12651835));
+					OnPropertyChanged(ResourceStringLoader.GetString(12651835));
 				}
 			}
 		}
