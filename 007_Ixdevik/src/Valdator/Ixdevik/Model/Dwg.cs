@@ -316,7 +316,7 @@ namespace Valdator.Ixdevik.Model
 
             // GetBuffer returns the whole internal buffer, which can include unused bytes past the
             // written length.
-            string base64 = Convert.ToBase64String(outStream.GetBuffer());
+            string base64 = Convert.ToBase64String(outStream.GetBuffer(), 0, (int)outStream.Length);
 
             CreateSvgModel(base64);
         }
@@ -410,7 +410,7 @@ namespace Valdator.Ixdevik.Model
                     svgExporter.Draw(_document, layout, null, seo.GraphicsConfig, transformation, 1);
                 }
 
-                string base64 = Convert.ToBase64String(outStream.GetBuffer());
+                string base64 = Convert.ToBase64String(outStream.GetBuffer(), 0, (int)outStream.Length);
 
                 maskDocumentRenderer?.Clear();
                 maskDocumentRenderer = Valdator.DIContainer.Instance.Get<IDocumentRendererFactory>().CreateSvgDocumentRenderer(base64);
