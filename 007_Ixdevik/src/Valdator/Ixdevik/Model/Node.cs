@@ -1672,7 +1672,7 @@ namespace Valdator.Ixdevik.Model
 				// ChildIndex is -1 when this node is not found among the parent's children. Names
 				// apply only when the array is long enough to reach this index.
 				int myIndex = this.ChildIndex;
-				if (modCrawler.NamenUitgangen.Length > myIndex) {
+				if (myIndex >= 0 && modCrawler.NamenUitgangen.Length > myIndex) {
 					return modCrawler.NamenUitgangen[myIndex];
 				}
 			}
