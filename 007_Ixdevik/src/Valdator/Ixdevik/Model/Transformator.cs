@@ -308,7 +308,7 @@ namespace Valdator.Ixdevik.Model
 			// The hit area is a strip of the stair's width, shortened by 75 units at each end, so
 			// clicks right on either end point fall outside the polygon.
 			Valdator.Math.Vector2D deltaHalfWidth = Valdator.Math.Vector2D.FromMagnitudeAndRotation(margin, (float)((P1 - P2).Rotation + System.Math.PI / 2));
-			Valdator.Math.Vector2D stripOffset = (P1 - P2).NormalizedClone * 75;
+			Valdator.Math.Vector2D stripOffset = (P2 - P1).NormalizedClone * 75;
 			return new Valdator.Math.Polygon2D(new Valdator.Math.Vector2D[] {
 				P1 + stripOffset + deltaHalfWidth,
 				P2 - stripOffset + deltaHalfWidth,
