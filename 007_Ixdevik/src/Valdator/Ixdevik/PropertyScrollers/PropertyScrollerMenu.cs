@@ -140,11 +140,13 @@ namespace Valdator.Ixdevik.PropertyScrollers
 					if (delta < 0)
 					{
 						propertyScroller.SetNextValue();
+						this.OnInvalidated();
 						break;
 					}
 					else if (delta > 0)
 					{
 						propertyScroller.SetPreviousValue();
+						this.OnInvalidated();
 						break;
 					}
 				}
