@@ -71,9 +71,9 @@ namespace Valdator.Ixdevik.Renderers
 
 			// This render to a small bitmap is done only for its side effects; the bounding box of
 			// the page is read afterward.
-			IBitmapDisposable bitmap = DIContainer.Instance.Get<IDrawingResourceFactory>().CreateBitmap(100, 100);
+			using IBitmapDisposable bitmap = DIContainer.Instance.Get<IDrawingResourceFactory>().CreateBitmap(100, 100);
 
-			IGraphicsDisposable graphics = DIContainer.Instance.Get<IDrawingResourceFactory>().GetGraphicsFromImage(bitmap);
+			using IGraphicsDisposable graphics = DIContainer.Instance.Get<IDrawingResourceFactory>().GetGraphicsFromImage(bitmap);
 
 			RendererOptions options = new RendererOptions();
 
@@ -142,7 +142,7 @@ namespace Valdator.Ixdevik.Renderers
 				bmp = DIContainer.Instance.Get<IDrawingResourceFactory>().CreateBitmap((int)(requiredSize.Width * scale), (int)(requiredSize.Height * scale));
 			}
 
-			IGraphicsDisposable gfx = DIContainer.Instance.Get<IDrawingResourceFactory>().GetGraphicsFromImage(bmp);
+			using IGraphicsDisposable gfx = DIContainer.Instance.Get<IDrawingResourceFactory>().GetGraphicsFromImage(bmp);
 			gfx.OptimizeForQuality();
 
 			if (backgroundColor.HasValue)
