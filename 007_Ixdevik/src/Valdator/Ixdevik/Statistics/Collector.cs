@@ -208,9 +208,8 @@ namespace Valdator.Ixdevik.Statistics
 
                 if (response != null && response.IsSuccess)
                 {
-                    // On success, pending .prnevt retry files are deleted before the new task
-                    // files are written. This can remove retry files that Publish1 has not posted
-                    // yet.
+                    // On success, old task files are deleted before the new task files are
+                    // written. Pending .prnevt retry files are left for Publish1.
                     PurgeOldData();
 
                     // Each task payload is written to its own file with a random name and the
@@ -235,7 +234,7 @@ namespace Valdator.Ixdevik.Statistics
         }
 
         /// <summary>
-        /// Creates the task folder if it is missing. Otherwise it deletes the .prnevt retry files
+        /// Creates the task folder if it is missing. Otherwise it deletes the old task files
         /// in it, logging each file that fails and carrying on with the rest.
         /// </summary>
         void PurgeOldData()
@@ -244,7 +243,7 @@ namespace Valdator.Ixdevik.Statistics
                 System.IO.Directory.CreateDirectory(printerTasksPath);
             else
             {
-                foreach (string item in System.IO.Directory.GetFiles(printerTasksPath, "*" + Event.PRINTER_EVT_FILE_EXTENSION))
+                foreach (string item in System.IO.Directory.GetFiles(printerTasksPath, "*" + TaskInfo.PRINTER_TSK_FILE_EXTENSION))
                 {
                     try
                     {
