@@ -1244,7 +1244,7 @@ namespace Valdator.Ixdevik.ViewModels
 
 		private Node HandleSatelliteMark(Vector2D a)
 		{
-			using (var transaction = Globals.UndoEngine.StartTransaction())
+			var transaction = Globals.UndoEngine.StartTransaction();
 			{
 				a = this.SnapToOtherNodes(a, this.NodeTemplateToAdd);
 				// Places the main mark. A BaseMark gets a buddy at the same spot, and the
@@ -1269,6 +1269,7 @@ namespace Valdator.Ixdevik.ViewModels
 				{
 					// Non-mark satellites are finished in one step.
 					transaction.Complete();
+					transaction.Dispose();
 				}
 				return nodeToAdd;
 			}
@@ -1287,6 +1288,7 @@ namespace Valdator.Ixdevik.ViewModels
 			// Completing and then dropping the last command leaves no undo entry for an aborted
 			// mark.
 			this.actionTransaction.Complete();
+			this.actionTransaction.Dispose();
 			Globals.UndoEngine.RemoveLastCommand();
 			this.actionTransaction = null;
 			this.ClearSelection();
