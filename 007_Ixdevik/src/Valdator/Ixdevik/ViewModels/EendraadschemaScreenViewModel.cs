@@ -122,6 +122,9 @@ public class EendraadschemaScreenViewModel : ObservableObject
             OnPropertyChanged(@"IsModeSelect");
             OnPropertyChanged(@"IsModeDraw");
             OnPropertyChanged(@"IsSomethingSelected");
+            OnPropertyChanged(@"CanDelete");
+            OnPropertyChanged(@"CanFreeDrawing");
+            OnPropertyChanged(@"CanFindOnSituatieschema");
             // The commands' CanExecute depends on the mode, so every command is re-evaluated on
             // each change.
             ChildIndexMinCommand?.NotifyCanExecuteChanged();
@@ -486,9 +489,9 @@ public class EendraadschemaScreenViewModel : ObservableObject
 
     void EendraadschemaToolboxViewModel_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
     {
-        // Only a tab switch changes the template to place; other toolbox property changes are
-        // ignored.
-        if (e.PropertyName == @"SelectedTabIndex")
+        // Only a tab switch or a node selection changes the template to place; other toolbox
+        // property changes are ignored.
+        if (e.PropertyName == @"SelectedTabIndex" || e.PropertyName == @"SelectedNode")
         {
             RaiseViewModelProperties();
             RenderTargetViewModel.NodeTemplateToAdd = ToolboxViewModel.SelectedNode;
@@ -583,8 +586,7 @@ public class EendraadschemaScreenViewModel : ObservableObject
     void SetDrawModeAdd()
     {
         DrawingMode = DrawingMode.Add;
-        // The DrawingMode setter does not raise CanFreeDrawing or CanDelete after the mode
-        // changes, so they are raised here.
+        // CanFreeDrawing and CanDelete are raised here once more after the mode change.
         OnPropertyChanged(@"CanFreeDrawing");
         OnPropertyChanged(@"CanDelete");
     }
