@@ -201,9 +201,9 @@ namespace Valdator.Ixdevik.ViewModels
             set
             {
                 // The value is clamped to a valid page index, so out-of-range values select the
-                // first or last page. Grondplan must be set, and a plan with no pages gives the
-                // range 0..-1.
-                var page = System.Math.Clamp(value, 0, Grondplan!.Pages.Count - 1);
+                // first or last page. Grondplan must be set, and a plan with no pages gives
+                // index 0.
+                var page = System.Math.Clamp(value, 0, System.Math.Max(0, Grondplan!.Pages.Count - 1));
                 if (_currentPageIndex == page)
                     return;
 
