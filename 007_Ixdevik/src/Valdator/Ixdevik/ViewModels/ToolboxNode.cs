@@ -56,7 +56,10 @@ namespace Valdator.Ixdevik.ViewModels
                     var descriptorFactory = new BomDescriptorFactory(_resourceStore, _node, true, false, true);
 
                     if (descriptorFactory.Lines == null || descriptorFactory.Lines.Count < 1)
+                    {
                         _description = null;
+                        return null;
+                    }
 
                     StringBuilder stringBuilder = new StringBuilder(128);
 
