@@ -135,9 +135,9 @@ namespace Valdator.Drawing
 			{
 				// Runs only when the result alpha is above zero; at zero the clamped RGB values
 				// are kept undivided.
-				r /= a;
-				g /= a;
-				b /= a;
+				r = System.Math.Min(r / a, 1.0);
+				g = System.Math.Min(g / a, 1.0);
+				b = System.Math.Min(b / a, 1.0);
 			}
 
 			// Convert 0.0-1.0 → 0-255
