@@ -326,7 +326,7 @@ public class GdiCompatibleMethods
                 // it.
                 lines.Add(new LayoutLine("", absoluteStart, 0, currentY));
                 currentY += font.Metrics.Descent - font.Metrics.Ascent + font.Metrics.Leading;
-                absoluteStart++;
+                absoluteStart += string.CompareOrdinal(text, absoluteStart, "\r\n", 0, 2) == 0 ? 2 : 1;
                 continue;
             }
 
@@ -362,15 +362,15 @@ public class GdiCompatibleMethods
                 currentY += font.Metrics.Descent - font.Metrics.Ascent + font.Metrics.Leading;
                 startIndex = currentIndex;
             }
-            // StartIndex counts positions in the text after CRLF is collapsed, so each CRLF counts
-            // as one character.
-            absoluteStart += para.Length + 1; // account for line break
+            // StartIndex counts positions in the original text, so each CRLF counts as two
+            // characters.
+            absoluteStart += para.Length + (string.CompareOrdinal(text, absoluteStart + para.Length, "\r\n", 0, 2) == 0 ? 2 : 1); // account for line break
         }
         return lines;
     }
 }
 
 /// <summary>
-/// StartIndex is absolute in the normalized text; Y is the offset from the top of the first line.
+/// StartIndex is absolute in the original text; Y is the offset from the top of the first line.
 /// </summary>
 public sealed record LayoutLine(string Text, int StartIndex, int Length, float Y);
