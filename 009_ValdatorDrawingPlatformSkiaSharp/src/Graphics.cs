@@ -31,7 +31,19 @@ public class Graphics : AbstractGraphics<Graphics, SKCanvas>
         throw new ArgumentOutOfRangeException();
     }
 
-    public override Rectangle2D Clip { get; set; }
+    private Rectangle2D _clip;
+
+    public override Rectangle2D Clip
+    {
+        get => _clip;
+        set
+        {
+            _clip = value;
+            // SKCanvas can only narrow its clip, so a null or wider clip keeps the current one.
+            if (value != null)
+                _impl.ClipRect(value.ToSKRect);
+        }
+    }
 
     public override void Clear(Color color)
     {
@@ -127,7 +139,8 @@ public class Graphics : AbstractGraphics<Graphics, SKCanvas>
         }
 
         // A new SKImage is created from the bitmap on every call.
-        _impl.DrawImage(SKImage.FromBitmap(skImage.ToPlatform<SKBitmap>()), new SKRect(x, y, x + width, y + height));
+        using var img = SKImage.FromBitmap(skImage.ToPlatform<SKBitmap>());
+        _impl.DrawImage(img, new SKRect(x, y, x + width, y + height));
     }
 
     public override void DrawImage(IImage image, int x, int y)
@@ -137,7 +150,8 @@ public class Graphics : AbstractGraphics<Graphics, SKCanvas>
             throw new NotSupportedException();
         }
 
-        _impl.DrawImage(SKImage.FromBitmap(skImage.ToPlatform<SKBitmap>()), x, y);
+        using var img = SKImage.FromBitmap(skImage.ToPlatform<SKBitmap>());
+        _impl.DrawImage(img, x, y);
     }
 
     public override void DrawImage(IImage image, float x, float y, float width, float height)
@@ -147,7 +161,7 @@ public class Graphics : AbstractGraphics<Graphics, SKCanvas>
             throw new NotSupportedException();
         }
 
-        var gdi = SKImage.FromBitmap(skImage.ToPlatform<SKBitmap>());
+        using var gdi = SKImage.FromBitmap(skImage.ToPlatform<SKBitmap>());
         _impl.DrawImage(gdi, new SKRect(x, y, x + width, y + height));
     }
 
