@@ -25,12 +25,14 @@ namespace Valdator.Drawing.Platform.SkiaSharp {
 			// Disposing this reader at method exit also closes ms, so every return value is a
 			// fresh stream.
 			using var reader = new StreamReader(ms, System.Text.Encoding.UTF8);
-			// The whole text is read so everything after the first "</svg" can be cut; adding 6
+			// The whole text is read so everything after the last "</svg" can be cut; adding 6
 			// keeps all six characters of "</svg>".
 			string content = reader.ReadToEnd();
 
 			// Remove extra content after </svg>
-			content = content.Substring(0, content.IndexOf("</svg", StringComparison.OrdinalIgnoreCase) + 6);
+			int svgEnd = content.LastIndexOf("</svg", StringComparison.OrdinalIgnoreCase);
+			if (svgEnd >= 0)
+				content = content.Substring(0, System.Math.Min(svgEnd + 6, content.Length));
 			sw1.Stop();
 			s_log.Debug($"[ConvertToPathedSvg] read+trim SVG — {sw1.ElapsedMilliseconds} ms ({content.Length / 1024} KB)");
 
@@ -192,7 +194,7 @@ namespace Valdator.Drawing.Platform.SkiaSharp {
 			float.TryParse(xStr, NumberStyles.Float, CultureInfo.InvariantCulture, out float x);
 			float.TryParse(yStr, NumberStyles.Float, CultureInfo.InvariantCulture, out float y);
 
-			// Collect class names: own class + inherited from ancestors (later entries win)
+			// Collect class names: own class + inherited from ancestors (earlier entries win)
 			var applicableClasses = new List<string>();
 			string? ownClass = (string?)textElement.Attribute("class");
 			if (!string.IsNullOrEmpty(ownClass)) applicableClasses.AddRange(ownClass!.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
@@ -200,10 +202,10 @@ namespace Valdator.Drawing.Platform.SkiaSharp {
 
 			// Resolve style from CSS classes
 			ClassStyle? classStyle = null;
-			// Inherited classes follow the own class, so the outermost ancestor with a rule wins;
-			// its whole ClassStyle is used, not merged per property.
+			// Inherited classes follow the own class, so the own class, then the nearest ancestor
+			// with a rule wins; its whole ClassStyle is used, not merged per property.
 			foreach (var cls in applicableClasses) {
-				if (classStyles.TryGetValue(cls, out var cs)) classStyle = cs;
+				if (classStyle == null && classStyles.TryGetValue(cls, out var cs)) classStyle = cs;
 			}
 
 			// Attribute priority: own attribute > class > default
@@ -212,8 +214,11 @@ namespace Valdator.Drawing.Platform.SkiaSharp {
 			// empty when the class set none, not Arial.
 			string? fontSizeRaw = (string?)textElement.Attribute("font-size") ?? classStyle?.FontSize.ToString(CultureInfo.InvariantCulture) ?? "12";
 
-			// A size with units such as "12px" fails to parse and gives 0.
-			float.TryParse(fontSizeRaw, NumberStyles.Float, CultureInfo.InvariantCulture, out float fontSize);
+			// A "px" suffix is dropped; other units such as "1em" fail to parse and give 0.
+			string fontSizeNum = fontSizeRaw.Trim();
+			if (fontSizeNum.EndsWith("px", StringComparison.OrdinalIgnoreCase))
+				fontSizeNum = fontSizeNum.Substring(0, fontSizeNum.Length - 2);
+			float.TryParse(fontSizeNum, NumberStyles.Float, CultureInfo.InvariantCulture, out float fontSize);
 
 			string? ownFill = classStyle?.Fill;
 			string? attrFill = (string?)textElement.Attribute("fill");
