@@ -94,8 +94,8 @@ internal sealed class DoorElementRenderer : GrondplanElementRenderer<Deur>
                 if (Element.Type == DeurType.SchuifdeurRechts)
                 {
                     // The right-hand variant flips the arrow horizontally so it points the other
-                    // way; the 1.1 factor also stretches it slightly in y.
-                    csGraphics.ScaleTransform(-1f, 1.1f);
+                    // way.
+                    csGraphics.ScaleTransform(-1f, 1f);
                 }
                 // The arrow sits 40 units past the leaf line plus its half-height, with a 250-unit
                 // shaft and a 50-unit head.
