@@ -908,10 +908,10 @@ namespace Valdator.Ixdevik.Renderers
 
 			long fingerprint = ComputeTrapSetFingerprint(traps);
 
-			// The cache is reused only when the count and the fingerprint both match. The
+			// The cache is reused only when the count, the fingerprint and the pieces match. The
 			// fingerprint rounds coordinates and widths to hundredths, so smaller moves keep the
 			// old connections.
-			if ((cache != null) && (cache.TrapCount == traps.Count) && (cache.Fingerprint == fingerprint))
+			if ((cache != null) && (cache.TrapCount == traps.Count) && (cache.Fingerprint == fingerprint) && cache.Traps.SequenceEqual(traps))
 			{
 				return cache;
 			}
@@ -934,6 +934,7 @@ namespace Valdator.Ixdevik.Renderers
 			{
 				TrapCount = traps.Count,
 				Fingerprint = fingerprint,
+				Traps = traps.ToList(),
 				Connections = connections,
 				ConnectionLookup = map,
 			};
@@ -1201,6 +1202,7 @@ namespace Valdator.Ixdevik.Renderers
 		{
 			public int TrapCount;
 			public long Fingerprint;
+			public List<Trap> Traps;
 			public List<NodeLinkState> Connections;
 			public Dictionary<ValueTuple<Trap, bool>, NodeLinkState> ConnectionLookup;
 		}
