@@ -67,4 +67,31 @@ public class FloorPlanTests
         // Away from them the paper stays blank.
         Assert.Equal(0, RenderingFixture.InkIn(bitmap, new Rectangle2D(2500f, 4000f, 1000f, 600f), new Vector2D(0f, 0f), scale));
     }
+
+    [Fact]
+    public void JoinedStairsOfAReopenedPlanDrawTheirJoint()
+    {
+        RenderingFixture.EnsureRegistered();
+        // The same L of two stairs, once as drawn and once as reopened: new stair objects at the
+        // same places.
+        SKBitmap Draw()
+        {
+            var document = new Document();
+            var page = new GrondplanPage();
+            document.Grondplan.Pages.Add(page);
+            page.GrondplanElementen.Add(new Trap { P1 = new Vector2D(1000f, 1000f), P2 = new Vector2D(4000f, 1000f), Breedte = 1000f });
+            page.GrondplanElementen.Add(new Trap { P1 = new Vector2D(4000f, 1000f), P2 = new Vector2D(4000f, 4000f), Breedte = 1000f });
+            var bitmap = new SKBitmap(300, 300);
+            using var canvas = new SKCanvas(bitmap);
+            canvas.Clear(SKColors.White);
+            var snapshot = new LayoutSnapshot(false, false, 6000f, 6000f, 100f, 1000f, new FixedView(0.05f), 0.02f, null, null);
+            new PlanRenderer().Render(SkiaInterop.WrapCanvas(canvas), snapshot, new PlanPage { Document = document }, new PaletteCache(new PlatformGraphicsFactory()));
+            return bitmap;
+        }
+
+        using SKBitmap first = Draw();
+        using SKBitmap reopened = Draw();
+
+        Assert.Equal(first.Bytes, reopened.Bytes);
+    }
 }
