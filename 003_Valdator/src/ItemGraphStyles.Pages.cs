@@ -39,7 +39,7 @@ public sealed partial class ItemGraphStyles
         float symbolColumn = symbolWidth > 0 ? symbolWidth + 2 * CellMargin : 0;
 
         // As many minimum-width columns as fit, spread evenly over the width.
-        int columnsPerPage = (int)((area.Width + ColumnGap) / (MinColumnWidth + ColumnGap));
+        int columnsPerPage = System.Math.Max(1, (int)((area.Width + ColumnGap) / (MinColumnWidth + ColumnGap)));
         float columnWidth = (area.Width - ColumnGap * (columnsPerPage - 1)) / columnsPerPage;
 
         int page = 0;
