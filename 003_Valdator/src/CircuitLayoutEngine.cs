@@ -290,6 +290,10 @@ public sealed partial class CircuitLayoutEngine : INodeIterator, INodeLayouter
 
                 occupied = AppUtilities.Union(occupied, area);
             }
+            else
+            {
+                occupied = AppUtilities.Union(occupied, area);
+            }
 
             if (node is Verdeelbord)
             {
