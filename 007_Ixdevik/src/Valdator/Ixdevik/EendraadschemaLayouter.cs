@@ -321,6 +321,10 @@ namespace Valdator.Ixdevik
                     // sets the starting area.
                     prevChildLocation = Utilities.MergeRectangles(prevChildLocation, childLocation);
                 }
+                else
+                {
+                    prevChildLocation = Utilities.MergeRectangles(prevChildLocation, childLocation);
+                }
 
                 
                 // aarding en aardingsstrip moeten helemaal links staan
