@@ -140,4 +140,16 @@ public class PrintJobsTests : IDisposable
         // Under the header row, a row per line; its first text is the line's description.
         Assert.Equal(bom.Lines.Select(l => l.Description), sheet.RowsUsed().Skip(1).Select(r => r.Cells().Select(c => c.GetString()).First(v => v.Length > 0)));
     }
+
+    [Fact]
+    public void TheMaterialsListOnAPageNarrowerThanAColumnTakesOneColumn()
+    {
+        PrintJobs.RegisterDrawing();
+        // 100 mm is less than one 120 mm column; 5 mm rows, ten to a 50 mm high page.
+        var lines = Enumerable.Range(1, 30).Select(i => new NodeImageItem("item " + i, null)).ToList();
+
+        var list = new ItemGraphStyles(new Rectangle2D(0f, 0f, 100f, 50f), lines);
+
+        Assert.Equal(3, list.GetItemCount());
+    }
 }
