@@ -42,7 +42,7 @@ namespace Valdator.Ixdevik.UnoPlatform
 							// A transparent background lets the row show whatever surface it sits
 							// on. Hit testing still covers the whole control area rather than only
 							// the glyph and text.
-							Property = global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty,
+							Property = global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty,
 							Value = new global::Microsoft.UI.Xaml.Media.SolidColorBrush(global::Microsoft.UI.Colors.Transparent)
 						}),
 						global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Setter>(AppResources_4133df67617d0dcc276ae1651627fe86XamlApplyExtensions.AppResources_4133df67617d0dcc276ae1651627fe86_XamlApply(new global::Microsoft.UI.Xaml.Setter
@@ -293,7 +293,7 @@ namespace Valdator.Ixdevik.UnoPlatform
 					{
 						global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Setter>(new global::Microsoft.UI.Xaml.Setter
 						{
-							Property = global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty,
+							Property = global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty,
 							Value = new global::Microsoft.UI.Xaml.Media.SolidColorBrush(global::Microsoft.UI.Colors.Transparent)
 						}),
 						global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Setter>(AppResources_4133df67617d0dcc276ae1651627fe86XamlApplyExtensions.AppResources_4133df67617d0dcc276ae1651627fe86_XamlApply(new global::Microsoft.UI.Xaml.Setter
