@@ -182,7 +182,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 				// overflows.
 				Microsoft.UI.Xaml.Controls.ScrollViewer.SetHorizontalScrollBarVisibility(instance, global::Microsoft.UI.Xaml.Controls.ScrollBarVisibility.Disabled);
 				// Background is a static resource and is not re-resolved on theme change.
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(instance, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, "BackgroundBrush_byType_Color_brush", isThemeResourceExtension: false, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(instance, global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, "BackgroundBrush_byType_Color_brush", isThemeResourceExtension: false, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(instance, "ms-appx:///Controls/PrintScreen.xaml");
 				instance.CreationComplete();
 			}
