@@ -161,7 +161,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 				// Grid.Row
 				global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 0);
 				// _component_6.Background
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, "AltHighBrush", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::Valdator.Ixdevik.UnoPlatform.Controls.PrintScreen.GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, "AltHighBrush", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::Valdator.Ixdevik.UnoPlatform.Controls.PrintScreen.GlobalStaticResources.__ParseContext_);
 				// _component_6.BorderBrush
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BorderBrushProperty, "AltMediumBrush", isThemeResourceExtension: false, isHotReloadSupported: false, context: global::Valdator.Ixdevik.UnoPlatform.Controls.PrintScreen.GlobalStaticResources.__ParseContext_);
 				{
