@@ -13,7 +13,7 @@ namespace Valdator.Ixdevik.UnoPlatform
 				// replaced, the other setters only reach the control through template bindings.
 				var __style_41_PrimitiveExtensionVisitor = new global::Microsoft.UI.Xaml.Style{ TargetType = typeof(global::Microsoft.UI.Xaml.Controls.Primitives.ToggleButton), Setters = 
 				{
-					global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Setter>(new global::Microsoft.UI.Xaml.Setter{ Property = global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, Value = (new global::Microsoft.UI.Xaml.Media.SolidColorBrush(global::Microsoft.UI.Colors.Transparent))}),
+					global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Setter>(new global::Microsoft.UI.Xaml.Setter{ Property = global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, Value = (new global::Microsoft.UI.Xaml.Media.SolidColorBrush(global::Microsoft.UI.Colors.Transparent))}),
 					global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Setter>((new global::Microsoft.UI.Xaml.Setter{ Property = global::Microsoft.UI.Xaml.Controls.Control.ForegroundProperty}).AppResources_4133df67617d0dcc276ae1651627fe86_XamlApply((__p1)=>
 					{
 						// Foreground is resolved by key from the resource resolver when this
