@@ -168,7 +168,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 						global::Uno.UI.Helpers.Xaml.SetterExtensions.ApplyThemeResourceUpdateValues(
 						new global::Microsoft.UI.Xaml.Setter
 						{
-							Property = global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty
+							Property = global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty
 						}, "NeutralBrush", GlobalStaticResources.__ParseContext_, true, false)
 						, BackgroundApplyHandler ?? (BackgroundApplyHandler = new ExportFormatSelectionPage_b3f987efaf68b2f406d3bb77e543294eXamlApplyExtensions.XamlApplyHandler0(ApplyBackgroundResource))))
 					}
@@ -319,7 +319,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 				__that._component_7 = __p1;
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(
 				(global::Microsoft.UI.Xaml.DependencyObject)__p1,
-				global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty,
+				global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty,
 				"ExportSelectionInfoBackgroundBrush",
 				isThemeResourceExtension: true, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "Presentation" + "/ExportFormatSelectionPage.xaml");
