@@ -53,7 +53,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 			internal void InitializeHeaderBorder(global::Microsoft.UI.Xaml.Controls.Border __p1)
 			{
 				__that._component_1 = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, "CardBackgroundFillColorDefaultBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, "CardBackgroundFillColorDefaultBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///Presentation/ImportFileDialogPage.xaml");
 				__p1.CreationComplete();
 			}
@@ -68,7 +68,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 			internal void InitializeSelectorBorder(global::Microsoft.UI.Xaml.Controls.Border __p1)
 			{
 				__that._component_3 = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, "CardBackgroundFillColorDefaultBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, "CardBackgroundFillColorDefaultBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///Presentation/ImportFileDialogPage.xaml");
 				__p1.CreationComplete();
 			}
@@ -115,7 +115,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 			internal void InitializeScrollBorder(global::Microsoft.UI.Xaml.Controls.Border __p1)
 			{
 				__that._component_8 = __p1;
-				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, "CardBackgroundFillColorDefaultBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
+				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, "CardBackgroundFillColorDefaultBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///Presentation/ImportFileDialogPage.xaml");
 				__p1.CreationComplete();
 			}
@@ -132,7 +132,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
 			{
 				__that._component_10 = __p1;
 				global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 1);
-				__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay, Converter = (global::Microsoft.UI.Xaml.Data.IValueConverter)global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("BoolToColorConverter", typeof(global::Microsoft.UI.Xaml.Data.IValueConverter), GlobalStaticResources.__ParseContext_) }, __that, (binding, target) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(binding, target, ___ctx => (___ctx as ImportFileDialogPage) is {} xamlCtx ? (TryGetInstance_xBind_10(xamlCtx, out var instance) ? (true, instance) : (false, default)) : default, null, new string[]{ "ImportZmoProperties" })));
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay, Converter = (global::Microsoft.UI.Xaml.Data.IValueConverter)global::Uno.UI.ResourceResolverSingleton.Instance.ResolveResourceStatic("BoolToColorConverter", typeof(global::Microsoft.UI.Xaml.Data.IValueConverter), GlobalStaticResources.__ParseContext_) }, __that, (binding, target) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(binding, target, ___ctx => (___ctx as ImportFileDialogPage) is {} xamlCtx ? (TryGetInstance_xBind_10(xamlCtx, out var instance) ? (true, instance) : (false, default)) : default, null, new string[]{ "ImportZmoProperties" })));
 				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Border.BorderThicknessProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding() { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay }, __that, (binding, target) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(binding, target, ___ctx => (___ctx as ImportFileDialogPage) is {} xamlCtx ? (TryGetInstance_xBind_11(xamlCtx, out var instance) ? (true, instance) : (false, default)) : default, null, new string[]{ "ImportZmoProperties" })));
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BorderBrushProperty, "LayerPropertyValueBackgroundBorderBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///Presentation/ImportFileDialogPage.xaml");
