@@ -125,7 +125,7 @@ public sealed partial class MainPage : Page, Uno.Extensions.Navigation.IForceBin
 			__that._component_24 = border;
 			// Both panel backgrounds use the same resource key, keeping header and content
 			// visually consistent.
-			ApplyResource(border, FrameworkElement.BackgroundProperty, ResourceStrings.GetString(-1795120478));
+			ApplyResource(border, Border.BackgroundProperty, ResourceStrings.GetString(-1795120478));
 			Complete(border);
 		}
 
@@ -159,7 +159,7 @@ public sealed partial class MainPage : Page, Uno.Extensions.Navigation.IForceBin
 		internal void BuildContentBorder(Border border)
 		{
 			__that._component_28 = border;
-			ApplyResource(border, FrameworkElement.BackgroundProperty, ResourceStrings.GetString(-1795120478));
+			ApplyResource(border, Border.BackgroundProperty, ResourceStrings.GetString(-1795120478));
 			Complete(border);
 		}
 
