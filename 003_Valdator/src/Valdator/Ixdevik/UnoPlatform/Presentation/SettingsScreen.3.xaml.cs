@@ -170,7 +170,7 @@ public sealed partial class SettingsScreen : global::Microsoft.UI.Xaml.Controls.
 		{
 			__that._component_59 = __p1;
 			global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BorderBrushProperty, "InfoIconRingBorderBrush", true, false, GlobalStaticResources.__ParseContext_);
-			global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, "InfoIconRingBackground", true, false, GlobalStaticResources.__ParseContext_);
+			global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty, "InfoIconRingBackground", true, false, GlobalStaticResources.__ParseContext_);
 			global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "Valdator.Ixdevik.UnoPlatform/Presentation/SettingsScreen.xaml");
 			__p1.CreationComplete();
 		}
