@@ -344,7 +344,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Presentation
                 {
                     global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties(SettingsScreen_f83db8703f370ac2e6c3f3a309b5918fXamlApplyExtensions.SettingsScreen_f83db8703f370ac2e6c3f3a309b5918f_XamlApply(global::Uno.UI.Helpers.Xaml.SetterExtensions.ApplyThemeResourceUpdateValues(new global::Microsoft.UI.Xaml.Setter
                     {
-                        Property = global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty,
+                        Property = global::Microsoft.UI.Xaml.Controls.Border.BackgroundProperty,
                     }, "BackgroundSecondaryBrush", global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__ParseContext_, true, false), BorderBackgroundHandler ??= new SettingsScreen_f83db8703f370ac2e6c3f3a309b5918fXamlApplyExtensions.XamlApplyHandler0(SetBorderBackgroundResource))),
                     global::Valdator.Ixdevik.UnoPlatform.GlobalStaticResources.__PreserveProperties(SettingsScreen_f83db8703f370ac2e6c3f3a309b5918fXamlApplyExtensions.SettingsScreen_f83db8703f370ac2e6c3f3a309b5918f_XamlApply(global::Uno.UI.Helpers.Xaml.SetterExtensions.ApplyThemeResourceUpdateValues(new global::Microsoft.UI.Xaml.Setter
                     {
