@@ -49,7 +49,7 @@ public sealed partial class SituationPlanView : UserControl
         internal void BindBorder(Border border)
         {
             __that._component_47 = border;
-            ApplyResource(border, FrameworkElement.BackgroundProperty, -1795120278);
+            ApplyResource(border, Border.BackgroundProperty, -1795120278);
             ApplyResource(border, Border.BorderBrushProperty, -1795120478);
             CompleteElement(border);
         }
