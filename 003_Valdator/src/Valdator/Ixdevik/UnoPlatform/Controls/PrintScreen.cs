@@ -92,7 +92,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
                             // dropped silently.
                             global::Valdator.Ixdevik.UnoPlatform.Controls.PrintScreen.TrySetInstance_xBind_35(screen, __value);
                         }
-                    }, new[]{"Unset:ViewModel.IsToggled"})));
+                    }, new[]{"ViewModel.IsToggled"})));
                 (__p1).SetBinding(
                     global::Microsoft.UI.Xaml.Controls.ContentControl.ContentProperty,
                     (global::Microsoft.UI.Xaml.Data.BindingBase)global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneTime }, __that, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx =>
@@ -149,7 +149,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
                             // check box state and the view model can drift apart.
                             global::Valdator.Ixdevik.UnoPlatform.Controls.PrintScreen.TrySetInstance_xBind_38(screen, __value);
                         }
-                    }, new[]{"Unset:ViewModel.IsToggled"})));
+                    }, new[]{"ViewModel.IsToggled"})));
 
                 (__p1).SetBinding(
                     global::Microsoft.UI.Xaml.Controls.ContentControl.ContentProperty,
