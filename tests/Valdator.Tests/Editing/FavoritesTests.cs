@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.UnoPlatform;
 using Valdator.Ixdevik.ViewModels;
@@ -37,6 +38,45 @@ public class FavoritesTests
 
             Assert.Empty(toolbox.CatFavorites.GetNodeSets());
             Assert.Empty(Favorieten.Load());
+        }
+        finally
+        {
+            Directory.Delete(AppUtilities.GetDataDirectory(), true);
+            AppUtilities.SetDataDirectory(previous);
+        }
+    }
+
+    [Fact]
+    public void TheFloorPlanToolboxKeepsTheMarkFavoritesItHides()
+    {
+        string previous = AppUtilities.GetDataDirectory();
+        AppUtilities.SetDataDirectory(Path.Combine(Path.GetTempPath(), "valdator-favorites-" + Guid.NewGuid().ToString("N")));
+        Directory.CreateDirectory(AppUtilities.GetDataDirectory());
+        try
+        {
+            RenderingFixture.EnsureRegistered();
+            DIContainer.ServiceRegistrar.Register<Valdator.Util.IObjectCloner, DeepCloner>(new DeepCloner());
+            UndoEngineProvider.SetScaled(true);
+            var lamp = new NodeSet();
+            lamp.Nodes.Add(new Lichtpunt());
+            var mark = new NodeSet();
+            mark.Nodes.Add(new Mark());
+            var both = new NodeSet { ActiveNodeIndex = 1 };
+            both.Nodes.Add(new Mark());
+            both.Nodes.Add(new Lichtpunt());
+            new Favorieten { lamp, mark, both }.Save();
+
+            // The floor plan's toolbox shows no Mark nodes; moving a favourite there saves the list.
+            var toolbox = new EendraadschemaToolboxViewModel(new LooseNodeSelectorViewModel(new GrondplanRenderTargetViewModel(null, null)), new DerivedMarker(), new ImageResourceStore(), new PlatformGraphicsFactory());
+            toolbox.IsLooseNodeToolbox = true;
+            toolbox.LoadFavorieten();
+            Assert.Equal(2, toolbox.CatFavorites.GetNodeSets().Count);
+            toolbox.MoveFavoriteNodeSet(toolbox.CatFavorites.GetNodeSets()[1], 0);
+
+            var stored = Favorieten.Load();
+            Assert.Equal(3, stored.Count);
+            Assert.Equal(2, stored.SelectMany(s => s.Nodes).OfType<Mark>().Count());
+            Assert.IsType<Lichtpunt>(stored[0].ActiveNode);
         }
         finally
         {
