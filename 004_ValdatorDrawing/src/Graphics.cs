@@ -332,10 +332,10 @@ public class Graphics: AbstractGraphics<Graphics, System.Drawing.Graphics>
 	{
 		if(font is not IEncapsulatePlatform to_convert)
 			throw new NotSupportedException();
-		var s_format = ConvertFormatting(stringFormating);
+		using var s_format = (System.Drawing.StringFormat)ConvertFormatting(stringFormating).Clone();
 		if(measureTrailingSpaces)
 		{
-			// The flag is ORed into the object returned by ConvertFormatting.
+			// The flag is ORed into a copy of the object returned by ConvertFormatting.
 			s_format.FormatFlags |= System.Drawing.StringFormatFlags.MeasureTrailingSpaces;
 		}
 		var measured = _impl.MeasureString(text, to_convert.ToPlatform<System.Drawing.Font>(), new System.Drawing.SizeF(size.Width, size.Height), s_format);
