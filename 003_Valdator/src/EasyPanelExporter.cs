@@ -31,8 +31,7 @@ internal sealed class EasyPanelExporter
 			return;
 		}
 		PathGuard.ValidateFileName(fileName, ResourceStrings.GetString(-1794984653));
-		// Build and write failures are logged and not rethrown, so a caller cannot tell that the
-		// export failed.
+		// Build and write failures are logged and passed on to the caller.
 		try
 		{
 			global::Valdator.Ixdevik.Export.EasyPanel.IxdevikImportFile importFile = BuildImportFile(document, textStore);
@@ -43,6 +42,7 @@ internal sealed class EasyPanelExporter
 		catch (global::System.Exception ex)
 		{
 			log.Error(ResourceStrings.GetString(-1795013949), ex);
+			throw;
 		}
 	}
 
