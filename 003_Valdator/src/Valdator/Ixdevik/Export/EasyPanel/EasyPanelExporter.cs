@@ -40,8 +40,7 @@ namespace Valdator.Ixdevik.Export.EasyPanel
             if (document == null)
                 return;
 
-            // Failures are logged and swallowed, so the caller gets no exception and a partial
-            // file may remain.
+            // Failures are logged and passed on to the caller; a partial file may remain.
             try
             {
                 IxdevikImportFile ixdevikImportFile = Convert(document, resourceStore);
@@ -54,6 +53,7 @@ namespace Valdator.Ixdevik.Export.EasyPanel
             catch(Exception e)
             {
                 s_log.Error("Export - exception: ", e);
+                throw;
             }
         }
 
