@@ -960,7 +960,7 @@ namespace Valdator.Ixdevik.Model
                         Kortsluitstroom = instellingenBib.AutomatischeSchakelaar_Kortsluitstroom,
                         NominaleStroomsterkte = System.Math.Max(instellingenBib.AutomatischeSchakelaar_NominaleStroomsterkte_NieuwDocument, 40),
                         VerliesStroomsterkte = 30,
-                        VerliesstroomschakelaarType = "300 mA"
+                        VerliesstroomschakelaarType = "30 mA"
                     };
                     verdeelbord.AddChild(gevoeligeSchakelaar).AddChild(new Verdeelbord());
                 }
