@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 namespace Valdator.Ixdevik.Cloud
 {
     /// <summary>
-    /// Wraps one HttpClient for the admin center; the default headers are overwritten on each call.
+    /// Wraps one HttpClient for the admin center; the headers are set on each call's own request.
     /// </summary>
     public class HttpBackend : IHttpBackend
     {
@@ -30,48 +30,43 @@ namespace Valdator.Ixdevik.Cloud
 
         public async Task<Response<T>> GetAsync<T>(string path, string acceptLanguage = null, string bearerToken = null) where T : class
         {
-            // Headers live on the shared DefaultRequestHeaders, so overlapping calls on one
-            // instance can send each other's language or token.
-            SetHeaders(m_httpClient, acceptLanguage, bearerToken);
-            HttpResponseMessage httpResponse = await m_httpClient.GetAsync(path);
+            HttpResponseMessage httpResponse = await m_httpClient.SendAsync(CreateRequest(HttpMethod.Get, path, null, acceptLanguage, bearerToken));
             return await CreateResponseFromHttpResponseAsync<T>(httpResponse);
         }
 
         public async Task<Response<T>> PostAsync<T>(string path, object body, string acceptLanguage = null, string bearerToken = null) where T : class
         {
-            SetHeaders(m_httpClient, acceptLanguage, bearerToken);
             // Web defaults serialize property names in camelCase, for example ActivationKey
             // becomes "activationKey".
             var httpContent = new StringContent(JsonSerializer.Serialize(body, new JsonSerializerOptions(JsonSerializerDefaults.Web)), Encoding.UTF8, "application/json");
-            HttpResponseMessage httpResponse = await m_httpClient.PostAsync(path, httpContent);
+            HttpResponseMessage httpResponse = await m_httpClient.SendAsync(CreateRequest(HttpMethod.Post, path, httpContent, acceptLanguage, bearerToken));
             return await CreateResponseFromHttpResponseAsync<T>(httpResponse);
         }
 
         public async Task<Response<string>> PostWithNoResponseAsync(string path, object body, string acceptLanguage = null, string bearerToken = null)
         {
-            SetHeaders(m_httpClient, acceptLanguage, bearerToken);
             var httpContent = new StringContent(JsonSerializer.Serialize(body, new JsonSerializerOptions(JsonSerializerDefaults.Web)), Encoding.UTF8, "application/json");
-            HttpResponseMessage httpResponse = await m_httpClient.PostAsync(path, httpContent);
+            HttpResponseMessage httpResponse = await m_httpClient.SendAsync(CreateRequest(HttpMethod.Post, path, httpContent, acceptLanguage, bearerToken));
 
             // Only the status code is used; the body of the reply is never read.
             return CreateResponseFromHttpResponseAsync(httpResponse);
         }
 
-        private void SetHeaders(HttpClient httpClient, string acceptLanguage, string bearerToken)
+        private static HttpRequestMessage CreateRequest(HttpMethod method, string path, HttpContent content, string acceptLanguage, string bearerToken)
         {
-            // Both headers are cleared first so a token or language from an earlier call is never
-            // resent when this call passes none.
-            httpClient.DefaultRequestHeaders.AcceptLanguage.Clear();
+            // The headers go on this request only, so overlapping calls on one instance never send
+            // each other's language or token.
+            var request = new HttpRequestMessage(method, path) { Content = content };
             if (!string.IsNullOrEmpty(acceptLanguage))
             {
-                httpClient.DefaultRequestHeaders.AcceptLanguage.Add(new StringWithQualityHeaderValue(acceptLanguage));
+                request.Headers.AcceptLanguage.Add(new StringWithQualityHeaderValue(acceptLanguage));
             }
 
-            httpClient.DefaultRequestHeaders.Authorization = null;
             if (!string.IsNullOrEmpty(bearerToken))
             {
-                httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
+                request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
             }
+            return request;
         }
 
         /// <summary>
