@@ -132,4 +132,17 @@ public class SingleLineDiagramTests
         using var elementRenderer = RendererRegistry.GetInstance().GetElementRenderer(new Rechthoek());
         Assert.IsType<GraphicsElementHolder<Rechthoek>>(elementRenderer);
     }
+
+    [Fact]
+    public void ANoteOnADomoticaModuleWithNamedOutputsGetsASubCircuit()
+    {
+        var root = new StartNode();
+        var module = new DomoticaModule { NamenUitgangen = new[] { "Q1", "Q2" } };
+        root.AddChild(module);
+        var note = new Nota { Tekst = "keuken" };
+        module.AddSatellite(note);
+
+        // A satellite is none of the module's outputs, so it takes no output name.
+        Assert.DoesNotContain(note.SubKring, module.NamenUitgangen);
+    }
 }
