@@ -120,4 +120,16 @@ public class DocumentFileTests : IDisposable
         // MainFormViewModel.OpenDocumentAsync asks before opening such a file.
         Assert.True(VersionComparer.CompareVersions(loaded.Version, VersionComparer.GetEntryVersion()) > 0);
     }
+
+    [Fact]
+    public void ANewDocumentsSensitiveBreakersAreTyped30mA()
+    {
+        var document = new Document();
+        document.AddStandardNodes(new InstellingenBib { GevoeligeVerliesstroomschakelaars_NieuwDocument = 1 });
+
+        var verdeelbord = document.RootNodes[0].IterateDownInclusive.OfType<Verdeelbord>().First();
+        var gevoelige = Assert.Single(verdeelbord.Children.OfType<AutomatischeSchakelaar>());
+        Assert.Equal(30, gevoelige.VerliesStroomsterkte);
+        Assert.Equal("30 mA", gevoelige.VerliesstroomschakelaarType);
+    }
 }
