@@ -17,11 +17,11 @@ public class GdiCompatibleTextTests
     private static float Width(string text) => text.Sum(c => Font.MeasureText(c.ToString()));
 
     [Fact]
-    public void LinesBreakAfterTheLastSpaceThatFitsAndCountCrLfAsOneCharacter()
+    public void LinesBreakAfterTheLastSpaceThatFitsAndCountCrLfAsTwoCharacters()
     {
         var lines = GdiCompatibleMethods.WrapTextGdiLike(Font, "aaa bbb\r\n\r\nccc", Width("aaa b") + 0.1f);
 
-        Assert.Equal(new[] { ("aaa ", 0), ("bbb", 4), ("", 8), ("ccc", 9) }, lines.Select(l => (l.Text, l.StartIndex)));
+        Assert.Equal(new[] { ("aaa ", 0), ("bbb", 4), ("", 9), ("ccc", 11) }, lines.Select(l => (l.Text, l.StartIndex)));
         Assert.Equal(new[] { 0f, 1f, 2f, 3f }, lines.Select(l => l.Y / LineHeight).Select(y => MathF.Round(y, 3)));
     }
 
