@@ -13,6 +13,23 @@ public class SkiaGraphicsTests
     private static readonly IDrawingResourceFactory Factory = new DrawingResourceFactory();
 
     [Fact]
+    public void DrawingStaysInsideTheClip()
+    {
+        using var bitmap = Factory.CreateBitmap(20, 10);
+        using var blue = Factory.CreateSolidBrush(Color.Blue);
+        using (IGraphicsDisposable g = Factory.GetGraphicsFromImage(bitmap))
+        {
+            g.Clear(Color.White);
+            g.Clip = new Rectangle2D(0, 0, 10, 10);
+            g.FillRectangle(blue, new Rectangle2D(0, 0, 20, 10));
+        }
+
+        var pixels = bitmap.ToPlatform<SKBitmap>();
+        Assert.Equal(SKColors.Blue, pixels.GetPixel(5, 5));
+        Assert.Equal(SKColors.White, pixels.GetPixel(15, 5));
+    }
+
+    [Fact]
     public void LinesRectangleTextAndImageLandOnTheBitmapAndTheTextWithinItsMeasuredSize()
     {
         using var bitmap = Factory.CreateBitmap(200, 100);
