@@ -41,4 +41,19 @@ public class ColorTests
         // A fully transparent colour keeps only the offset row.
         Assert.Equal(0, Color.Transparent.ApplyTransformation(toRed).A);
     }
+
+    [Fact]
+    public void HalvingTheAlphaKeepsFullChannelsFull()
+    {
+        var halveAlpha = new ColorTransformation(new[]
+        {
+            new[] { 1f, 0, 0, 0, 0 },
+            new[] { 0, 1f, 0, 0, 0 },
+            new[] { 0, 0, 1f, 0, 0 },
+            new[] { 0, 0, 0, 0.5f, 0 },
+            new[] { 0, 0, 0, 0, 1f },
+        });
+
+        Assert.Equal(Color.FromArgb(127, 255, 255, 255), Color.White.ApplyTransformation(halveAlpha));
+    }
 }
