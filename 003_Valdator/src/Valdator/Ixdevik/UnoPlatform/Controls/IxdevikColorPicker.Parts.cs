@@ -6,7 +6,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 {
 	/// <summary>
 	/// What InitializeComponent (IxdevikColorPicker.xaml.cs) fills and calls: the name scope, the element
-	/// subjects and holders behind the properties of IxdevikColorPicker.2.xaml.cs, the bindings object, the
+	/// subjects and holders behind the properties of IxdevikColorPicker.Elements.xaml.cs, the bindings object, the
 	/// event handlers of the swatches, tabs and inner picker, and the swatch buttons' template.
 	/// </summary>
 	public sealed partial class IxdevikColorPicker

@@ -4,9 +4,9 @@ using Uno.UI.DataBinding;
 namespace Valdator.Ixdevik.UnoPlatform.Presentation
 {
 	/// <summary>
-	/// What InitializeComponent (ImportFileDialogPage.2.xaml.cs) fills and calls: the name scope, element subjects and
+	/// What InitializeComponent (ImportFileDialogPage.InitializeComponent.xaml.cs) fills and calls: the name scope, element subjects and
 	/// holders, the bindings object, the item templates of the layout list and the layer list (built as in
-	/// ImportFileDialogPage.4.xaml.cs) and the colour button's click handler.
+	/// ImportFileDialogPage.ItemTemplates.xaml.cs) and the colour button's click handler.
 	/// </summary>
 	public sealed partial class ImportFileDialogPage
 	{

@@ -1,8 +1,8 @@
 namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 {
 	/// <summary>
-	/// What InitializeComponent (FlyOutNodeSelectionMenu.3.xaml.cs) fills: the name scope, the bindings object and the
-	/// subjects and holders behind the element properties of FlyOutNodeSelectionMenu.4.xaml.cs.
+	/// What InitializeComponent (FlyOutNodeSelectionMenu.InitializeComponent.xaml.cs) fills: the name scope, the bindings object and the
+	/// subjects and holders behind the element properties of FlyOutNodeSelectionMenu.XBindAccessors.xaml.cs.
 	/// </summary>
 	public sealed partial class FlyOutNodeSelectionMenu
 	{

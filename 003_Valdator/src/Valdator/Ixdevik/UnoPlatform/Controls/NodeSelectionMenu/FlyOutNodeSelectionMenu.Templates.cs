@@ -7,7 +7,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 {
 	/// <summary>
 	/// What the menu's item templates hold and call: the category tiles (__UseConΞ0_GriΞ2_IteRep_IteTemΞ0_DatTem, FlyOutNodeSelectionMenu.xaml.cs.g.cs), the
-	/// node-set rows (__UseConΞ0_GriΞ4_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem, .8/.9) and the flyout's node rows (__UseConΞ0_GriΞ5_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem, .razor.cs): their name scopes, holders, the accessors
+	/// node-set rows (__UseConΞ0_GriΞ4_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem, .NodeSetRowTemplate/.NodeSetRowHandlers.xaml.cs) and the flyout's node rows (__UseConΞ0_GriΞ5_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem, .razor.cs): their name scopes, holders, the accessors
 	/// of the category bindings and their bindings life cycle; and the handlers InitializeComponent and the tiles hook up.
 	/// </summary>
 	public sealed partial class FlyOutNodeSelectionMenu
@@ -139,7 +139,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 
 			public partial class __UseConΞ0_GriΞ5_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_IteTemΞ0_DatTem
 			{
-				// _NodeItemGridSubject is declared in the .9 part.
+				// _NodeItemGridSubject is declared in the NodeSetRowHandlers part.
 				private Grid NodeItemGrid
 				{
 					get => (Grid)_NodeItemGridSubject.ElementInstance;

@@ -8,7 +8,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.SituationPlanSelectionMenu
 	/// <summary>
 	/// What InitializeComponent (SituationPlanSelectionMenu.cs) fills and calls: the name scope, element subjects and
 	/// holders, the bindings object; and what the category rail's item template (__UseConΞ0_GriΞ4_GriΞ0_CanΞ0_IteRep_IteTemΞ0_DatTem, the rest of
-	/// SituationPlanSelectionMenu.6.xaml.cs) holds and calls: its elements, the accessors of its category bindings, its
+	/// SituationPlanSelectionMenu.CategoryTemplate.xaml.cs) holds and calls: its elements, the accessors of its category bindings, its
 	/// bindings life cycle and the pointer and tap handlers of its tile.
 	/// </summary>
 	public sealed partial class SituationPlanSelectionMenu
