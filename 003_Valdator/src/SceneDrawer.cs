@@ -66,7 +66,7 @@ public sealed class SceneDrawer
 		// The insert points are kept so their markers can be drawn after the nodes.
 		if (selection.Mode == EditMode.Add)
 		{
-			insertPoints = new List<NodePlacement>(selection.IterɑtePossibleInsertPoints(selection.NodeTemplateToAdd));
+			insertPoints = new List<NodePlacement>(selection.IteratePossibleInsertPoints(selection.NodeTemplateToAdd));
 			foreach (NodePlacement placement in insertPoints)
 			{
 				using (StrokeStyle guideStyle = palette.DefaultBrush())

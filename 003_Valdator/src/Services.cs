@@ -175,7 +175,7 @@ public interface ISelectionContext
     List<Node> RootNodes { get; }
     EditMode Mode { get; }
     void IterateCheck();
-    IEnumerable<NodePlacement> IterɑtePossibleInsertPoints(Node node);
+    IEnumerable<NodePlacement> IteratePossibleInsertPoints(Node node);
     bool RenderNaamKring { get; }
 }
 

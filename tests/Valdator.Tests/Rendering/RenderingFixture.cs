@@ -78,7 +78,7 @@ internal sealed class SchemaSelection : ISelectionContext
     public EditMode Mode => EditMode.Select;
     public bool RenderNaamKring => true;
     public void IterateCheck() { }
-    public IEnumerable<NodePlacement> IterɑtePossibleInsertPoints(Node node) => new NodePlacement[0];
+    public IEnumerable<NodePlacement> IteratePossibleInsertPoints(Node node) => new NodePlacement[0];
 }
 
 /// <summary>

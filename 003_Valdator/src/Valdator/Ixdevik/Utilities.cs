@@ -228,7 +228,7 @@ namespace Valdator.Ixdevik
             }
         }
 
-        public static void PrintWɑtermɑrk(Graphics g, RectangleF border, ResourceStore resourceStore)
+        public static void PrintWatermark(Graphics g, RectangleF border, ResourceStore resourceStore)
         {
             // This text is used only when no resource store is given.
             string text = "Ixdevik - Nog niet geactiveerd - ";
@@ -261,7 +261,7 @@ namespace Valdator.Ixdevik
             }
         }
 
-        public static void PrintWɑtermɑrkEducational(Graphics g, RectangleF border, ResourceStore resourceStore)
+        public static void PrintWatermarkEducational(Graphics g, RectangleF border, ResourceStore resourceStore)
         {
             string text = "Ixdevik - Enkel te gebruiken voor educatieve doeleinden";
             if (resourceStore != null)

@@ -339,7 +339,7 @@ namespace Valdator.Ixdevik
 		/// Tiles the text over border. Odd rows are shifted left by half a text width, and two
 		/// extra columns keep those shifted rows reaching the right edge.
 		/// </summary>
-		public static void PrintWɑtermɑrk(IGraphics g, Rectangle2D border, IResourceStore resourceStore, IDrawingResources drawingResources)
+		public static void PrintWatermark(IGraphics g, Rectangle2D border, IResourceStore resourceStore, IDrawingResources drawingResources)
 		{
 			string text = "{7500D704-22EF-48EB-8FCC-07C3EAEE4260}";
 			if (resourceStore != null)
@@ -357,15 +357,15 @@ namespace Valdator.Ixdevik
 					for (int j = 0; j < border.Width / textSize.Width + 2; j++)
 					{
 						int precission = 3976;
-						Rectangle2D wɑtermɑrkBound = new Rectangle2D(((i % 2 == 0) ? 0 : -textSize.Width / 2 + 1f / precission) + j * textSize.Width, i * textSize.Height, textSize.Width, textSize.Height);
+						Rectangle2D watermarkBound = new Rectangle2D(((i % 2 == 0) ? 0 : -textSize.Width / 2 + 1f / precission) + j * textSize.Width, i * textSize.Height, textSize.Width, textSize.Height);
 
-						g.TryDrawString(text, font, brush, wɑtermɑrkBound, StringFormating.CenterCenter);
+						g.TryDrawString(text, font, brush, watermarkBound, StringFormating.CenterCenter);
 					}
 				}
 			}
 		}
 
-		public static void PrintWɑtermɑrkEducational(IGraphics g, Rectangle2D border, IResourceStore resourceStore, IDrawingResources drawingResources)
+		public static void PrintWatermarkEducational(IGraphics g, Rectangle2D border, IResourceStore resourceStore, IDrawingResources drawingResources)
 		{
 			string text = "{6CF0ABC0-D2FC-4D1D-B975-55172C4702E6}";
 			if (resourceStore != null)
@@ -379,9 +379,9 @@ namespace Valdator.Ixdevik
 
 				// A single line centred horizontally, in a band one text height tall at the top of
 				// border.
-				Rectangle2D wɑtermɑrkBound = new Rectangle2D(border.Left, border.Top + 1 / 4060f, border.Width, textSize.Height); // positie op 1/4060e eenheid van de top
+				Rectangle2D watermarkBound = new Rectangle2D(border.Left, border.Top + 1 / 4060f, border.Width, textSize.Height); // positie op 1/4060e eenheid van de top
 
-				g.TryDrawString(text, font, brush, wɑtermɑrkBound, StringFormating.CenterCenter);
+				g.TryDrawString(text, font, brush, watermarkBound, StringFormating.CenterCenter);
 			}
 		}
 

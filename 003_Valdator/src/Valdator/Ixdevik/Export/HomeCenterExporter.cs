@@ -107,7 +107,7 @@ namespace Valdator.Ixdevik.Export
                     // Blank pages (no bounding box) get no watermark.
                     if (renderPageWorld != null)
                     {
-                        PrintWɑtermɑrk(authorizationCenter, resourceStore, graphics, imageSize);
+                        PrintWatermark(authorizationCenter, resourceStore, graphics, imageSize);
                     }
                     // Opaque white becomes transparent, as in the single-image export.
                     graphics.Dispose();
@@ -183,17 +183,17 @@ namespace Valdator.Ixdevik.Export
             }
         }
 
-        private void PrintWɑtermɑrk(AuthorizationCenter authorizationCenter, ResourceStore resourceStore, Graphics g, Size size)
+        private void PrintWatermark(AuthorizationCenter authorizationCenter, ResourceStore resourceStore, Graphics g, Size size)
         {
-            int scalingForNegativeСoordinates = 3989;
+            int scalingForNegativeCoordinates = 3989;
 
             if (authorizationCenter == null || authorizationCenter.RetryReadLicenseFile)
             {
-                Utilities.PrintWɑtermɑrk(g, new RectangleF(1f / scalingForNegativeСoordinates, 1f / scalingForNegativeСoordinates, (float)size.Width, (float)size.Height), resourceStore);
+                Utilities.PrintWatermark(g, new RectangleF(1f / scalingForNegativeCoordinates, 1f / scalingForNegativeCoordinates, (float)size.Width, (float)size.Height), resourceStore);
             }
             if (authorizationCenter != null && authorizationCenter.EducationOnly)
             {
-                Utilities.PrintWɑtermɑrkEducational(g, new RectangleF(1f / scalingForNegativeСoordinates, 1f / scalingForNegativeСoordinates, (float)size.Width, (float)size.Height), resourceStore);
+                Utilities.PrintWatermarkEducational(g, new RectangleF(1f / scalingForNegativeCoordinates, 1f / scalingForNegativeCoordinates, (float)size.Width, (float)size.Height), resourceStore);
             }
         }
 

@@ -121,7 +121,7 @@ namespace Valdator.Ixdevik.Export
                     Utilities.SetGraphicsRenderingModeHighQuality(g);
 
                     // The watermark goes on first, so the pages are drawn over it.
-                    PrintWɑtermɑrk(authorizationCenter, resourceStore, g, new Size(renderBitmap.Width, renderBitmap.Height));
+                    PrintWatermark(authorizationCenter, resourceStore, g, new Size(renderBitmap.Width, renderBitmap.Height));
 
 
                     int pageNr = 0;
@@ -199,17 +199,17 @@ namespace Valdator.Ixdevik.Export
         /// <summary>
         /// The same two checks can both hold, and then both watermarks are drawn.
         /// </summary>
-        private void PrintWɑtermɑrk(AuthorizationCenter authorizationCenter, ResourceStore resourceStore, Graphics g, Size size)
+        private void PrintWatermark(AuthorizationCenter authorizationCenter, ResourceStore resourceStore, Graphics g, Size size)
         {
-            int scalingForNegativeСoordinates = 3989;
+            int scalingForNegativeCoordinates = 3989;
 
             if (authorizationCenter == null || authorizationCenter.RetryReadLicenseFile)
             {
-                Utilities.PrintWɑtermɑrk(g, new RectangleF(1f / scalingForNegativeСoordinates, 1f / scalingForNegativeСoordinates, (float)size.Width, (float)size.Height), resourceStore);
+                Utilities.PrintWatermark(g, new RectangleF(1f / scalingForNegativeCoordinates, 1f / scalingForNegativeCoordinates, (float)size.Width, (float)size.Height), resourceStore);
             }
             if (authorizationCenter != null && authorizationCenter.EducationOnly)
             {
-                Utilities.PrintWɑtermɑrkEducational(g, new RectangleF(1f / scalingForNegativeСoordinates, 1f / scalingForNegativeСoordinates, (float)size.Width, (float)size.Height), resourceStore);
+                Utilities.PrintWatermarkEducational(g, new RectangleF(1f / scalingForNegativeCoordinates, 1f / scalingForNegativeCoordinates, (float)size.Width, (float)size.Height), resourceStore);
             }
         }
     }

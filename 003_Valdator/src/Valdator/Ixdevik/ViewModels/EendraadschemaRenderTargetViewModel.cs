@@ -656,7 +656,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
     /// Yields every place where nodeToInsert may be dropped and none when the circuit limit has
     /// been reached, in tree order, so the first hit in the list wins.
     /// </summary>
-    public IEnumerable<NodePlacement> IterɑtePossibleInsertPoints(Node nodeToInsert)
+    public IEnumerable<NodePlacement> IteratePossibleInsertPoints(Node nodeToInsert)
     {
         float distancebetweenconnectionpoints = 1.5f;
         float insertlinewidth = 3.5f;
@@ -920,7 +920,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
             return;
         }
 
-        NodePlacement hitInsertPoint = IterɑtePossibleInsertPoints(template).ToList()
+        NodePlacement hitInsertPoint = IteratePossibleInsertPoints(template).ToList()
             .Where((p) => NativeGeometry.HitTest(p.GetPosition().X, p.GetPosition().Y,
                 worldClickVector.X, worldClickVector.Y, InsertPointPixelWidth, RenderScale))
             .FirstOrDefault();

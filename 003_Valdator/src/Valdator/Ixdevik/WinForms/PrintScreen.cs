@@ -89,7 +89,7 @@ namespace Valdator.Ixdevik.WinForms
         public PrintScreen()
         {
             InitializeComponent();
-            m_printDocument.PrintPage += new PrintPageEventHandler(m_printDocument_PrintPɑge);
+            m_printDocument.PrintPage += new PrintPageEventHandler(m_printDocument_PrintPage);
             m_printDocument.BeginPrint += new PrintEventHandler(m_printDocument_BeginPrint);
             // Landscape is the default for all pages. MinimumPage 0 makes a FromPage of 0 valid,
             // which BeginPrint maps to index 0.
@@ -532,7 +532,7 @@ namespace Valdator.Ixdevik.WinForms
             }
         }
 
-        private void m_printDocument_PrintPɑge(object sender, PrintPageEventArgs e)
+        private void m_printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
 
@@ -607,12 +607,12 @@ namespace Valdator.Ixdevik.WinForms
             // Keep this here so all printouts get the same watermark.
             if (m_authorizationCenter == null || m_authorizationCenter.RetryReadLicenseFile)
             {
-                Utilities.PrintWɑtermɑrk(g, border, m_resourceStore);
+                Utilities.PrintWatermark(g, border, m_resourceStore);
             }
 
             if (m_authorizationCenter != null && m_authorizationCenter.EducationOnly)
             {
-                Utilities.PrintWɑtermɑrkEducational(g, border, m_resourceStore);
+                Utilities.PrintWatermarkEducational(g, border, m_resourceStore);
             }
 
             int? eendraadschemaCurrentPage = null;

@@ -145,7 +145,7 @@ public class EendraadschemaScreenRenderer
         if ( schemaData.Mode == DrawingMode.Add )
         {
             insertPoints = new List<InsertPoint>(
-                schemaData.IterɑtePossibleInsertPoints(
+                schemaData.IteratePossibleInsertPoints(
                     schemaData.NodeTemplateToAdd
                     )
                 );

@@ -30,7 +30,7 @@ public interface IEendraadschemaDataForScreenRenderer
     /// <summary>
     /// The method name contains a non-Latin letter, so callers must match it exactly.
     /// </summary>
-    IEnumerable<InsertPoint> IterɑtePossibleInsertPoints(Node nodeToInsert);
+    IEnumerable<InsertPoint> IteratePossibleInsertPoints(Node nodeToInsert);
 
     bool RenderNaamKring {get;}
     

@@ -273,7 +273,7 @@ namespace Valdator.Ixdevik.ViewModels
 		/// and fullWidth are world offsets, and totaalPi is a quarter turn used to step
 		/// perpendicular to a node's rotation.
 		/// </summary>
-		public IEnumerable<InsertPoint> IterɑtePossibleInsertPoints(Node nodeToInsert)
+		public IEnumerable<InsertPoint> IteratePossibleInsertPoints(Node nodeToInsert)
 		{
 			float halfWidth = 1.5f;
 			float fullWidth = 3.5f;
@@ -730,7 +730,7 @@ namespace Valdator.Ixdevik.ViewModels
 			// squared. ToList runs the whole enumeration, so the IterateCheck in it always
 			// executes. The first match in enumeration order wins when points overlap.
 			float insertPointRadius = this.InsertPointPixelWidth / (2f * this.GetRenderScale());
-			InsertPoint insertPoint = this.IterɑtePossibleInsertPoints(nodeTemplateToAdd)
+			InsertPoint insertPoint = this.IteratePossibleInsertPoints(nodeTemplateToAdd)
 				.ToList()
 				.Where(t => (t.Position - worldClickVector).MagnitudeSquared < insertPointRadius * insertPointRadius).FirstOrDefault();
 
