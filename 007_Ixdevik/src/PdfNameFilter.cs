@@ -30,11 +30,11 @@ internal static class PdfNameFilter
 	/// Null means no filtering: the input bytes come back in a new stream untouched and the PDF is
 	/// never parsed.
 	/// </summary>
-	public static MemoryStream RemoveNamesFromPdf(byte[] pdfBytes, IReadOnlySet<string> hiddenOcgNames)
+	public static MemoryStream RemoveNamesFromPdf(byte[] pdfBytes, IReadOnlySet<string> visibleOcgNames)
 	{
-		if (hiddenOcgNames == null)
+		if (visibleOcgNames == null)
 		{
-			Log.Debug(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType + ".RemoveLayersFromPdf: hiddenOcgNames is null => PDF ongewijzigd geretourneerd");
+			Log.Debug(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType + ".RemoveLayersFromPdf: visibleOcgNames is null => PDF ongewijzigd geretourneerd");
 			return new MemoryStream(pdfBytes);
 		}
 		Stopwatch totalSw = Stopwatch.StartNew();
@@ -43,14 +43,14 @@ internal static class PdfNameFilter
 		using PdfDocument document = PdfReader.Open(inputStream, PdfDocumentOpenMode.Modify);
 		parseSw.Stop();
 		Stopwatch removeSw = Stopwatch.StartNew();
-		RemoveAllLayersFromCatalog(document, hiddenOcgNames);
+		RemoveAllLayersFromCatalog(document, visibleOcgNames);
 		removeSw.Stop();
 		Stopwatch saveSw = Stopwatch.StartNew();
 		var resultStream = new MemoryStream();
 		document.Save(resultStream, closeStream: false);
 		saveSw.Stop();
 		totalSw.Stop();
-		Log.Debug($"RemoveLayersFromPdf: parse: {parseSw.ElapsedMilliseconds} ms, verwijderen: {removeSw.ElapsedMilliseconds} ms, opslaan: {saveSw.ElapsedMilliseconds} ms, totaal: {totalSw.ElapsedMilliseconds} ms, aantal nodes: {hiddenOcgNames.Count}, {resultStream.Length / 1024} kb");
+		Log.Debug($"RemoveLayersFromPdf: parse: {parseSw.ElapsedMilliseconds} ms, verwijderen: {removeSw.ElapsedMilliseconds} ms, opslaan: {saveSw.ElapsedMilliseconds} ms, totaal: {totalSw.ElapsedMilliseconds} ms, aantal nodes: {visibleOcgNames.Count}, {resultStream.Length / 1024} kb");
 
 		// terugkopieeeren naar een nieuwe stream
 		var returnStream = new MemoryStream(resultStream.ToArray());
@@ -88,7 +88,7 @@ internal static class PdfNameFilter
 	/// Writes the default configuration so every group starts on and the groups collected in the
 	/// /OFF list are switched off; the layer content itself is never removed.
 	/// </summary>
-	private static void RemoveAllLayersFromCatalog(PdfDocument document, IReadOnlySet<string> hiddenOcgNames)
+	private static void RemoveAllLayersFromCatalog(PdfDocument document, IReadOnlySet<string> visibleOcgNames)
 	{
 		PdfDictionary ocProperties = GetOcgPropertiesDictionary(document);
 		if (ocProperties == null)
@@ -116,7 +116,7 @@ internal static class PdfNameFilter
 			string name = ocgDict?.Elements.GetString("/Name");
 			// A group is added to /OFF only when its name is not in the set; unnamed groups are
 			// never added.
-			if (name != null && !hiddenOcgNames.Contains(name))
+			if (name != null && !visibleOcgNames.Contains(name))
 			{
 				// The original item, reference or direct dictionary, is added so the array points
 				// at the same objects as /OCGs.
