@@ -7,7 +7,7 @@ namespace Valdator.Ixdevik.Statistics
 	public class Event
 	{
         /// <summary>
-        /// Extension of the retry files. Publish1 and PurgeOldData find files only by this suffix.
+        /// Extension of the retry files. Publish1 finds files only by this suffix.
         /// </summary>
         public const string PRINTER_EVT_FILE_EXTENSION = ".prnevt";
 
