@@ -58,20 +58,6 @@ namespace Valdator.Ixdevik.Cloud
             return RetreiveResponse(response);
         }
 
-        private void SetupHttpClient(HttpClient httpClient, string acceptLanguage, string bearerToken)
-        {
-            // Both headers are cleared first, so a value from an earlier call never carries over
-            // when the argument is null or empty.
-            httpClient.DefaultRequestHeaders.AcceptLanguage.Clear();
-            if (!string.IsNullOrEmpty(acceptLanguage))
-                httpClient.DefaultRequestHeaders.AcceptLanguage.Add(
-                    new StringWithQualityHeaderValue(acceptLanguage));
-
-            httpClient.DefaultRequestHeaders.Authorization = null;
-            if (!string.IsNullOrEmpty(bearerToken))
-                httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
-        }
-
         private HttpRequestMessage CreateRequest(HttpMethod method, string path, string acceptLanguage, string bearerToken)
         {
             var request = new HttpRequestMessage(method, path);
