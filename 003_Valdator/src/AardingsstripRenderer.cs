@@ -17,12 +17,12 @@ internal sealed class AardingsstripRenderer : NodeElement<Aardingsstrip>
         IStyleProvider line = palette.LinePaint(color);
         // Horizontal strokes run from each node edge (±Width/2) in to x=±4, plus a centre bar from
         // -3 to 3. The four vertical bars at x=±3 and ±4 span the full node height.
-        context.DrawEllipse(line, -GetNode().Width / 2f, 0f, -4f, 0f);
-        context.DrawEllipse(line, -3f, 0f, 3f, 0f);
-        context.DrawEllipse(line, GetNode().Width / 2f, 0f, 4f, 0f);
-        context.DrawEllipse(line, -4f, -GetNode().Height / 2f, -4f, GetNode().Height / 2f);
-        context.DrawEllipse(line, -3f, -GetNode().Height / 2f, -3f, GetNode().Height / 2f);
-        context.DrawEllipse(line, 3f, -GetNode().Height / 2f, 3f, GetNode().Height / 2f);
-        context.DrawEllipse(line, 4f, -GetNode().Height / 2f, 4f, GetNode().Height / 2f);
+        context.DrawLine(line, -GetNode().Width / 2f, 0f, -4f, 0f);
+        context.DrawLine(line, -3f, 0f, 3f, 0f);
+        context.DrawLine(line, GetNode().Width / 2f, 0f, 4f, 0f);
+        context.DrawLine(line, -4f, -GetNode().Height / 2f, -4f, GetNode().Height / 2f);
+        context.DrawLine(line, -3f, -GetNode().Height / 2f, -3f, GetNode().Height / 2f);
+        context.DrawLine(line, 3f, -GetNode().Height / 2f, 3f, GetNode().Height / 2f);
+        context.DrawLine(line, 4f, -GetNode().Height / 2f, 4f, GetNode().Height / 2f);
     }
 }

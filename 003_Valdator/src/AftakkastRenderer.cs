@@ -9,12 +9,12 @@ sealed class AftakkastRenderer : NodeElement<Aftakkast>
     {
         var fillPaint = resourceIndex.FillPaint(color);
         var innerBrush = resourceIndex.SolidBrush(color);
-        canvas.DrawLine(fillPaint, -GetNode().Width / 2, -GetNode().Height / 2, GetNode().Width, GetNode().Height);
+        canvas.DrawEllipse(fillPaint, -GetNode().Width / 2, -GetNode().Height / 2, GetNode().Width, GetNode().Height);
 
         // The inner square's half side is 1.5/7 of the node width, e.g. width 14 gives a 6 by 6
         // square.
         float constant = 1.5f * GetNode().Width / 7f;
-        canvas.DrawRectangle(innerBrush, -constant, -constant, 2 * constant, 2 * constant);
+        canvas.FillEllipse(innerBrush, -constant, -constant, 2 * constant, 2 * constant);
 
         NodeLayout.DrawAddressLabel(GetNode(), canvas, color, displayMode, isPrint, printFactor, grondplanNodeAdresPlaatsing, options, resourceIndex);
     }

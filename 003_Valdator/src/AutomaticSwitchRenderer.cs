@@ -24,34 +24,34 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
         var fill = palette.FillPaint(color);
         var textBrush = palette.SolidBrush(color);
 
-        context.DrawEllipse(line, -node.Width / 2f, 0f, -2f, 0f);
+        context.DrawLine(line, -node.Width / 2f, 0f, -2f, 0f);
         // Draaischakelaar draws a small circle and bar between x = 2 and 4, so its right lead
         // starts at 4 instead of 2.
         if (node.Type == AutomatischeSchakelaarType.Draaischakelaar)
         {
-            context.DrawLine(line, 2f, -1f, 2f, 2f);
-            context.DrawEllipse(line, 4f, -1f, 4f, 1f);
-            context.DrawEllipse(line, node.Width / 2f, 0f, 4f, 0f);
+            context.DrawEllipse(line, 2f, -1f, 2f, 2f);
+            context.DrawLine(line, 4f, -1f, 4f, 1f);
+            context.DrawLine(line, node.Width / 2f, 0f, 4f, 0f);
         }
         else
         {
-            context.DrawEllipse(line, node.Width / 2f, 0f, 2f, 0f);
+            context.DrawLine(line, node.Width / 2f, 0f, 2f, 0f);
         }
 
         // Normally closed contacts slope down to the right. Open contacts slope up from (-2, 0) to
         // (2, -2). The type mark sits at a different position on each.
         if (node.NormaalGesloten == JaNee.Ja)
         {
-            context.DrawEllipse(line, 2.5f, 2f, -2f, 0f);
-            context.DrawEllipse(line, 2f, 0f, 2f, 2.5f);
+            context.DrawLine(line, 2.5f, 2f, -2f, 0f);
+            context.DrawLine(line, 2f, 0f, 2f, 2.5f);
             if (node.Type == default)
             {
-                context.DrawEllipse(outline, 2.25f, 2f, 1.25f, 1.5f);
+                context.DrawLine(outline, 2.25f, 2f, 1.25f, 1.5f);
             }
             else if (node.Type == AutomatischeSchakelaarType.Zekeringscheider)
             {
                 // The state is saved and restored in finally, so the translate and rotate do not
-                // leak into later drawing even if FillEllipse throws.
+                // leak into later drawing even if DrawRectangle throws.
                 var state = context.SaveState();
                 try
                 {
@@ -60,7 +60,7 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
                     float angle = (float)(Math.Atan(4f / 9f) * 180d / Math.PI);
                     context.Translate(0.25f, 1f);
                     context.Rotate(angle);
-                    context.FillEllipse(line, -1.2f, -0.5f, 2.4f, 1f);
+                    context.DrawRectangle(line, -1.2f, -0.5f, 2.4f, 1f);
                 }
                 finally
                 {
@@ -80,12 +80,12 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
         }
         else
         {
-            context.DrawEllipse(line, 2f, -2f, -2f, 0f);
+            context.DrawLine(line, 2f, -2f, -2f, 0f);
             if (node.Type == default)
             {
                 // The mark is shifted by half the outline width so its stroke sits above the
                 // contact line instead of overlapping it.
-                context.DrawEllipse(outline, 2f, -2f - outline.GetLineWidth() / 2f, 1f, -2f - outline.GetLineWidth() / 2f + 0.5f);
+                context.DrawLine(outline, 2f, -2f - outline.GetLineWidth() / 2f, 1f, -2f - outline.GetLineWidth() / 2f + 0.5f);
             }
             else if (node.Type == AutomatischeSchakelaarType.Zekeringscheider)
             {
@@ -96,7 +96,7 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
                     float angle = (float)(-Math.Atan(0.5) * 180d / Math.PI);
                     context.Translate(0f, -1f);
                     context.Rotate(angle);
-                    context.FillEllipse(line, -1.5f, -0.6f, 3f, 1.2f);
+                    context.DrawRectangle(line, -1.5f, -0.6f, 3f, 1.2f);
                 }
                 finally
                 {
@@ -117,7 +117,7 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
         if (node.Selectief == JaNee.Ja)
         {
             var box = new Rectangle2D(3.5f, -3.5f, 2.5f, 2.5f);
-            context.FillEllipse(fill, box.Left, box.Top, box.Width, box.Height);
+            context.DrawRectangle(fill, box.Left, box.Top, box.Width, box.Height);
             TextSanitizer.AddText(context, ResourceStrings.GetString(-1794906520), textStyle, textBrush, box, TextAlignment.Center);
         }
 
@@ -156,7 +156,7 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
                 size = context.MeasureText(node.Kortsluitstroom, textStyle, 0);
                 float width = size.Width;
                 // The bar is the text width plus 0.2 on each side.
-                context.FillEllipse(line, -width / 2f - 0.2f, y, width + 0.4f, height);
+                context.DrawRectangle(line, -width / 2f - 0.2f, y, width + 0.4f, height);
             }
         }
 
@@ -189,9 +189,9 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
         float headLength = 1f;
         Vector2D left = Vector2D.FromMagnitudeAndRotation(headLength, direction.Rotation + headAngle);
         Vector2D right = Vector2D.FromMagnitudeAndRotation(headLength, direction.Rotation - headAngle);
-        context.DrawEllipse(paint, x, y, x + direction.X, y + direction.Y);
-        context.DrawEllipse(paint, x + direction.X, y + direction.Y, x + direction.X + left.X, y + direction.Y + left.Y);
-        context.DrawEllipse(paint, x + direction.X, y + direction.Y, x + direction.X + right.X, y + direction.Y + right.Y);
+        context.DrawLine(paint, x, y, x + direction.X, y + direction.Y);
+        context.DrawLine(paint, x + direction.X, y + direction.Y, x + direction.X + left.X, y + direction.Y + left.Y);
+        context.DrawLine(paint, x + direction.X, y + direction.Y, x + direction.X + right.X, y + direction.Y + right.Y);
     }
 
     private void DrawEmergencyStop(IDrawingContext context, float start, float offset, Color color, IRenderPalette palette)
@@ -204,7 +204,7 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
         float top = end - 4f;
         float middle = end - 2f;
         // A thin stem with a triangular jog at the middle, drawn with two paints.
-        context.CopyPixels(thin, line, new[]
+        context.TryDrawDashedLines(thin, line, new[]
         {
             new Vector2D(0f, start),
             new Vector2D(0f, middle + 0.5f),
@@ -212,19 +212,19 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
             new Vector2D(0f, middle - 0.5f),
             new Vector2D(0f, top)
         });
-        context.DrawEllipse(line, -1.25f, top, 1.25f, top);
+        context.DrawLine(line, -1.25f, top, 1.25f, top);
 
         // Radius of an arc with chord 2.5 and rise 1: 0.5 + 2.5² / 8 = 1.28125. The half angle is
         // asin(2.5 / 2.5625), about 77.3 degrees, centred on -90.
         float radius = 0.5f + (float)Math.Pow(2.5, 2d) / 8f;
         float angle = (float)Math.Asin(2.5f / (2f * radius)) * 180f / (float)Math.PI;
-        context.FillPie(line, -radius, top - 1f, 2f * radius, 2f * radius, -90f - angle, 2f * angle);
+        context.DrawArc(line, -radius, top - 1f, 2f * radius, 2f * radius, -90f - angle, 2f * angle);
 
         float knob = middle - 0.5f;
-        context.DrawLine(line, 1f, knob - 1f, 2f, 2f);
-        context.DrawEllipse(line, 2f, knob - 1f + 0.5f, 2f, knob + 1f - 0.5f);
-        context.DrawEllipse(line, 1.5f, knob, 2f, knob + 1f - 0.5f);
-        context.DrawEllipse(line, 2.5f, knob, 2f, knob + 1f - 0.5f);
+        context.DrawEllipse(line, 1f, knob - 1f, 2f, 2f);
+        context.DrawLine(line, 2f, knob - 1f + 0.5f, 2f, knob + 1f - 0.5f);
+        context.DrawLine(line, 1.5f, knob, 2f, knob + 1f - 0.5f);
+        context.DrawLine(line, 2.5f, knob, 2f, knob + 1f - 0.5f);
     }
 
     private void DrawPushButton(IDrawingContext context, float start, float offset, Color color, IRenderPalette palette)
@@ -234,9 +234,9 @@ internal sealed class AutomaticSwitchRenderer : NodeElement<AutomatischeSchakela
         // The push button top is 3.5 above start. It is drawn as a bar with two 0.6-unit end ticks
         // pointing down.
         float top = start + offset - 3.5f;
-        context.DrawEllipse(thin, 0f, start, 0f, top);
-        context.DrawEllipse(line, -1.25f, top, 1.25f, top);
-        context.DrawEllipse(line, -1.25f, top, -1.25f, top + 0.6f);
-        context.DrawEllipse(line, 1.25f, top, 1.25f, top + 0.6f);
+        context.DrawLine(thin, 0f, start, 0f, top);
+        context.DrawLine(line, -1.25f, top, 1.25f, top);
+        context.DrawLine(line, -1.25f, top, -1.25f, top + 0.6f);
+        context.DrawLine(line, 1.25f, top, 1.25f, top + 0.6f);
     }
 }

@@ -16,7 +16,7 @@ internal sealed class BallastRenderer : NodeElement<Voorschakelapparaat>
         var f = legacyComponentseRenderingContext.LinePaint(selectionColor);
         // The outer oval is painted first, so the inner oval drawn next stays visible on top of
         // it.
-        drawer.FillEllipse(h, -5f, -3f, 10f, 6f);
-        drawer.FillEllipse(f, -3.5f, -1.5f, 7f, 3f);
+        drawer.DrawRectangle(h, -5f, -3f, 10f, 6f);
+        drawer.DrawRectangle(f, -3.5f, -1.5f, 7f, 3f);
     }
 }

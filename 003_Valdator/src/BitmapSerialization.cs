@@ -119,8 +119,8 @@ internal sealed class ConnectionPointRenderer
 		var fillPaint = palette.FillPaint(color);
 		var linePaint = palette.LinePaint(color);
 		Valdator.Math.Rectangle2D clipRect;
-		canvas.DrawEllipse(linePaint, -this.GetNode().Width / 2.0f, 0f, 0f, 0f);
-		canvas.DrawLine(fillPaint, 0f, -1f, 2f, 2f);
+		canvas.DrawLine(linePaint, -this.GetNode().Width / 2.0f, 0f, 0f, 0f);
+		canvas.DrawEllipse(fillPaint, 0f, -1f, 2f, 2f);
 		if (string.IsNullOrEmpty(this.GetNode().Tekst))
 		{
 			return;

@@ -28,7 +28,7 @@ internal sealed class BoilerPainter : NodeElement<Boiler>
             vak = new Rectangle2D(-boiler.Width / 2f + 1f, -boiler.Height / 2f + 1f, boiler.Width - 2f, boiler.Height - 2f);
         }
 
-        d.DrawLine(randPen, -boiler.Width / 2f, -boiler.Height / 2f, boiler.Width, boiler.Height);
+        d.DrawEllipse(randPen, -boiler.Width / 2f, -boiler.Height / 2f, boiler.Width, boiler.Height);
 
         // Arcering van de cirkel met verticale lijnen
         for (float x = vak.Left + 0.5f; x < vak.Right; x++)
@@ -38,10 +38,10 @@ internal sealed class BoilerPainter : NodeElement<Boiler>
             // values from rounding to zero. For example, width 10 at distance 3 from the centre
             // gives 4.
             float halveHoogte = (float)System.Math.Sqrt(System.Math.Max(0d, vak.Width * vak.Width / 4d - afstand * afstand));
-            d.DrawEllipse(arceerPen, x, -halveHoogte, x, halveHoogte);
+            d.DrawLine(arceerPen, x, -halveHoogte, x, halveHoogte);
         }
 
-        d.DrawLine(randPen, vak.Left, vak.Top, vak.Width, vak.Height);
+        d.DrawEllipse(randPen, vak.Left, vak.Top, vak.Width, vak.Height);
         NodeLayout.DrawAddressLabel(boiler, d, kleur, modus, geenHoverEffect, labelGrootte, adresPlaatsing, opties, resources);
     }
 }

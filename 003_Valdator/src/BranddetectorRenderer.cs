@@ -28,7 +28,7 @@ internal sealed class BranddetectorRenderer : NodeElement<Branddetector>
         const TextAlignment rthe = TextAlignment.Center;
 
         // The filled body is a circle of diameter Width, centred on the origin.
-        g.FillEllipse(penofill,
+        g.DrawRectangle(penofill,
             -this.GetNode().Width / 2,
             -this.GetNode().Width / 2,
             this.GetNode().Width,
@@ -39,9 +39,9 @@ internal sealed class BranddetectorRenderer : NodeElement<Branddetector>
         switch (this.GetNode().Type)
         {
             case BranddetectorType.Warmtedetector:
-                g.DrawEllipse(pen, -1.5f, -1.5f, -1.5f, 1.5f);
-                g.DrawEllipse(pen, 1.5f, -1.5f, -1.5f, 0.0f);
-                g.DrawEllipse(pen, 1.5f, 1.5f, -1.5f, 0.0f);
+                g.DrawLine(pen, -1.5f, -1.5f, -1.5f, 1.5f);
+                g.DrawLine(pen, 1.5f, -1.5f, -1.5f, 0.0f);
+                g.DrawLine(pen, 1.5f, 1.5f, -1.5f, 0.0f);
                 break;
             case BranddetectorType.Vlamdetector:
                 g.DrawCurve(pen, new Vector2D[] { new Vector2D(0.5f, -2.0f), new Vector2D(-1.0f, -1.0f), new Vector2D(-0.5f, 0.0f), new Vector2D(0.0f, 1.0f), new Vector2D(-0.5f, 2.0f) });
@@ -51,23 +51,23 @@ internal sealed class BranddetectorRenderer : NodeElement<Branddetector>
                 g.DrawCurve(pen, new Vector2D[] { new Vector2D(0.0f, -2.0f), new Vector2D(-0.75f, -1.0f), new Vector2D(0.0f, 0.0f), new Vector2D(0.75f, 1.0f), new Vector2D(0.0f, 2.0f) });
                 break;
             case BranddetectorType.Straaldetector:
-                g.DrawEllipse(pen, 0.0f, -3.0f, 0.0f, 3.0f);   // middellijn
-                g.DrawEllipse(pen, -0.5f, -4.0f, 0.0f, -3.0f); // links van de top
-                g.DrawEllipse(pen, 0.5f, -4.0f, 0.0f, -3.0f);  // rechts van de top
-                g.DrawEllipse(pen, -0.5f, 4.0f, 0.0f, 3.0f);   // links van de onderkant
-                g.DrawEllipse(pen, 0.5f, 4.0f, 0.0f, 3.0f);    // rechts van de onderkant
+                g.DrawLine(pen, 0.0f, -3.0f, 0.0f, 3.0f);   // middellijn
+                g.DrawLine(pen, -0.5f, -4.0f, 0.0f, -3.0f); // links van de top
+                g.DrawLine(pen, 0.5f, -4.0f, 0.0f, -3.0f);  // rechts van de top
+                g.DrawLine(pen, -0.5f, 4.0f, 0.0f, 3.0f);   // links van de onderkant
+                g.DrawLine(pen, 0.5f, 4.0f, 0.0f, 3.0f);    // rechts van de onderkant
 
-                g.DrawEllipse(pen, -0.5f, 4.0f, 0.5f, 4.0f);   // near bodem
-                g.DrawEllipse(pen, -0.5f, -4.0f, 0.5f, -4.0f); // near top
+                g.DrawLine(pen, -0.5f, 4.0f, 0.5f, 4.0f);   // near bodem
+                g.DrawLine(pen, -0.5f, -4.0f, 0.5f, -4.0f); // near top
                 break;
             case BranddetectorType.Gasdetector:
-                g.DrawEllipse(pen, 0.0f, -1.5f, -2.0f, 1.5f);
-                g.DrawEllipse(pen, 0.0f, -1.5f, 2.0f, 1.5f);
-                g.DrawEllipse(pen, -2.0f, 1.5f, 2.0f, 1.5f);
+                g.DrawLine(pen, 0.0f, -1.5f, -2.0f, 1.5f);
+                g.DrawLine(pen, 0.0f, -1.5f, 2.0f, 1.5f);
+                g.DrawLine(pen, -2.0f, 1.5f, 2.0f, 1.5f);
                 break;
             case BranddetectorType.Manueel:
-                g.FillEllipse(pen, -1.0f, -2.0f, 2.0f, 2.0f);
-                g.DrawEllipse(pen, 0.0f, -2.0f, 0.0f, 2.0f);
+                g.DrawRectangle(pen, -1.0f, -2.0f, 2.0f, 2.0f);
+                g.DrawLine(pen, 0.0f, -2.0f, 0.0f, 2.0f);
                 break;
             case BranddetectorType.NietGespecifieerd:
                 break;

@@ -18,11 +18,11 @@ internal sealed class CameraSymbolRenderer : NodeElement<Camera>
         switch (GetNode().Type)
         {
             case CameraType.InBehuizing:
-                context.FillClosedCurve(fillStyle, new[] { new Vector2D(-5.5f, -3f), new Vector2D(-5.5f, 3f), new Vector2D(3.5f, 3f), new Vector2D(4.7f, -3f) });
+                context.DrawPolygon(fillStyle, new[] { new Vector2D(-5.5f, -3f), new Vector2D(-5.5f, 3f), new Vector2D(3.5f, 3f), new Vector2D(4.7f, -3f) });
                 break;
             case CameraType.DomeCamera:
-                context.DrawEllipse(fillStyle, -5.5f, -3f, 5.5f, -3f);
-                context.FillPie(fillStyle, -5.5f, -8.5f, 11f, 11f, 0f, 180f);
+                context.DrawLine(fillStyle, -5.5f, -3f, 5.5f, -3f);
+                context.DrawArc(fillStyle, -5.5f, -8.5f, 11f, 11f, 0f, 180f);
                 context.Scale(0.7f, 0.7f);
                 context.Rotate(10f);
                 context.Translate(-0.2f, -1f);
@@ -30,30 +30,30 @@ internal sealed class CameraSymbolRenderer : NodeElement<Camera>
             default:
                 if (mode == DrawMode.Grondplan || mode == DrawMode.EendraadschemaToolboxNode)
                 {
-                    context.DrawEllipse(lineStyle, -GetNode().Width / 2f, 0f, -GetNode().Width / 2f + 0.5f, 0f);
+                    context.DrawLine(lineStyle, -GetNode().Width / 2f, 0f, -GetNode().Width / 2f + 0.5f, 0f);
                 }
                 break;
         }
-        context.FillClosedCurve(fillStyle, new[] { new Vector2D(-5f, -1.5f), new Vector2D(-5f, 1.5f), new Vector2D(1.7f, 1.5f), new Vector2D(2.7f, -1.5f) });
-        context.DrawClosedCurve(fillStyle, new[] { new Vector2D(2.35f, -0.5f), new Vector2D(3.3f, -0.5f), new Vector2D(3.3f, 0.5f), new Vector2D(2f, 0.5f) });
+        context.DrawPolygon(fillStyle, new[] { new Vector2D(-5f, -1.5f), new Vector2D(-5f, 1.5f), new Vector2D(1.7f, 1.5f), new Vector2D(2.7f, -1.5f) });
+        context.DrawLines(fillStyle, new[] { new Vector2D(2.35f, -0.5f), new Vector2D(3.3f, -0.5f), new Vector2D(3.3f, 0.5f), new Vector2D(2f, 0.5f) });
         if (GetNode().Discreet == JaNee.Ja)
         {
-            context.DrawEllipse(lineStyle, -5f, -1.5f, 1.7f, 1.5f);
-            context.DrawEllipse(lineStyle, 2.7f, -1.5f, -5f, 1.5f);
+            context.DrawLine(lineStyle, -5f, -1.5f, 1.7f, 1.5f);
+            context.DrawLine(lineStyle, 2.7f, -1.5f, -5f, 1.5f);
         }
         if (GetNode().Beweegdetectie == JaNee.Ja)
         {
-            context.DrawEllipse(lineStyle, 0f, 0f, -3f, 0f);
-            context.DrawEllipse(lineStyle, -3f, 0f, -2f, 0.5f);
-            context.DrawEllipse(lineStyle, -3f, 0f, -2f, -0.5f);
+            context.DrawLine(lineStyle, 0f, 0f, -3f, 0f);
+            context.DrawLine(lineStyle, -3f, 0f, -2f, 0.5f);
+            context.DrawLine(lineStyle, -3f, 0f, -2f, -0.5f);
         }
         if (GetNode().Beweegbaar == JaNee.Ja)
         {
-            context.FillPie(lineStyle, 1.414f, -2f, 4f, 4f, -45f, 90f);
-            context.DrawEllipse(lineStyle, 4.707f, -1.414f, 5f, -0.414f);
-            context.DrawEllipse(lineStyle, 4.707f, 1.414f, 5f, 0.414f);
-            context.DrawEllipse(lineStyle, 4.707f, -1.414f, 5.707f, -0.707f);
-            context.DrawEllipse(lineStyle, 4.707f, 1.414f, 5.707f, 0.707f);
+            context.DrawArc(lineStyle, 1.414f, -2f, 4f, 4f, -45f, 90f);
+            context.DrawLine(lineStyle, 4.707f, -1.414f, 5f, -0.414f);
+            context.DrawLine(lineStyle, 4.707f, 1.414f, 5f, 0.414f);
+            context.DrawLine(lineStyle, 4.707f, -1.414f, 5.707f, -0.707f);
+            context.DrawLine(lineStyle, 4.707f, 1.414f, 5.707f, 0.707f);
         }
         context.RestoreState(state);
         if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)

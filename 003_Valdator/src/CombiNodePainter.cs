@@ -66,14 +66,14 @@ internal sealed class CombiNodePainter : NodeElement<CombiNode>
         var lijnPen = resources.LinePaint(kleur);
         if (cn.Draadloos == JaNee.Nee)
         {
-            d.FillEllipse(p, -breedte / 2f, -hoogte / 2f, breedte, hoogte);
+            d.DrawRectangle(p, -breedte / 2f, -hoogte / 2f, breedte, hoogte);
         }
         else
         {
-            d.DrawEllipse(p, -breedte / 2f + 3, -hoogte / 2f, breedte / 2f, -hoogte / 2f);
-            d.DrawEllipse(p, breedte / 2f, -hoogte / 2f, breedte / 2f, hoogte / 2f);
-            d.DrawEllipse(p, -breedte / 2f, hoogte / 2f, breedte / 2f, hoogte / 2f);
-            d.DrawEllipse(p, -breedte / 2f, -hoogte / 2f + 2, -breedte / 2f, hoogte / 2f);
+            d.DrawLine(p, -breedte / 2f + 3, -hoogte / 2f, breedte / 2f, -hoogte / 2f);
+            d.DrawLine(p, breedte / 2f, -hoogte / 2f, breedte / 2f, hoogte / 2f);
+            d.DrawLine(p, -breedte / 2f, hoogte / 2f, breedte / 2f, hoogte / 2f);
+            d.DrawLine(p, -breedte / 2f, -hoogte / 2f + 2, -breedte / 2f, hoogte / 2f);
         }
         // Horizontale scheidingslijnen tussen de rijen
         bool eersteRij = true;
@@ -86,7 +86,7 @@ internal sealed class CombiNodePainter : NodeElement<CombiNode>
                 eersteRij = false;
                 continue;
             }
-            d.DrawEllipse(lijnPen, -breedte / 2f, rij1.YTop, breedte / 2f, rij1.YTop);
+            d.DrawLine(lijnPen, -breedte / 2f, rij1.YTop, breedte / 2f, rij1.YTop);
         }
 
         var tekstStijl = resources.BodyShape(d, geenHoverEffect);
@@ -116,12 +116,12 @@ internal sealed class CombiNodePainter : NodeElement<CombiNode>
         var fill = resources.SolidBrush(kleur);
 
         var lijnPen = resources.FillPaint(kleur);
-        d.DrawRectangle(fill, x - 0.5f, y - 0.5f, 1f, 1f);
+        d.FillEllipse(fill, x - 0.5f, y - 0.5f, 1f, 1f);
 
         // Three concentric arcs of 90 degrees starting at 225 degrees, with radii growing by 0.7.
         foreach (float r in new float[] { 1f, 1.7f, 2.4f })
         {
-            d.FillPie(lijnPen, x - r, y - r, 2 * r, 2 * r, 225f, 90f);
+            d.DrawArc(lijnPen, x - r, y - r, 2 * r, 2 * r, 225f, 90f);
         }
     }
 }

@@ -11,10 +11,10 @@ internal sealed class ContactdoosCommunicatieDrawer : NodeElement<ContactdoosCom
 		IStyleProvider mirroredPen = documentContext.LinePaint(lineColor);
 		// Draws the lead from the left edge of the symbol to its centre, then the three lines of
 		// the bracket.
-		renderer.DrawEllipse(mirroredPen, -GetNode().Width / 2f, 0f, 0f, 0f);
-		renderer.DrawEllipse(linePen, 0f, -2f, 0f, 2f);
-		renderer.DrawEllipse(linePen, 0f, -2f, 2f, -2f);
-		renderer.DrawEllipse(linePen, 0f, 2f, 2f, 2f);
+		renderer.DrawLine(mirroredPen, -GetNode().Width / 2f, 0f, 0f, 0f);
+		renderer.DrawLine(linePen, 0f, -2f, 0f, 2f);
+		renderer.DrawLine(linePen, 0f, -2f, 2f, -2f);
+		renderer.DrawLine(linePen, 0f, 2f, 2f, 2f);
 		// Without text there is nothing to position, so the transform is never saved.
 		if (string.IsNullOrEmpty(GetNode().Tekst))
 		{

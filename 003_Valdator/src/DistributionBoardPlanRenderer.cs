@@ -8,13 +8,13 @@ internal sealed class DistributionBoardPlanRenderer : NodeElement<VerdeelbordGro
         var fillStyle = palette.FillPaint(color);
         var lineStyle = palette.LinePaint(color);
         // The ellipse is inset 1.5 units top and bottom, leaving room for the ticks above it.
-        context.FillEllipse(fillStyle, -GetNode().Width / 2, -GetNode().Height / 2 + 1.5f, GetNode().Width, GetNode().Height - 3);
-        context.DrawEllipse(lineStyle, 0, GetNode().Height / 2 - 1.5f, 0, GetNode().Height / 2);
+        context.DrawRectangle(fillStyle, -GetNode().Width / 2, -GetNode().Height / 2 + 1.5f, GetNode().Width, GetNode().Height - 3);
+        context.DrawLine(lineStyle, 0, GetNode().Height / 2 - 1.5f, 0, GetNode().Height / 2);
 
         // Draws five ticks from one unit inside the left edge to one unit inside the right, spaced
         // a quarter of the inner width apart. Example: width 10 gives x = -4, -2, 0, 2, 4.
         for (var x = -GetNode().Width / 2 + 1f; x <= GetNode().Width / 2 - 1f; x += (GetNode().Width - 2) / 4)
-            context.DrawEllipse(lineStyle, x, -GetNode().Height / 2, x, -GetNode().Height / 2 + 1.5f);
+            context.DrawLine(lineStyle, x, -GetNode().Height / 2, x, -GetNode().Height / 2 + 1.5f);
 
         if (!string.IsNullOrEmpty(GetNode().Nummer))
         {

@@ -148,10 +148,10 @@ public sealed partial class DocumentPrinter
         TextFont font2 = m_Palette.CreateCaption(primitive, "Arial", 11f, true);
         Brush2 background = m_Palette.SolidBrush(Color.White);
         Brush2 textBrush = m_Palette.SolidBrush(Color.Black);
-        primitive.StrokeEllipse(background, left, bottomFootage, right, bottom);
-        primitive.DrawEllipse(linePaint, left, bottomFootage, right, bottomFootage);
-        primitive.DrawEllipse(linePaint, right - labelWidth, bottomFootage, right - labelWidth, bottom);
-        primitive.FillEllipse(linePaint, left, top, right - left, bottom - top);
+        primitive.FillRectangle(background, left, bottomFootage, right, bottom);
+        primitive.DrawLine(linePaint, left, bottomFootage, right, bottomFootage);
+        primitive.DrawLine(linePaint, right - labelWidth, bottomFootage, right - labelWidth, bottom);
+        primitive.DrawRectangle(linePaint, left, top, right - left, bottom - top);
         // The page number is the processed count plus one, so this must run before the counter is
         // increased.
         string footageText = "VEL " + (m_NumberPdfPagesProcessed + 1).ToString(CultureInfo.InvariantCulture) + " VAN " + totalPageCount.ToString(CultureInfo.InvariantCulture) + Environment.NewLine + installationDialect;

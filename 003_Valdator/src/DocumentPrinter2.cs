@@ -129,7 +129,7 @@ public sealed partial class DocumentPrinter2
         Brush2 textBrush = _resourceHelper.SolidBrush(Color.Black);
 
         // The white background has to be drawn first, because everything after it paints on top.
-        a.StrokeEllipse(brush, card ? wae : wad, ay, w - (card ? wae : wad), v - ay);
+        a.FillRectangle(brush, card ? wae : wad, ay, w - (card ? wae : wad), v - ay);
 
         if (image is not null && rec is not null)
         {
@@ -140,11 +140,11 @@ public sealed partial class DocumentPrinter2
                 // top.
                 Rectangle2D rect = rec;
 
-                float scla = rect.Width / image.GetRowCount();
-                float scle = rect.Height / image.GetColumnCount();
+                float scla = rect.Width / image.GetWidth();
+                float scle = rect.Height / image.GetHeight();
                 float scl = Math.Min(scla, scle);
 
-                a.DrawBitmap(image, rect.Left + (rect.Width / 2.0f) - (scl * image.GetRowCount() / 2.0f), rect.Top + (rect.Height / 2.0f) - (scl * image.GetColumnCount() / 2.0f), scl * image.GetRowCount(), scl * image.GetColumnCount());
+                a.DrawBitmap(image, rect.Left + (rect.Width / 2.0f) - (scl * image.GetWidth() / 2.0f), rect.Top + (rect.Height / 2.0f) - (scl * image.GetHeight() / 2.0f), scl * image.GetWidth(), scl * image.GetHeight());
             }
             catch
             {
@@ -162,17 +162,17 @@ public sealed partial class DocumentPrinter2
 
         // Frame and column lines. The wad and wac lines stop at the bottom strip when the
         // installer strip is drawn below them.
-        a.FillEllipse(htkgps, x, y, w - x, v - y);
-        a.DrawEllipse(htkgps, wad, ay, w, ay);
-        a.DrawEllipse(htkgps, wad, ay, wad, licentienemer && card ? borderSize : v);
-        a.DrawEllipse(htkgps, wac, ay, wac, licentienemer ? borderSize : v);
-        a.DrawEllipse(htkgps, wab, ay, wab, v);
+        a.DrawRectangle(htkgps, x, y, w - x, v - y);
+        a.DrawLine(htkgps, wad, ay, w, ay);
+        a.DrawLine(htkgps, wad, ay, wad, licentienemer && card ? borderSize : v);
+        a.DrawLine(htkgps, wac, ay, wac, licentienemer ? borderSize : v);
+        a.DrawLine(htkgps, wab, ay, wab, v);
 
         // Draw installeur section:
 
         if (licentienemer)
         {
-            a.DrawEllipse(htkgps, card ? wae : wad, borderSize, wab, borderSize);
+            a.DrawLine(htkgps, card ? wae : wad, borderSize, wab, borderSize);
 
             string? text = _localizer.GetString(ResourceStrings.GetString(-1794906838), _document!.Taal);
             Installateur? bed = _licenceHelper?.GetInstaller();
@@ -247,8 +247,8 @@ public sealed partial class DocumentPrinter2
             // The heading c gets its own band, 6 fifths (23.622048) tall, above the block.
             float o = ay - 6 * 19.68504f / 5.0f;
 
-            a.DrawEllipse(htkgps, p, o, w, o);
-            a.DrawEllipse(htkgps, p, o, p, ay);
+            a.DrawLine(htkgps, p, o, w, o);
+            a.DrawLine(htkgps, p, o, p, ay);
 
             TextSanitizer.AddText(a, c, tempsTitleBig, textBrush, p + spaceMargin, o + spaceIndent);
         }
@@ -256,7 +256,7 @@ public sealed partial class DocumentPrinter2
         if (_document!.PrintDatum is true)
         {
             // First separator
-            a.DrawEllipse(htkgps, wab, n, w, n);
+            a.DrawLine(htkgps, wab, n, w, n);
 
             string date = _localizer.GetString(ResourceStrings.GetString(-1794906646), _document!.Taal) + ResourceStrings.GetString(-1794985271) + _document!.Datum.ToShortDateString();
             TextSanitizer.AddText(a, date, tempsValue, textBrush, wab + spaceMargin, n + spaceIndent);
@@ -269,7 +269,7 @@ public sealed partial class DocumentPrinter2
         if (_document!.PrintStroomtype is true)
         {
             // Second separator
-            a.DrawEllipse(htkgps, wab, n, w, n);
+            a.DrawLine(htkgps, wab, n, w, n);
 
             Size2D pog = a.MeasureText(_document.Stroomtype, tempsValue);
             // Fitted text is only shrunk, never enlarged: m is capped at 1, then limited by the
@@ -288,7 +288,7 @@ public sealed partial class DocumentPrinter2
         if (_document.PrintNetSystem)
         {
             // Third separator
-            a.DrawEllipse(htkgps, wab, n, w, n);
+            a.DrawLine(htkgps, wab, n, w, n);
 
             Size2D ert = a.MeasureText(_document.NetSystem, tempsValue);
             m = Math.Min(1.0f, (textWidth - (spaceMargin + distanceFirstLine)) / ert.Width);
@@ -318,7 +318,7 @@ public sealed partial class DocumentPrinter2
         if (string.IsNullOrEmpty(version) is false)
         {
             // Fourth separator
-            a.DrawEllipse(htkgps, wab, n, w, n);
+            a.DrawLine(htkgps, wab, n, w, n);
 
             Size2D vrt = a.MeasureText(version, tempsValue);
             // Unlike the other rows, the version is only width-fitted and is anchored bottom-left
@@ -334,7 +334,7 @@ public sealed partial class DocumentPrinter2
         if (string.IsNullOrEmpty(_document.ExtraInfo) is false)
         {
             // Fifth separator
-            a.DrawEllipse(htkgps, wab, n, w, n);
+            a.DrawLine(htkgps, wab, n, w, n);
 
             Size2D rft = a.MeasureText(_document.ExtraInfo, tempsValue);
             m = Math.Min(1.0f, (textWidth - (spaceMargin + distanceFirstLine)) / rft.Width);
@@ -347,10 +347,10 @@ public sealed partial class DocumentPrinter2
         if (card is true)
         {
             // First separator
-            a.DrawEllipse(htkgps, wae, ay, w, ay);
+            a.DrawLine(htkgps, wae, ay, w, ay);
 
             // Second separator
-            a.DrawEllipse(htkgps, wae, ay, wae, v);
+            a.DrawLine(htkgps, wae, ay, wae, v);
 
             // The primary licence gives the extra column a fixed logo, the control body text and,
             // when there is a user, that user's signature and name.
@@ -358,7 +358,7 @@ public sealed partial class DocumentPrinter2
             {
                 // Controle organisme
 
-                a.DrawEllipse(htkgps, x, ay, w, ay);
+                a.DrawLine(htkgps, x, ay, w, ay);
 
                 Document2 logoImage = _service.ReadImageFromBytes(EmbeddedResources.GetFourthResource());
                 // The logo is drawn at the centre point of the area between x and wae, cast to
@@ -377,13 +377,13 @@ public sealed partial class DocumentPrinter2
                     {
                         try
                         {
-                            float scx = (wad - wae) / signature.GetRowCount();
+                            float scx = (wad - wae) / signature.GetWidth();
                             // The signature is fitted into the width between wae and wad and at
                             // most 70.86614 tall, and is centred 39.37008 above the bottom.
-                            float scy = 70.86614f / signature.GetColumnCount();
+                            float scy = 70.86614f / signature.GetHeight();
                             float sc = Math.Min(scx, scy);
 
-                            a.DrawBitmap(signature, (wae + wad) / 2.0f - sc * signature.GetRowCount() / 2.0f, v - 39.37008f - sc * signature.GetColumnCount() / 2.0f, sc * signature.GetRowCount(), sc * signature.GetColumnCount());
+                            a.DrawBitmap(signature, (wae + wad) / 2.0f - sc * signature.GetWidth() / 2.0f, v - 39.37008f - sc * signature.GetHeight() / 2.0f, sc * signature.GetWidth(), sc * signature.GetHeight());
                         }
                         catch
                         {
@@ -694,8 +694,8 @@ public sealed partial class DocumentPrinter2
 
         // The pixel size is converted with 42.3*3.937008/500 per pixel, so 500 px gives about
         // 166.5 units before Scale.
-        float w = h.Scale * (image.GetRowCount() * 42.3f * 3.937008f / 500.0f);
-        float l = h.Scale * (image.GetColumnCount() * 42.3f * 3.937008f / 500.0f);
+        float w = h.Scale * (image.GetWidth() * 42.3f * 3.937008f / 500.0f);
+        float l = h.Scale * (image.GetHeight() * 42.3f * 3.937008f / 500.0f);
         float x = r.Right + h.OffsetX * 3.937008f;
         float y = r.Bottom + h.OffsetY * 3.937008f;
 

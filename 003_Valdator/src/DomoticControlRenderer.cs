@@ -49,7 +49,7 @@ internal sealed class DomoticControlRenderer : NodeElement<DomoticaSturing>
         foreach (float radius in new[] { 0.5f, 1f, 1.5f })
         {
             // Three concentric 90-degree arcs facing right, all centred at x = -0.85.
-            context.FillPie(line, -0.85f - radius, -radius, 2f * radius, 2f * radius, -45f, 90f);
+            context.DrawArc(line, -0.85f - radius, -radius, 2f * radius, 2f * radius, -45f, 90f);
         }
     }
 
@@ -60,22 +60,22 @@ internal sealed class DomoticControlRenderer : NodeElement<DomoticaSturing>
         // Two arcs of the same radius, offset by 1 unit horizontally.
         foreach (float x in new[] { -1.85f, -0.85f })
         {
-            context.FillPie(line, x - radius, -radius, 2f * radius, 2f * radius, -45f, 90f);
+            context.DrawArc(line, x - radius, -radius, 2f * radius, 2f * radius, -45f, 90f);
         }
     }
 
     private void DrawPushButton(IDrawingContext context, Color color, IRenderPalette palette)
     {
         var line = palette.LinePaint(color);
-        context.DrawLine(line, -1f, -1f, 2f, 2f);
-        context.DrawLine(line, -0.6f, -0.6f, 1.2f, 1.2f);
+        context.DrawEllipse(line, -1f, -1f, 2f, 2f);
+        context.DrawEllipse(line, -0.6f, -0.6f, 1.2f, 1.2f);
     }
 
     private void DrawProgrammed(IDrawingContext context, Color color, IRenderPalette palette)
     {
         var line = palette.LinePaint(color);
-        context.DrawLine(line, -1f, -1f, 2f, 2f);
-        context.DrawEllipse(line, 0f, 0f, 0f, -0.75f);
-        context.DrawEllipse(line, 0f, 0f, -0.5f, 0f);
+        context.DrawEllipse(line, -1f, -1f, 2f, 2f);
+        context.DrawLine(line, 0f, 0f, 0f, -0.75f);
+        context.DrawLine(line, 0f, 0f, -0.5f, 0f);
     }
 }

@@ -38,8 +38,8 @@ internal sealed class DomoticaModuleRenderer : NodeElement<DomoticaModule>
 
         // Input markers sit at the lower left of the body and output markers at the upper right.
         // All coordinates are relative to the node's centre.
-        context.FillEllipse(omtrek, -3f, -GetNode().Height / 2f + 2f, GetNode().Width / 2f + 3f, GetNode().Height - 4f);
-        context.DrawEllipse(lijn, -GetNode().Width / 2f, -GetNode().Height / 2f + 10f, -3f, -GetNode().Height / 2f + 10f);
+        context.DrawRectangle(omtrek, -3f, -GetNode().Height / 2f + 2f, GetNode().Width / 2f + 3f, GetNode().Height - 4f);
+        context.DrawLine(lijn, -GetNode().Width / 2f, -GetNode().Height / 2f + 10f, -3f, -GetNode().Height / 2f + 10f);
 
         Single inputLabelX = -GetNode().Width / 2f + 4f;
         Single inputLabelY = GetNode().Height / 2f - 4.5f;
@@ -119,7 +119,7 @@ internal sealed class DomoticaModuleRenderer : NodeElement<DomoticaModule>
         Vector2D einde = new Vector2D(node.Width / 2f, node.Height / 2f - 2f);
         if (String.IsNullOrEmpty(node.NaamModule))
         {
-            context.DrawEllipse(lijn, begin, einde);
+            context.DrawLine(lijn, begin, einde);
             return;
         }
 
@@ -136,10 +136,10 @@ internal sealed class DomoticaModuleRenderer : NodeElement<DomoticaModule>
         // Intersect can return no value when the diagonal is parallel to the vertical boundaries.
         // That half is then not drawn.
         if (linkerSnijpunt.HasValue)
-            context.DrawEllipse(lijn, begin, linkerSnijpunt.Value);
+            context.DrawLine(lijn, begin, linkerSnijpunt.Value);
 
         if (rechterSnijpunt.HasValue)
-            context.DrawEllipse(lijn, einde, rechterSnijpunt.Value);
+            context.DrawLine(lijn, einde, rechterSnijpunt.Value);
     }
 
     /// <summary>
@@ -182,12 +182,12 @@ internal sealed class DomoticaModuleRenderer : NodeElement<DomoticaModule>
         GraphicsState oude_actie = context.SaveState();
         context.Translate(x, y);
         // A solid vertical line at x=0.5, running the full height of 3.
-        context.DrawEllipse(lijn, breedte / 2, -hoogte / 2, breedte / 2, hoogte / 2);
+        context.DrawLine(lijn, breedte / 2, -hoogte / 2, breedte / 2, hoogte / 2);
 
         // Three dashes of length hoogte/5 (0.6) at x=-0.5, starting at y=-1.5, -0.3 and 0.9, so
         // the last one ends at 1.5.
         for (Int32 i = 0; i < 3; i++)
-            context.DrawEllipse(lijn, -breedte / 2, -hoogte / 2 + i * 2 * hoogte / 5, -breedte / 2, -hoogte / 2 + (2 * i + 1) * hoogte / 5);
+            context.DrawLine(lijn, -breedte / 2, -hoogte / 2 + i * 2 * hoogte / 5, -breedte / 2, -hoogte / 2 + (2 * i + 1) * hoogte / 5);
 
         context.RestoreState(oude_actie);
     }

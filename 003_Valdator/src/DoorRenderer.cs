@@ -39,9 +39,9 @@ internal sealed class DoorRenderer : ElementHolder<Deur>
             IStyleProvider brush2 = brushes.GlowPaint(tekenInstructies.GetFillColor() ?? transparentColor);
             IStyleProvider brush3 = brushes.HighlightPaint(tekenInstructies.GetFillColor() ?? transparentColor);
             IStyleProvider brush4 = brushes.NullablePaintForArrow(tekenInstructies.GetShadowColor(), GetElement());
-            deviceContext.DrawEllipse(brush4, vector2D1, vector2D4);
-            deviceContext.DrawEllipse(brush1, vector2D6, vector2D7);
-            deviceContext.DrawEllipse(brush1, vector2D8, vector2D9);
+            deviceContext.DrawLine(brush4, vector2D1, vector2D4);
+            deviceContext.DrawLine(brush1, vector2D6, vector2D7);
+            deviceContext.DrawLine(brush1, vector2D8, vector2D9);
             if (GetElement().Type == DeurType.LinksDraaiend || GetElement().Type == DeurType.RechtsDraaiend)
             {
                 // The swing line reaches 200 units beyond the half width, on the side set by hinge
@@ -54,7 +54,7 @@ internal sealed class DoorRenderer : ElementHolder<Deur>
                 Vector2D vector2D12 = GetElement().Gespiegeld == 0 ? vector2D1 : vector2D4;
                 Vector2D vector2D13 = GetElement().Gespiegeld == 0 ? vector2D4 : vector2D1;
                 // boog voor de open beweeging
-                deviceContext.DrawEllipse(brush2, vector2D12, vector2D11);
+                deviceContext.DrawLine(brush2, vector2D12, vector2D11);
                 vector2D2 = vector2D1 - vector2D4;
                 float magnitude = vector2D2.Magnitude;
                 // Skipped when the inner ends coincide, which would give a zero-radius arc.
@@ -74,7 +74,7 @@ internal sealed class DoorRenderer : ElementHolder<Deur>
                     {
                         // Errors from the arc call are swallowed so the rest of the floor plan
                         // still draws.
-                        deviceContext.FillPie(brush3, vector2D12.X - magnitude, vector2D12.Y - magnitude, 2f * magnitude, 2f * magnitude, rotationDegrees, num4);
+                        deviceContext.DrawArc(brush3, vector2D12.X - magnitude, vector2D12.Y - magnitude, 2f * magnitude, 2f * magnitude, rotationDegrees, num4);
                     }
                     catch
                     {
@@ -96,7 +96,7 @@ internal sealed class DoorRenderer : ElementHolder<Deur>
                 deviceContext.Rotate(rotation);
                 if (GetElement().Gespiegeld == JaNee.Ja)
                     deviceContext.Scale(-1f, -1f);
-                deviceContext.DrawEllipse(brush2, -num8 / 2f, GetElement().Breedte / 2f + 40f, num8 / 2f, GetElement().Breedte / 2f + 40f);
+                deviceContext.DrawLine(brush2, -num8 / 2f, GetElement().Breedte / 2f + 40f, num8 / 2f, GetElement().Breedte / 2f + 40f);
                 // Flips the arrow for right-sliding doors; state is restored below so the
                 // transforms do not leak into later elements.
                 if (GetElement().Type == DeurType.SchuifdeurRechts)
@@ -107,22 +107,22 @@ internal sealed class DoorRenderer : ElementHolder<Deur>
                 // The arrow sits 40 units past the track line, itself 40 units outside half the
                 // width; with width 100 this is 50+40+30+40 = 160.
                 float num9 = GetElement().Breedte / 2f + 40f + num1 + 40f;
-                deviceContext.DrawEllipse(brush3, num8 / 2f, num9, num8 / 2f - num5, num9);
-                deviceContext.DrawEllipse(brush3, num8 / 2f - num5, num9, num8 / 2f - num5 + num6, num9 - num1);
-                deviceContext.DrawEllipse(brush3, num8 / 2f - num5, num9, num8 / 2f - num5 + num6, num9 + num1);
+                deviceContext.DrawLine(brush3, num8 / 2f, num9, num8 / 2f - num5, num9);
+                deviceContext.DrawLine(brush3, num8 / 2f - num5, num9, num8 / 2f - num5 + num6, num9 - num1);
+                deviceContext.DrawLine(brush3, num8 / 2f - num5, num9, num8 / 2f - num5 + num6, num9 + num1);
                 deviceContext.RestoreState(state);
             }
         }
         if (zoom == 10)
         {
             IStyleProvider brush = brushes.LinePaintForSegment(tekenInstructies.GetFillColor() ?? transparentColor, GetElement());
-            deviceContext.DrawEllipse(brush, GetElement().P1, vector2D1);
-            deviceContext.DrawEllipse(brush, GetElement().P2, vector2D4);
+            deviceContext.DrawLine(brush, GetElement().P1, vector2D1);
+            deviceContext.DrawLine(brush, GetElement().P2, vector2D4);
         }
         if (zoom != 20)
             return;
         IStyleProvider brush5 = brushes.NullableLinePaintForSegment(tekenInstructies.GetStrokeColor(), GetElement());
-        deviceContext.DrawEllipse(brush5, GetElement().P1, vector2D1);
-        deviceContext.DrawEllipse(brush5, GetElement().P2, vector2D4);
+        deviceContext.DrawLine(brush5, GetElement().P1, vector2D1);
+        deviceContext.DrawLine(brush5, GetElement().P2, vector2D4);
     }
 }

@@ -19,27 +19,27 @@ public abstract class DrawingContextBase<T0, T1> : EncapsulatePlatformDisposable
 
     public void SetClip(Rectangle2D value) => ClipRect = value;
 
-    public abstract void SetColor(Valdator.Drawing.Color color);
+    public abstract void Clear(Valdator.Drawing.Color color);
 
     public abstract void Translate(float dx, float dy);
 
-    public abstract void Scale(float cx, float cy);
+    public abstract void Scale(float sx, float sy);
 
     public abstract void Rotate(float angle);
 
-    public abstract void DrawRectangle(Brush2 font, float x, float y, float w, float h);
+    public abstract void FillEllipse(Brush2 brush, float x, float y, float w, float h);
 
-    public abstract void DrawPath(Brush2 font, IPlatformHandle textAlignment);
+    public abstract void FillPath(Brush2 brush, IPlatformHandle path);
 
-    public abstract void DrawArc(Brush2 font, float x, float y, float w, float h, float vertical, float horizontal);
+    public abstract void FillPie(Brush2 brush, float x, float y, float w, float h, float startAngle, float sweepAngle);
 
-    public abstract void DrawPolyline(Brush2 font, params Vector2D[] points);
+    public abstract void FillPolygon(Brush2 brush, params Vector2D[] points);
 
-    public abstract void StrokeEllipse(Brush2 font, float x, float y, float w, float h);
+    public abstract void FillRectangle(Brush2 brush, float x, float y, float w, float h);
 
-    public abstract void FillPie(IStyleProvider pen, float xText, float yText, float boundsWidth, float boundsHeight, float lineWidth, float lineHeight);
+    public abstract void DrawArc(IStyleProvider pen, float x, float y, float w, float h, float startAngle, float sweepAngle);
 
-    public abstract void FillPie(IStyleProvider pen,  Rectangle2D bounds, float lineWidth, float lineHeight);
+    public abstract void DrawArc(IStyleProvider pen,  Rectangle2D bounds, float startAngle, float sweepAngle);
 
     public abstract void DrawBezier(IStyleProvider pen, float x1, float y1, float x2, float y2, float x3, float y3, float x4, float y4);
 
@@ -47,49 +47,49 @@ public abstract class DrawingContextBase<T0, T1> : EncapsulatePlatformDisposable
 
     public abstract void DrawCurve(IStyleProvider pen, params Vector2D[] p);
 
-    public abstract void DrawLine(IStyleProvider pen, float x1, float y1, float x2, float y2);
+    public abstract void DrawEllipse(IStyleProvider pen, float x, float y, float w, float h);
 
-    public abstract void DrawBitmap(IMatrix brush, int x, int y, int width, int height);
+    public abstract void DrawBitmap(IMatrix image, int x, int y, int width, int height);
 
-    public abstract void DrawBitmap(IMatrix brush, int x, int y);
+    public abstract void DrawBitmap(IMatrix image, int x, int y);
 
-    public abstract void DrawBitmap(IMatrix brush, float x, float y, float width, float height);
+    public abstract void DrawBitmap(IMatrix image, float x, float y, float width, float height);
 
-    public abstract void DrawBitmapMasked(IMatrix brush, Vector2D[] points, Rectangle2D bounds, Valdator.Drawing.Color color);
+    public abstract void DrawBitmapMasked(IMatrix image, Vector2D[] points, Rectangle2D source, Valdator.Drawing.Color color);
 
     /// <summary>
-    /// Unlike FillEllipse, this overload takes two corner coordinates rather than a width and
+    /// Unlike DrawRectangle, this overload takes two corner coordinates rather than a width and
     /// height.
     /// </summary>
-    public  abstract void DrawEllipse(IStyleProvider pen, float x1, float y1, float x2, float y2);
+    public  abstract void DrawLine(IStyleProvider pen, float x1, float y1, float x2, float y2);
 
-    public abstract void DrawClosedCurve(IStyleProvider pen, params Vector2D[] p);
+    public abstract void DrawLines(IStyleProvider pen, params Vector2D[] p);
 
-    public abstract void FillClosedCurve(IStyleProvider pen, params Vector2D[] p);
+    public abstract void DrawPolygon(IStyleProvider pen, params Vector2D[] p);
 
-    public abstract void FillEllipse(IStyleProvider pen, float x, float y, float w, float h);
+    public abstract void DrawRectangle(IStyleProvider pen, float x, float y, float w, float h);
 
-    public abstract void FillRegion(IStyleProvider pen, float x, float y, float w, float h);
+    public abstract void DrawRectangleNonSmooth(IStyleProvider pen, float x, float y, float w, float h);
 
-    public abstract void DrawText(string text, TextStyle drawingOptions, Brush2 font, Rectangle2D bounds, TextAlignment alignment);
+    public abstract void DrawText(string text, TextStyle font, Brush2 brush, Rectangle2D bounds, TextAlignment alignment);
 
-    public abstract void DrawText(string text, TextStyle drawingOptions, Brush2 font, float x, float y, TextAlignment alignment);
+    public abstract void DrawText(string text, TextStyle font, Brush2 brush, float x, float y, TextAlignment alignment);
 
-    public abstract void DrawText(string text, TextStyle drawingOptions, Brush2 font, float x, float y);
+    public abstract void DrawText(string text, TextStyle font, Brush2 brush, float x, float y);
 
     public abstract Size2D MeasureText(string text, TextStyle font);
 
-    public abstract Size2D MeasureText(string text, TextStyle drawingOptions, int approximateMaxCharactersInLine);
+    public abstract Size2D MeasureText(string text, TextStyle font, int width);
 
-    public abstract Size2D MeasureText(string text, TextStyle options, Size2D layoutSize, TextAlignment alignment);
+    public abstract Size2D MeasureText(string text, TextStyle font, Size2D layoutSize, TextAlignment alignment);
 
-    public abstract (int FitCount, Rectangle2D FitArea)[] GetCharacterRegions(string text, TextStyle drawingOptions, Rectangle2D clipRect, int[] ticks, TextAlignment alignment, bool visible);
+    public abstract (int FitCount, Rectangle2D FitArea)[] GetCharacterRegions(string text, TextStyle font, Rectangle2D area, int[] indices, TextAlignment alignment, bool fitWhole);
 
-    public abstract string TruncateText(string text, TextStyle drawingOptions, float maxWidth);
+    public abstract string TruncateText(string text, TextStyle font, float maxWidth);
 
-    public void StrokeEllipse(Brush2 font, Rectangle2D bounds)
+    public void FillRectangle(Brush2 font, Rectangle2D bounds)
     {
-        StrokeEllipse(
+        FillRectangle(
             font,
             bounds.Left,
             bounds.Top,
@@ -100,11 +100,11 @@ public abstract class DrawingContextBase<T0, T1> : EncapsulatePlatformDisposable
     /// <summary>
     /// The two points are passed through as (x1, y1) and (x2, y2).
     /// </summary>
-    public void DrawEllipse(IStyleProvider pen, Vector2D a, Vector2D b) => DrawEllipse(pen, a.X, a.Y, b.X, b.Y);
+    public void DrawLine(IStyleProvider pen, Vector2D a, Vector2D b) => DrawLine(pen, a.X, a.Y, b.X, b.Y);
 
-    public void FillEllipse(IStyleProvider pen, Rectangle2D bounds)
+    public void DrawRectangle(IStyleProvider pen, Rectangle2D bounds)
     {
-        FillEllipse(
+        DrawRectangle(
             pen,
             bounds.Left,
             bounds.Top,
@@ -112,11 +112,11 @@ public abstract class DrawingContextBase<T0, T1> : EncapsulatePlatformDisposable
             bounds.Height);
     }
 
-    public abstract void CopyPixels(IStyleProvider fillBrush, IStyleProvider outlinePen, Vector2D[] points);
+    public abstract void TryDrawDashedLines(IStyleProvider dashedPen, IStyleProvider fallbackPen, Vector2D[] points);
 
-    public abstract void CopyArea(IStyleProvider pen, IStyleProvider transparentFillBrush, float x, float y, float width, float height);
+    public abstract void TryDrawDashedRectangle(IStyleProvider dashedPen, IStyleProvider fallbackPen, float x, float y, float width, float height);
 
-    public abstract void CopyArea(IStyleProvider pen, IStyleProvider transparentFillBrush, Rectangle2D bounds);
+    public abstract void TryDrawDashedRectangle(IStyleProvider dashedPen, IStyleProvider fallbackPen, Rectangle2D bounds);
      
     /// <summary>
     /// Every SaveState call must be matched by a RestoreState call with the state it returned, or
@@ -124,11 +124,11 @@ public abstract class DrawingContextBase<T0, T1> : EncapsulatePlatformDisposable
     /// </summary>
     public abstract GraphicsState SaveState();
 
-    public abstract void RestoreState(GraphicsState matrix);
+    public abstract void RestoreState(GraphicsState state);
      
-    public abstract void BeginFrame();
+    public abstract void OptimizeForQuality();
 
-    public abstract void EndFrame();
+    public abstract void OptimizeForSpeed();
 
     public abstract void Flush();
 

@@ -55,7 +55,7 @@ public interface Canvas2 : IDrawingContext, IDisposable
 }
 
 /// <summary>
-/// Outline built up by AddPolygon, then filled through IDrawingContext.DrawPath.
+/// Outline built up by AddPolygon, then filled through IDrawingContext.FillPath.
 /// </summary>
 public interface IPlatformHandle
 {

@@ -12,10 +12,10 @@ internal sealed class EarthingRenderer : NodeElement<Aarding>
 	{
 		IStyleProvider linePen = palette.FillPaint(color);
 		IStyleProvider thinLinePen = palette.LinePaint(color);
-		g.DrawEllipse(thinLinePen, 0f, -GetNode().Height / 2f, 0f, 0f);
-		g.DrawEllipse(linePen, -GetNode().Width / 2f, 0f, GetNode().Width / 2f, 0f);
-		g.DrawEllipse(linePen, -GetNode().Width / 2f + 0.75f, 1f, GetNode().Width / 2f - 0.75f, 1f);
-		g.DrawEllipse(linePen, -GetNode().Width / 2f + 1.5f, 2f, GetNode().Width / 2f - 1.5f, 2f);
+		g.DrawLine(thinLinePen, 0f, -GetNode().Height / 2f, 0f, 0f);
+		g.DrawLine(linePen, -GetNode().Width / 2f, 0f, GetNode().Width / 2f, 0f);
+		g.DrawLine(linePen, -GetNode().Width / 2f + 0.75f, 1f, GetNode().Width / 2f - 0.75f, 1f);
+		g.DrawLine(linePen, -GetNode().Width / 2f + 1.5f, 2f, GetNode().Width / 2f - 1.5f, 2f);
 		// Text is drawn only when the node has some, offset to the right of the bars.
 		if (!string.IsNullOrEmpty(GetNode().Tekst))
 		{

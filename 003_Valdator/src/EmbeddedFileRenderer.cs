@@ -28,7 +28,7 @@ internal abstract class EmbeddedFileRenderer<T> : ElementHolder<T> where T : Emb
         context.Rotate(MathF.Round(GetElement().Hoek, 1));
         if (!face)
         {
-            context.CopyArea(outerPenSelected, outerPen, -breedte / 2, -hoogte / 2, breedte, hoogte);
+            context.TryDrawDashedRectangle(outerPenSelected, outerPen, -breedte / 2, -hoogte / 2, breedte, hoogte);
         }
 
         // The mirror follows the rotation, so it flips along the element's own axes.
@@ -44,9 +44,9 @@ internal abstract class EmbeddedFileRenderer<T> : ElementHolder<T> where T : Emb
             float ratio = System.Math.Min(breedte / bitmap.Width, hoogte / bitmap.Height);
             if (!face)
             {
-                context.EndFrame();
+                context.OptimizeForSpeed();
                 context.DrawBitmap(bitmap, -ratio * bitmap.Width / 2, -ratio * bitmap.Height / 2, ratio * bitmap.Width, ratio * bitmap.Height);
-                context.BeginFrame();
+                context.OptimizeForQuality();
             }
             else
             {
@@ -56,7 +56,7 @@ internal abstract class EmbeddedFileRenderer<T> : ElementHolder<T> where T : Emb
 
         if (!face && selected)
         {
-            context.StrokeEllipse(selectedBrush, -breedte / 2, -hoogte / 2, breedte, hoogte);
+            context.FillRectangle(selectedBrush, -breedte / 2, -hoogte / 2, breedte, hoogte);
         }
 
         context.RestoreState(state);

@@ -43,7 +43,7 @@ internal sealed class FigureRenderer : ElementHolder<Model.Figuur>
         // The area is copied after rotation but before mirroring, so the copy is never flipped.
         if (!hoogsteKwaliteit)
         {
-            target.CopyArea((IStyleProvider)textKGenerator, kGenerator, -breedte / 2, -hoogte / 2, breedte, hoogte);
+            target.TryDrawDashedRectangle((IStyleProvider)textKGenerator, kGenerator, -breedte / 2, -hoogte / 2, breedte, hoogte);
         }
 
         // Check if the shape should be mirrored
@@ -53,11 +53,11 @@ internal sealed class FigureRenderer : ElementHolder<Model.Figuur>
         }
 
         // Draw any embedded customimages in the plan shape
-        if (GetElement().Image != null && GetElement().Image.GetColumnCount() > 0 && GetElement().Image.GetRowCount() > 0 && breedte > 0 && hoogte > 0)
+        if (GetElement().Image != null && GetElement().Image.GetHeight() > 0 && GetElement().Image.GetWidth() > 0 && breedte > 0 && hoogte > 0)
         {
             // Draw the picture of the plan shape
             if (!hoogsteKwaliteit)
-                target.EndFrame();
+                target.OptimizeForSpeed();
             if (GetElement().Plaatsing == Model.FiguurPlaatsing.Opgevuld)
             {
                 target.DrawBitmap(GetElement().Image, -breedte / 2, -hoogte / 2, breedte, hoogte);
@@ -66,22 +66,22 @@ internal sealed class FigureRenderer : ElementHolder<Model.Figuur>
             {
                 // Fits the image inside the box and keeps its aspect ratio. For example, a 200×100
                 // box and a 400×100 image give ratios 0.5 and 1, so the image is drawn at 200×50.
-                var verhoudingX = breedte / GetElement().Image.GetRowCount();
-                var verhoudingY = hoogte / GetElement().Image.GetColumnCount();
+                var verhoudingX = breedte / GetElement().Image.GetWidth();
+                var verhoudingY = hoogte / GetElement().Image.GetHeight();
                 var verhouding = Math.Min(verhoudingX, verhoudingY);
 
-                target.DrawBitmap(GetElement().Image, -verhouding * GetElement().Image.GetRowCount() / 2, -verhouding * GetElement().Image.GetColumnCount() / 2, verhouding * GetElement().Image.GetRowCount(), verhouding * GetElement().Image.GetColumnCount());
+                target.DrawBitmap(GetElement().Image, -verhouding * GetElement().Image.GetWidth() / 2, -verhouding * GetElement().Image.GetHeight() / 2, verhouding * GetElement().Image.GetWidth(), verhouding * GetElement().Image.GetHeight());
             }
 
-            // Matches the EndFrame call above; both run only when not in high quality.
+            // Matches the OptimizeForSpeed call above; both run only when not in high quality.
             if (!hoogsteKwaliteit)
-                target.BeginFrame();
+                target.OptimizeForQuality();
         }
 
         // Draw the figure contour in the drawing
         if (kleuren)
         {
-            target.StrokeEllipse((Brush2)lGenerator, -breedte / 2, -hoogte / 2, breedte, hoogte);
+            target.FillRectangle((Brush2)lGenerator, -breedte / 2, -hoogte / 2, breedte, hoogte);
         }
 
         // Must pair with SaveState, so the translation, rotation and mirroring do not leak into

@@ -28,8 +28,8 @@ internal sealed class FuseRenderer :
 
         TextAlignment edge = TextAlignment.Left;
 
-        p.DrawEllipse(brush, -GetNode().Width / 2f, 0f, GetNode().Width / 2f, 0f);
-        p.FillEllipse(rectangleBrush, -Metrics.Width / 2, -Metrics.Height / 2, Metrics.Width, Metrics.Height);
+        p.DrawLine(brush, -GetNode().Width / 2f, 0f, GetNode().Width / 2f, 0f);
+        p.DrawRectangle(rectangleBrush, -Metrics.Width / 2, -Metrics.Height / 2, Metrics.Width, Metrics.Height);
 
         string? content = GetNode().GetText();
 

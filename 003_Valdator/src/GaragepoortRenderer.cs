@@ -33,24 +33,24 @@ internal sealed class GaragepoortRenderer : ElementHolder<Garagepoort>
             IStyleProvider dashStyle = palette.DashPaintForSegment(options.GetFillColor().GetValueOrDefault(color), GetElement());
             IStyleProvider shadowStyle = palette.ShadowPaint(options.GetFillColor().GetValueOrDefault(color));
             IStyleProvider arrowStyle = palette.NullablePaintForArrow(options.GetShadowColor(), GetElement());
-            context.DrawEllipse(arrowStyle, start, end);
-            context.DrawEllipse(shadowStyle, startSwing, endSwing);
-            context.DrawEllipse(dashStyle, startLeft, startRight);
-            context.DrawEllipse(dashStyle, endLeft, endRight);
+            context.DrawLine(arrowStyle, start, end);
+            context.DrawLine(shadowStyle, startSwing, endSwing);
+            context.DrawLine(dashStyle, startLeft, startRight);
+            context.DrawLine(dashStyle, endLeft, endRight);
         }
 
         if (layer == 10)
         {
             IStyleProvider lineStyle = palette.LinePaintForSegment(options.GetFillColor().GetValueOrDefault(color), GetElement());
-            context.DrawEllipse(lineStyle, GetElement().P1, start);
-            context.DrawEllipse(lineStyle, GetElement().P2, end);
+            context.DrawLine(lineStyle, GetElement().P1, start);
+            context.DrawLine(lineStyle, GetElement().P2, end);
         }
 
         if (layer == 20)
         {
             IStyleProvider strokeStyle = palette.NullableLinePaintForSegment(options.GetStrokeColor(), GetElement());
-            context.DrawEllipse(strokeStyle, GetElement().P1, start);
-            context.DrawEllipse(strokeStyle, GetElement().P2, end);
+            context.DrawLine(strokeStyle, GetElement().P1, start);
+            context.DrawLine(strokeStyle, GetElement().P2, end);
         }
     }
 }

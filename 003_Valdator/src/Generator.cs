@@ -314,13 +314,13 @@ internal sealed class KringRenderer
 			{
 				// 3.937008 scales each item value into drawing units. For example, 10 becomes
 				// 39.37008.
-				b.StrokeEllipse(val2, 3.937008f * item.GetMaximum(), 3.937008f * item.GetStep(), 3.937008f * item.GetMinimum(), 3.937008f * item.GetOffsetX());
+				b.FillRectangle(val2, 3.937008f * item.GetMaximum(), 3.937008f * item.GetStep(), 3.937008f * item.GetMinimum(), 3.937008f * item.GetOffsetX());
 			}
 			if (v2)
 			{
-				b.DrawEllipse(val, 3.937008f * item.GetMaximum(), 3.937008f * item.GetStep(), 3.937008f * (item.GetMaximum() + item.GetMinimum()), 3.937008f * item.GetStep());
+				b.DrawLine(val, 3.937008f * item.GetMaximum(), 3.937008f * item.GetStep(), 3.937008f * (item.GetMaximum() + item.GetMinimum()), 3.937008f * item.GetStep());
 			}
-			b.DrawEllipse(val, 3.937008f * item.GetMaximum(), 3.937008f * (item.GetStep() + item.GetOffsetX()), 3.937008f * (item.GetMaximum() + item.GetMinimum()), 3.937008f * (item.GetStep() + item.GetOffsetX()));
+			b.DrawLine(val, 3.937008f * item.GetMaximum(), 3.937008f * (item.GetStep() + item.GetOffsetX()), 3.937008f * (item.GetMaximum() + item.GetMinimum()), 3.937008f * (item.GetStep() + item.GetOffsetX()));
 			// The caption is inset 2 units from the left edge and 1.1 units below the top. The
 			// suffix text below sits 1.8 units down, in the next column.
 			TextSanitizer.AddText(b, item.GetCaption(), titleStyle, val3, new Valdator.Math.Rectangle2D(3.937008f * (item.GetMaximum() + 1f + 1f), 3.937008f * (item.GetStep() + 1.1f), 3.937008f * (item.GetOffsetY() - 2f), 3.937008f * item.GetOffsetX()), TextAlignment.TopLeft);

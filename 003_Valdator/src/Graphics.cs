@@ -141,15 +141,15 @@ public interface IStyleProvider
 }
 
 /// <summary>
-/// Colour grid addressed by row, then column. Its bounds are GetRowCount and GetColumnCount. It is
-/// cloneable, so it can be copied before SetCell changes it. It is Valdator.Drawing's image too.
+/// Bitmap addressed by x, then y. Its size is GetWidth by GetHeight. It is
+/// cloneable, so it can be copied before SetPixel changes it. It is Valdator.Drawing's image too.
 /// </summary>
 public interface IMatrix : ICloneable, IImage
 {
-    int GetRowCount();
-    int GetColumnCount();
-    Color GetCell(int row, int column);
-    void SetCell(int row, int column, Color color);
+    int GetWidth();
+    int GetHeight();
+    Color GetPixel(int x, int y);
+    void SetPixel(int x, int y, Color color);
     void SaveToStream(Stream stream, ImageFormat format);
     void SaveToPath(string path, ImageFormat format);
 }

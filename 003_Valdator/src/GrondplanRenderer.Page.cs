@@ -80,11 +80,11 @@ public sealed partial class TrapRenderer
         {
             if (background.HasValue)
             {
-                canvas.SetColor(background.Value);
+                canvas.Clear(background.Value);
             }
 
             // The scaled centre of the content goes to the middle of the bitmap.
-            canvas.Translate((bitmap.GetRowCount() - (required.Right + required.Left) * scale) / 2, (bitmap.GetColumnCount() - (required.Top + required.Bottom) * scale) / 2);
+            canvas.Translate((bitmap.GetWidth() - (required.Right + required.Left) * scale) / 2, (bitmap.GetHeight() - (required.Top + required.Bottom) * scale) / 2);
             RenderGrondplan(canvas, scale, page.GrondplanElementen, page.GrondplanNodes, document.RootNodes, page.IterateDesignablesOnPage, page.SymbolenBeletteren, page.SymbolenNummeren, false, new RenderOptions(), palette);
         }
 
@@ -195,7 +195,7 @@ public sealed partial class TrapRenderer
 
             if (element is RechthoekBase)
             {
-                canvas.DrawRectangle(anchorBrush, element.P1.X - radius, element.P1.Y - radius, 2 * radius, 2 * radius);
+                canvas.FillEllipse(anchorBrush, element.P1.X - radius, element.P1.Y - radius, 2 * radius, 2 * radius);
             }
             else
             {
@@ -204,7 +204,7 @@ public sealed partial class TrapRenderer
 
             if (element is Draaitrap)
             {
-                canvas.DrawRectangle(anchorBrush, element.P2.X - radius, element.P2.Y - radius, 2 * radius, 2 * radius);
+                canvas.FillEllipse(anchorBrush, element.P2.X - radius, element.P2.Y - radius, 2 * radius, 2 * radius);
             }
             else
             {
@@ -214,7 +214,7 @@ public sealed partial class TrapRenderer
             // P3's handle is round, to tell it from the corners.
             if (element is IHasP3 p3)
             {
-                canvas.DrawLine(anchorPen, p3.P3.X - radius, p3.P3.Y - radius, 2 * radius, 2 * radius);
+                canvas.DrawEllipse(anchorPen, p3.P3.X - radius, p3.P3.Y - radius, 2 * radius, 2 * radius);
             }
         }
     }
@@ -223,13 +223,13 @@ public sealed partial class TrapRenderer
     {
         if (fixedEnd)
         {
-            canvas.DrawEllipse(pen, point.X, point.Y - 2 * radius, point.X, point.Y + 2 * radius);
-            canvas.DrawEllipse(pen, point.X - 2 * radius, point.Y, point.X + 2 * radius, point.Y);
-            canvas.DrawRectangle(brush, point.X - radius, point.Y - radius, 2 * radius, 2 * radius);
+            canvas.DrawLine(pen, point.X, point.Y - 2 * radius, point.X, point.Y + 2 * radius);
+            canvas.DrawLine(pen, point.X - 2 * radius, point.Y, point.X + 2 * radius, point.Y);
+            canvas.FillEllipse(brush, point.X - radius, point.Y - radius, 2 * radius, 2 * radius);
         }
         else
         {
-            canvas.FillEllipse(pen, point.X - radius, point.Y - radius, 2 * radius, 2 * radius);
+            canvas.DrawRectangle(pen, point.X - radius, point.Y - radius, 2 * radius, 2 * radius);
         }
     }
 
@@ -293,7 +293,7 @@ public sealed partial class TrapRenderer
             {
                 using (BrushHandle fill = palette.HandleBrush(options.GetPrimaryColor()))
                 {
-                    canvas.StrokeEllipse(fill, bounds);
+                    canvas.FillRectangle(fill, bounds);
                 }
             }
 
@@ -307,7 +307,7 @@ public sealed partial class TrapRenderer
                 using (StrokeStyle dashed = palette.BrushWithOpacity(options.GetSecondaryColor(), scale))
                 using (StrokeStyle solid = palette.BrushWithWidth(options.GetSecondaryColor(), scale))
                 {
-                    canvas.CopyArea(dashed, solid, bounds.Left, bounds.Top, bounds.Width, bounds.Height);
+                    canvas.TryDrawDashedRectangle(dashed, solid, bounds.Left, bounds.Top, bounds.Width, bounds.Height);
                 }
             }
 

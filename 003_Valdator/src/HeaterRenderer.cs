@@ -20,20 +20,20 @@ internal sealed class HeaterRenderer : NodeElement<Verwarmingstoestel>
 		{
 			rectangle2D = ((GetNode().Ventilator != JaNee.Ja) ? new Valdator.Math.Rectangle2D(-GetNode().Width / 2f + 1.5f, -GetNode().Height / 2f + 1f, GetNode().Width - 3f, GetNode().Height - 2f) : new Valdator.Math.Rectangle2D(-GetNode().Width / 2f + 1f, -2f, GetNode().Width / 2f - 1.5f, 4f));
 		}
-		g.FillEllipse(linePen, -GetNode().Width / 2f, -GetNode().Height / 2f, GetNode().Width, GetNode().Height);
-		g.FillEllipse(linePen, rectangle2D.Left, rectangle2D.Top, rectangle2D.Width, rectangle2D.Height);
+		g.DrawRectangle(linePen, -GetNode().Width / 2f, -GetNode().Height / 2f, GetNode().Width, GetNode().Height);
+		g.DrawRectangle(linePen, rectangle2D.Left, rectangle2D.Top, rectangle2D.Width, rectangle2D.Height);
 		// Vertical hatch lines are one unit apart; an area under one unit wide gets a single line
 		// at its left edge.
 		for (float num = rectangle2D.Left; num < rectangle2D.Right; num += 1f)
 		{
-			g.DrawEllipse(thinLinePen, num, rectangle2D.Top, num, rectangle2D.Bottom);
+			g.DrawLine(thinLinePen, num, rectangle2D.Top, num, rectangle2D.Bottom);
 		}
 		// The two fan circles are drawn only for a storage heater with a fan, matching the
 		// left-side hatching.
 		if (GetNode().Accumulatie == JaNee.Ja && GetNode().Ventilator == JaNee.Ja)
 		{
-			g.DrawLine(thinLinePen, 0.5f, -1.5f, 3f, 3f);
-			g.DrawLine(thinLinePen, 3.5f, -1.5f, 3f, 3f);
+			g.DrawEllipse(thinLinePen, 0.5f, -1.5f, 3f, 3f);
+			g.DrawEllipse(thinLinePen, 3.5f, -1.5f, 3f, 3f);
 		}
 		NodeLayout.DrawAddressLabel(GetNode(), g, color, mode, forBom, exportRotation, exportLocation, options, palette);
 	}

@@ -15,17 +15,17 @@ internal sealed class IntercomRenderer : NodeElement<Intercom>
         IStyleProvider lampColor = dispatcher.FillPaint(color);
         Brush2 tempColor = dispatcher.SolidBrush(color);
         TextAlignment status = TextAlignment.Center;
-        dc.FillEllipse(lampColor, -4f, -2f, 6f, 4f);
-        dc.FillEllipse(lampColor, -1f, -1f, 1f, 2f);
-        dc.DrawEllipse(lampColor, 2f, -2f, 0f, -1f);
-        dc.DrawEllipse(lampColor, 2f, 2f, 0f, 1f);
+        dc.DrawRectangle(lampColor, -4f, -2f, 6f, 4f);
+        dc.DrawRectangle(lampColor, -1f, -1f, 1f, 2f);
+        dc.DrawLine(lampColor, 2f, -2f, 0f, -1f);
+        dc.DrawLine(lampColor, 2f, 2f, 0f, 1f);
         using (StrokeStyle color2 = dispatcher.AccentBrush(color))
         {
-            dc.DrawEllipse(color2, 0f, 0f, 3.5f, 0f);
-            dc.DrawEllipse(color2, 0f, 0f, 1f, 0.5f);
-            dc.DrawEllipse(color2, 0f, 0f, 1f, -0.5f);
-            dc.DrawEllipse(color2, 3.5f, 0f, 2.5f, -0.5f);
-            dc.DrawEllipse(color2, 3.5f, 0f, 2.5f, 0.5f);
+            dc.DrawLine(color2, 0f, 0f, 3.5f, 0f);
+            dc.DrawLine(color2, 0f, 0f, 1f, 0.5f);
+            dc.DrawLine(color2, 0f, 0f, 1f, -0.5f);
+            dc.DrawLine(color2, 3.5f, 0f, 2.5f, -0.5f);
+            dc.DrawLine(color2, 3.5f, 0f, 2.5f, 0.5f);
         }
         // The count label appears only on the ground-floor plan mode and only when the node stands
         // for more than one unit, e.g. Aantal 3 gives "x3".

@@ -24,13 +24,13 @@ internal sealed class InverterRenderer : NodeElement<Omvormer>
         float w = this.GetNode().Width;
         // The body is 4 units shorter than the node, leaving room above it for the quantity label.
         float h = this.GetNode().Height - 4;
-        drawer.FillEllipse(strokeBrush, -w / 2, -h / 2, w, h);
+        drawer.DrawRectangle(strokeBrush, -w / 2, -h / 2, w, h);
         // The inner line is drawn only when at least one of the input or output symbols is not the
         // default value.
         if (GetNode().SymboolIngang != default(DomoticaModuleSymbool)
             || GetNode().SymboolUitgang != default(DomoticaModuleSymbool))
         {
-            drawer.DrawEllipse(fillPen, w / 10, -h / 2 + 0.5f, -w / 10, h / 2 - 0.5f);
+            drawer.DrawLine(fillPen, w / 10, -h / 2 + 0.5f, -w / 10, h / 2 - 0.5f);
         }
 
         // Compact symbols scale the corner offsets and the AC/DC glyphs to 60%.
@@ -141,12 +141,12 @@ internal sealed class InverterRenderer : NodeElement<Omvormer>
         var m = drawer.SaveState();
         drawer.Translate(x, y);
         // The solid top stroke spans the left half of the glyph.
-        drawer.DrawEllipse(fillPen, -w / 2, -hh / 2, w / 2, -hh / 2);
+        drawer.DrawLine(fillPen, -w / 2, -hh / 2, w / 2, -hh / 2);
         for (int i = 0; i < 3; i++)
         {
             // Three dashes sit on the lower line at fifths of the width; with w=3 they cover
             // -1.5..-0.9, -0.3..0.3 and 0.9..1.5.
-            drawer.DrawEllipse(fillPen, -w / 2 + (2 * i) * w / 5, hh / 2, -w / 2 + (2 * i + 1) * w / 5, hh / 2);
+            drawer.DrawLine(fillPen, -w / 2 + (2 * i) * w / 5, hh / 2, -w / 2 + (2 * i + 1) * w / 5, hh / 2);
         }
 
         drawer.RestoreState(m);

@@ -98,15 +98,15 @@ public sealed partial class ItemGraphStyles
                 float left = row.GetX() * UnitsPerMm, top = row.GetY() * UnitsPerMm, right = (row.GetX() + row.GetWidth()) * UnitsPerMm, bottom = (row.GetY() + row.GetHeight()) * UnitsPerMm;
                 if (shaded)
                 {
-                    context.StrokeEllipse(shadingBrush, left, top, right - left, bottom - top);
+                    context.FillRectangle(shadingBrush, left, top, right - left, bottom - top);
                 }
 
                 if (newColumn)
                 {
-                    context.DrawEllipse(gridPen, left, top, right, top);
+                    context.DrawLine(gridPen, left, top, right, top);
                 }
 
-                context.DrawEllipse(gridPen, left, bottom, right, bottom);
+                context.DrawLine(gridPen, left, bottom, right, bottom);
 
                 NodeImageItem item = row.GetItem();
                 if (item.Node != null)

@@ -23,13 +23,13 @@ internal sealed class LineMarkRenderer : NodeElement<LineMark>
 			}
 			StrokeStyle markerStyle = palette.BrushForRadius(options.GetScale());
 			// A circle whose diameter is the scaled area width, centred on the origin.
-			context.FillEllipse(markerStyle, (0f - GetNode().ScaledWorldArea.Width) / 2f, (0f - GetNode().ScaledWorldArea.Width) / 2f, GetNode().ScaledWorldArea.Width, GetNode().ScaledWorldArea.Width);
+			context.DrawRectangle(markerStyle, (0f - GetNode().ScaledWorldArea.Width) / 2f, (0f - GetNode().ScaledWorldArea.Width) / 2f, GetNode().ScaledWorldArea.Width, GetNode().ScaledWorldArea.Width);
 			return;
 		case DrawMode.Eendraadschema:
 		case DrawMode.EendraadschemaToolboxNode:
 		{
 			using StrokeStyle accentStyle = palette.AccentBrush(GetNode().Kleur);
-			context.DrawEllipse(accentStyle, -3f, -2f, 3f, 2f);
+			context.DrawLine(accentStyle, -3f, -2f, 3f, 2f);
 			break;
 		}
 		}

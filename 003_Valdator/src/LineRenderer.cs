@@ -22,7 +22,7 @@ internal sealed class LineRenderer :
         }
 
         IStyleProvider brush = scheme.PaintForLine(color, GetElement());
-        p.DrawEllipse(brush, GetElement().P1, GetElement().P2);
+        p.DrawLine(brush, GetElement().P1, GetElement().P2);
     }
     #endregion
 }

@@ -31,15 +31,15 @@ internal sealed class MaatRenderer : ElementHolder<Maat>
 		var textOptions = documentContext.SectorShape( renderer, forExport, 2f / GetElement().PrintScale );
 
 		// lines
-		renderer.DrawEllipse( pen, calculated.P1, calculated.P1PlusHPlusOver );
-		renderer.DrawEllipse( pen, calculated.P2, calculated.P2PlusHPlusOver );
-		renderer.DrawEllipse( pen, calculated.P1PlusH, calculated.P2PlusH );
+		renderer.DrawLine( pen, calculated.P1, calculated.P1PlusHPlusOver );
+		renderer.DrawLine( pen, calculated.P2, calculated.P2PlusHPlusOver );
+		renderer.DrawLine( pen, calculated.P1PlusH, calculated.P2PlusH );
 
 		// endpoints
 		Single size = 1f / GetElement().PrintScale;
 		// Each marker is centred on its dimension-line endpoint by shifting it back half its size.
-		renderer.DrawRectangle( darkBrush, calculated.P1PlusH.X - size / 2f, calculated.P1PlusH.Y - size / 2f, size, size );
-		renderer.DrawRectangle( darkBrush, calculated.P2PlusH.X - size / 2f, calculated.P2PlusH.Y - size / 2f, size, size );
+		renderer.FillEllipse( darkBrush, calculated.P1PlusH.X - size / 2f, calculated.P1PlusH.Y - size / 2f, size, size );
+		renderer.FillEllipse( darkBrush, calculated.P2PlusH.X - size / 2f, calculated.P2PlusH.Y - size / 2f, size, size );
 
 		// text
 		GraphicsState oldTransform = renderer.SaveState();

@@ -28,7 +28,7 @@ internal sealed class MarkRenderer : NodeElement<Mark>
             {
                 using (StrokeStyle hk = tekenTools.AccentBrush(this.GetNode().Kleur))
                 {
-                    d.CopyArea((IStyleProvider)ka, (IStyleProvider)hk, -3f, -2f, 6f, 4f);
+                    d.TryDrawDashedRectangle((IStyleProvider)ka, (IStyleProvider)hk, -3f, -2f, 6f, 4f);
                 }
             }
         }
@@ -41,7 +41,7 @@ internal sealed class MarkRenderer : NodeElement<Mark>
                 return;
             StrokeStyle tp = tekenTools.BrushForRadius(prefs.GetScale());
             // A circle centred on the origin whose diameter is the scaled area's width.
-            d.FillEllipse((IStyleProvider)tp, -this.GetNode().ScaledWorldArea.Width / 2f, -this.GetNode().ScaledWorldArea.Width / 2f, this.GetNode().ScaledWorldArea.Width, this.GetNode().ScaledWorldArea.Width);
+            d.DrawRectangle((IStyleProvider)tp, -this.GetNode().ScaledWorldArea.Width / 2f, -this.GetNode().ScaledWorldArea.Width / 2f, this.GetNode().ScaledWorldArea.Width, this.GetNode().ScaledWorldArea.Width);
         }
     }
 }

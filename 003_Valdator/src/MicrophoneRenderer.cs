@@ -16,8 +16,8 @@ internal sealed class MicrophoneRenderer : NodeElement<Microfoon>
 		IStyleProvider thinLinePen = palette.LinePaint(color);
 		Brush2 textBrush = palette.SolidBrush(color);
 		TextAlignment alignment = TextAlignment.Center;
-		g.DrawLine(linePen, -3f, -2f, 4f, 4f);
-		g.DrawEllipse(linePen, 1f, -2f, 1f, 2f);
+		g.DrawEllipse(linePen, -3f, -2f, 4f, 4f);
+		g.DrawLine(linePen, 1f, -2f, 1f, 2f);
 		// A selective microphone gets four short slanted ticks to the right of the bar.
 		if (GetNode().Selectief == JaNee.Ja)
 		{
@@ -26,7 +26,7 @@ internal sealed class MicrophoneRenderer : NodeElement<Microfoon>
 			{
 				// Each tick drops 0.75 units over 2 units to the right, starting at the y value
 				// from the array.
-				g.DrawEllipse(thinLinePen, 1f, y, 3f, y + 0.75f);
+				g.DrawLine(thinLinePen, 1f, y, 3f, y + 0.75f);
 			}
 		}
 		// The count label appears only in normal mode and when there are two or more devices.

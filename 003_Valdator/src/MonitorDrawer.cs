@@ -21,10 +21,10 @@ internal sealed class MonitorDrawer : NodeElement<Valdator.Ixdevik.Model.Monitor
         TextAlignment alignment = TextAlignment.Center;
         // The body is 6 high. The inner ellipse is inset 0.5 at the top and sides and 1.5 at the
         // bottom, giving an inner height of 4.
-        context.FillEllipse(fillPaint, -width / 2f, -height / 2f, width, height);
+        context.DrawRectangle(fillPaint, -width / 2f, -height / 2f, width, height);
         float inset = 0.5f;
         float bottomMargin = 1.5f;
-        context.FillEllipse(linePaint, -width / 2f + inset, -height / 2f + inset, width - 2f * inset, height - (inset + bottomMargin));
+        context.DrawRectangle(linePaint, -width / 2f + inset, -height / 2f + inset, width - 2f * inset, height - (inset + bottomMargin));
         float dotSize = 0.75f;
         int dotCount = 3;
         // Splits the free width into four equal gaps around three dots. For width 10: (10 - 2.25)
@@ -34,7 +34,7 @@ internal sealed class MonitorDrawer : NodeElement<Valdator.Ixdevik.Model.Monitor
         {
             float x = -width / 2f + (i + 1) * spacing + i * dotSize;
             float y = (height - bottomMargin) / 2f - dotSize / 2f;
-            context.DrawLine(linePaint, x, y, dotSize, dotSize);
+            context.DrawEllipse(linePaint, x, y, dotSize, dotSize);
         }
 
         // The count label appears only in Normal mode and only for more than one unit.

@@ -24,17 +24,17 @@ sealed class MotionDetectorRenderer : NodeElement<BewegingsdetectorActief>
 
         // Left end: two flat ellipses above and below the centre line, closed by a 60 degree arc
         // about the left edge.
-        canvas.DrawEllipse(fillPaint, -GetNode().Width / 2, 0, -GetNode().Width / 2 + 2.77f, -1.15f);
-        canvas.DrawEllipse(fillPaint, -GetNode().Width / 2, 0, -GetNode().Width / 2 + 2.77f, 1.15f);
-        canvas.FillPie(fillPaint, -GetNode().Width / 2 - 3, -3, 6, 6, -30, 60);
+        canvas.DrawLine(fillPaint, -GetNode().Width / 2, 0, -GetNode().Width / 2 + 2.77f, -1.15f);
+        canvas.DrawLine(fillPaint, -GetNode().Width / 2, 0, -GetNode().Width / 2 + 2.77f, 1.15f);
+        canvas.DrawArc(fillPaint, -GetNode().Width / 2 - 3, -3, 6, 6, -30, 60);
         // Right end mirrors the left one; the arc starts at -210 degrees so it opens towards the
         // centre.
-        canvas.DrawEllipse(fillPaint, GetNode().Width / 2, 0, GetNode().Width / 2 - 2.77f, -1.15f);
-        canvas.DrawEllipse(fillPaint, GetNode().Width / 2, 0, GetNode().Width / 2 - 2.77f, 1.15f);
-        canvas.FillPie(fillPaint, GetNode().Width / 2 - 3, -3, 6, 6, -210, 60);
+        canvas.DrawLine(fillPaint, GetNode().Width / 2, 0, GetNode().Width / 2 - 2.77f, -1.15f);
+        canvas.DrawLine(fillPaint, GetNode().Width / 2, 0, GetNode().Width / 2 - 2.77f, 1.15f);
+        canvas.DrawArc(fillPaint, GetNode().Width / 2 - 3, -3, 6, 6, -210, 60);
         // Connecting bar stops 3 units short of each edge, where the end arcs of radius 3 take
         // over.
-        canvas.DrawEllipse(linePaint, -GetNode().Width / 2 + 3, 0, GetNode().Width / 2 - 3, 0);
+        canvas.DrawLine(linePaint, -GetNode().Width / 2 + 3, 0, GetNode().Width / 2 - 3, 0);
 
         // The count is shown only in normal mode and only for more than one unit, e.g. "x3".
         if (displayMode == DrawMode.Grondplan && GetNode().Aantal > 1)

@@ -21,7 +21,7 @@ internal sealed class MotionDetectorRenderer2 : NodeElement<Bewegingsdetector>
         {
             // Each pie spans 90 degrees starting at -45, so it opens symmetrically around the
             // positive x axis at height c.
-            a.FillPie(brief, brief_x - brief_straal, c - brief_straal, brief_straal * 2, brief_straal * 2, -45, 90);
+            a.DrawArc(brief, brief_x - brief_straal, c - brief_straal, brief_straal * 2, brief_straal * 2, -45, 90);
         }
     }
     void DrawArrow(IDrawingContext a, Color b, float c, float d, float e, IRenderPalette f)
@@ -33,7 +33,7 @@ internal sealed class MotionDetectorRenderer2 : NodeElement<Bewegingsdetector>
         a.Rotate(e);
         using (BrushHandle brush = f.HandleBrush(b))
         {
-            a.DrawPolyline(brush, new Valdator.Math.Vector2D[] {
+            a.FillPolygon(brush, new Valdator.Math.Vector2D[] {
                 new Valdator.Math.Vector2D(0, 0), 
                 new Valdator.Math.Vector2D(1.5f, -0.5f), 
                 new Valdator.Math.Vector2D(1.5f, 0.5f) 

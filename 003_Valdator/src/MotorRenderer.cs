@@ -11,7 +11,7 @@ internal sealed class MotorRenderer : NodeElement<Motor>
 		TextStyle textStyle = palette.BodyShape(context, isPreview);
 		Brush2 textBrush = palette.SolidBrush(color);
 		// Fills the whole node rectangle centred on the origin.
-		context.DrawLine(fillStyle, (0f - GetNode().Width) / 2f, (0f - GetNode().Height) / 2f, GetNode().Width, GetNode().Height);
+		context.DrawEllipse(fillStyle, (0f - GetNode().Width) / 2f, (0f - GetNode().Height) / 2f, GetNode().Width, GetNode().Height);
 		if (!string.IsNullOrEmpty(GetNode().Tekst))
 		{
 			TextAlignment alignment = TextAlignment.Center;

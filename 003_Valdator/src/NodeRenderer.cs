@@ -271,7 +271,7 @@ public sealed class NodeRenderer
                         children = AppUtilities.Union(children, childarea);
                     }
                     IStyleProvider aansluitPen = ctx.OutlinePaint(c);
-                    g.DrawEllipse(aansluitPen, children.Left, n.Position.Y, children.Right, n.Position.Y);
+                    g.DrawLine(aansluitPen, children.Left, n.Position.Y, children.Right, n.Position.Y);
                 }
 
                 using StrokeStyle gardePen = ctx.LightBrush(c);
@@ -300,7 +300,7 @@ public sealed class NodeRenderer
                         switch (connectionType)
                         {
                             case ConnectionKind.Direct:
-                                g.DrawEllipse((IStyleProvider)gardePen,
+                                g.DrawLine((IStyleProvider)gardePen,
                                     childaansluitpunt.Value.X,
                                     childaansluitpunt.Value.Y,
                                     parentaansluitpunt.Value.X,
@@ -318,12 +318,12 @@ public sealed class NodeRenderer
                                 Valdator.Math.Vector2D? intersectionpoint = parentLijn.IntersectionPoint(childLijn);
                                 if (intersectionpoint != null)
                                 {
-                                    g.DrawEllipse((IStyleProvider)gardePen,
+                                    g.DrawLine((IStyleProvider)gardePen,
                                         parentaansluitpunt.Value.X,
                                         parentaansluitpunt.Value.Y,
                                         intersectionpoint.Value.X,
                                         intersectionpoint.Value.Y);
-                                    g.DrawEllipse((IStyleProvider)gardePen,
+                                    g.DrawLine((IStyleProvider)gardePen,
                                         childaansluitpunt.Value.X,
                                         childaansluitpunt.Value.Y,
                                         intersectionpoint.Value.X,
@@ -340,14 +340,14 @@ public sealed class NodeRenderer
                                     intersectionpoint = childLijn2.IntersectionPoint(parentLijn);
                                     if (intersectionpoint != null)
                                     {
-                                        g.DrawEllipse((IStyleProvider)gardePen,
+                                        g.DrawLine((IStyleProvider)gardePen,
                                             parentaansluitpunt.Value.X,
                                             parentaansluitpunt.Value.Y,
                                             intersectionpoint.Value.X,
                                             intersectionpoint.Value.Y);
                                         if (!pa.StrictChildPositions)
                                         {
-                                            g.DrawEllipse((IStyleProvider)gardePen,
+                                            g.DrawLine((IStyleProvider)gardePen,
                                                 p.X,
                                                 p.Y,
                                                 intersectionpoint.Value.X,

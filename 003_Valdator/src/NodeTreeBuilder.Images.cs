@@ -25,8 +25,8 @@ public sealed partial class NodeTreeBuilder
                 RasterImage2 bitmap = owner.brushFactory.CreateBitmapSized((int)(area.Width * scale + 0.5f) + 8, (int)(area.Height * scale + 0.5f) + 8);
                 using (Canvas2 canvas = owner.brushFactory.ReadMatrix(bitmap))
                 {
-                    canvas.SetColor(Color.Transparent);
-                    canvas.Translate(bitmap.GetRowCount() / 2, bitmap.GetColumnCount() / 2);
+                    canvas.Clear(Color.Transparent);
+                    canvas.Translate(bitmap.GetWidth() / 2, bitmap.GetHeight() / 2);
                     canvas.Scale(scale, scale);
                     using (INodeRenderer renderer = RendererRegistry.GetInstance().GetNodeRenderer(node))
                     {

@@ -55,7 +55,7 @@ internal sealed class NoteRenderer : NodeElement<Nota>
             {
                 using StrokeStyle brush2 = painter.LightBrush(Color.DarkGray);
                 using StrokeStyle pen = painter.DarkBrush(Color.DarkGray);
-                d.CopyArea(pen, brush2, drawArea);
+                d.TryDrawDashedRectangle(pen, brush2, drawArea);
             }
         }
 

@@ -19,28 +19,28 @@ internal sealed class OvervoltageProtectionRenderer : NodeElement<Overspanningsb
 
         // Base line across the full node width at y = 5. The other strokes are built on this base
         // line.
-        context.DrawEllipse(line, -node.Width / 2f, 5f, node.Width / 2f, 5f);
+        context.DrawLine(line, -node.Width / 2f, 5f, node.Width / 2f, 5f);
         // The default type draws its upper stroke from y = 0. Any other type starts it at y = -2,
         // which leaves a gap and also drops the upper pair of fill strokes below.
         if (node.Type == default)
         {
-            context.DrawEllipse(line, 0f, 0f, 0f, -3f);
+            context.DrawLine(line, 0f, 0f, 0f, -3f);
         }
         else
         {
-            context.DrawEllipse(line, 0f, -2f, 0f, -3f);
+            context.DrawLine(line, 0f, -2f, 0f, -3f);
         }
-        context.DrawEllipse(line, 0f, 5f, 0f, 2f);
+        context.DrawLine(line, 0f, 5f, 0f, 2f);
 
         if (node.Type == default)
         {
-            context.DrawEllipse(fill, 0f, 0f, -0.5f, -1f);
-            context.DrawEllipse(fill, 0f, 0f, 0.5f, -1f);
+            context.DrawLine(fill, 0f, 0f, -0.5f, -1f);
+            context.DrawLine(fill, 0f, 0f, 0.5f, -1f);
         }
-        context.DrawEllipse(fill, 0f, 2f, -0.5f, 3f);
-        context.DrawEllipse(fill, 0f, 2f, 0.5f, 3f);
+        context.DrawLine(fill, 0f, 2f, -0.5f, 3f);
+        context.DrawLine(fill, 0f, 2f, 0.5f, 3f);
         // Filled body 2 wide and 6 tall, from y = -2 to 4, centred on x = 0.
-        context.FillEllipse(fill, -1f, -2f, 2f, 6f);
+        context.DrawRectangle(fill, -1f, -2f, 2f, 6f);
 
         // The label is drawn only for non-empty text and is anchored bottom-centre at y = -3.
         if (!string.IsNullOrEmpty(node.Tekst))

@@ -167,8 +167,8 @@ internal sealed class PageExporter
 							options,
 							language,
 							canvasFinal,
-							bitmapFinal.GetRowCount(),
-							bitmapFinal.GetColumnCount()
+							bitmapFinal.GetWidth(),
+							bitmapFinal.GetHeight()
 						);
 
 						var iPage = 0L;

@@ -22,7 +22,7 @@ public sealed class PlanRenderer
 
         using (var paperOutline = palette.AltOutline())
         {
-            ctx.StrokeEllipse(paperOutline, paperRect);
+            ctx.FillRectangle(paperOutline, paperRect);
         }
 
         // Two grid passes run, each with its own spacing and pen. A zero or negative spacing would
@@ -34,22 +34,22 @@ public sealed class PlanRenderer
 
             for (float x = 0; x <= paperRect.Right; x += grondplan.OffsetX)
             {
-                ctx.DrawEllipse(gridPen1, x, 0f, x, paperRect.Bottom);
+                ctx.DrawLine(gridPen1, x, 0f, x, paperRect.Bottom);
             }
 
             for (float y = 0; y <= paperRect.Bottom; y += grondplan.OffsetX)
             {
-                ctx.DrawEllipse(gridPen1, 0f, y, paperRect.Right, y);
+                ctx.DrawLine(gridPen1, 0f, y, paperRect.Right, y);
             }
 
             for (float x = 0; x <= paperRect.Right; x += grondplan.OffsetY)
             {
-                ctx.DrawEllipse(gridPen2, x, 0f, x, paperRect.Bottom);
+                ctx.DrawLine(gridPen2, x, 0f, x, paperRect.Bottom);
             }
 
             for (float y = 0; y <= paperRect.Bottom; y += grondplan.OffsetY)
             {
-                ctx.DrawEllipse(gridPen2, 0f, y, paperRect.Right, y);
+                ctx.DrawLine(gridPen2, 0f, y, paperRect.Right, y);
             }
         }
 
@@ -71,22 +71,22 @@ public sealed class PlanRenderer
                 TextSanitizer.AddText(ctx, ResourceStrings.GetString(-1794905808), text, brush, 1174.434f / grondplan.Rotation, grondplan.Anchor.ToWorldSpace(0f, 0f).Y);
             }
 
-            ctx.DrawEllipse(pen, 0f, 168.51799f / grondplan.Rotation, 282.386f / grondplan.Rotation, 168.51799f / grondplan.Rotation);
-            ctx.DrawEllipse(pen, 0f, 255.38599f / grondplan.Rotation, 405.576f / grondplan.Rotation, 255.38599f / grondplan.Rotation);
-            ctx.DrawEllipse(pen, 282.386f / grondplan.Rotation, 0f, 282.386f / grondplan.Rotation, 168.51799f / grondplan.Rotation);
-            ctx.DrawEllipse(pen, 405.576f / grondplan.Rotation, 0f, 405.576f / grondplan.Rotation, 255.38599f / grondplan.Rotation);
+            ctx.DrawLine(pen, 0f, 168.51799f / grondplan.Rotation, 282.386f / grondplan.Rotation, 168.51799f / grondplan.Rotation);
+            ctx.DrawLine(pen, 0f, 255.38599f / grondplan.Rotation, 405.576f / grondplan.Rotation, 255.38599f / grondplan.Rotation);
+            ctx.DrawLine(pen, 282.386f / grondplan.Rotation, 0f, 282.386f / grondplan.Rotation, 168.51799f / grondplan.Rotation);
+            ctx.DrawLine(pen, 405.576f / grondplan.Rotation, 0f, 405.576f / grondplan.Rotation, 255.38599f / grondplan.Rotation);
             if (grondplan.IsLocked)
             {
-                ctx.DrawEllipse(pen, 0f, 378.576f / grondplan.Rotation, 579.566f / grondplan.Rotation, 378.576f / grondplan.Rotation);
-                ctx.DrawEllipse(pen, 0f, 552.56604f / grondplan.Rotation, 826.454f / grondplan.Rotation, 552.56604f / grondplan.Rotation);
-                ctx.DrawEllipse(pen, 0f, 799.45404f / grondplan.Rotation, 1174.434f / grondplan.Rotation, 799.45404f / grondplan.Rotation);
-                ctx.DrawEllipse(pen, 579.566f / grondplan.Rotation, 0f, 579.566f / grondplan.Rotation, 378.576f / grondplan.Rotation);
-                ctx.DrawEllipse(pen, 826.454f / grondplan.Rotation, 0f, 826.454f / grondplan.Rotation, 552.56604f / grondplan.Rotation);
-                ctx.DrawEllipse(pen, 1174.434f / grondplan.Rotation, 0f, 1174.434f / grondplan.Rotation, 799.45404f / grondplan.Rotation);
+                ctx.DrawLine(pen, 0f, 378.576f / grondplan.Rotation, 579.566f / grondplan.Rotation, 378.576f / grondplan.Rotation);
+                ctx.DrawLine(pen, 0f, 552.56604f / grondplan.Rotation, 826.454f / grondplan.Rotation, 552.56604f / grondplan.Rotation);
+                ctx.DrawLine(pen, 0f, 799.45404f / grondplan.Rotation, 1174.434f / grondplan.Rotation, 799.45404f / grondplan.Rotation);
+                ctx.DrawLine(pen, 579.566f / grondplan.Rotation, 0f, 579.566f / grondplan.Rotation, 378.576f / grondplan.Rotation);
+                ctx.DrawLine(pen, 826.454f / grondplan.Rotation, 0f, 826.454f / grondplan.Rotation, 552.56604f / grondplan.Rotation);
+                ctx.DrawLine(pen, 1174.434f / grondplan.Rotation, 0f, 1174.434f / grondplan.Rotation, 799.45404f / grondplan.Rotation);
             }
             // These two strokes trace the top and left paper edges over the title-block lines.
-            ctx.DrawEllipse(pen, 0f, 0f, grondplan.Width, 0f);
-            ctx.DrawEllipse(pen, 0f, 0f, 0f, grondplan.Height);
+            ctx.DrawLine(pen, 0f, 0f, grondplan.Width, 0f);
+            ctx.DrawLine(pen, 0f, 0f, 0f, grondplan.Height);
         }
 
         IEnumerable<GrondplanNode>? grondplanNodes = null;
@@ -151,7 +151,7 @@ public sealed class PlanRenderer
             using var pen1 = palette.BrushForWidth(grondplan.Anchor.RenderScale);
             using var pen2 = palette.BrushForSize(grondplan.Anchor.RenderScale);
 
-            ctx.CopyArea(pen1, pen2, dx, dy, width, height);
+            ctx.TryDrawDashedRectangle(pen1, pen2, dx, dy, width, height);
         }
 
         // Both the drag position and the origin must be set. The rectangle runs from position to
@@ -164,11 +164,11 @@ public sealed class PlanRenderer
             using var pen2 = palette.BrushForSize(grondplan.Anchor.RenderScale);
             using var pen3 = palette.BrushForScale(grondplan.Anchor.RenderScale);
 
-            ctx.CopyArea(pen1, pen2,
+            ctx.TryDrawDashedRectangle(pen1, pen2,
                 grondplan.Position!.Value.X, grondplan.Position!.Value.Y,
                 grondplan.Origin!.Value.X - grondplan.Position!.Value.X, grondplan.Origin!.Value.Y - grondplan.Position!.Value.Y);
 
-            ctx.FillEllipse(pen3, grondplan.Origin!.Value.X - size, grondplan.Origin!.Value.Y - size, 2f * size, 2f * size);
+            ctx.DrawRectangle(pen3, grondplan.Origin!.Value.X - size, grondplan.Origin!.Value.Y - size, 2f * size, 2f * size);
         }
 
         if (grondplan.Connector != null && grondplan.Target.HasValue)
@@ -178,9 +178,9 @@ public sealed class PlanRenderer
             // The icon's longer side is fitted to 48 screen pixels. For example, a 24x12 icon
             // gives 2 pixels per cell, so 48x24 pixels. It is drawn 16 pixels right of and below
             // the cursor.
-            float snapConnectionPointMin = 48f / System.Math.Max(icon1.GetRowCount(), icon1.GetColumnCount());
-            float snapConnectionPointWidth = icon1.GetRowCount() * snapConnectionPointMin / rs;
-            float snapConnectionPointHeight = icon1.GetColumnCount() * snapConnectionPointMin / rs;
+            float snapConnectionPointMin = 48f / System.Math.Max(icon1.GetWidth(), icon1.GetHeight());
+            float snapConnectionPointWidth = icon1.GetWidth() * snapConnectionPointMin / rs;
+            float snapConnectionPointHeight = icon1.GetHeight() * snapConnectionPointMin / rs;
 
             float snapConnectionPointMinForWall0 = 16f / rs;
             var cursorPosition = grondplan.Target!.Value;

@@ -17,27 +17,27 @@ internal sealed class PushButtonRenderer : NodeElement<Drukknop>
         TextAlignment labelAlignment = TextAlignment.Center;
         TextAlignment countAlignment = TextAlignment.BottomLeft;
         float schaal = GetNode().Schaal;
-        context.DrawLine(fillStyle, -3f * schaal, -3f * schaal, 6f * schaal, 6f * schaal);
-        context.DrawLine(lineStyle, -1f * schaal, -1f * schaal, 2f * schaal, 2f * schaal);
+        context.DrawEllipse(fillStyle, -3f * schaal, -3f * schaal, 6f * schaal, 6f * schaal);
+        context.DrawEllipse(lineStyle, -1f * schaal, -1f * schaal, 2f * schaal, 2f * schaal);
         if (GetNode().AantalKnoppen > 1 || GetNode().Rolluikdrukknop == JaNee.Ja || GetNode().Dimmer == JaNee.Ja)
         {
             if (mode == DrawMode.Grondplan)
             {
                 if (GetNode().Parent != null)
                 {
-                    context.DrawEllipse(lineStyle, -GetNode().Width / 2f, 0f, -GetNode().Width / 2f + 1.25f * schaal, 0f);
+                    context.DrawLine(lineStyle, -GetNode().Width / 2f, 0f, -GetNode().Width / 2f + 1.25f * schaal, 0f);
                 }
                 if (GetNode().Children.Count > 0 && !(GetNode().Children[0] is Nota))
                 {
-                    context.DrawEllipse(lineStyle, GetNode().Width / 2f, 0f, GetNode().Width / 2f - 1.25f * schaal, 0f);
+                    context.DrawLine(lineStyle, GetNode().Width / 2f, 0f, GetNode().Width / 2f - 1.25f * schaal, 0f);
                 }
             }
         }
         if (GetNode().Verklikkerlamp == JaNee.Ja)
         {
             float num = 0.707f * schaal;
-            context.DrawEllipse(lineStyle, -num, -num, num, num);
-            context.DrawEllipse(lineStyle, -num, num, num, -num);
+            context.DrawLine(lineStyle, -num, -num, num, num);
+            context.DrawLine(lineStyle, -num, num, num, -num);
         }
         if (GetNode().Afgeschermd == JaNee.Ja)
         {
@@ -74,7 +74,7 @@ internal sealed class PushButtonRenderer : NodeElement<Drukknop>
         }
         if (GetNode().AantalKnoppen > 1)
         {
-            context.DrawEllipse(lineStyle, 1.41f * schaal, -1.41f * schaal, 2.82f * schaal, -2.82f * schaal);
+            context.DrawLine(lineStyle, 1.41f * schaal, -1.41f * schaal, 2.82f * schaal, -2.82f * schaal);
             TextStyle countTextStyle = GetNode().CompactSymbool == JaNee.Ja ? compactTextStyle : textStyle;
             TextSanitizer.AddText(context, GetNode().AantalKnoppen.ToString(), countTextStyle, textBrush, 2.75f * schaal, -2.5f * schaal, countAlignment);
         }
@@ -91,9 +91,9 @@ internal sealed class PushButtonRenderer : NodeElement<Drukknop>
         float num15 = schaal;
         float num16 = schaal;
         float num17 = 2.5f * schaal;
-        context.DrawEllipse(lineStyle, -num14, -num16, -num14, -num17);
-        context.DrawEllipse(lineStyle, -num14, -num17, -num15, -num16);
-        context.DrawEllipse(lineStyle, -num14, -num16, -num15, -num16);
+        context.DrawLine(lineStyle, -num14, -num16, -num14, -num17);
+        context.DrawLine(lineStyle, -num14, -num17, -num15, -num16);
+        context.DrawLine(lineStyle, -num14, -num16, -num15, -num16);
     }
 
     private void DrawShield(IDrawingContext context, IStyleProvider lineStyle, float schaal)
@@ -102,11 +102,11 @@ internal sealed class PushButtonRenderer : NodeElement<Drukknop>
         float num3 = 2.2f * schaal;
         float num4 = 2.5f * schaal;
         float num5 = 3.5f * schaal;
-        context.DrawEllipse(lineStyle, -num2, -num4, -num3, -num4);
-        context.DrawEllipse(lineStyle, num2, -num4, num3, -num4);
-        context.DrawEllipse(lineStyle, -num3, -num4, -num3, -num5);
-        context.DrawEllipse(lineStyle, num3, -num4, num3, -num5);
-        context.DrawEllipse(lineStyle, -num3, -num5, num3, -num5);
+        context.DrawLine(lineStyle, -num2, -num4, -num3, -num4);
+        context.DrawLine(lineStyle, num2, -num4, num3, -num4);
+        context.DrawLine(lineStyle, -num3, -num4, -num3, -num5);
+        context.DrawLine(lineStyle, num3, -num4, num3, -num5);
+        context.DrawLine(lineStyle, -num3, -num5, num3, -num5);
     }
 
     private void DrawShutterArrows(Drukknop drukknop, IDrawingContext context, Brush2 brush, float schaal)
@@ -119,7 +119,7 @@ internal sealed class PushButtonRenderer : NodeElement<Drukknop>
         float num11 = 1.75f * schaal * num6;
         float num12 = 3.5f * schaal * num6;
         float num13 = 2.25f * schaal * num6;
-        context.DrawPolyline(brush, new[] { new Vector2D(-num7, -num10), new Vector2D(-num8, -num11), new Vector2D(-num9, -num11) });
-        context.DrawPolyline(brush, new[] { new Vector2D(-num7, -num12), new Vector2D(-num8, -num13), new Vector2D(-num9, -num13) });
+        context.FillPolygon(brush, new[] { new Vector2D(-num7, -num10), new Vector2D(-num8, -num11), new Vector2D(-num9, -num11) });
+        context.FillPolygon(brush, new[] { new Vector2D(-num7, -num12), new Vector2D(-num8, -num13), new Vector2D(-num9, -num13) });
     }
 }

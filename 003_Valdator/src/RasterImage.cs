@@ -28,9 +28,9 @@ public abstract class RasterImage : EncapsulatePlatformDisposable<RasterImage, S
         // Hoogte holds the bitmap height.
         Hoogte = impl.Height;
     }
-    public int GetRowCount() => Breedte;
+    public int GetWidth() => Breedte;
 
-    public int GetColumnCount() => Hoogte;
+    public int GetHeight() => Hoogte;
 
     public int Breedte
     {
@@ -130,7 +130,7 @@ public abstract class RasterImage : EncapsulatePlatformDisposable<RasterImage, S
     /// <param name="x">X</param>
     /// <param name="y">Y</param>
     /// <returns>Kleur</returns>
-    public Color GetCell(int x, int y)
+    public Color GetPixel(int x, int y)
     {
         var k = _impl.GetPixel(x, y);
         return new Color(k.Alpha, k.Red, k.Green, k.Blue);
@@ -141,7 +141,7 @@ public abstract class RasterImage : EncapsulatePlatformDisposable<RasterImage, S
     /// <param name="x">X</param>
     /// <param name="y">Y</param>
     /// <param name="kleur">Kleur</param>
-    public void SetCell(int x, int y, Color kleur)
+    public void SetPixel(int x, int y, Color kleur)
     {
         // SKColor takes its channels in red, green, blue, alpha order, while this Color is built
         // alpha first.

@@ -27,11 +27,11 @@ internal sealed class RectangleRenderer2 : ElementHolder<Vlak>
             GraphicsState graphState = b.SaveState();
             b.Translate(GetElement().Center.X, GetElement().Center.Y);
             b.Rotate(GetElement().Hoek);
-            b.StrokeEllipse(brush, -breedte / 2, -hoogte / 2, breedte, hoogte);
+            b.FillRectangle(brush, -breedte / 2, -hoogte / 2, breedte, hoogte);
             // The selection ellipse is skipped when e is set, even for a selected element.
             if (!e && this.GetElement().Selected)
             {
-                b.FillEllipse(selectionPen, -breedte / 2, -hoogte / 2, breedte, hoogte);
+                b.DrawRectangle(selectionPen, -breedte / 2, -hoogte / 2, breedte, hoogte);
             }
             b.RestoreState(graphState);
         }

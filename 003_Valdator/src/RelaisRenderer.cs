@@ -22,7 +22,7 @@ internal sealed class RelaisRenderer : NodeElement<Relais>
 
         // Filled base ellipse, centred on the origin, spanning the full node width and 5 units
         // high. It is drawn before the type-specific overlay so the overlay stays on top.
-        context.FillEllipse(fill, -GetNode().Width / 2f, -2.5f, GetNode().Width, 5f);
+        context.DrawRectangle(fill, -GetNode().Width / 2f, -2.5f, GetNode().Width, 5f);
 
         switch (GetNode().Type)
         {
@@ -32,19 +32,19 @@ internal sealed class RelaisRenderer : NodeElement<Relais>
                 // multiples of 0.4, so 3*unitY = 1.2.
                 float unitX = 1f;
                 float unitY = 0.4f;
-                context.DrawEllipse(line, -3f * unitX, 3f * unitY, -unitX, 3f * unitY);
-                context.DrawEllipse(line, 3f * unitX, 3f * unitY, unitX, 3f * unitY);
-                context.DrawEllipse(line, unitX, 3f * unitY, unitX, -3f * unitY);
-                context.DrawEllipse(line, -unitX, 3f * unitY, -unitX, -3f * unitY);
+                context.DrawLine(line, -3f * unitX, 3f * unitY, -unitX, 3f * unitY);
+                context.DrawLine(line, 3f * unitX, 3f * unitY, unitX, 3f * unitY);
+                context.DrawLine(line, unitX, 3f * unitY, unitX, -3f * unitY);
+                context.DrawLine(line, -unitX, 3f * unitY, -unitX, -3f * unitY);
                 break;
             }
             case RelaisType.Relais:
-                context.DrawEllipse(line, -GetNode().Width / 4f, -2.5f, GetNode().Width / 4f, 2.5f);
+                context.DrawLine(line, -GetNode().Width / 4f, -2.5f, GetNode().Width / 4f, 2.5f);
                 break;
             case RelaisType.Dimmer:
-                context.DrawEllipse(line, -1.75f, 0.75f, -1.75f, -0.75f);
-                context.DrawEllipse(line, -1.75f, -0.75f, 1.75f, 0.75f);
-                context.DrawEllipse(line, 1.75f, 0.75f, -1.75f, 0.75f);
+                context.DrawLine(line, -1.75f, 0.75f, -1.75f, -0.75f);
+                context.DrawLine(line, -1.75f, -0.75f, 1.75f, 0.75f);
+                context.DrawLine(line, 1.75f, 0.75f, -1.75f, 0.75f);
                 break;
             case RelaisType.Minuterie:
             {
@@ -62,17 +62,17 @@ internal sealed class RelaisRenderer : NodeElement<Relais>
                 break;
             }
             case RelaisType.Thermostaat:
-                context.DrawLine(line, -1.5f, -1.5f, 3f, 3f);
-                context.DrawEllipse(line, -1.5f, 0f, 1.5f, 0f);
+                context.DrawEllipse(line, -1.5f, -1.5f, 3f, 3f);
+                context.DrawLine(line, -1.5f, 0f, 1.5f, 0f);
                 break;
             case RelaisType.Tijdschakelaar:
-                context.DrawLine(line, -4f, -1.5f, 3f, 3f);
-                context.DrawEllipse(line, -2.5f, 0f, -1.5f, 0f);
-                context.DrawEllipse(line, -2.5f, 0f, -2.5f, -1.2f);
-                context.DrawRectangle(textBrush, -2.75f, -0.25f, 0.5f, 0.5f);
-                context.DrawEllipse(line, -0.5f, 0f, 0.5f, 0f);
-                context.DrawEllipse(line, 0.5f, -1f, 2.5f, 0f);
-                context.DrawEllipse(line, 2.5f, 0f, 3.5f, 0f);
+                context.DrawEllipse(line, -4f, -1.5f, 3f, 3f);
+                context.DrawLine(line, -2.5f, 0f, -1.5f, 0f);
+                context.DrawLine(line, -2.5f, 0f, -2.5f, -1.2f);
+                context.FillEllipse(textBrush, -2.75f, -0.25f, 0.5f, 0.5f);
+                context.DrawLine(line, -0.5f, 0f, 0.5f, 0f);
+                context.DrawLine(line, 0.5f, -1f, 2.5f, 0f);
+                context.DrawLine(line, 2.5f, 0f, 3.5f, 0f);
                 break;
             // An unspecified relay gets only the base shape and the address label.
             case RelaisType.NietGespecifieerd:

@@ -27,9 +27,9 @@ internal sealed class SafetyDeviceRenderer : NodeElement<Beveiliging>
                     new Vector2D(node.Width / 2f, 0f));
                 break;
             default:
-                context.DrawEllipse(line, -node.Width / 2f, 0f, -node.Width / 2f, -node.Height / 2f);
-                context.DrawEllipse(line, -node.Width / 2f, -node.Height / 2f, node.Width / 2f, -node.Height / 2f);
-                context.DrawEllipse(line, node.Width / 2f, 0f, node.Width / 2f, -node.Height / 2f);
+                context.DrawLine(line, -node.Width / 2f, 0f, -node.Width / 2f, -node.Height / 2f);
+                context.DrawLine(line, -node.Width / 2f, -node.Height / 2f, node.Width / 2f, -node.Height / 2f);
+                context.DrawLine(line, node.Width / 2f, 0f, node.Width / 2f, -node.Height / 2f);
                 break;
         }
     }

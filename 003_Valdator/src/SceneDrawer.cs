@@ -50,13 +50,13 @@ public sealed class SceneDrawer
 						Vector2D bottom = options.GetOption().ToWorldSpace(0f, options.GetCount());
 						if (entry.GetAnchorNode() != null)
 						{
-							context.StrokeEllipse(areaBrush, entry.GetAnchorNode().WorldArea);
+							context.FillRectangle(areaBrush, entry.GetAnchorNode().WorldArea);
 							float middle = (entry.GetAnchorNode().WorldArea.Top + entry.GetAnchorNode().WorldArea.Bottom) / 2f;
 							// A horizontal connector from the entry line to the anchor's left
 							// edge, at its vertical middle.
-							context.DrawEllipse(lineStyle, x, middle, entry.GetAnchorNode().WorldArea.Left, middle);
+							context.DrawLine(lineStyle, x, middle, entry.GetAnchorNode().WorldArea.Left, middle);
 						}
-						context.DrawEllipse(lineStyle, x, top.Y, x, bottom.Y);
+						context.DrawLine(lineStyle, x, top.Y, x, bottom.Y);
 					}
 				}
 			}
@@ -86,7 +86,7 @@ public sealed class SceneDrawer
 						switch (kind)
 						{
 						case ConnectionKind.Direct:
-							context.DrawEllipse(guideStyle, placement.GetPosition().X, placement.GetPosition().Y, node.Position.X, node.Position.Y);
+							context.DrawLine(guideStyle, placement.GetPosition().X, placement.GetPosition().Y, node.Position.X, node.Position.Y);
 							break;
 						case ConnectionKind.FollowGrid:
 							// Start nodes get no line guide.
@@ -99,8 +99,8 @@ public sealed class SceneDrawer
 								Vector2D? crossing = insertLine.IntersectionPoint(outLine);
 								if (crossing.HasValue)
 								{
-									context.DrawEllipse(guideStyle, placement.GetPosition().X, placement.GetPosition().Y, crossing.Value.X, crossing.Value.Y);
-									context.DrawEllipse(guideStyle, node.OutPoints[0].Position.X, node.OutPoints[0].Position.Y, crossing.Value.X, crossing.Value.Y);
+									context.DrawLine(guideStyle, placement.GetPosition().X, placement.GetPosition().Y, crossing.Value.X, crossing.Value.Y);
+									context.DrawLine(guideStyle, node.OutPoints[0].Position.X, node.OutPoints[0].Position.Y, crossing.Value.X, crossing.Value.Y);
 								}
 								else
 								{
@@ -111,9 +111,9 @@ public sealed class SceneDrawer
 										float distance = (node.OutPoints[0].Position - crossing.Value).Magnitude;
 										Vector2D corner = node.OutPoints[0].Position;
 										Vector2D start = placement.GetPosition() - Vector2D.FromMagnitudeAndRotation(distance, placement.GetRotation());
-										context.DrawEllipse(guideStyle, placement.GetPosition().X, placement.GetPosition().Y, start.X, start.Y);
-										context.DrawEllipse(guideStyle, node.OutPoints[0].Position.X, node.OutPoints[0].Position.Y, corner.X, corner.Y);
-										context.DrawEllipse(guideStyle, corner.X, corner.Y, start.X, start.Y);
+										context.DrawLine(guideStyle, placement.GetPosition().X, placement.GetPosition().Y, start.X, start.Y);
+										context.DrawLine(guideStyle, node.OutPoints[0].Position.X, node.OutPoints[0].Position.Y, corner.X, corner.Y);
+										context.DrawLine(guideStyle, corner.X, corner.Y, start.X, start.Y);
 									}
 								}
 							}
@@ -145,7 +145,7 @@ public sealed class SceneDrawer
 						// Guide values are scaled by hand here because no Scale was applied; lines
 						// span -1000 to 1000 vertically.
 						float x = position * options.GetOption().RenderScale;
-						context.DrawEllipse(guideLineStyle, x, -1000f, x, 1000f);
+						context.DrawLine(guideLineStyle, x, -1000f, x, 1000f);
 					}
 				}
 			}
@@ -160,7 +160,7 @@ public sealed class SceneDrawer
 					context.Scale(options.GetOption().RenderScale, options.GetOption().RenderScale);
 					// Dividing by RenderScale after scaling keeps each marker GetScale units wide
 					// on screen, centred on the insert point.
-					context.DrawLine(markerStyle, insertPoint.GetPosition().X - options.GetScale() / (2f * options.GetOption().RenderScale), insertPoint.GetPosition().Y - options.GetScale() / (2f * options.GetOption().RenderScale), options.GetScale() / options.GetOption().RenderScale, options.GetScale() / options.GetOption().RenderScale);
+					context.DrawEllipse(markerStyle, insertPoint.GetPosition().X - options.GetScale() / (2f * options.GetOption().RenderScale), insertPoint.GetPosition().Y - options.GetScale() / (2f * options.GetOption().RenderScale), options.GetScale() / options.GetOption().RenderScale, options.GetScale() / options.GetOption().RenderScale);
 					context.RestoreState(markerState);
 				}
 			}
@@ -183,12 +183,12 @@ public sealed class SceneDrawer
 				// the bounds below.
 				if (node.IsSatellite)
 				{
-					context.DrawEllipse(connectorStyle, node.Parent.Position + node.Position, node.Parent.Position);
+					context.DrawLine(connectorStyle, node.Parent.Position + node.Position, node.Parent.Position);
 					continue;
 				}
 				foreach (Node satellite in node.Satellites)
 				{
-					context.DrawEllipse(connectorStyle, satellite.Parent.Position + satellite.Position, satellite.Parent.Position);
+					context.DrawLine(connectorStyle, satellite.Parent.Position + satellite.Position, satellite.Parent.Position);
 					Rectangle2D area = satellite.WorldArea;
 					// Marks use their scaled area so the highlight matches their drawn size.
 					if (satellite is BaseMark baseMark)
@@ -200,8 +200,8 @@ public sealed class SceneDrawer
 					using (StrokeStyle fadedStyle = palette.FadedBrush(lineColor, options.GetOption().RenderScale))
 					using (StrokeStyle scaledStyle = palette.ScaledBrush(lineColor, options.GetOption().RenderScale))
 					{
-						context.StrokeEllipse(areaBrush, area);
-						context.CopyArea(fadedStyle, scaledStyle, area.Left, area.Top, area.Width, area.Height);
+						context.FillRectangle(areaBrush, area);
+						context.TryDrawDashedRectangle(fadedStyle, scaledStyle, area.Left, area.Top, area.Width, area.Height);
 					}
 				}
 			}
@@ -220,8 +220,8 @@ public sealed class SceneDrawer
 			using (StrokeStyle fadedStyle = palette.FadedBrush(lineColor, options.GetOption().RenderScale))
 			using (StrokeStyle scaledStyle = palette.ScaledBrush(lineColor, options.GetOption().RenderScale))
 			{
-				context.StrokeEllipse(boundsBrush, bounds);
-				context.CopyArea(fadedStyle, scaledStyle, bounds.Left, bounds.Top, bounds.Width, bounds.Height);
+				context.FillRectangle(boundsBrush, bounds);
+				context.TryDrawDashedRectangle(fadedStyle, scaledStyle, bounds.Left, bounds.Top, bounds.Width, bounds.Height);
 			}
 		}
 		context.RestoreState(state);

@@ -20,10 +20,10 @@ internal sealed class SelectorRenderer : NodeElement<Kiezer>
         
         // Drawn around the node's origin: a body ellipse 4 high and two 1.5-unit contact squares
         // on either side of the centre.
-        d.FillEllipse(brushColor, -GetNode().Width / 2, -2, GetNode().Width, 4);
-        d.DrawLine(pen, -1.5f - 0.75f, -0.75f, 1.5f, 1.5f);
-        d.DrawLine(pen, 0.75f, -0.75f, 1.5f, 1.5f);
-        d.DrawEllipse(pen, -1.5f, -0.75f, 1.5f, -0.75f);
+        d.DrawRectangle(brushColor, -GetNode().Width / 2, -2, GetNode().Width, 4);
+        d.DrawEllipse(pen, -1.5f - 0.75f, -0.75f, 1.5f, 1.5f);
+        d.DrawEllipse(pen, 0.75f, -0.75f, 1.5f, 1.5f);
+        d.DrawLine(pen, -1.5f, -0.75f, 1.5f, -0.75f);
         
         // The quantity label only appears in the world model and only for more than one selector.
         if (objectType == DrawMode.Grondplan && GetNode().Aantal > 1)

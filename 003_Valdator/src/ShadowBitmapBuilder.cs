@@ -56,7 +56,7 @@ public sealed class ShadowBitmapBuilder
         {
             for (var y = 0; y < _bounds.Height; y++)
             {
-                var pixel = _source.GetCell((int)_bounds.Left + x, (int)_bounds.Top + y);
+                var pixel = _source.GetPixel((int)_bounds.Left + x, (int)_bounds.Top + y);
                 // Weighted luminance of the pixel, on a 0 to 255 scale.
                 var g = 0.33 * pixel.R + 0.50 * pixel.G + 0.16 * pixel.B;
 
@@ -70,23 +70,23 @@ public sealed class ShadowBitmapBuilder
                     _color.B,
                     null
                 );
-                result.SetCell(x, y, newPixelColor);
+                result.SetPixel(x, y, newPixelColor);
             }
         }
 
         // Results above 500 in either dimension are scaled down to fit 500 with aspect kept, e.g.
         // 1000 by 400 becomes 500 by 200.
-        if (result.GetRowCount() <= 500 && result.GetColumnCount() <= 500)
+        if (result.GetWidth() <= 500 && result.GetHeight() <= 500)
         {
             _result = result;
         }
         else
         {
-            float factorW = 500 / (float)(result.GetRowCount());
-            float factorH = 500 / (float)(result.GetColumnCount());
+            float factorW = 500 / (float)(result.GetWidth());
+            float factorH = 500 / (float)(result.GetHeight());
             float factor = Math.Min(factorW, factorH);
-            SourceImage resultBitmap = _brushFactory.CreateBitmapSized((int)((result.GetRowCount() * factor) + 0.5f), (int)((result.GetColumnCount() * factor) + 0.5f));
-            ((IDrawingContext)_brushFactory.ReadMatrix(resultBitmap)).DrawBitmap(result, 0, 0, resultBitmap.GetRowCount(), resultBitmap.GetColumnCount());
+            SourceImage resultBitmap = _brushFactory.CreateBitmapSized((int)((result.GetWidth() * factor) + 0.5f), (int)((result.GetHeight() * factor) + 0.5f));
+            ((IDrawingContext)_brushFactory.ReadMatrix(resultBitmap)).DrawBitmap(result, 0, 0, resultBitmap.GetWidth(), resultBitmap.GetHeight());
             // The full-size intermediate bitmap is released once copied into the smaller one.
             result.Dispose();
             _result = resultBitmap;
@@ -116,17 +116,17 @@ public sealed class ShadowBitmapBuilder
     private Rectangle2D CropToSourceSize(Rectangle2D bounds)
     {
         // A zero rectangle means the whole source image.
-        if (Rectangle2D.IsZero(bounds)) return new Rectangle2D(0, 0, _source.GetRowCount(), _source.GetColumnCount());
+        if (Rectangle2D.IsZero(bounds)) return new Rectangle2D(0, 0, _source.GetWidth(), _source.GetHeight());
 
         float left = Math.Max(0, bounds.Left);
-        left = Math.Min((float)(_source.GetRowCount() - 1), left);
+        left = Math.Min((float)(_source.GetWidth() - 1), left);
         float top = Math.Max(0, bounds.Top);
-        top = Math.Min((float)(_source.GetColumnCount() - 1), top);
+        top = Math.Min((float)(_source.GetHeight() - 1), top);
         // Width and height are at least 1 and never extend past the source edge.
         float width = Math.Max(1, bounds.Width);
-        width = Math.Min(_source.GetRowCount() - left, width);
+        width = Math.Min(_source.GetWidth() - left, width);
         float height = Math.Max(1, bounds.Height);
-        height = Math.Min(_source.GetColumnCount() - top, height);
+        height = Math.Min(_source.GetHeight() - top, height);
 
         return new Rectangle2D(left, top, width, height);
     }

@@ -55,10 +55,10 @@ public sealed partial class SkiaCanvasRenderer
 		return path;
 	}
 
-	public override void DrawRectangle(Brush2 brush, float x, float y, float width, float height)
+	public override void FillEllipse(Brush2 brush, float x, float y, float width, float height)
 		=> this._impl.DrawOval(new SKRect(x, y, x + width, y + height), FillOf(brush));
 
-	public override void DrawPath(Brush2 brush, IPlatformHandle path)
+	public override void FillPath(Brush2 brush, IPlatformHandle path)
 	{
 		var skPath = (path as IServiceLocator)?.GetService<SKPath>() ?? throw new NotSupportedException();
 		this._impl.DrawPath(skPath, FillOf(brush));
@@ -67,7 +67,7 @@ public sealed partial class SkiaCanvasRenderer
 	/// <summary>
 	/// Fills a pie from the centre of the bounds; a zero sweep draws nothing.
 	/// </summary>
-	public override void DrawArc(Brush2 brush, float x, float y, float width, float height, float startAngle, float sweepAngle)
+	public override void FillPie(Brush2 brush, float x, float y, float width, float height, float startAngle, float sweepAngle)
 	{
 		if (sweepAngle == 0)
 		{
@@ -82,22 +82,22 @@ public sealed partial class SkiaCanvasRenderer
 		this._impl.DrawPath(path, FillOf(brush));
 	}
 
-	public override void DrawPolyline(Brush2 brush, params Vector2D[] points)
+	public override void FillPolygon(Brush2 brush, params Vector2D[] points)
 	{
 		using var path = PathThrough(points, false);
 		this._impl.DrawPath(path, FillOf(brush));
 	}
 
-	public override void StrokeEllipse(Brush2 brush, float x, float y, float width, float height)
+	public override void FillRectangle(Brush2 brush, float x, float y, float width, float height)
 		=> this._impl.DrawRect(x, y, width, height, FillOf(brush));
 
-	public override void FillPie(IStyleProvider pen, float x, float y, float width, float height, float startAngle, float sweepAngle)
-		=> this.FillPie(pen, new Rectangle2D(x, y, width, height), startAngle, sweepAngle);
+	public override void DrawArc(IStyleProvider pen, float x, float y, float width, float height, float startAngle, float sweepAngle)
+		=> this.DrawArc(pen, new Rectangle2D(x, y, width, height), startAngle, sweepAngle);
 
 	/// <summary>
 	/// Strokes an arc of the ellipse in the bounds.
 	/// </summary>
-	public override void FillPie(IStyleProvider pen, Rectangle2D bounds, float startAngle, float sweepAngle)
+	public override void DrawArc(IStyleProvider pen, Rectangle2D bounds, float startAngle, float sweepAngle)
 	{
 		using var paint = StrokeOf(pen).Clone();
 		paint.Style = SKPaintStyle.Stroke;
@@ -122,7 +122,7 @@ public sealed partial class SkiaCanvasRenderer
 	/// <summary>
 	/// Strokes the ellipse in the bounds.
 	/// </summary>
-	public override void DrawLine(IStyleProvider pen, float x, float y, float width, float height)
+	public override void DrawEllipse(IStyleProvider pen, float x, float y, float width, float height)
 	{
 		var paint = StrokeOf(pen);
 		this._impl.DrawOval(InsetFor(pen, paint, x, y, width, height), paint);
@@ -192,19 +192,19 @@ public sealed partial class SkiaCanvasRenderer
 	/// <summary>
 	/// Draws a straight line between the two points.
 	/// </summary>
-	public override void DrawEllipse(IStyleProvider pen, float x1, float y1, float x2, float y2)
+	public override void DrawLine(IStyleProvider pen, float x1, float y1, float x2, float y2)
 		=> this._impl.DrawLine(x1, y1, x2, y2, StrokeOf(pen));
 
 	/// <summary>
 	/// Draws the open line through the points.
 	/// </summary>
-	public override void DrawClosedCurve(IStyleProvider pen, params Vector2D[] points)
+	public override void DrawLines(IStyleProvider pen, params Vector2D[] points)
 		=> this.StrokePath(pen, points, false);
 
 	/// <summary>
 	/// Draws the closed outline through the points.
 	/// </summary>
-	public override void FillClosedCurve(IStyleProvider pen, params Vector2D[] points)
+	public override void DrawPolygon(IStyleProvider pen, params Vector2D[] points)
 	{
 		if (points.Length == 0)
 		{
@@ -227,7 +227,7 @@ public sealed partial class SkiaCanvasRenderer
 	/// <summary>
 	/// Strokes the rectangle.
 	/// </summary>
-	public override void FillEllipse(IStyleProvider pen, float x, float y, float width, float height)
+	public override void DrawRectangle(IStyleProvider pen, float x, float y, float width, float height)
 	{
 		var paint = StrokeOf(pen);
 		this._impl.DrawRect(InsetFor(pen, paint, x, y, width, height), paint);
@@ -236,7 +236,7 @@ public sealed partial class SkiaCanvasRenderer
 	/// <summary>
 	/// Strokes the rectangle without antialiasing.
 	/// </summary>
-	public override void FillRegion(IStyleProvider pen, float x, float y, float width, float height)
+	public override void DrawRectangleNonSmooth(IStyleProvider pen, float x, float y, float width, float height)
 	{
 		using var paint = StrokeOf(pen).Clone();
 		paint.IsAntialias = false;

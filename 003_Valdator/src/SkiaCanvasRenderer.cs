@@ -81,7 +81,7 @@ public sealed partial class SkiaCanvasRenderer
 		this._impl.SetMatrix(ref m);
 	}
 
-	override public void SetColor(Color color) => this._impl.Clear(SkiaInterop.ToSkColor(color));
+	override public void Clear(Color color) => this._impl.Clear(SkiaInterop.ToSkColor(color));
 
 	public void DrawBitmap(
 		IMatrix bitmap,
@@ -189,9 +189,9 @@ public sealed partial class SkiaCanvasRenderer
 	override public void DrawText(string text, TextStyle fontInfo, Brush2 brush, float x, float y)
 	=> this.DrawText(text, fontInfo, brush, x, y, TextAlignment.TopLeft);
 
-	override public void BeginFrame() { }
+	override public void OptimizeForQuality() { }
 
-	override public void EndFrame() { }
+	override public void OptimizeForSpeed() { }
 
 	override public void Flush() { }
 
@@ -250,14 +250,14 @@ public sealed partial class SkiaCanvasRenderer
 
 	override public void Translate(float dx, float dy) => this._impl.Translate(dx, dy);
 
-	override public void CopyPixels(IStyleProvider outline, IStyleProvider fill, Vector2D[] points)
-	=> this.DrawClosedCurve(outline, points);
+	override public void TryDrawDashedLines(IStyleProvider dashedPen, IStyleProvider fallbackPen, Vector2D[] points)
+	=> this.DrawLines(dashedPen, points);
 
-	override public void CopyArea(IStyleProvider outline, IStyleProvider fill, float cx, float cy, float height, float width)
-	=> this.FillEllipse(outline, cx, cy, height, width);
+	override public void TryDrawDashedRectangle(IStyleProvider dashedPen, IStyleProvider fallbackPen, float x, float y, float width, float height)
+	=> this.DrawRectangle(dashedPen, x, y, width, height);
 
-	override public void CopyArea(IStyleProvider outline, IStyleProvider fill, Rectangle2D bbox)
-	=> this.CopyArea(outline, fill, bbox.Left, bbox.Top, bbox.Width, bbox.Height);
+	override public void TryDrawDashedRectangle(IStyleProvider dashedPen, IStyleProvider fallbackPen, Rectangle2D bbox)
+	=> this.TryDrawDashedRectangle(dashedPen, fallbackPen, bbox.Left, bbox.Top, bbox.Width, bbox.Height);
 
 	/// <summary>
 	/// Removes the clip layer and flushes before disposal so pending drawing is not lost.

@@ -19,7 +19,7 @@ internal sealed class SlotRenderer : NodeElement<Slot>
         Brush2 compKruis = renderContext.SolidBrush(color);
         TextAlignment alignment = TextAlignment.Center;
         // The disc is drawn first so the glyph and text that follow paint over it.
-        renderDetails.FillEllipse(paintSchijf, -GetNode().Width / 2, -GetNode().Width / 2, GetNode().Width, GetNode().Width);
+        renderDetails.DrawRectangle(paintSchijf, -GetNode().Width / 2, -GetNode().Width / 2, GetNode().Width, GetNode().Width);
         switch (GetNode().Type)
         {
             case SlotType.Codeslot:
@@ -27,20 +27,20 @@ internal sealed class SlotRenderer : NodeElement<Slot>
                 // strokes that form a grid.
                 for (float i = -1.25f; i < 2; i += 1.25f)
                 {
-                    renderDetails.DrawEllipse(paintStreep, -GetNode().Width / 2, -i, GetNode().Width / 2, -i);
-                    renderDetails.DrawEllipse(paintStreep, i, -GetNode().Width / 2, i, GetNode().Width / 2);
+                    renderDetails.DrawLine(paintStreep, -GetNode().Width / 2, -i, GetNode().Width / 2, -i);
+                    renderDetails.DrawLine(paintStreep, i, -GetNode().Width / 2, i, GetNode().Width / 2);
                 }
                 break;
 
             case SlotType.Inschakelslot:
-                renderDetails.DrawRectangle(compKruis, -.75f, -1.5f, 1.5f, 1.5f);
-                renderDetails.DrawPolyline(compKruis, [new Vector2D(0, -1.5f), new Vector2D(-1, 1.5f), new Vector2D(1, 1.5f)]);
+                renderDetails.FillEllipse(compKruis, -.75f, -1.5f, 1.5f, 1.5f);
+                renderDetails.FillPolygon(compKruis, [new Vector2D(0, -1.5f), new Vector2D(-1, 1.5f), new Vector2D(1, 1.5f)]);
                 break;
 
             case SlotType.Tijdslot:
-                renderDetails.DrawLine(paintStreep, -1.5f, -1.5f, 3, 3);
-                renderDetails.DrawEllipse(paintStreep, 0, -1.5f, 0, 0);
-                renderDetails.DrawEllipse(paintStreep, .7f, 0, 0, 0);
+                renderDetails.DrawEllipse(paintStreep, -1.5f, -1.5f, 3, 3);
+                renderDetails.DrawLine(paintStreep, 0, -1.5f, 0, 0);
+                renderDetails.DrawLine(paintStreep, .7f, 0, 0, 0);
                 break;
         }
         // The count label only appears in Normal mode and only when Aantal is 2 or more; a single

@@ -26,25 +26,25 @@ internal sealed class SoundSourceRenderer : NodeElement<Geluidsbron>
         switch (GetNode().Type)
         {
             case GeluidsbronType.Zoemer:
-                dc.FillPie(path, 1.5f, -2f, 4f, 4f, 90f, 180f);
-                dc.DrawEllipse(path, GetNode().Width / 2f, -2f, GetNode().Width / 2f, 2f);
-                dc.DrawEllipse(pen, -GetNode().Width / 2f, 0f, 1.5f, 0f);
+                dc.DrawArc(path, 1.5f, -2f, 4f, 4f, 90f, 180f);
+                dc.DrawLine(path, GetNode().Width / 2f, -2f, GetNode().Width / 2f, 2f);
+                dc.DrawLine(pen, -GetNode().Width / 2f, 0f, 1.5f, 0f);
                 break;
             case GeluidsbronType.Hoorn:
-                dc.FillEllipse(path, -3.5f, -2f, 4f, 4f);
-                dc.DrawClosedCurve(path, new[] { new Vector2D(.5f, 0f), new Vector2D(3.5f, -1f), new Vector2D(2.5f, 1.5f), new Vector2D(.5f, 1f) });
+                dc.DrawRectangle(path, -3.5f, -2f, 4f, 4f);
+                dc.DrawLines(path, new[] { new Vector2D(.5f, 0f), new Vector2D(3.5f, -1f), new Vector2D(2.5f, 1.5f), new Vector2D(.5f, 1f) });
                 break;
             case GeluidsbronType.Sirene:
-                dc.DrawEllipse(path, 1.5f, -2f, 1.5f, 2f);
-                dc.DrawEllipse(path, 1.5f, -2f, GetNode().Width / 2f, 0f);
-                dc.DrawEllipse(path, 1.5f, 2f, GetNode().Width / 2f, 0f);
-                dc.DrawEllipse(pen, -GetNode().Width / 2f, 0f, 1.5f, 0f);
+                dc.DrawLine(path, 1.5f, -2f, 1.5f, 2f);
+                dc.DrawLine(path, 1.5f, -2f, GetNode().Width / 2f, 0f);
+                dc.DrawLine(path, 1.5f, 2f, GetNode().Width / 2f, 0f);
+                dc.DrawLine(pen, -GetNode().Width / 2f, 0f, 1.5f, 0f);
                 break;
             case GeluidsbronType.Bel:
             default:
-                dc.FillPie(path, -0.5f, -2f, 4f, 4f, 270f, 180f);
-                dc.DrawEllipse(path, 1.5f, -2f, 1.5f, 2f);
-                dc.DrawEllipse(pen, -GetNode().Width / 2f, 0f, 1.5f, 0f);
+                dc.DrawArc(path, -0.5f, -2f, 4f, 4f, 270f, 180f);
+                dc.DrawLine(path, 1.5f, -2f, 1.5f, 2f);
+                dc.DrawLine(pen, -GetNode().Width / 2f, 0f, 1.5f, 0f);
                 break;
         }
         if (GetNode().Autonoom == JaNee.Ja)
@@ -56,10 +56,10 @@ internal sealed class SoundSourceRenderer : NodeElement<Geluidsbron>
             {
                 middleHeigth = -2f;
             }
-            dc.DrawEllipse(pen, -2f, middleHeigth - 1.25f, -2f, middleHeigth + 1.25f);
-            dc.DrawEllipse(path, -1.5f, middleHeigth - 0.5f, -1.5f, middleHeigth + 0.5f);
-            dc.DrawEllipse(pen, -2.75f, middleHeigth, -2f, middleHeigth);
-            dc.DrawEllipse(pen, -1.5f, middleHeigth, -0.75f, middleHeigth);
+            dc.DrawLine(pen, -2f, middleHeigth - 1.25f, -2f, middleHeigth + 1.25f);
+            dc.DrawLine(path, -1.5f, middleHeigth - 0.5f, -1.5f, middleHeigth + 0.5f);
+            dc.DrawLine(pen, -2.75f, middleHeigth, -2f, middleHeigth);
+            dc.DrawLine(pen, -1.5f, middleHeigth, -0.75f, middleHeigth);
         }
         // The count label appears only in normal draw mode and only when there is more than one
         // unit. The number is formatted with the invariant culture, so it does not depend on the

@@ -15,10 +15,10 @@ internal sealed class SpeakerRenderer : NodeElement<Luidspreker>
 		IStyleProvider linePen = palette.FillPaint(color);
 		Brush2 textBrush = palette.SolidBrush(color);
 		TextAlignment alignment = TextAlignment.Center;
-		g.FillEllipse(linePen, -2.5f, -2f, 2.5f, 4f);
-		g.DrawEllipse(linePen, 0f, -2f, 2.5f, -4f);
-		g.DrawEllipse(linePen, 0f, 2f, 2.5f, 4f);
-		g.DrawEllipse(linePen, 2.5f, -4f, 2.5f, 4f);
+		g.DrawRectangle(linePen, -2.5f, -2f, 2.5f, 4f);
+		g.DrawLine(linePen, 0f, -2f, 2.5f, -4f);
+		g.DrawLine(linePen, 0f, 2f, 2.5f, 4f);
+		g.DrawLine(linePen, 2.5f, -4f, 2.5f, 4f);
 		// The count label appears only in normal drawing mode and only for two or more devices, so
 		// a single device shows no count.
 		if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)

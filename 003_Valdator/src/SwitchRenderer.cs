@@ -21,10 +21,10 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
         // other type uses a single 2x2 square.
         if (GetNode().Type == SchakelaarType.DubbeleWissel)
         {
-            writer.DrawEllipse(vulling, -2f, -1f, 2f, -1f);
-            writer.DrawEllipse(vulling, -2f, 1f, 2f, 1f);
-            writer.FillPie(vulling, -3f, -1f, 2f, 2f, 90f, 180f);
-            writer.FillPie(vulling, 1f, -1f, 2f, 2f, 270f, 180f);
+            writer.DrawLine(vulling, -2f, -1f, 2f, -1f);
+            writer.DrawLine(vulling, -2f, 1f, 2f, 1f);
+            writer.DrawArc(vulling, -3f, -1f, 2f, 2f, 90f, 180f);
+            writer.DrawArc(vulling, 1f, -1f, 2f, 2f, 270f, 180f);
             tekenPoll(writer, vulling, (int)GetNode().AantalPolen, 4, -1.2f);
             tekenPoll(writer, vulling, (int)GetNode().AantalPolen, 4, 1.5f);
             tekenPoll(writer, vulling, (int)GetNode().AantalPolen, 2, -1.2f);
@@ -33,17 +33,17 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
             // shows no stubs.
             if (tekenWijze == DrawMode.Grondplan || tekenWijze == DrawMode.EendraadschemaToolboxNode)
             {
-                writer.DrawEllipse(lijn, 0f - GetNode().Width / 2f, 0f, -3f, 0f);
+                writer.DrawLine(lijn, 0f - GetNode().Width / 2f, 0f, -3f, 0f);
             }
             // The outgoing lead is drawn only when a child follows that is not a note.
             if ((tekenWijze == DrawMode.Grondplan || tekenWijze == DrawMode.EendraadschemaToolboxNode) && (GetNode().Children.Count > 0 && !(GetNode().Children[0] is Nota)))
             {
-                writer.DrawEllipse(lijn, 3f, 0f, GetNode().Width / 2f, 0f);
+                writer.DrawLine(lijn, 3f, 0f, GetNode().Width / 2f, 0f);
             }
         }
         else
         {
-            writer.DrawLine(vulling, -1f, -1f, 2f, 2f);
+            writer.DrawEllipse(vulling, -1f, -1f, 2f, 2f);
             tekenPoll(writer, vulling, (int)GetNode().AantalPolen, 4, 0f);
             if (GetNode().Type == SchakelaarType.Wissel)
             {
@@ -64,14 +64,14 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
                 // sqrt(2)*2/4 is about 0.707, so the cross lines end on the corners of a square
                 // inscribed in a circle of radius 1.
                 float num = (float)(Math.Sqrt(2.0) * 2.0 / 4.0);
-                writer.DrawEllipse(lijn, 0f - num, 0f - num, num, num);
-                writer.DrawEllipse(lijn, 0f - num, num, num, 0f - num);
+                writer.DrawLine(lijn, 0f - num, 0f - num, num, num);
+                writer.DrawLine(lijn, 0f - num, num, num, 0f - num);
             }
             if (GetNode().Dimmer == JaNee.Ja)
             {
-                writer.DrawEllipse(lijn, 0.5f, -2f, 0.5f, -3.5f);
-                writer.DrawEllipse(lijn, 0.5f, -3.5f, 3.5f, -2f);
-                writer.DrawEllipse(lijn, 3.5f, -2f, 0.5f, -2f);
+                writer.DrawLine(lijn, 0.5f, -2f, 0.5f, -3.5f);
+                writer.DrawLine(lijn, 0.5f, -3.5f, 3.5f, -2f);
+                writer.DrawLine(lijn, 3.5f, -2f, 0.5f, -2f);
             }
             if (GetNode().Trekschakelaar == JaNee.Ja)
             {
@@ -83,19 +83,19 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
                 float num5 = 0f - 5f * num2;
                 float endX = num4;
                 float endY = num5 + 3f;
-                writer.DrawEllipse(lijn, num4, num5, endX, endY);
-                writer.DrawEllipse(lijn, endX, endY, endX + 0.5f, endY - 1f);
-                writer.DrawEllipse(lijn, endX, endY, endX - 0.5f, endY - 1f);
+                writer.DrawLine(lijn, num4, num5, endX, endY);
+                writer.DrawLine(lijn, endX, endY, endX + 0.5f, endY - 1f);
+                writer.DrawLine(lijn, endX, endY, endX - 0.5f, endY - 1f);
             }
             if (GetNode().Rolluikschakelaar == JaNee.Ja)
             {
-                writer.DrawPolyline(penseel, new Vector2D[3]
+                writer.FillPolygon(penseel, new Vector2D[3]
                 {
                     new Vector2D(3f, -0.5f),
                     new Vector2D(2.25f, -1.75f),
                     new Vector2D(3.75f, -1.75f)
                 });
-                writer.DrawPolyline(penseel, new Vector2D[3]
+                writer.FillPolygon(penseel, new Vector2D[3]
                 {
                     new Vector2D(3f, -3.5f),
                     new Vector2D(2.25f, -2.25f),
@@ -140,23 +140,23 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
                 // The signal lamp sits 2.6 units left of the switch, and a short lead joins its
                 // right edge to the switch square at -1.
                 float num6 = -2.6f;
-                writer.DrawLine(vulling, num6 - 1f, -1f, 2f, 2f);
+                writer.DrawEllipse(vulling, num6 - 1f, -1f, 2f, 2f);
                 float num7 = (float)(Math.Sqrt(2.0) * 2.0 / 4.0);
-                writer.DrawEllipse(lijn, num6 - num7, 0f - num7, num6 + num7, num7);
-                writer.DrawEllipse(lijn, num6 - num7, num7, num6 + num7, 0f - num7);
+                writer.DrawLine(lijn, num6 - num7, 0f - num7, num6 + num7, num7);
+                writer.DrawLine(lijn, num6 - num7, num7, num6 + num7, 0f - num7);
                 if (tekenWijze == DrawMode.Grondplan || tekenWijze == DrawMode.EendraadschemaToolboxNode)
                 {
-                    writer.DrawEllipse(lijn, 0f - GetNode().Width / 2f, 0f, num6 - 1f, 0f);
+                    writer.DrawLine(lijn, 0f - GetNode().Width / 2f, 0f, num6 - 1f, 0f);
                 }
-                writer.DrawEllipse(lijn, num6 + 1f, 0f, -1f, 0f);
+                writer.DrawLine(lijn, num6 + 1f, 0f, -1f, 0f);
             }
             else if (tekenWijze == DrawMode.Grondplan || tekenWijze == DrawMode.EendraadschemaToolboxNode)
             {
-                writer.DrawEllipse(lijn, 0f - GetNode().Width / 2f, 0f, -1f, 0f);
+                writer.DrawLine(lijn, 0f - GetNode().Width / 2f, 0f, -1f, 0f);
             }
             if ((tekenWijze == DrawMode.Grondplan || tekenWijze == DrawMode.EendraadschemaToolboxNode) && (GetNode().Children.Count > 0 && !(GetNode().Children[0] is Nota)))
             {
-                writer.DrawEllipse(lijn, 1f, 0f, GetNode().Width / 2f, 0f);
+                writer.DrawLine(lijn, 1f, 0f, GetNode().Width / 2f, 0f);
             }
         }
         if (GetNode().InBord == JaNee.Ja)
@@ -185,34 +185,34 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
                     }
                 }
             }
-            writer.DrawEllipse(lijn, (0f - GetNode().Width) / 2f, (0f - GetNode().Height) / 2f, (0f - GetNode().Width) / 2f, num10);
+            writer.DrawLine(lijn, (0f - GetNode().Width) / 2f, (0f - GetNode().Height) / 2f, (0f - GetNode().Width) / 2f, num10);
             // If the left side was shortened, a 0.5 stub is added at the bottom corner.
             if (!AppUtilities.AreApproximatelyEqual(num10, num8))
             {
-                writer.DrawEllipse(lijn, (0f - GetNode().Width) / 2f, GetNode().Height / 2f, (0f - GetNode().Width) / 2f, GetNode().Height / 2f - 0.5f);
+                writer.DrawLine(lijn, (0f - GetNode().Width) / 2f, GetNode().Height / 2f, (0f - GetNode().Width) / 2f, GetNode().Height / 2f - 0.5f);
             }
             // The right side is split around the pole marks: a 1.5 gap for one pole, 2.5 for more,
             // and no gap when the poles are unspecified.
             switch (GetNode().AantalPolen)
             {
                 case Polen.NietGespecifieerd:
-                    writer.DrawEllipse(lijn, GetNode().Width / 2f, (0f - GetNode().Height) / 2f, GetNode().Width / 2f, num8);
+                    writer.DrawLine(lijn, GetNode().Width / 2f, (0f - GetNode().Height) / 2f, GetNode().Width / 2f, num8);
                     break;
                 case Polen.Enkelpolig:
-                    writer.DrawEllipse(lijn, GetNode().Width / 2f, (0f - GetNode().Height) / 2f, GetNode().Width / 2f, (0f - GetNode().Height) / 2f + 0.5f);
-                    writer.DrawEllipse(lijn, GetNode().Width / 2f, (0f - GetNode().Height) / 2f + 2f, GetNode().Width / 2f, num8);
+                    writer.DrawLine(lijn, GetNode().Width / 2f, (0f - GetNode().Height) / 2f, GetNode().Width / 2f, (0f - GetNode().Height) / 2f + 0.5f);
+                    writer.DrawLine(lijn, GetNode().Width / 2f, (0f - GetNode().Height) / 2f + 2f, GetNode().Width / 2f, num8);
                     break;
                 default:
-                    writer.DrawEllipse(lijn, GetNode().Width / 2f, (0f - GetNode().Height) / 2f, GetNode().Width / 2f, (0f - GetNode().Height) / 2f + 0.5f);
-                    writer.DrawEllipse(lijn, GetNode().Width / 2f, (0f - GetNode().Height) / 2f + 3f, GetNode().Width / 2f, num8);
+                    writer.DrawLine(lijn, GetNode().Width / 2f, (0f - GetNode().Height) / 2f, GetNode().Width / 2f, (0f - GetNode().Height) / 2f + 0.5f);
+                    writer.DrawLine(lijn, GetNode().Width / 2f, (0f - GetNode().Height) / 2f + 3f, GetNode().Width / 2f, num8);
                     break;
             }
-            writer.DrawEllipse(lijn, (0f - GetNode().Width) / 2f, (0f - GetNode().Height) / 2f, GetNode().Width / 2f, (0f - GetNode().Height) / 2f);
-            writer.DrawEllipse(lijn, (0f - GetNode().Width) / 2f, num8, GetNode().Width / 2f, num8);
-            writer.DrawEllipse(lijn, num9, num8 - 0.75f, GetNode().Width / 2f, num8 - 0.75f);
+            writer.DrawLine(lijn, (0f - GetNode().Width) / 2f, (0f - GetNode().Height) / 2f, GetNode().Width / 2f, (0f - GetNode().Height) / 2f);
+            writer.DrawLine(lijn, (0f - GetNode().Width) / 2f, num8, GetNode().Width / 2f, num8);
+            writer.DrawLine(lijn, num9, num8 - 0.75f, GetNode().Width / 2f, num8 - 0.75f);
             if (!AppUtilities.AreApproximatelyEqual((0f - GetNode().Width) / 2f, num9) && GetNode().AantalPolen == Polen.NietGespecifieerd)
             {
-                writer.DrawEllipse(lijn, (0f - GetNode().Width) / 2f, num8 - 0.75f, (0f - GetNode().Width) / 2f + 0.5f, num8 - 0.75f);
+                writer.DrawLine(lijn, (0f - GetNode().Width) / 2f, num8 - 0.75f, (0f - GetNode().Width) / 2f + 0.5f, num8 - 0.75f);
             }
         }
         NodeLayout.DrawAddressLabel(GetNode(), writer, overschrijfKleur, tekenWijze, editable, heading, symboolAdresPlaatsing, opties, palet);
@@ -252,7 +252,7 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
             // The arm starts 0.2 lower so it clears the circle outline of the double two-way body.
             startY += 0.2f;
         }
-        writer.DrawEllipse(kleur, startX, startY, endX, endY);
+        writer.DrawLine(kleur, startX, startY, endX, endY);
         for (int pool = 0; pool < aantalPolen; pool++)
         {
             // Each stroke moves one unit back along the arm and runs 1.5 units perpendicular to
@@ -261,7 +261,7 @@ internal sealed class SwitchRenderer : NodeElement<Schakelaar>
             float streepEindX = streepX + 1.5f * num2;
             float streepY = endY - pool * num2;
             float streepEindY = streepY - 1.5f * num3;
-            writer.DrawEllipse(kleur, streepX, streepY, streepEindX, streepEindY);
+            writer.DrawLine(kleur, streepX, streepY, streepEindX, streepEindY);
         }
         writer.RestoreState(toestand);
     }

@@ -12,10 +12,10 @@ internal sealed class TerminalRenderer : NodeElement<Aansluitklem>
 	{
 		IStyleProvider fillStyle = palette.FillPaint(color);
 		IStyleProvider lineStyle = palette.LinePaint(color);
-		context.DrawEllipse(lineStyle, -GetNode().Width / 2f, 0f, -1f, 0f);
-		context.DrawEllipse(lineStyle, GetNode().Width / 2f, 0f, 1f, 0f);
-		context.DrawLine(fillStyle, -1f, -1f, 2f, 2f);
-		context.DrawEllipse(lineStyle, -1f, -1f, 1f, 1f);
+		context.DrawLine(lineStyle, -GetNode().Width / 2f, 0f, -1f, 0f);
+		context.DrawLine(lineStyle, GetNode().Width / 2f, 0f, 1f, 0f);
+		context.DrawEllipse(fillStyle, -1f, -1f, 2f, 2f);
+		context.DrawLine(lineStyle, -1f, -1f, 1f, 1f);
 		// Without text the symbol alone is drawn and no graphics state is saved.
 		if (string.IsNullOrEmpty(GetNode().Tekst))
 		{

@@ -20,7 +20,7 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 		TextStyle textStyle = palette.FillShape(context, preview);
 
 		if (GetNode().Type != ToestelType.LaadpuntAuto)
-			context.FillEllipse(fillPaint, -GetNode().Width / 2f, -GetNode().Height / 2f, GetNode().Width, GetNode().Height);
+			context.DrawRectangle(fillPaint, -GetNode().Width / 2f, -GetNode().Height / 2f, GetNode().Width, GetNode().Height);
 
 		// The state is saved so the rotation is undone before the address label is drawn.
 		GraphicsState state = context.SaveState();
@@ -42,44 +42,44 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 				{
 					for (int i = 0; i < 3; ++i)
 					{
-						context.FillPie(linePaint, -GetNode().Width / 4f, GetNode().Height / 4f * (i - 1.5f), GetNode().Width / 4f, GetNode().Height / 4f, 0f, -180f);
-						context.FillPie(linePaint, 0f, GetNode().Height / 4f * (i - 1.5f), GetNode().Width / 4f, GetNode().Height / 4f, 0f, 180f);
+						context.DrawArc(linePaint, -GetNode().Width / 4f, GetNode().Height / 4f * (i - 1.5f), GetNode().Width / 4f, GetNode().Height / 4f, 0f, -180f);
+						context.DrawArc(linePaint, 0f, GetNode().Height / 4f * (i - 1.5f), GetNode().Width / 4f, GetNode().Height / 4f, 0f, 180f);
 					}
 				}
 				break;
 			case ToestelType.ElektrischeOven:
 				{
-					context.DrawEllipse(linePaint, -GetNode().Width / 2f, -GetNode().Height / 4f, GetNode().Width / 2f, -GetNode().Height / 4f);
+					context.DrawLine(linePaint, -GetNode().Width / 2f, -GetNode().Height / 4f, GetNode().Width / 2f, -GetNode().Height / 4f);
 					DrawKookplaat(0f, GetNode().Height / 4f, context, fillBrush);
 				}
 				break;
 			case ToestelType.Wasmachine:
 				{
-					context.DrawLine(linePaint, -GetNode().Width / 3f, -GetNode().Height / 3f, 2f * GetNode().Width / 3f, 2f * GetNode().Height / 3f);
+					context.DrawEllipse(linePaint, -GetNode().Width / 3f, -GetNode().Height / 3f, 2f * GetNode().Width / 3f, 2f * GetNode().Height / 3f);
 					DrawKookplaat(0f, 0f, context, fillBrush);
 				}
 				break;
 			case ToestelType.Droogkast:
 				{
-					context.DrawLine(linePaint, -GetNode().Width / 3f, -GetNode().Height / 3f, GetNode().Width / 3f, GetNode().Height / 3f);
-					context.DrawLine(linePaint, 0f, -GetNode().Height / 3f, GetNode().Width / 3f, GetNode().Height / 3f);
+					context.DrawEllipse(linePaint, -GetNode().Width / 3f, -GetNode().Height / 3f, GetNode().Width / 3f, GetNode().Height / 3f);
+					context.DrawEllipse(linePaint, 0f, -GetNode().Height / 3f, GetNode().Width / 3f, GetNode().Height / 3f);
 					DrawKookplaat(0f, GetNode().Height / 4f, context, fillBrush);
 				}
 				break;
 			case ToestelType.Vaatwasmachine:
 				{
-					context.DrawLine(linePaint, -GetNode().Width / 4f, -GetNode().Height / 4f, GetNode().Width / 2f, GetNode().Height / 2f);
+					context.DrawEllipse(linePaint, -GetNode().Width / 4f, -GetNode().Height / 4f, GetNode().Width / 2f, GetNode().Height / 2f);
 					// Offset of the corner shapes from the edge. For example, Width 8 gives 4 -
 					// 1.414 * 8 / 8 ≈ 2.586.
 					float distFromCorner = (float)(GetNode().Width / 2f - Math.Sqrt(2d) * GetNode().Width / 8d);
 					//Drawing left top
-					context.DrawEllipse(linePaint, -GetNode().Width / 2f, -GetNode().Height / 2f, distFromCorner - GetNode().Width / 2f, distFromCorner - GetNode().Height / 2f);
+					context.DrawLine(linePaint, -GetNode().Width / 2f, -GetNode().Height / 2f, distFromCorner - GetNode().Width / 2f, distFromCorner - GetNode().Height / 2f);
 					//Drawing left bottom
-					context.DrawEllipse(linePaint, -GetNode().Width / 2f, GetNode().Height / 2f, distFromCorner - GetNode().Width / 2f, -distFromCorner + GetNode().Height / 2f);
+					context.DrawLine(linePaint, -GetNode().Width / 2f, GetNode().Height / 2f, distFromCorner - GetNode().Width / 2f, -distFromCorner + GetNode().Height / 2f);
 					//Drawing right top
-					context.DrawEllipse(linePaint, GetNode().Width / 2f, -GetNode().Height / 2f, -distFromCorner + GetNode().Width / 2f, distFromCorner - GetNode().Height / 2f);
+					context.DrawLine(linePaint, GetNode().Width / 2f, -GetNode().Height / 2f, -distFromCorner + GetNode().Width / 2f, distFromCorner - GetNode().Height / 2f);
 					// Drawing right bottom.
-					context.DrawEllipse(linePaint, GetNode().Width / 2f, GetNode().Height / 2f, -distFromCorner + GetNode().Width / 2f, -distFromCorner + GetNode().Height / 2f);
+					context.DrawLine(linePaint, GetNode().Width / 2f, GetNode().Height / 2f, -distFromCorner + GetNode().Width / 2f, -distFromCorner + GetNode().Height / 2f);
 				}
 				break;
 			case ToestelType.Koelkast:
@@ -92,8 +92,8 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 				break;
 			case ToestelType.Ventilator:
 				{
-					context.DrawLine(linePaint, -3f, -1.5f, 3f, 3f);
-					context.DrawLine(linePaint, 0f, -1.5f, 3f, 3f);
+					context.DrawEllipse(linePaint, -3f, -1.5f, 3f, 3f);
+					context.DrawEllipse(linePaint, 0f, -1.5f, 3f, 3f);
 				}
 				break;
 			case ToestelType.Stoomoven:
@@ -104,26 +104,26 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 					// Three wave rows at y = -1.3, 0 and 1.3, each built from three arcs.
 					for (int i = -1; i <= 1; ++i)
 					{
-						context.FillPie(linePaint, -width, i * between, width, height, 180f, 90f);
-						context.FillPie(linePaint, -width / 2f, i * between - height / 2f, width, height, 180f, 180f);
-						context.FillPie(linePaint, 0f, i * between, width, height, 270f, 90f);
+						context.DrawArc(linePaint, -width, i * between, width, height, 180f, 90f);
+						context.DrawArc(linePaint, -width / 2f, i * between - height / 2f, width, height, 180f, 180f);
+						context.DrawArc(linePaint, 0f, i * between, width, height, 270f, 90f);
 					}
 				}
 				break;
 			case ToestelType.LaadpuntAuto:
 				{
-					context.FillEllipse(fillPaint, -3.5f, 3.5f, 7f, 1f);
-					context.DrawEllipse(fillPaint, -3f, 3.5f, -3f, -4.5f);
-					context.DrawEllipse(fillPaint, -3f, -4.5f, 3f, -4.5f);
-					context.DrawEllipse(fillPaint, 3f, 3.5f, 3f, -4.5f);
-					context.FillEllipse(linePaint, -2f, -4f, 4f, 2.5f);
-					context.DrawEllipse(linePaint, 0f, -1f, 0f, 3f);
-					context.DrawEllipse(linePaint, 3f, -2f, 3.5f, -2f);
-					context.DrawEllipse(linePaint, 3.5f, -2f, 3.5f, 2f);
-					context.DrawEllipse(linePaint, 3.5f, 2f, 4f, 2f);
-					context.DrawEllipse(linePaint, 4f, 2f, 4f, -3f);
+					context.DrawRectangle(fillPaint, -3.5f, 3.5f, 7f, 1f);
+					context.DrawLine(fillPaint, -3f, 3.5f, -3f, -4.5f);
+					context.DrawLine(fillPaint, -3f, -4.5f, 3f, -4.5f);
+					context.DrawLine(fillPaint, 3f, 3.5f, 3f, -4.5f);
+					context.DrawRectangle(linePaint, -2f, -4f, 4f, 2.5f);
+					context.DrawLine(linePaint, 0f, -1f, 0f, 3f);
+					context.DrawLine(linePaint, 3f, -2f, 3.5f, -2f);
+					context.DrawLine(linePaint, 3.5f, -2f, 3.5f, 2f);
+					context.DrawLine(linePaint, 3.5f, 2f, 4f, 2f);
+					context.DrawLine(linePaint, 4f, 2f, 4f, -3f);
 					float radius = 0.7f;
-					context.DrawRectangle(fillBrush, 4f - radius / 2f, -4.5f, radius, 1.5f);
+					context.FillEllipse(fillBrush, 4f - radius / 2f, -4.5f, radius, 1.5f);
 					string auto = "Laadpunt" + System.Environment.NewLine + "Elektrische Auto";
 					Rectangle2D textRect = new Rectangle2D(-3f, -1f, 6f, 4f);
 					TextSanitizer.AddText(context, auto, textStyle, fillBrush, textRect, alignment);
@@ -132,44 +132,44 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 					if (drawMode == DrawMode.Grondplan || drawMode == DrawMode.EendraadschemaToolboxNode)
 					{
 						if (GetNode().Parent != null && AppUtilities.AreApproximatelyEqual(GetNode().Rotation, 0f))
-							context.DrawEllipse(linePaint, -4.5f, 0f, -3f, 0f);
+							context.DrawLine(linePaint, -4.5f, 0f, -3f, 0f);
 					}
 
 				}
 				break;
 			case ToestelType.LaadpuntAuto2:
 				{
-					context.FillPie(fillPaint, -2.5f, -3f, 6f, 6f, 270f, 270f);
-					context.FillPie(fillPaint, -3.25f, -2.5f, 1.5f, 2f, 0f, 180f);
-					context.DrawEllipse(fillPaint, -2.5f, -0.5f, -2.5f, 0f);
-					context.DrawEllipse(fillPaint, -3.25f, -1.5f, -3.25f, -2.25f);
-					context.DrawEllipse(fillPaint, -3.25f, -2.25f, -1.75f, -2.25f);
-					context.DrawEllipse(fillPaint, -1.75f, -2.25f, -1.75f, -1.5f);
-					context.DrawEllipse(fillPaint, -3f, -2.25f, -3f, -3f);
-					context.DrawEllipse(fillPaint, -2f, -2.25f, -2f, -3f);
+					context.DrawArc(fillPaint, -2.5f, -3f, 6f, 6f, 270f, 270f);
+					context.DrawArc(fillPaint, -3.25f, -2.5f, 1.5f, 2f, 0f, 180f);
+					context.DrawLine(fillPaint, -2.5f, -0.5f, -2.5f, 0f);
+					context.DrawLine(fillPaint, -3.25f, -1.5f, -3.25f, -2.25f);
+					context.DrawLine(fillPaint, -3.25f, -2.25f, -1.75f, -2.25f);
+					context.DrawLine(fillPaint, -1.75f, -2.25f, -1.75f, -1.5f);
+					context.DrawLine(fillPaint, -3f, -2.25f, -3f, -3f);
+					context.DrawLine(fillPaint, -2f, -2.25f, -2f, -3f);
 
-					context.FillPie(linePaint, -1.25f, 1.25f, 1f, 0.5f, 0f, 180f);
-					context.DrawEllipse(linePaint, -1.25f, 1.5f, -1.25f, 1f);
-					context.DrawEllipse(linePaint, -0.25f, 1.5f, -0.25f, 1f);
+					context.DrawArc(linePaint, -1.25f, 1.25f, 1f, 0.5f, 0f, 180f);
+					context.DrawLine(linePaint, -1.25f, 1.5f, -1.25f, 1f);
+					context.DrawLine(linePaint, -0.25f, 1.5f, -0.25f, 1f);
 
-					context.FillPie(linePaint, 1.25f, 1.25f, 1f, 0.5f, 0f, 180f);
-					context.DrawEllipse(linePaint, 1.25f, 1.5f, 1.25f, 1f);
-					context.DrawEllipse(linePaint, 2.25f, 1.5f, 2.25f, 1f);
+					context.DrawArc(linePaint, 1.25f, 1.25f, 1f, 0.5f, 0f, 180f);
+					context.DrawLine(linePaint, 1.25f, 1.5f, 1.25f, 1f);
+					context.DrawLine(linePaint, 2.25f, 1.5f, 2.25f, 1f);
 
-					context.DrawEllipse(linePaint, -1.5f, 1f, -1.25f, 1f);
-					context.DrawEllipse(linePaint, -0.25f, 1f, 1.25f, 1f);
-					context.DrawEllipse(linePaint, 2.25f, 1f, 2.5f, 1f);
-					context.DrawEllipse(linePaint, -1.5f, 1f, -1.5f, 0f);
-					context.DrawEllipse(linePaint, -1.5f, 0f, -1.25f, 0f);
-					context.DrawEllipse(linePaint, -1.25f, 0f, -0.75f, -1.5f);
-					context.DrawEllipse(linePaint, -0.75f, -1.5f, 1.75f, -1.5f);
-					context.DrawEllipse(linePaint, 1.75f, -1.5f, 2.25f, 0f);
-					context.DrawEllipse(linePaint, 2.25f, 0f, 2.5f, 0f);
-					context.DrawEllipse(linePaint, 2.5f, 0f, 2.5f, 1f);
+					context.DrawLine(linePaint, -1.5f, 1f, -1.25f, 1f);
+					context.DrawLine(linePaint, -0.25f, 1f, 1.25f, 1f);
+					context.DrawLine(linePaint, 2.25f, 1f, 2.5f, 1f);
+					context.DrawLine(linePaint, -1.5f, 1f, -1.5f, 0f);
+					context.DrawLine(linePaint, -1.5f, 0f, -1.25f, 0f);
+					context.DrawLine(linePaint, -1.25f, 0f, -0.75f, -1.5f);
+					context.DrawLine(linePaint, -0.75f, -1.5f, 1.75f, -1.5f);
+					context.DrawLine(linePaint, 1.75f, -1.5f, 2.25f, 0f);
+					context.DrawLine(linePaint, 2.25f, 0f, 2.5f, 0f);
+					context.DrawLine(linePaint, 2.5f, 0f, 2.5f, 1f);
 
-					context.DrawLine(linePaint, -1f, 0f, 0.75f, 0.75f);
-					context.DrawLine(linePaint, 1.25f, 0f, 0.75f, 0.75f);
-					context.DrawEllipse(linePaint, 0f, 0f, 1f, 0f);
+					context.DrawEllipse(linePaint, -1f, 0f, 0.75f, 0.75f);
+					context.DrawEllipse(linePaint, 1.25f, 0f, 0.75f, 0.75f);
+					context.DrawLine(linePaint, 0f, 0f, 1f, 0f);
 
 				}
 				break;
@@ -184,7 +184,7 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 	private void DrawKookplaat(float x, float y, IDrawingContext context, Brush2 brush)
 	{
 		float width = 2f;
-		context.DrawRectangle(brush, x - width / 2f, y - width / 2f, width, width);
+		context.FillEllipse(brush, x - width / 2f, y - width / 2f, width, width);
 	}
 
 	private void DrawKoelkast(float x, float y, IStyleProvider linePaint, IDrawingContext context, Brush2 brush)
@@ -196,8 +196,8 @@ internal sealed class ToestelDrawer : NodeElement<Toestel>
 			double angle = (30 + i * 30) * Math.PI * 2 / 180;
 			float xc = (float)(x + Math.Cos(angle) * width / 2);
 			float yc = (float)(y + Math.Sin(angle) * width / 2);
-			context.DrawEllipse(linePaint, xc, yc, x, y);
-			context.DrawRectangle(brush, xc - 0.4f, yc - 0.4f, 0.8f, 0.8f);
+			context.DrawLine(linePaint, xc, yc, x, y);
+			context.FillEllipse(brush, xc - 0.4f, yc - 0.4f, 0.8f, 0.8f);
 		}
 	}
 }

@@ -19,7 +19,7 @@ internal sealed class ToestelKleinDrawer : NodeElement<ToestelKlein>
         TextAlignment textAlignment = TextAlignment.CenterCenter;
         TextAlignment countAlignment = TextAlignment.BottomCenter;
         // The body is 4 high and centred on the origin, so its top edge is at y = -2.
-        context.FillEllipse(fillPaint, -GetNode().Width / 2f, -2f, GetNode().Width, 4f);
+        context.DrawRectangle(fillPaint, -GetNode().Width / 2f, -2f, GetNode().Width, 4f);
         if (!string.IsNullOrEmpty(GetNode().Tekst))
         {
             savedState = null;

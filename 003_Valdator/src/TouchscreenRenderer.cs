@@ -19,35 +19,35 @@ internal sealed class TouchscreenRenderer : NodeElement<Touchscreen>
 		TextAlignment alignment = TextAlignment.Center;
 		// The finger outlines step down and to the right, each 0.7 units wide with a half-circle
 		// arc for the tip.
-		g.DrawEllipse(thinLinePen, -0.35f, 0.9f, -0.35f, -1f);
-		g.FillPie(thinLinePen, -0.35f, -1.35f, 0.7f, 0.7f, 180f, 180f);
-		g.DrawEllipse(thinLinePen, 0.35f, -1f, 0.35f, 0.45f);
-		g.FillPie(thinLinePen, 0.35f, -0.5f, 0.7f, 0.7f, 180f, 180f);
-		g.DrawEllipse(thinLinePen, 1.05f, -0.15f, 1.05f, 0.6f);
-		g.FillPie(thinLinePen, 1.05f, -0.3f, 0.7f, 0.7f, 180f, 180f);
-		g.DrawEllipse(thinLinePen, 1.75f, 0.05f, 1.75f, 0.75f);
-		g.FillPie(thinLinePen, 1.75f, 0f, 0.7f, 0.7f, 180f, 180f);
-		g.DrawEllipse(thinLinePen, 2.45f, 0.35f, 2.45f, 1.85f);
-		g.DrawEllipse(thinLinePen, 2.45f, 1.85f, 1.9f, 2.75f);
-		g.DrawEllipse(thinLinePen, 1.9f, 2.75f, 1.9f, 3f);
-		g.DrawEllipse(thinLinePen, 1.9f, 3f, -0.1f, 3f);
-		g.DrawEllipse(thinLinePen, -0.1f, 3f, -0.1f, 2.75f);
-		g.DrawEllipse(thinLinePen, -0.1f, 2.75f, -1.1f, 1.1f);
-		g.FillPie(thinLinePen, -1.15f, 0.55f, 0.7f, 0.7f, 145f, 180f);
-		g.DrawEllipse(thinLinePen, -0.5f, 0.7f, -0.35f, 0.9f);
+		g.DrawLine(thinLinePen, -0.35f, 0.9f, -0.35f, -1f);
+		g.DrawArc(thinLinePen, -0.35f, -1.35f, 0.7f, 0.7f, 180f, 180f);
+		g.DrawLine(thinLinePen, 0.35f, -1f, 0.35f, 0.45f);
+		g.DrawArc(thinLinePen, 0.35f, -0.5f, 0.7f, 0.7f, 180f, 180f);
+		g.DrawLine(thinLinePen, 1.05f, -0.15f, 1.05f, 0.6f);
+		g.DrawArc(thinLinePen, 1.05f, -0.3f, 0.7f, 0.7f, 180f, 180f);
+		g.DrawLine(thinLinePen, 1.75f, 0.05f, 1.75f, 0.75f);
+		g.DrawArc(thinLinePen, 1.75f, 0f, 0.7f, 0.7f, 180f, 180f);
+		g.DrawLine(thinLinePen, 2.45f, 0.35f, 2.45f, 1.85f);
+		g.DrawLine(thinLinePen, 2.45f, 1.85f, 1.9f, 2.75f);
+		g.DrawLine(thinLinePen, 1.9f, 2.75f, 1.9f, 3f);
+		g.DrawLine(thinLinePen, 1.9f, 3f, -0.1f, 3f);
+		g.DrawLine(thinLinePen, -0.1f, 3f, -0.1f, 2.75f);
+		g.DrawLine(thinLinePen, -0.1f, 2.75f, -1.1f, 1.1f);
+		g.DrawArc(thinLinePen, -1.15f, 0.55f, 0.7f, 0.7f, 145f, 180f);
+		g.DrawLine(thinLinePen, -0.5f, 0.7f, -0.35f, 0.9f);
 		// These five short strokes are the rays around the fingertip.
-		g.DrawEllipse(thinLinePen, -0.85f, -0.95f, -1.25f, -0.95f);
-		g.DrawEllipse(thinLinePen, -0.6f, -1.55f, -0.9f, -1.85f);
-		g.DrawEllipse(thinLinePen, 0f, -1.8f, 0f, -2.2f);
-		g.DrawEllipse(thinLinePen, 0.6f, -1.55f, 0.9f, -1.85f);
-		g.DrawEllipse(thinLinePen, 0.85f, -0.95f, 1.25f, -0.95f);
+		g.DrawLine(thinLinePen, -0.85f, -0.95f, -1.25f, -0.95f);
+		g.DrawLine(thinLinePen, -0.6f, -1.55f, -0.9f, -1.85f);
+		g.DrawLine(thinLinePen, 0f, -1.8f, 0f, -2.2f);
+		g.DrawLine(thinLinePen, 0.6f, -1.55f, 0.9f, -1.85f);
+		g.DrawLine(thinLinePen, 0.85f, -0.95f, 1.25f, -0.95f);
 		// The frame is left open at the bottom between x -1.3 and 3 so the wrist passes through
 		// it.
-		g.DrawEllipse(linePen, -1.3f, 2f, -3.5f, 2f);
-		g.DrawEllipse(linePen, -3.5f, 2f, -3.5f, -3f);
-		g.DrawEllipse(linePen, -3.5f, -3f, 3.5f, -3f);
-		g.DrawEllipse(linePen, 3.5f, -3f, 3.5f, 2f);
-		g.DrawEllipse(linePen, 3.5f, 2f, 3f, 2f);
+		g.DrawLine(linePen, -1.3f, 2f, -3.5f, 2f);
+		g.DrawLine(linePen, -3.5f, 2f, -3.5f, -3f);
+		g.DrawLine(linePen, -3.5f, -3f, 3.5f, -3f);
+		g.DrawLine(linePen, 3.5f, -3f, 3.5f, 2f);
+		g.DrawLine(linePen, 3.5f, 2f, 3f, 2f);
 		if (mode == DrawMode.Grondplan && GetNode().Aantal > 1)
 		{
 			// The count label sits one unit above the top edge, higher than the other symbols to

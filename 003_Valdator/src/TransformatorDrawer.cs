@@ -11,36 +11,36 @@ internal sealed class TransformatorDrawer : NodeElement<Transformator>
 		TextStyle textStyle = palette.BodyShape(context, preview);
 		Brush2 textBrush = palette.SolidBrush(color);
 		TextAlignment alignment = TextAlignment.BaselineCenter;
-		context.DrawLine(bestFont, -3.5f, -2f, 4f, 4f);
-		context.DrawLine(bestFont, -0.5f, -2f, 4f, 4f);
+		context.DrawEllipse(bestFont, -3.5f, -2f, 4f, 4f);
+		context.DrawEllipse(bestFont, -0.5f, -2f, 4f, 4f);
 
 		if (GetNode().Beschermingstransformator == JaNee.Ja)
-			context.DrawEllipse(bestFontThin, 0f, -2.5f, 0f, 2.5f);
+			context.DrawLine(bestFontThin, 0f, -2.5f, 0f, 2.5f);
 
 		if (GetNode().Kortsluitvast == JaNee.Ja)
 		{
-			context.DrawEllipse(bestFont, 4.25f, -1f, 4.25f, 1f);
-			context.DrawEllipse(bestFont, 3.25f, -1f, 4.25f, -1f);
-			context.DrawEllipse(bestFont, 3.25f, 1f, 4.25f, 1f);
+			context.DrawLine(bestFont, 4.25f, -1f, 4.25f, 1f);
+			context.DrawLine(bestFont, 3.25f, -1f, 4.25f, -1f);
+			context.DrawLine(bestFont, 3.25f, 1f, 4.25f, 1f);
 		}
 
 		if (GetNode().Veiligheidstransformator != VeiligheidstransformatorType.Nee)
 		{
-			context.DrawEllipse(bestFont, -4f, -3f, 0f, -3f);
-			context.DrawEllipse(bestFont, -4f, 3f, 0f, 3f);
+			context.DrawLine(bestFont, -4f, -3f, 0f, -3f);
+			context.DrawLine(bestFont, -4f, 3f, 0f, 3f);
 			context.DrawBezier(bestFont, 0f, -3f, 2f, -3f, 4.5f, -2f, 6f, 0f);
 			context.DrawBezier(bestFont, 0f, 3f, 2f, 3f, 4.5f, 2f, 6f, 0f);
 		}
 
 		if (GetNode().Veiligheidstransformator == VeiligheidstransformatorType.Gesloten)
-			context.DrawEllipse(bestFont, -4f, -3f, -4f, 3f);
+			context.DrawLine(bestFont, -4f, -3f, -4f, 3f);
 
 		// The left lead ends at x = -4 for the closed type, so it meets the closing line drawn at
 		// x = -4.
 		float xc = -3.5f;
 		if (GetNode().Veiligheidstransformator == VeiligheidstransformatorType.Gesloten)
 			xc = -4f;
-		context.DrawEllipse(bestFontThin, -GetNode().Width / 2f, 0f, xc, 0f);
+		context.DrawLine(bestFontThin, -GetNode().Width / 2f, 0f, xc, 0f);
 		// The right lead starts at the outermost shape actually drawn: 6 at the curve tips, 4.25
 		// at the bracket, or 3.5 at the square edge.
 		float xRight = 3.5f;
@@ -50,7 +50,7 @@ internal sealed class TransformatorDrawer : NodeElement<Transformator>
 			xRight = 4.25f;
 		// The right lead is drawn only when a first child exists and it is not a Nota.
 		if (GetNode().Children.Count > 0 && !(GetNode().Children[0] is Nota))
-			context.DrawEllipse(bestFontThin, GetNode().Width / 2f, 0f, xRight, 0f);
+			context.DrawLine(bestFontThin, GetNode().Width / 2f, 0f, xRight, 0f);
 		// The text is lifted further for the taller variants so it clears the top of the drawn
 		// symbol.
 		float y = -1.7f;

@@ -22,12 +22,12 @@ internal sealed class ValveDrawer : NodeElement<Ventiel>
 
         #region Draw valve
 
-        context.DrawLine(fillPaint, -2f, -2f, 4f, 4f);
-        context.DrawEllipse(linePaint, 0f, 2f, 0f, 3f);
-        context.DrawEllipse(fillPaint, -4f, 1f, 4f, 5f);
-        context.DrawEllipse(fillPaint, -4f, 5f, 4f, 1f);
-        context.DrawEllipse(fillPaint, -4f, 1f, -4f, 5f);
-        context.DrawEllipse(fillPaint, 4f, 1f, 4f, 5f);
+        context.DrawEllipse(fillPaint, -2f, -2f, 4f, 4f);
+        context.DrawLine(linePaint, 0f, 2f, 0f, 3f);
+        context.DrawLine(fillPaint, -4f, 1f, 4f, 5f);
+        context.DrawLine(fillPaint, -4f, 5f, 4f, 1f);
+        context.DrawLine(fillPaint, -4f, 1f, -4f, 5f);
+        context.DrawLine(fillPaint, 4f, 1f, 4f, 5f);
         #endregion
 
         #region Draw extra text value
@@ -65,12 +65,12 @@ internal sealed class ValveDrawer : NodeElement<Ventiel>
             {
                 // The left stub shows there is a parent. The right stub needs a first child that
                 // is not a Nota.
-                context.DrawEllipse(linePaint, -4f, (float)(0), -2f, 0f);
+                context.DrawLine(linePaint, -4f, (float)(0), -2f, 0f);
             }
 
             if (((this.GetNode().Children.Count > 0) && ((this.GetNode().Children[0] is Nota) == false)))
             {
-                context.DrawEllipse(linePaint, 4f, (float)(0), 2f, 0f);
+                context.DrawLine(linePaint, 4f, (float)(0), 2f, 0f);
             }
 
         }

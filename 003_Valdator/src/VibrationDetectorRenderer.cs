@@ -20,16 +20,16 @@ internal sealed class VibrationDetectorRenderer : NodeElement<Trillingsdetector>
 
 		// Body rectangle spans x -1..1 and y -2..0, so the base shapes below start at its bottom
 		// edge.
-		padTekening.DrawLine(pen, -1f, -2f, 2f, 2f);
+		padTekening.DrawEllipse(pen, -1f, -2f, 2f, 2f);
 		// Zero-width ellipse from y -3.5 to -2 draws a vertical stalk on top of the body.
-		padTekening.DrawEllipse(pen, 0f, -3.5f, 0f, -2f);
+		padTekening.DrawLine(pen, 0f, -3.5f, 0f, -2f);
 		if (detector.Actief == JaNee.Ja)
 		{
 			// 0.707 is about 1/sqrt(2), so both diagonals have length 2 and cross at the body
 			// centre (0, -1).
 			float q = 0.707f;
-			padTekening.DrawEllipse(pen, -q, -1f - q, q, -1f + q);
-			padTekening.DrawEllipse(pen, -q, -1f + q, q, -1f - q);
+			padTekening.DrawLine(pen, -q, -1f - q, q, -1f + q);
+			padTekening.DrawLine(pen, -q, -1f + q, q, -1f - q);
 		}
 
 		switch (detector.Type)
@@ -37,7 +37,7 @@ internal sealed class VibrationDetectorRenderer : NodeElement<Trillingsdetector>
 			case TrillingsdetectorType.Mechanisch:
 				// Mechanical base is a U shape one unit thick: outer edge from y -2 to 1, inner
 				// cut from y -2 to 0, walls 1 unit wide at each end of Width.
-				padTekening.FillClosedCurve(pen, new Valdator.Math.Vector2D[]{
+				padTekening.DrawPolygon(pen, new Valdator.Math.Vector2D[]{
 					new (-detector.Width/2f, -2f),
 					new (-detector.Width/2f, 1f),
 					new (detector.Width/2f, 1f),
@@ -51,9 +51,9 @@ internal sealed class VibrationDetectorRenderer : NodeElement<Trillingsdetector>
 			default:
 				// Flat ellipses draw a horizontal line at y 0 with vertical ticks from -1 to 1 at
 				// each end.
-				padTekening.DrawEllipse(pen, -detector.Width / 2f, 0f, detector.Width / 2f, 0f);
-				padTekening.DrawEllipse(pen, -detector.Width / 2f, -1f, -detector.Width / 2f, 1f);
-				padTekening.DrawEllipse(pen, detector.Width / 2f, -1f, detector.Width / 2f, 1f);
+				padTekening.DrawLine(pen, -detector.Width / 2f, 0f, detector.Width / 2f, 0f);
+				padTekening.DrawLine(pen, -detector.Width / 2f, -1f, -detector.Width / 2f, 1f);
+				padTekening.DrawLine(pen, detector.Width / 2f, -1f, detector.Width / 2f, 1f);
 				break;
 		}
 

@@ -24,13 +24,13 @@ internal sealed class WallDrawer : ElementHolder<Muur>
             // The fill colour from the options wins; without one the element colour is used.
             fillColor = (Color)(options.GetFillColor().GetValueOrDefault(color));
             IStyleProvider fillPaint = (IStyleProvider)(palette.PaintForSegment((Color)(fillColor), this.GetElement()));
-            context.DrawEllipse(fillPaint, this.GetElement().P1, this.GetElement().P2);
+            context.DrawLine(fillPaint, this.GetElement().P1, this.GetElement().P2);
         }
 
         if ((layer == 20))
         {
             IStyleProvider strokePaint = (IStyleProvider)(palette.NullablePaintForSegment(options.GetStrokeColor(), this.GetElement()));
-            context.DrawEllipse(strokePaint, this.GetElement().P1, this.GetElement().P2);
+            context.DrawLine(strokePaint, this.GetElement().P1, this.GetElement().P2);
         }
 
         #endregion

@@ -33,25 +33,25 @@ internal sealed class WindowRenderer : ElementHolder<Model.Raam>
 
                 // The shadow is drawn first, so the fill-colored arrow and the edge lie on top of
                 // it.
-                target.DrawEllipse(shadowArrowPen, extraP1, extraP2);
-                target.DrawEllipse(arrowPen, extraP1, extraP2);
-                target.DrawEllipse(edgePen, extraP1, extraP2);
+                target.DrawLine(shadowArrowPen, extraP1, extraP2);
+                target.DrawLine(arrowPen, extraP1, extraP2);
+                target.DrawLine(edgePen, extraP1, extraP2);
                 // Each dashed mark spans the window width across one extended end.
-                target.DrawEllipse(redDashedLinePen, relableUpExtraP1, relableUpExtraP2);
-                target.DrawEllipse(redDashedLinePen, relableDownExtraP1, relableDownExtraP2);
+                target.DrawLine(redDashedLinePen, relableUpExtraP1, relableUpExtraP2);
+                target.DrawLine(redDashedLinePen, relableDownExtraP1, relableDownExtraP2);
                 break;
 
             case 10:
                 var draadPen = rendererFactory.LinePaintForSegment(plaatserArgs.GetFillColor().GetValueOrDefault(color), GetElement());
                 // Draws only the two extensions beyond the window, from each endpoint outward.
-                target.DrawEllipse(draadPen, GetElement().P1, extraP1);
-                target.DrawEllipse(draadPen, GetElement().P2, extraP2);
+                target.DrawLine(draadPen, GetElement().P1, extraP1);
+                target.DrawLine(draadPen, GetElement().P2, extraP2);
                 break;
 
             case 20:
                 var maatvoeringPen = rendererFactory.NullableLinePaintForSegment(plaatserArgs.GetStrokeColor(), GetElement());
-                target.DrawEllipse(maatvoeringPen, GetElement().P1, extraP1);
-                target.DrawEllipse(maatvoeringPen, GetElement().P2, extraP2);
+                target.DrawLine(maatvoeringPen, GetElement().P1, extraP1);
+                target.DrawLine(maatvoeringPen, GetElement().P2, extraP2);
                 break;
         }
     }

@@ -13,7 +13,7 @@ internal sealed class VerdeelbordRenderer : NodeElement<Verdeelbord>
     {
         IStyleProvider pictogramDrawer = drawer.OutlinePaint(activationColor);
         IStyleProvider cijferlijns = drawer.LinePaint(activationColor);
-        pictogram.DrawEllipse(cijferlijns, -this.GetNode().Width / 2f, 0f, 0f, 0f);
-        pictogram.DrawEllipse(pictogramDrawer, 0f, -this.GetNode().Height / 2f, 0f, this.GetNode().Height / 2f);
+        pictogram.DrawLine(cijferlijns, -this.GetNode().Width / 2f, 0f, 0f, 0f);
+        pictogram.DrawLine(pictogramDrawer, 0f, -this.GetNode().Height / 2f, 0f, this.GetNode().Height / 2f);
     }
 }

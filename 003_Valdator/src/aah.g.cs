@@ -21,36 +21,36 @@ internal sealed class SecurityContactRenderer : NodeElement<Beveiligingscontact>
         {
             case BeveiligingscontactType.Schootcontact:
                 this.RenderBerekende(pictogram, renderMode, cijferlijns, 0.0f);
-                pictogram.DrawRectangle(pencil, -1.5f, -3f, 3f, 3f);
-                pictogram.DrawPolyline(pencil, new Vector2D[] { new Vector2D(0f, -3f), new Vector2D(-1.5f, 3f), new Vector2D(1.5f, 3f) });
+                pictogram.FillEllipse(pencil, -1.5f, -3f, 3f, 3f);
+                pictogram.FillPolygon(pencil, new Vector2D[] { new Vector2D(0f, -3f), new Vector2D(-1.5f, 3f), new Vector2D(1.5f, 3f) });
                 break;
 
             case BeveiligingscontactType.Magneetcontact:
             default:
                 this.RenderBerekende(pictogram, renderMode, cijferlijns, 0.0f);
-                pictogram.StrokeEllipse(pencil, -2.0f, -2.0f, 4.0f, 4.0f);
+                pictogram.FillRectangle(pencil, -2.0f, -2.0f, 4.0f, 4.0f);
                 break;
 
             case BeveiligingscontactType.MechanischContact:
-                pictogram.DrawRectangle(pencil, -this.GetNode().Width / 2f, -this.GetNode().Width / 2f, this.GetNode().Width, this.GetNode().Width);
+                pictogram.FillEllipse(pencil, -this.GetNode().Width / 2f, -this.GetNode().Width / 2f, this.GetNode().Width, this.GetNode().Width);
                 break;
 
             case BeveiligingscontactType.Trilcontact:
                 this.RenderBerekende(pictogram, renderMode, cijferlijns, 0.0f);
-                pictogram.DrawEllipse(pictogramDrawer, -2.0f, -2f, 2f, -2f);
-                pictogram.DrawPolyline(pencil, new Vector2D[] { new Vector2D(0f, -2f), new Vector2D(-2f, 2f), new Vector2D(2f, 2f) });
+                pictogram.DrawLine(pictogramDrawer, -2.0f, -2f, 2f, -2f);
+                pictogram.FillPolygon(pencil, new Vector2D[] { new Vector2D(0f, -2f), new Vector2D(-2f, 2f), new Vector2D(2f, 2f) });
                 break;
 
             case BeveiligingscontactType.Drukmat:
                 this.RenderBerekende(pictogram, renderMode, cijferlijns, 0.0f);
-                pictogram.DrawEllipse(pictogramDrawer, -3.0f, 2f, 3f, 2f);
-                pictogram.DrawPolyline(pencil, new Vector2D[] { new Vector2D(-3f, -2f), new Vector2D(-1.5f, 2f), new Vector2D(1.5f, 2f), new Vector2D(3f, -2f) });
+                pictogram.DrawLine(pictogramDrawer, -3.0f, 2f, 3f, 2f);
+                pictogram.FillPolygon(pencil, new Vector2D[] { new Vector2D(-3f, -2f), new Vector2D(-1.5f, 2f), new Vector2D(1.5f, 2f), new Vector2D(3f, -2f) });
                 break;
 
             case BeveiligingscontactType.Afneemcontact:
                 this.RenderBerekende(pictogram, renderMode, cijferlijns, 1.0f);
-                pictogram.DrawLine(pictogramDrawer, -1f, -1f, 2f, 2f);
-                pictogram.DrawEllipse(pictogramDrawer, 0.0f, -1f, 0f, -3f);
+                pictogram.DrawEllipse(pictogramDrawer, -1f, -1f, 2f, 2f);
+                pictogram.DrawLine(pictogramDrawer, 0.0f, -1f, 0f, -3f);
                 break;
         }
 
@@ -72,12 +72,12 @@ internal sealed class SecurityContactRenderer : NodeElement<Beveiligingscontact>
 
         if (this.GetNode().Parent != null)
         {
-            pictogram.DrawEllipse(drawer, -this.GetNode().Width / 2f, 0f, -gap, 0f);
+            pictogram.DrawLine(drawer, -this.GetNode().Width / 2f, 0f, -gap, 0f);
         }
 
         if (this.GetNode().Children.Count > 0 && !(this.GetNode().Children[0] is Nota))
         {
-            pictogram.DrawEllipse(drawer, gap, 0f, this.GetNode().Width / 2f, 0f);
+            pictogram.DrawLine(drawer, gap, 0f, this.GetNode().Width / 2f, 0f);
         }
     }
 }

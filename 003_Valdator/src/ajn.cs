@@ -15,10 +15,10 @@ sealed class DoorSlotRenderer : NodeElement<Deurslot>
 
         // Four-point outline: the top right corner is pulled in by 3 units to give the slanted
         // edge.
-        canvas.FillClosedCurve(fillPaint, new Vector2D[] { new Vector2D(-GetNode().Width / 2, -2), new Vector2D(-GetNode().Width / 2, 2), new Vector2D(GetNode().Width / 2, 2), new Vector2D(GetNode().Width / 2 - 3, -2) });
+        canvas.DrawPolygon(fillPaint, new Vector2D[] { new Vector2D(-GetNode().Width / 2, -2), new Vector2D(-GetNode().Width / 2, 2), new Vector2D(GetNode().Width / 2, 2), new Vector2D(GetNode().Width / 2 - 3, -2) });
         // Two adjoining half circles of diameter 2 side by side, from x -3 to 1.
-        canvas.FillPie(linePaint, -3, -0.5f, 2, 2, 0, -180);
-        canvas.FillPie(linePaint, -1, -0.5f, 2, 2, 0, -180);
+        canvas.DrawArc(linePaint, -3, -0.5f, 2, 2, 0, -180);
+        canvas.DrawArc(linePaint, -1, -0.5f, 2, 2, 0, -180);
 
         // The count appears only in normal mode and for more than one lock.
         if (displayMode == DrawMode.Grondplan && GetNode().Aantal > 1)

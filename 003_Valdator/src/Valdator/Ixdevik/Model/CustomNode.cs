@@ -137,15 +137,15 @@ namespace Valdator.Ixdevik.Model
 
                 // The height follows only when an image with rows and columns is present;
                 // otherwise width and height stay independent.
-                if (m_image?.GetRowCount() > 0 && m_image?.GetColumnCount() > 0)
+                if (m_image?.GetWidth() > 0 && m_image?.GetHeight() > 0)
                     Height = HeightForWidth(value);
             }
         }
 
         public float HeightForWidth(float width)
         {
-            if (m_image?.GetRowCount() > 0 && m_image?.GetColumnCount() > 0)
-                return System.Math.Clamp(width * m_image.GetColumnCount() / m_image.GetRowCount(), MinDimension, MaxDimension);
+            if (m_image?.GetWidth() > 0 && m_image?.GetHeight() > 0)
+                return System.Math.Clamp(width * m_image.GetHeight() / m_image.GetWidth(), MinDimension, MaxDimension);
             // With no usable image the current height comes back unchanged.
             return HeightReadOnly;
         }

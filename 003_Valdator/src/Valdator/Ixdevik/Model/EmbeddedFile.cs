@@ -351,9 +351,9 @@ namespace Valdator.Ixdevik.Model
             {
                 if (m_bitmapSelection == null)
                     return null;
-                if (m_bitmapSelection.GetColumnCount() == 0)
+                if (m_bitmapSelection.GetHeight() == 0)
                     return null;
-                return (float)m_bitmapSelection.GetRowCount() / (float)m_bitmapSelection.GetColumnCount();
+                return (float)m_bitmapSelection.GetWidth() / (float)m_bitmapSelection.GetHeight();
             }
         }
 
@@ -483,10 +483,10 @@ namespace Valdator.Ixdevik.Model
             float cropWidth, cropHeight;
             // Rows are taken as the width and columns as the height here, the opposite of how
             // FixedProportions reads them.
-            if (bitmap != null && bitmap.GetRowCount() > 0 && bitmap.GetColumnCount() > 0)
+            if (bitmap != null && bitmap.GetWidth() > 0 && bitmap.GetHeight() > 0)
             {
-                cropWidth = bitmap.GetRowCount();
-                cropHeight = bitmap.GetColumnCount();
+                cropWidth = bitmap.GetWidth();
+                cropHeight = bitmap.GetHeight();
             }
             else
             {

@@ -188,9 +188,9 @@ namespace Valdator.Ixdevik.Model
                 // With the Opgevuld placement the image stretches, so no aspect ratio is enforced.
                 if (this.m_plaatsing == FiguurPlaatsing.Opgevuld)
                     return null;
-                if (this.m_image.GetColumnCount() == 0)
+                if (this.m_image.GetHeight() == 0)
                     return null;
-                return (float)this.m_image.GetRowCount() / (float)this.m_image.GetColumnCount();
+                return (float)this.m_image.GetWidth() / (float)this.m_image.GetHeight();
             }
         }
 

@@ -63,7 +63,7 @@ namespace Valdator.Ixdevik.Model
             var p1 = this.Parent.Position + this.Position;
             var p2 = Buddy.Parent.Position + Buddy.Position;
             var pen = drawingResources.FillPaint(Kleur);
-            g.DrawEllipse(pen, p1.X, p1.Y, p2.X, p2.Y);
+            g.DrawLine(pen, p1.X, p1.Y, p2.X, p2.Y);
         }
     }
 }

@@ -55,7 +55,7 @@ namespace Valdator.Ixdevik.Model
 
             using var p1 = drawingResources.MutedBrush(m_color);
 			using var p2 = drawingResources.AccentBrush(m_color);
-			g.CopyArea(p1, p2, left, top, right, bottom);
+			g.TryDrawDashedRectangle(p1, p2, left, top, right, bottom);
         }
 	}
 }

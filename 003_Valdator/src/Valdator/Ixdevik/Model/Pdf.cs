@@ -297,7 +297,7 @@ namespace Valdator.Ixdevik.Model {
             CreateMetadata();
             EnsureNativeSize();
 
-            if (BitmapFull == null || BitmapFull.GetRowCount() <= 0 || BitmapFull.GetColumnCount() <= 0 || m_svgNativeWidth <= 0 || m_svgNativeHeight <= 0) {
+            if (BitmapFull == null || BitmapFull.GetWidth() <= 0 || BitmapFull.GetHeight() <= 0 || m_svgNativeWidth <= 0 || m_svgNativeHeight <= 0) {
                 base.SetSelectionFromBitmapFullSpace(left, top, right, bottom);
                 return;
             }
@@ -305,21 +305,21 @@ namespace Valdator.Ixdevik.Model {
             // Converts bitmap pixels to page units. The row count divides the native width and the
             // column count divides the native height, and GetSelectionAreaInBitmapFullSpace
             // inverts exactly this pairing.
-            double scaleX = m_svgNativeWidth / BitmapFull.GetRowCount();
-            double scaleY = m_svgNativeHeight / BitmapFull.GetColumnCount();
+            double scaleX = m_svgNativeWidth / BitmapFull.GetWidth();
+            double scaleY = m_svgNativeHeight / BitmapFull.GetHeight();
             SetSelectionFromModelSpace(left * scaleX, top * scaleY, right * scaleX, bottom * scaleY);
         }
 
         public override Rectangle2D GetSelectionAreaInBitmapFullSpace() {
-            if (BitmapFull == null || BitmapFull.GetRowCount() <= 0 || BitmapFull.GetColumnCount() <= 0 || m_svgNativeWidth <= 0 || m_svgNativeHeight <= 0) {
+            if (BitmapFull == null || BitmapFull.GetWidth() <= 0 || BitmapFull.GetHeight() <= 0 || m_svgNativeWidth <= 0 || m_svgNativeHeight <= 0) {
                 return base.GetSelectionAreaInBitmapFullSpace();
             }
 
             var (left, top, right, bottom) = this.EffectiveSelection;
             // This is the inverse of the scaling in SetSelectionFromBitmapFullSpace, so a round
             // trip returns the same rectangle.
-            double scaleX = BitmapFull.GetRowCount() / m_svgNativeWidth;
-            double scaleY = BitmapFull.GetColumnCount() / m_svgNativeHeight;
+            double scaleX = BitmapFull.GetWidth() / m_svgNativeWidth;
+            double scaleY = BitmapFull.GetHeight() / m_svgNativeHeight;
             return new Rectangle2D(
                                 (float)(left * scaleX),
                                 (float)(top * scaleY),
@@ -684,7 +684,7 @@ namespace Valdator.Ixdevik.Model {
             var pdfBitmap = RenderFullPageAsPng();
             if (pdfBitmap != null) {
                 BitmapFull = pdfBitmap;
-                s_log.Debug($"Pdf CreateBitmapFull via pdftocairo -png: {totalSw.ElapsedMilliseconds}ms ({pdfBitmap.GetRowCount()}x{pdfBitmap.GetColumnCount()})");
+                s_log.Debug($"Pdf CreateBitmapFull via pdftocairo -png: {totalSw.ElapsedMilliseconds}ms ({pdfBitmap.GetWidth()}x{pdfBitmap.GetHeight()})");
                 return;
             }
 

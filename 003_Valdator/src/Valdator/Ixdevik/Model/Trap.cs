@@ -52,19 +52,19 @@ namespace Valdator.Ixdevik.Model
 			using (StrokeStyle arrowPen = drawingResources.BrushForHandle(outline))
 			using (BrushHandle arrowBrush = drawingResources.OutlineForHandle(outline))
 			{
-				g.DrawEllipse(innerPen, p1.X, p1.Y, p2.X, p2.Y);
+				g.DrawLine(innerPen, p1.X, p1.Y, p2.X, p2.Y);
 				if (distance > 3 * 100)
 				{
 					// The arrow's tip lies 50 before p2, its base 300 before p2 and 100 wide.
 					Vector2D stepUnit = delta.NormalizedClone * 50, stepRight = halfWidth.NormalizedClone * 50;
-					g.DrawPolyline(arrowBrush, new[] { p2 - 6 * stepUnit - stepRight, p2 - stepUnit, p2 - 6 * stepUnit + stepRight });
+					g.FillPolygon(arrowBrush, new[] { p2 - 6 * stepUnit - stepRight, p2 - stepUnit, p2 - 6 * stepUnit + stepRight });
 					if (distance > 5 * 100)
 					{
-						g.DrawEllipse(arrowPen, (p1 + stepUnit).X, (p1 + stepUnit).Y, (p2 - stepUnit).X, (p2 - stepUnit).Y);
+						g.DrawLine(arrowPen, (p1 + stepUnit).X, (p1 + stepUnit).Y, (p2 - stepUnit).X, (p2 - stepUnit).Y);
 						var state = g.SaveState();
 						g.Translate((p1 + 2 * stepUnit).X, (p1 + 2 * stepUnit).Y);
 						g.Rotate(delta.RotationDegrees);
-						g.DrawRectangle(arrowBrush, -50, -50, 100, 100);
+						g.FillEllipse(arrowBrush, -50, -50, 100, 100);
 						g.RestoreState(state);
 					}
 				}
@@ -77,10 +77,10 @@ namespace Valdator.Ixdevik.Model
 					// The two sides are drawn once, over the whole length.
 					if (i == 0)
 					{
-						g.DrawEllipse(outerPen, m1.X, m1.Y, (m1 + delta).X, (m1 + delta).Y);
-						g.DrawEllipse(outerPen, m2.X, m2.Y, (m2 + delta).X, (m2 + delta).Y);
+						g.DrawLine(outerPen, m1.X, m1.Y, (m1 + delta).X, (m1 + delta).Y);
+						g.DrawLine(outerPen, m2.X, m2.Y, (m2 + delta).X, (m2 + delta).Y);
 					}
-					g.DrawEllipse(outerPen, m1.X, m1.Y, m2.X, m2.Y);
+					g.DrawLine(outerPen, m1.X, m1.Y, m2.X, m2.Y);
 				}
 			}
 		}
@@ -95,7 +95,7 @@ namespace Valdator.Ixdevik.Model
 
 			using (var border = drawingResources.OutlineForTwoPoint( options.GetBorderColor(), trap1 ))
 			{
-				g.DrawArc(border, sectionInnerCorner.X - radius, sectionInnerCorner.Y - radius, 2 * radius, 2 * radius, degStart, degSweek);
+				g.FillPie(border, sectionInnerCorner.X - radius, sectionInnerCorner.Y - radius, 2 * radius, 2 * radius, degStart, degSweek);
 
 				// Draw lines
 				int steps = (int)System.Math.Ceiling(sweepAngle / (30d / 180d * System.Math.PI));
@@ -104,10 +104,10 @@ namespace Valdator.Ixdevik.Model
 				{
 					var cornerPoint = Vector2D.FromMagnitudeAndRotation(radius, startAngle + i * stepAngle);
 					cornerPoint += sectionInnerCorner;
-					g.DrawEllipse(fill, sectionInnerCorner.X, sectionInnerCorner.Y, cornerPoint.X, cornerPoint.Y);
+					g.DrawLine(fill, sectionInnerCorner.X, sectionInnerCorner.Y, cornerPoint.X, cornerPoint.Y);
 				}
 
-				g.FillPie(fill, sectionInnerCorner.X - radius, sectionInnerCorner.Y - radius, 2 * radius, 2 * radius, degStart, degSweek);
+				g.DrawArc(fill, sectionInnerCorner.X - radius, sectionInnerCorner.Y - radius, 2 * radius, 2 * radius, degStart, degSweek);
 			}
 		}
 

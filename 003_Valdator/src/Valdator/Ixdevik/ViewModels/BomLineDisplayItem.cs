@@ -68,9 +68,8 @@ public class BomLineDisplayItem
     try
     {
       // Bewaar natuurlijke afmetingen voor XAML-layout (DisplayWidth/DisplayHeight).
-      _naturalWidth = img.GetRowCount();
-      // GetRowCount is the width and GetColumnCount the height (RasterImage: Breedte, Hoogte).
-      _naturalHeight = img.GetColumnCount();
+      _naturalWidth = img.GetWidth();
+      _naturalHeight = img.GetHeight();
 
       // Encode naar PNG.
       using var ms = new MemoryStream();

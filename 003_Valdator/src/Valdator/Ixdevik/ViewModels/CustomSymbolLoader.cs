@@ -35,8 +35,8 @@ namespace Valdator.Ixdevik.ViewModels
                 return null;
             }
 
-            int width = image.GetColumnCount();
-            int height = image.GetRowCount();
+            int width = image.GetHeight();
+            int height = image.GetWidth();
             if (width <= 0 || height <= 0 || width > CustomNode.MaxPixSize || height > CustomNode.MaxPixSize)
             {
                 s_log.Warn($"Symbool '{path}' heeft een ongeldige grootte {width}x{height}.");

@@ -477,8 +477,8 @@ public partial class GrondplanRenderTargetViewModel : RenderTargetBaseViewModel,
                 Figuur figuur = new()
                 {
                     Image = img,
-                    Breedte = System.Math.Min(20000, System.Math.Max(1000, 10 * img.GetRowCount())),
-                    Hoogte = System.Math.Min(12000, System.Math.Max(1000, 10 * img.GetColumnCount())),
+                    Breedte = System.Math.Min(20000, System.Math.Max(1000, 10 * img.GetWidth())),
+                    Hoogte = System.Math.Min(12000, System.Math.Max(1000, 10 * img.GetHeight())),
                 };
                 figuur.Move(centerScreen);
                 // A pasted image is placed at the given position itself, so any stored offset for

@@ -64,7 +64,7 @@ namespace Valdator.Ixdevik.ViewModels
         {
             IBrushFactory factory = ServiceHost.GetServiceLocator().GetRequiredService<IBrushFactory>();
             using Canvas2 canvas = factory.ReadMatrix(target);
-            canvas.SetColor(Color.Transparent);
+            canvas.Clear(Color.Transparent);
             canvas.Translate(dx, dy);
             canvas.Scale(scale, scale);
             using INodeRenderer renderer = RendererRegistry.GetInstance().GetNodeRenderer(node);
@@ -85,21 +85,21 @@ namespace Valdator.Ixdevik.ViewModels
         private static IMatrix RenderToBitmap(Figuur figure)
         {
             IMatrix source = figure?.Image;
-            if (source == null || source.GetRowCount() <= 0 || source.GetColumnCount() <= 0)
+            if (source == null || source.GetWidth() <= 0 || source.GetHeight() <= 0)
             {
                 return null;
             }
 
             float s = UndoEngineProvider.GetScaleY();
-            float fit = System.Math.Min(1f, System.Math.Min(MaxTileWidth * s / source.GetRowCount(), MaxTileHeight * s / source.GetColumnCount()));
-            int width = System.Math.Max(1, (int)(source.GetRowCount() * fit));
-            int height = System.Math.Max(1, (int)(source.GetColumnCount() * fit));
+            float fit = System.Math.Min(1f, System.Math.Min(MaxTileWidth * s / source.GetWidth(), MaxTileHeight * s / source.GetHeight()));
+            int width = System.Math.Max(1, (int)(source.GetWidth() * fit));
+            int height = System.Math.Max(1, (int)(source.GetHeight() * fit));
 
             IBrushFactory factory = ServiceHost.GetServiceLocator().GetRequiredService<IBrushFactory>();
             RasterImage2 image = factory.CreateBitmapSized(width, height);
             using (Canvas2 canvas = factory.ReadMatrix(image))
             {
-                canvas.SetColor(Color.Transparent);
+                canvas.Clear(Color.Transparent);
                 canvas.DrawBitmap(source, 0f, 0f, width, height);
             }
 

@@ -171,12 +171,12 @@ namespace Valdator.Ixdevik.ViewModels
             RenderInto(target, node, scale, dx, dy);
             // The minimums start at the dimension sizes and the maximums at -1, so any lit cell
             // narrows them; maxX of -1 afterwards means no cell was lit.
-            int minX = target.GetRowCount(), maxX = -1, minY = target.GetColumnCount(), maxY = -1;
-            for (int y = 0; y < target.GetColumnCount(); y++)
+            int minX = target.GetWidth(), maxX = -1, minY = target.GetHeight(), maxY = -1;
+            for (int y = 0; y < target.GetHeight(); y++)
             {
-                for (int x = 0; x < target.GetRowCount(); x++)
+                for (int x = 0; x < target.GetWidth(); x++)
                 {
-                    if (target.GetCell(x, y).A != 0)
+                    if (target.GetPixel(x, y).A != 0)
                     {
                         minX = System.Math.Min(minX, x); maxX = System.Math.Max(maxX, x);
                         minY = System.Math.Min(minY, y); maxY = System.Math.Max(maxY, y);

@@ -565,7 +565,7 @@ namespace Valdator.Ixdevik.ViewModels
 						var figure = Figuur.FromFile(file);
 						// Files that fail to load or have no positive pixel size are skipped, so
 						// one bad file does not hide the rest of the folder.
-						if (figure is null || figure.Image is null || figure.Image.GetRowCount() <= 0 || figure.Image.GetColumnCount() <= 0)
+						if (figure is null || figure.Image is null || figure.Image.GetWidth() <= 0 || figure.Image.GetHeight() <= 0)
 							continue;
 
 						figure.SetIsClonableTemplate(true);

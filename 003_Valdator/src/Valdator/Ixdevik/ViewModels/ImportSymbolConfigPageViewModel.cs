@@ -115,12 +115,12 @@ public partial class ImportSymbolConfigPageViewModel: ObservableObject, IImportS
     private (float min, float max) WidthBounds()
     {
         var img = Node?.Image;
-        if (img == null || img.GetRowCount() <= 0 || img.GetColumnCount() <= 0)
+        if (img == null || img.GetWidth() <= 0 || img.GetHeight() <= 0)
             return (4f, 20f);
 
         // Rows over columns. With 40 rows and 20 columns the ratio is 2, giving bounds 8 to 20.
         // With 10 rows and 20 columns the ratio is 0.5, giving bounds 4 to 10.
-        var ratio = (float)img.GetRowCount() / (float)img.GetColumnCount();
+        var ratio = (float)img.GetWidth() / (float)img.GetHeight();
         var min   = System.Math.Max(4f,  4f  * ratio);
         var max   = System.Math.Min(20f, 20f * ratio);
         // Below a ratio of 0.2 the minimum stays at 4 but the maximum drops under 4 (ratio 0.1

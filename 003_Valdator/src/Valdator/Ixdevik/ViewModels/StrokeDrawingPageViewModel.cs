@@ -124,7 +124,7 @@ namespace Valdator.Ixdevik.ViewModels
             using (var bg = m_drawingResourceFactory.CreateBrushHandle(Color.FromArgb(255, 255, 255, 255)))
             {
                 IDrawingContext ctx = canvas;
-                ctx.StrokeEllipse(bg, 0, 0, canvasWidth, canvasHeight);
+                ctx.FillRectangle(bg, 0, 0, canvasWidth, canvasHeight);
 
                 // The signature colour is the model's declared default, so the produced
                 // bitmap matches a Handtekening constructed with its defaults.
@@ -143,7 +143,7 @@ namespace Valdator.Ixdevik.ViewModels
                             // A lone point would draw nothing as a curve. It becomes a
                             // 1-pixel-wide ellipse so that a tap leaves a dot.
                             if (points.Count == 1)
-                                ctx.DrawEllipse(pen,
+                                ctx.DrawLine(pen,
                                                 points[0].X - .5f, points[0].Y,
                                                 points[0].X + .5f, points[0].Y);
                             else
@@ -152,7 +152,7 @@ namespace Valdator.Ixdevik.ViewModels
 
                     // The selection rectangle is inclusive, so right and bottom are size minus 1.
                     // For example, 592 wide gives a right edge of 591.
-                    return new Handtekening { ImageSource = handtekeningImage, SelectionSourceRight = handtekeningImage.GetRowCount() - 1, SelectionSourceBottom = handtekeningImage.GetColumnCount() - 1 };
+                    return new Handtekening { ImageSource = handtekeningImage, SelectionSourceRight = handtekeningImage.GetWidth() - 1, SelectionSourceBottom = handtekeningImage.GetHeight() - 1 };
                 }
             }
         }

@@ -108,7 +108,7 @@ namespace Valdator.Ixdevik.ViewModels
             using (TextFont font = factory.CreateFontBold("Arial", 11f * s))
             using (BrushHandle brush = factory.CreateBrushHandle(kringInfo.AlleNodesOpGrondplan ? Color.DarkGray : Color.Black))
             {
-                canvas.SetColor(Color.Transparent);
+                canvas.Clear(Color.Transparent);
                 canvas.DrawText(kringInfo.Kring ?? string.Empty, font, brush, new Rectangle2D(0, 0, width, height), TextAlignment.CenterCenter);
             }
 

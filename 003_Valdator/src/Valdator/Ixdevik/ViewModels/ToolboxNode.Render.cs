@@ -14,7 +14,7 @@ namespace Valdator.Ixdevik.ViewModels
         private void RenderInto(IMatrix target, Rectangle2D area, float scale, float dx, float dy)
         {
             using Canvas2 canvas = m_drawingResourceFactory.ReadMatrix(target);
-            canvas.SetColor(Color.Transparent);
+            canvas.Clear(Color.Transparent);
             canvas.Translate(dx, dy);
             new NodeRenderer(new Collection<Node> { m_node }, drawNodeNames: false)
                 .Draw(canvas, scale, false, ServiceHost.GetServiceLocator().GetRequiredService<IRenderPalette>());

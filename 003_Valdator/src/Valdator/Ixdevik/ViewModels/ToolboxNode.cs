@@ -262,22 +262,22 @@ namespace Valdator.Ixdevik.ViewModels
             var top = -1;
             // The first row with any pixel whose alpha is above zero becomes the top edge. If
             // there is none, nothing was drawn and null is returned.
-            for (var y = 0; y < target.GetColumnCount() && top < 0; y++)
+            for (var y = 0; y < target.GetHeight() && top < 0; y++)
                 if (RowHasInk(target, y)) top = y;
             if (top < 0) return null;
 
             var left = -1;
-            for (var x = 0; x < target.GetRowCount() && left < 0; x++)
+            for (var x = 0; x < target.GetWidth() && left < 0; x++)
                 if (ColumnHasInk(target, x)) left = x;
 
             var right = left;
             // The scans from the far side stop at the first ink found, so together with left and
             // top the spans are inclusive, hence the +1.
-            for (var x = target.GetRowCount() - 1; x > left; x--)
+            for (var x = target.GetWidth() - 1; x > left; x--)
                 if (ColumnHasInk(target, x)) { right = x; break; }
 
             var bottom = top;
-            for (var y = target.GetColumnCount() - 1; y > top; y--)
+            for (var y = target.GetHeight() - 1; y > top; y--)
                 if (RowHasInk(target, y)) { bottom = y; break; }
 
             return (left, right - left + 1, top, bottom - top + 1);
@@ -285,15 +285,15 @@ namespace Valdator.Ixdevik.ViewModels
 
         private static bool RowHasInk(IMatrix image, int y)
         {
-            for (var x = 0; x < image.GetRowCount(); x++)
-                if (image.GetCell(x, y).A > 0) return true;
+            for (var x = 0; x < image.GetWidth(); x++)
+                if (image.GetPixel(x, y).A > 0) return true;
             return false;
         }
 
         private static bool ColumnHasInk(IMatrix image, int x)
         {
-            for (var y = 0; y < image.GetColumnCount(); y++)
-                if (image.GetCell(x, y).A > 0) return true;
+            for (var y = 0; y < image.GetHeight(); y++)
+                if (image.GetPixel(x, y).A > 0) return true;
             return false;
         }
         #endregion

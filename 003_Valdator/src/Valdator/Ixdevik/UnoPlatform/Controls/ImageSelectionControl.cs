@@ -112,8 +112,8 @@ public sealed partial class ImageSelectionControl : UserControl
         RenderTargetCtrl.WorldArea = new Rectangle2D(
             left: 0,
             top: 0,
-            width: (float)source.GetRowCount(),
-            height: (float)source.GetColumnCount());
+            width: (float)source.GetWidth(),
+            height: (float)source.GetHeight());
 
         if (bFirst == true)
         {
@@ -123,8 +123,8 @@ public sealed partial class ImageSelectionControl : UserControl
             m_selTopInBitmapCoordinates = 0;
             // Right and bottom are Width - 1 and Height - 1 because edges are inclusive; a
             // 100-pixel-wide image gives a right edge of 99.
-            m_selRightInBitmapCoordinates = (float)source.GetRowCount() - 1;
-            m_selBottomInBitmapCoordinates = (float)source.GetColumnCount() - 1;
+            m_selRightInBitmapCoordinates = (float)source.GetWidth() - 1;
+            m_selBottomInBitmapCoordinates = (float)source.GetHeight() - 1;
 
             if (RenderTargetCtrl.ActualWidth > 0 && RenderTargetCtrl.ActualHeight > 0)
             {
@@ -187,8 +187,8 @@ public sealed partial class ImageSelectionControl : UserControl
         double actualHeight = System.Math.Max(1, (RenderTargetCtrl.ActualHeight > 0 ? RenderTargetCtrl.ActualHeight : 280) - marginsVertical);
 
         // Scale so the entire bitmap fits, leaving ~8 % breathing room
-        double scaleX = availableW / m_source.GetRowCount();
-        double scaleY = actualHeight / m_source.GetColumnCount();
+        double scaleX = availableW / m_source.GetWidth();
+        double scaleY = actualHeight / m_source.GetHeight();
         // The smaller ratio keeps both axes inside the view; for 576 x 256 available and a 64 x 32
         // image, scaleX is 9 and scaleY is 8, so fit is 8 and then 7.36 after padding.
         double fit = System.Math.Min(scaleX, scaleY);
@@ -218,7 +218,7 @@ public sealed partial class ImageSelectionControl : UserControl
         using BrushHandle bg2 = m_resourceFactory.CreateBrushHandle(Drawing.Color.LightGray);
         Rectangle2D visibleViewport = ViewportInPixelSpace;
 
-        g.StrokeEllipse(bg, visibleViewport);
+        g.FillRectangle(bg, visibleViewport);
 
         // The + 1 covers a partial cell at the right and bottom; (h + w) odd gives the alternating
         // pattern, and the white fill behind shows through on the even cells.
@@ -227,16 +227,16 @@ public sealed partial class ImageSelectionControl : UserControl
             for (int h = 0; h < (int)(visibleViewport.Height / CheckerCellPx) + 1; ++h)
             {
                 if ((h + w) % 2 != 0)
-                    g.StrokeEllipse(bg2, visibleViewport.Left + w * CheckerCellPx, visibleViewport.Top + h * CheckerCellPx, CheckerCellPx, CheckerCellPx);
+                    g.FillRectangle(bg2, visibleViewport.Left + w * CheckerCellPx, visibleViewport.Top + h * CheckerCellPx, CheckerCellPx, CheckerCellPx);
             }
         }
 
         // White under the image bounds only, so transparent pixels appear white on the image and
         // checkered outside it.
-        g.StrokeEllipse(bg, 0, 0, m_source.GetRowCount() * scale, m_source.GetColumnCount() * scale);
+        g.FillRectangle(bg, 0, 0, m_source.GetWidth() * scale, m_source.GetHeight() * scale);
 
         // Image blitted at world (0,0) — full source resolution preserved
-        g.DrawBitmap(m_source, 0, 0, m_source.GetRowCount() * scale, m_source.GetColumnCount() * scale);
+        g.DrawBitmap(m_source, 0, 0, m_source.GetWidth() * scale, m_source.GetHeight() * scale);
 
         // Draw selection overlay after the image so handles and borders are always visible
         DrawSelectionOverlay(g);   
@@ -288,16 +288,16 @@ public sealed partial class ImageSelectionControl : UserControl
         using StrokeStyle handleStroke = m_resourceFactory.CreatePen(new Drawing.Color(0xFF, 0x00, 0x78, 0xD7), 1.5f);
 
         // Top strip
-        g.StrokeEllipse(overlayBrush, vl, vt, vw, st - vt);
+        g.FillRectangle(overlayBrush, vl, vt, vw, st - vt);
         // Bottom strip
-        g.StrokeEllipse(overlayBrush, vl, sb, vw, vb - sb);
+        g.FillRectangle(overlayBrush, vl, sb, vw, vb - sb);
         // Left strip (between top and bottom strips)
-        g.StrokeEllipse(overlayBrush, vl, st, sl - vl, sh);
+        g.FillRectangle(overlayBrush, vl, st, sl - vl, sh);
         // Right strip
-        g.StrokeEllipse(overlayBrush, sr, st, vr - sr, sh);
+        g.FillRectangle(overlayBrush, sr, st, vr - sr, sh);
 
         // Selection border
-        g.CopyArea(borderBrush, borderPen, sl, st, sw, sh);
+        g.TryDrawDashedRectangle(borderBrush, borderPen, sl, st, sw, sh);
 
         // 8 drag handles: 4 corners + 4 edge midpoints
         float cx = (sl + sr) / 2f;
@@ -314,7 +314,7 @@ public sealed partial class ImageSelectionControl : UserControl
         ];
 
         foreach (var (hx, hy) in handles)
-            g.FillEllipse(handleStroke, hx - hs, hy - hs, hs * 2, hs * 2);
+            g.DrawRectangle(handleStroke, hx - hs, hy - hs, hs * 2, hs * 2);
     }
 
     /// <summary>
@@ -505,15 +505,15 @@ public sealed partial class ImageSelectionControl : UserControl
         width: m_selRightInBitmapCoordinates - m_selLeftInBitmapCoordinates,
         height: m_selBottomInBitmapCoordinates - m_selTopInBitmapCoordinates);
 
-    private Rectangle2D CurrentBitmapBounds => GeometryHelper.CreateGridBounds(m_source.GetRowCount(), m_source.GetColumnCount());
+    private Rectangle2D CurrentBitmapBounds => GeometryHelper.CreateGridBounds(m_source.GetWidth(), m_source.GetHeight());
 
     private void ApplyDrag(Vector2D worldEnd)
     {
         if (m_source is null)
             return;
 
-        float imgMaxX = m_source.GetRowCount() - 1;
-        float imgMaxY = m_source.GetColumnCount() - 1;
+        float imgMaxX = m_source.GetWidth() - 1;
+        float imgMaxY = m_source.GetHeight() - 1;
 
         float l = m_selLeftInBitmapCoordinates, t = m_selTopInBitmapCoordinates;
         float r = m_selRightInBitmapCoordinates, b = m_selBottomInBitmapCoordinates;
@@ -613,8 +613,8 @@ public sealed partial class ImageSelectionControl : UserControl
         if (_updatingSelectionBounds || m_source == null || bounds == null)
             return;
 
-        float maxX = m_source.GetRowCount() - 1;
-        float maxY = m_source.GetColumnCount() - 1;
+        float maxX = m_source.GetWidth() - 1;
+        float maxY = m_source.GetHeight() - 1;
 
         _updatingSelectionBounds = true;
         // Each edge is clamped on its own, so a rectangle with negative size stays inverted
@@ -631,7 +631,7 @@ public sealed partial class ImageSelectionControl : UserControl
     {
         if (m_source is null)
             return;
-        SetSelection(0, 0, m_source.GetRowCount() - 1, m_source.GetColumnCount() - 1);
+        SetSelection(0, 0, m_source.GetWidth() - 1, m_source.GetHeight() - 1);
     }
 
     protected override void OnKeyDown(KeyRoutedEventArgs e)

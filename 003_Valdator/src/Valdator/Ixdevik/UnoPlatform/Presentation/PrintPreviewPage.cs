@@ -210,7 +210,7 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
         // Canvas-sized backdrop behind the sheet.
         using (var canvasBrush = _resourceFactory.CreateBrushHandle(canvasColor))
         {
-            g.StrokeEllipse(canvasBrush, origin.X, origin.Y, viewWidth, viewHeight);
+            g.FillRectangle(canvasBrush, origin.X, origin.Y, viewWidth, viewHeight);
         }
 
         if (_pageBitmap is null)
@@ -223,14 +223,14 @@ public sealed partial class PrintPreviewPage : IForceBindingsUpdate
 
         using (var sheetBrush = _resourceFactory.CreateBrushHandle(SheetColor))
         {
-            g.StrokeEllipse(sheetBrush, 0f, 0f, pageWidth, pageHeight);
+            g.FillRectangle(sheetBrush, 0f, 0f, pageWidth, pageHeight);
         }
 
         DrawPageBitmap(e.Canvas, 0f, 0f, pageWidth, pageHeight);
 
         using (var edgePen = _resourceFactory.CreatePen(SheetEdgeColor, 1f))
         {
-            g.FillEllipse(edgePen, 0f, 0f, pageWidth, pageHeight);
+            g.DrawRectangle(edgePen, 0f, 0f, pageWidth, pageHeight);
         }
 
         DrawPreviewWatermark(g, pageWidth, pageHeight);

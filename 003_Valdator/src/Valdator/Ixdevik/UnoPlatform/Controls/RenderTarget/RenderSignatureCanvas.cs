@@ -134,7 +134,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
 
             using (BrushHandle gray = m_drawingResources.CreateBrushHandle(Drawing.Color.Gray))
             {
-                g.StrokeEllipse(gray, new Valdator.Math.Rectangle2D(0f, 0f, (float)(int)area.Width, (float)(int)area.Height));
+                g.FillRectangle(gray, new Valdator.Math.Rectangle2D(0f, 0f, (float)(int)area.Width, (float)(int)area.Height));
             }
 
             // Draws only when there is a signature or a FixedOffset, because the offset comes from
@@ -168,7 +168,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.RenderTarget
                 g.SetClip(boundingArea);
                 using (BrushHandle white = m_drawingResources.CreateBrushHandle(Drawing.Color.White))
                 {
-                    g.StrokeEllipse(white, boundingArea);
+                    g.FillRectangle(white, boundingArea);
                 }
 
                 factory.DrawTitleBlock(g, frameRect, null, m_resourceStore.GetString("Text.Eendraadschema", Document.Taal), 1, 1, installateur, Signatures, false);
