@@ -15,11 +15,11 @@ public sealed class DeepCloner : IObjectCloner
     {
         #region Method ctBlock
 
-        InteropScope.Instance.CancelGroup();
+        InteropScope.Instance.SuspendRecording();
         // Any type passed in must be contract-serialisable by protobuf-net, or the round trip
         // fails.
         T clone = (T)(Serializer.DeepClone<T>((T)(source), (object)(null)));
-        InteropScope.Instance.StopLogging();
+        InteropScope.Instance.ResumeRecording();
         return (T)(clone);;
 
         #endregion

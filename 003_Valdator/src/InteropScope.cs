@@ -77,7 +77,7 @@ public sealed class InteropScope : IUndoEngine2 , INotifyPropertyChanged
 
 	#endregion
 	#region undo redo
-	public void CommitGroup()
+	public void Undo()
 	{
 		if ( !UndoRedoEnabled )
 			return;
@@ -107,7 +107,7 @@ public sealed class InteropScope : IUndoEngine2 , INotifyPropertyChanged
 			m_isUndoing = false;
 		}
 	}
-	public void Undo()
+	public void Redo()
 	{
 		if ( !UndoRedoEnabled )
 			return;
@@ -146,7 +146,7 @@ public sealed class InteropScope : IUndoEngine2 , INotifyPropertyChanged
 	}
 	public void ClearHistory()
 	{
-		Redo();
+		ClearAll();
 	}
 	public void ClearUndoHistory()
 	{
@@ -164,11 +164,11 @@ public sealed class InteropScope : IUndoEngine2 , INotifyPropertyChanged
 	/// Raises a suppression counter. While it is above zero, RecordAction ignores everything,
 	/// including additions to an open transaction.
 	/// </summary>
-	public void CancelGroup()
+	public void SuspendRecording()
 	{
 		++m_performingUndoBatch;
 	}
-	public void StopLogging()
+	public void ResumeRecording()
 	{
 		--m_performingUndoBatch;
 		// Clamped so that an unmatched call leaves the counter at zero instead of negative.
@@ -198,7 +198,7 @@ public sealed class InteropScope : IUndoEngine2 , INotifyPropertyChanged
 	/// Drops both stacks and any open transaction. A later close of a group opened before this call
 	/// no longer matches the cached group and throws.
 	/// </summary>
-	public void Redo()
+	public void ClearAll()
 	{
 		m_cachedUndoBatch = null;
 		m_activeTransactions = 0;
@@ -383,11 +383,11 @@ public sealed class InteropScope : IUndoEngine2 , INotifyPropertyChanged
 	}
 	void IUndoEngine.Undo()
 	{
-		CommitGroup();
+		Undo();
 	}
 	void IUndoEngine.Redo()
 	{
-		Undo();
+		Redo();
 	}
 	public void Reset()
 	{
@@ -403,11 +403,11 @@ public sealed class InteropScope : IUndoEngine2 , INotifyPropertyChanged
 	}
 	public void SuspendRecord()
 	{
-		CancelGroup();
+		SuspendRecording();
 	}
 	public void ResumeRecord()
 	{
-		StopLogging();
+		ResumeRecording();
 	}
 	#endregion
 

@@ -25,10 +25,10 @@ public sealed class UndoEngine2 : IUndoEngine2
     public void RecordValueChange<T>(T entity, ValueCallback<T> property)
     { }
 
-    public void Undo()
+    public void Redo()
     { }
 
-    public void Redo()
+    public void ClearAll()
     { }
 
     public void UndoAll()
@@ -37,7 +37,7 @@ public sealed class UndoEngine2 : IUndoEngine2
     public void RedoAll()
     { }
 
-    public void CancelGroup()
+    public void SuspendRecording()
     { }
 
     public void ClearHistory()
@@ -85,7 +85,7 @@ public sealed class UndoEngine2 : IUndoEngine2
         return new UndoGroup(this, null);
     }
 
-    public void CommitGroup()
+    public void Undo()
     { }
 
     public void ClearUndoHistory()

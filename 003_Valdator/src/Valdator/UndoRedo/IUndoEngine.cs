@@ -34,9 +34,9 @@ public interface IUndoEngine2 : IUndoEngine
 
     void RecordValueChange<T>(T target, ValueCallback<T> callback);
 
-    void Undo();
-
     void Redo();
+
+    void ClearAll();
 
     void ClearUndoHistory();
 
@@ -50,15 +50,16 @@ public interface IUndoEngine2 : IUndoEngine
     bool TrySetValue<T, P>(T target, ref P field, P value, ValueChangedHandler<T, P> handler, string description);
 
     /// <summary>
-    /// Starts a group of recorded actions. End it with CommitGroup or CancelGroup.
+    /// Starts a group of recorded actions. End it with the group's Commit; disposing it uncommitted
+    /// cancels it.
     /// </summary>
     UndoGroup BeginGroup(string description);
 
     UndoGroup BeginGroup();
 
-    void CommitGroup();
+    void Undo();
 
-    void CancelGroup();
+    void SuspendRecording();
 
     /// <summary>
     /// ClearUndoHistory and ClearRedoHistory each empty one stack; ClearHistory is the separate

@@ -53,7 +53,7 @@ namespace Valdator.Ixdevik.Model
           {
             // The address is copied onto the throwaway clone while undo grouping is suspended, so
             // the copy does not land in the undo history.
-            UndoEngine.CancelGroup();
+            UndoEngine.SuspendRecording();
             BuildAdresText();
             d.Adres = AdresText;
             UndoEngine.ResumeRecord();

@@ -676,9 +676,9 @@ namespace Valdator.Ixdevik.Model
                 CheckCharacters = false,
             };
 
-            // The setter calls made during deserialization run inside this cancel group. The
-            // finally block ends the group even when opening or parsing the file throws.
-            UndoEngineProvider.GetUndoEngine().CancelGroup();
+            // The setter calls made during deserialization run while recording is suspended. The
+            // finally block resumes recording even when opening or parsing the file throws.
+            UndoEngineProvider.GetUndoEngine().SuspendRecording();
             try
             {
                 using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
@@ -1052,8 +1052,8 @@ namespace Valdator.Ixdevik.Model
 
         public void CleanupDanglingGrondplanNodes()
         {
-            // The removals run inside a cancel group.
-            UndoEngine.CancelGroup();
+            // The removals run while recording is suspended.
+            UndoEngine.SuspendRecording();
             foreach (GrondplanPage page in m_grondplan.Pages)
             {
                 List<GrondplanNode> nodesToRemove = new List<GrondplanNode>();

@@ -609,7 +609,7 @@ public partial class EendraadschemaRenderTargetViewModel : RenderTargetBaseViewM
         using (m_drawingMarksTransaction)
         {
             m_drawingMarksTransaction.Commit();
-            UndoEngineProvider.GetUndoEngine().CommitGroup();
+            UndoEngineProvider.GetUndoEngine().Undo();
             m_drawingMarksTransaction = null;
         }
 

@@ -83,7 +83,7 @@ namespace Valdator.Ixdevik.ViewModels
         [RelayCommand]
         private void TabItemChanged(ObjectHolder e)
         {
-            this.UndoEngine.Redo();
+            this.UndoEngine.ClearAll();
             _selectedTabId = e.GetValue()?.ToString();
             if (_selectedTabId == WireschemeId)
             {

@@ -92,7 +92,7 @@ namespace Valdator.Ixdevik.ViewModels
             CollectReleasedDocumentMemory();
             Document.PropertyChanged += m_document_PropertyChanged;
 
-            UndoEngine.Redo();
+            UndoEngine.ClearAll();
             UpdateWindowTitle();
             DistributeDocument();
 
@@ -146,7 +146,7 @@ namespace Valdator.Ixdevik.ViewModels
             PathGuard.ValidateFileName(fileName, "fileName");
 
             // Undo capturing is resumed on both the error path and the success path.
-            UndoEngine.CancelGroup();
+            UndoEngine.SuspendRecording();
 
             Document? loadedDocument = null;
 
@@ -243,7 +243,7 @@ namespace Valdator.Ixdevik.ViewModels
 
             // DocumentDetails is set before DistributeDocument so the BOM screen gets the new
             // name.
-            UndoEngine.Redo();
+            UndoEngine.ClearAll();
             UpdateWindowTitle();
             DistributeDocument();
 
@@ -269,7 +269,7 @@ namespace Valdator.Ixdevik.ViewModels
         {
             if (Document == null)
             {
-                UndoEngine.Redo();
+                UndoEngine.ClearAll();
                 return true;
             }
             if (!Document.Dirty)
@@ -561,18 +561,18 @@ namespace Valdator.Ixdevik.ViewModels
             if (!textEditingWins && modifierKeyProvider.ModifierIsCommandKey && keyCodeProvider.IsLetterCaseInvariant('Y')
                 && this.UndoEngine.CanRedo)
             {
-                UndoEngine.Undo();
+                UndoEngine.Redo();
             }
             if (!textEditingWins && modifierKeyProvider.ModifierHasCommandKey && modifierKeyProvider.ModifierHasShiftKey
                 && keyCodeProvider.IsLetterCaseInvariant('Z') && this.UndoEngine.CanRedo)
             {
-                UndoEngine.Undo();
+                UndoEngine.Redo();
             }
 
             if (!textEditingWins && modifierKeyProvider.ModifierIsCommandKey && keyCodeProvider.IsLetterCaseInvariant('Z')
                 && this.UndoEngine.CanUndo)
             {
-                UndoEngine.CommitGroup();
+                UndoEngine.Undo();
             }
 
             if (keyCodeProvider.IsFunctionKey(1)
@@ -594,10 +594,10 @@ namespace Valdator.Ixdevik.ViewModels
         public bool CanRedo => this.UndoEngine.CanRedo;
 
         [RelayCommand(CanExecute = nameof(CanUndo))]
-        private void Undo() => this.UndoEngine.CommitGroup();
+        private void Undo() => this.UndoEngine.Undo();
 
         [RelayCommand(CanExecute = nameof(CanRedo))]
-        private void Redo() => this.UndoEngine.Undo();
+        private void Redo() => this.UndoEngine.Redo();
 
         /// <summary>
         /// The undo and redo commands recheck CanExecute only when the engine raises CanUndo or

@@ -136,12 +136,12 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
             string originalText = m_originalText;
 
             IUndoEngine2 engine = UndoEngineProvider.GetUndoEngine();
-            engine.CancelGroup();
+            engine.SuspendRecording();
 
             try
             {
                 // Typing writes to the model live, so the original text has to be put back
-                // explicitly; this runs after CancelGroup and before EndIgnoring.
+                // explicitly; this runs after SuspendRecording and before ResumeRecord.
                 model.Abbreviation = originalText;
             }
             finally

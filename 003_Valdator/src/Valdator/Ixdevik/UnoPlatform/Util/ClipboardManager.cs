@@ -212,9 +212,9 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
 
             try
             {
-                // CancelGroup and EndGroup bracket deserialization; EndGroup runs in finally so it
+                // SuspendRecording and ResumeRecording bracket deserialization; ResumeRecording runs in finally so it
                 // is always called.
-                InteropScope.Instance.CancelGroup();
+                InteropScope.Instance.SuspendRecording();
 
                 using var memory = new MemoryStream(_data);
                 data = ProtoBuf.Serializer.Deserialize<T>(memory);
@@ -230,7 +230,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
             }
             finally
             {
-                InteropScope.Instance.StopLogging();
+                InteropScope.Instance.ResumeRecording();
             }
         }
 
@@ -279,7 +279,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
         {
             try
             {
-                InteropScope.Instance.CancelGroup();
+                InteropScope.Instance.SuspendRecording();
                 // A decoded image whose type is not T also counts as failure.
                 var image = RasterImage.FromBytes(bytes) as T;
                 if (image is not null)
@@ -295,7 +295,7 @@ namespace Valdator.Ixdevik.UnoPlatform.Util
             }
             finally
             {
-                InteropScope.Instance.StopLogging();
+                InteropScope.Instance.ResumeRecording();
             }
 
             data = null;
