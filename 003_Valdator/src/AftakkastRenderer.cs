@@ -19,23 +19,23 @@ sealed class AftakkastRenderer : NodeElement<Aftakkast>
         NodeLayout.DrawAddressLabel(GetNode(), canvas, color, displayMode, isPrint, printFactor, grondplanNodeAdresPlaatsing, options, resourceIndex);
     }
 
-    public override Vector2D? GetNodeSize(Node node)
+    public override Vector2D? GetConnectionlineOutpointWhenConnectingToChild(Node node)
     {
         return GetNode().Position;
     }
 
-    public override Vector2D? GetNodePosition(Node node)
+    public override Vector2D? GetConnectionlineInpointWhenConnectingToParent(Node node)
     {
         // Only junction boxes report their own position; other nodes defer to the base behaviour.
         if (node is Aftakkast) return GetNode().Position;
 
-        return base.GetNodePosition(node);
+        return base.GetConnectionlineInpointWhenConnectingToParent(node);
     }
 
     /// <summary>
     /// Every junction box connects with the same rounded tube style.
     /// </summary>
-    public override ConnectionKind GetNodeStyle(Node node)
+    public override ConnectionKind GetConnectionKindToChild(Node node)
     {
         return ConnectionKind.Direct;
     }

@@ -175,14 +175,14 @@ public interface INodeLayouter
 }
 
 /// <summary>
-/// Renderers can be checked for availability and must be disposed. Position and size are nullable,
-/// so null has to be handled wherever they are read.
+/// Renderers can be checked for availability and must be disposed. The connection points are
+/// nullable, so null has to be handled wherever they are read.
 /// </summary>
 public interface INodeRenderer : IAvailabilityCheck, IDisposable
 {
-    Vector2D? GetNodePosition(Node node);
-    Vector2D? GetNodeSize(Node node);
-    ConnectionKind GetNodeStyle(Node node);
+    Vector2D? GetConnectionlineInpointWhenConnectingToParent(Node node);
+    Vector2D? GetConnectionlineOutpointWhenConnectingToChild(Node node);
+    ConnectionKind GetConnectionKindToChild(Node node);
     /// <summary>
     /// Scale and address placement are nullable and may both be passed as null.
     /// </summary>

@@ -24,19 +24,19 @@ public sealed class GraphicsNodeElement<TNode> : NodeElement<TNode> where TNode 
 		renderer.Render(graphics, color, mode, isMainSelection, rotation, adresPlaatsing, GraphicsRenderers.ToRendererOptions(options), DIContainer.Instance.Get<IDrawingResources>());
 	}
 
-	public override Vector2D? GetNodePosition(Node forNode)
+	public override Vector2D? GetConnectionlineInpointWhenConnectingToParent(Node forNode)
 	{
 		using var renderer = GraphicsRendererRegistry.Instance.GetRenderer(GetNode());
 		return renderer.GetConnectionlineInpointWhenConnectingToParent(forNode);
 	}
 
-	public override Vector2D? GetNodeSize(Node forNode)
+	public override Vector2D? GetConnectionlineOutpointWhenConnectingToChild(Node forNode)
 	{
 		using var renderer = GraphicsRendererRegistry.Instance.GetRenderer(GetNode());
 		return renderer.GetConnectionlineOutpointWhenConnectingToChild(forNode);
 	}
 
-	public override ConnectionKind GetNodeStyle(Node forNode)
+	public override ConnectionKind GetConnectionKindToChild(Node forNode)
 	{
 		using var renderer = GraphicsRendererRegistry.Instance.GetRenderer(GetNode());
 		return renderer.GetConnectionModeToChild(forNode);

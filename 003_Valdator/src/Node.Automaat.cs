@@ -55,7 +55,7 @@ internal sealed class StekkerRenderer : NodeElement<Stekker>
         context.FillRectangle(brush, -GetNode().Width / 2f, -0.75f, GetNode().Width, 1.5f);
     }
 
-    public override Vector2D? GetNodePosition(Node obstructingNode)
+    public override Vector2D? GetConnectionlineInpointWhenConnectingToParent(Node obstructingNode)
     {
         // A Contactdoos gets no position here; every other obstructing node is handled by the base
         // class.
@@ -63,6 +63,6 @@ internal sealed class StekkerRenderer : NodeElement<Stekker>
         {
             return null;
         }
-        return base.GetNodePosition(obstructingNode);
+        return base.GetConnectionlineInpointWhenConnectingToParent(obstructingNode);
     }
 }

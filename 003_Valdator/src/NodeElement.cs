@@ -141,7 +141,7 @@ public class NodeElement<TNode> : NodeLayout, INodeRenderer, IAvailabilityCheck,
 	/// <param name="forNode">
 	/// Requested node that current renderer processes
 	/// </param>
-	public virtual Vector2D? GetNodePosition(Node forNode)
+	public virtual Vector2D? GetConnectionlineInpointWhenConnectingToParent(Node forNode)
 	{
 		// Uses the attached node and ignores forNode; calling it while unattached dereferences
 		// null.
@@ -154,17 +154,16 @@ public class NodeElement<TNode> : NodeLayout, INodeRenderer, IAvailabilityCheck,
 	/// <param name="forNode">
 	/// Requested node that current renderer processes
 	/// </param>
-	public virtual Vector2D? GetNodeSize(Node forNode)
+	public virtual Vector2D? GetConnectionlineOutpointWhenConnectingToChild(Node forNode)
 	{
-		// Returns the position of the first out point, not a size; the node must have at least one
-		// out point.
+		// The node must have at least one out point.
 		return this.GetNode().OutPoints[0].Position;
 	}
 
 	/// <summary>
 	/// Gets the connection kind of the node.
 	/// </summary>
-	public virtual ConnectionKind GetNodeStyle(Node forNode)
+	public virtual ConnectionKind GetConnectionKindToChild(Node forNode)
 	{
 		return ConnectionKind.FollowGrid;
 	}

@@ -286,12 +286,12 @@ public sealed class NodeRenderer
                         // The renderer is looked up for each end, and the point on each side comes
                         // from the renderer of the opposite node. Lines are drawn only when both
                         // points exist.
-                        parentaansluitpunt = childRenderer.GetNodePosition(pa);
+                        parentaansluitpunt = childRenderer.GetConnectionlineInpointWhenConnectingToParent(pa);
                     }
                     using (var parentRenderer = RendererRegistry.GetInstance().GetNodeRenderer(pa))
                     {
-                        childaansluitpunt = parentRenderer.GetNodeSize(n);
-                        connectionType = parentRenderer.GetNodeStyle(n);
+                        childaansluitpunt = parentRenderer.GetConnectionlineOutpointWhenConnectingToChild(n);
+                        connectionType = parentRenderer.GetConnectionKindToChild(n);
                     }
 
                     if (parentaansluitpunt != null

@@ -62,11 +62,11 @@ internal sealed class NoteRenderer : NodeElement<Nota>
         d.DrawText(tekstVoorTekening, font, brush, drawArea, TextAlignment.Center);
     }
 
-    public override Vector2D? GetNodePosition(Node nieuweSatelliet)
+    public override Vector2D? GetConnectionlineInpointWhenConnectingToParent(Node nieuweSatelliet)
     {
         if (nieuweSatelliet is Leiding)
         {
-            return base.GetNodePosition(nieuweSatelliet);
+            return base.GetConnectionlineInpointWhenConnectingToParent(nieuweSatelliet);
         }
 
         return null;

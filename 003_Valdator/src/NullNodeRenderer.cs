@@ -15,7 +15,7 @@ internal sealed class NullNodeRenderer : NodeElement<Model.NullNode>
     /// <summary>
     /// Callers must handle null here, because this node has no location on the plan.
     /// </summary>
-    public override Vector2D? GetNodePosition(Model.Node node)
+    public override Vector2D? GetConnectionlineInpointWhenConnectingToParent(Model.Node node)
     {
         return null;
     }

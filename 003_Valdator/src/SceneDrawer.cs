@@ -79,7 +79,7 @@ public sealed class SceneDrawer
 						ConnectionKind kind = ConnectionKind.FollowGrid;
 						using (INodeRenderer renderer = RendererRegistry.GetInstance().GetNodeRenderer(node))
 						{
-							kind = renderer.GetNodeStyle(selection.NodeTemplateToAdd);
+							kind = renderer.GetConnectionKindToChild(selection.NodeTemplateToAdd);
 						}
 						// Point nodes get one straight guide; line nodes get an elbow through
 						// where the insert and out directions cross.

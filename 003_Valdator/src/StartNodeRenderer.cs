@@ -22,9 +22,9 @@ internal sealed class StartNodeRenderer :
     }
 
     /// <summary>
-    /// Returns null, so a start node reports no size of its own.
+    /// Returns null, so a start node reports no out point of its own.
     /// </summary>
-    public override Vector2D? GetNodeSize(Node _)
+    public override Vector2D? GetConnectionlineOutpointWhenConnectingToChild(Node _)
     {
         return null;
     }

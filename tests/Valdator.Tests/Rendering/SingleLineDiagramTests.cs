@@ -101,13 +101,13 @@ public class SingleLineDiagramTests
 
         using (var parentRenderer = RendererRegistry.GetInstance().GetNodeRenderer(switchNode))
         {
-            Assert.Equal(switchNode.OutPoints[0].Position, parentRenderer.GetNodeSize(socket));
+            Assert.Equal(switchNode.OutPoints[0].Position, parentRenderer.GetConnectionlineOutpointWhenConnectingToChild(socket));
         }
         using (var childRenderer = RendererRegistry.GetInstance().GetNodeRenderer(socket))
         {
             // Contactdoos has no renderer of the drawing context; its renderer on IGraphics
             // answers for it.
-            Assert.Equal(socket.InPoint.Position, childRenderer.GetNodePosition(switchNode));
+            Assert.Equal(socket.InPoint.Position, childRenderer.GetConnectionlineInpointWhenConnectingToParent(switchNode));
         }
     }
 
