@@ -481,8 +481,6 @@ namespace Valdator.Ixdevik.Model
 
             RasterImage2 bitmap = this.BitmapSelection;
             float cropWidth, cropHeight;
-            // Rows are taken as the width and columns as the height here, the opposite of how
-            // FixedProportions reads them.
             if (bitmap != null && bitmap.GetWidth() > 0 && bitmap.GetHeight() > 0)
             {
                 cropWidth = bitmap.GetWidth();

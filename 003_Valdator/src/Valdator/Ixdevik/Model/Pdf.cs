@@ -302,8 +302,8 @@ namespace Valdator.Ixdevik.Model {
                 return;
             }
 
-            // Converts bitmap pixels to page units. The row count divides the native width and the
-            // column count divides the native height, and GetSelectionAreaInBitmapFullSpace
+            // Converts bitmap pixels to page units. The bitmap width divides the native width and the
+            // bitmap height divides the native height, and GetSelectionAreaInBitmapFullSpace
             // inverts exactly this pairing.
             double scaleX = m_svgNativeWidth / BitmapFull.GetWidth();
             double scaleY = m_svgNativeHeight / BitmapFull.GetHeight();
