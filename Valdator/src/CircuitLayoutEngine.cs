@@ -54,7 +54,7 @@ public sealed partial class CircuitLayoutEngine : INodeIterator, INodeLayouter
     /// <summary>
     /// Geeft de x-posities terug waar de tekening gesplitst kan worden zonder een node te doorsnijden.
     /// </summary>
-    public IEnumerable<float> IterateNodeValues(Node node, IDrawingContext context, bool flag)
+    public IEnumerable<float> GetPossiblePageBreaks(Node node, IDrawingContext context, bool printer)
     {
         // A split position must miss every satellite and every rendered node area widened by 2 on
         // both sides; positions are tried in steps of 2 from the left edge.
@@ -93,7 +93,7 @@ public sealed partial class CircuitLayoutEngine : INodeIterator, INodeLayouter
                     break;
                 }
 
-                Rectangle2D area = GetRenderedArea(current, context, flag);
+                Rectangle2D area = GetRenderedArea(current, context, printer);
                 if (area.Left - 2f < position && area.Right + 2f > position)
                 {
                     blocked = true;
@@ -115,7 +115,7 @@ public sealed partial class CircuitLayoutEngine : INodeIterator, INodeLayouter
     /// <summary>
     /// Geeft een pagina-indeling terug voor elke node die op een nieuwe pagina begint.
     /// </summary>
-    public IEnumerable<LayoutEntry> IterateNodeItems(Node node, IDrawingContext context, bool flag)
+    public IEnumerable<LayoutEntry> GetManualPageBreakSections(Node node, IDrawingContext context, bool printer)
     {
         if (node == null)
         {
@@ -131,7 +131,7 @@ public sealed partial class CircuitLayoutEngine : INodeIterator, INodeLayouter
                 continue;
             }
 
-            Rectangle2D area = GetRenderedArea(current, context, flag);
+            Rectangle2D area = GetRenderedArea(current, context, printer);
             LayoutEntry entry = new LayoutEntry();
             entry.SetSpacing(area.Left - 2f);
             entry.SetAnchorNode(current);

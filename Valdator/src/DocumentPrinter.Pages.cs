@@ -43,7 +43,7 @@ public sealed partial class DocumentPrinter
         TrapRenderer renderer = new TrapRenderer();
         // A first pass on a small bitmap brings the page's content bounds up to date.
         using (RasterImage2 probe = m_BrushFactory.CreateBitmapSized(100, 100))
-        using (Canvas2 probeCanvas = m_BrushFactory.ReadMatrix(probe))
+        using (Canvas2 probeCanvas = m_BrushFactory.CreateCanvasForBitmap(probe))
         {
             renderer.RenderGrondplan(probeCanvas, 0.1f, page.GrondplanElementen, page.GrondplanNodes, doc.RootNodes, page.IterateDesignablesOnPage, page.SymbolenBeletteren, page.SymbolenNummeren, true, new RenderOptions(), m_Palette);
         }

@@ -83,7 +83,7 @@ public sealed partial class DocumentPrinter
             float pdfWidth = m_printsettings.Size.Width;
             float pdfHeight = m_printsettings.Size.Height;
             using (MemoryStream stream = new MemoryStream())
-            using (Canvas2 primitive = m_BrushFactory.ReadSizedDrawing(stream, pdfWidth, pdfHeight))
+            using (Canvas2 primitive = m_BrushFactory.CreateSvgCanvas(stream, pdfWidth, pdfHeight))
             {
                 DrawGrondplanPdfpage(primitive, doc, footageSection, page);
                 primitive.Dispose();
@@ -118,7 +118,7 @@ public sealed partial class DocumentPrinter
             float pdfWidth = m_printsettings.Size.Width;
             float pdfHeight = m_printsettings.Size.Height;
             using (MemoryStream stream = new MemoryStream())
-            using (Canvas2 primitive = m_BrushFactory.ReadSizedDrawing(stream, pdfWidth, pdfHeight))
+            using (Canvas2 primitive = m_BrushFactory.CreateSvgCanvas(stream, pdfWidth, pdfHeight))
             {
                 DrawEendraadschemaPdfpage(primitive, doc, eendraadschemaRect, footageSection, breaks, vertI, fScale);
                 primitive.Dispose();
@@ -367,7 +367,7 @@ public sealed partial class DocumentPrinter
 
         // A 1 by 1 canvas is only used to measure text for layout; its stream is discarded.
         using (MemoryStream stream = new MemoryStream())
-        using (Canvas2 measureCanvas = m_BrushFactory.ReadSizedDrawing(stream, 1f, 1f))
+        using (Canvas2 measureCanvas = m_BrushFactory.CreateSvgCanvas(stream, 1f, 1f))
         {
             List<PageSpan> breaks;
             float fScale;
@@ -419,7 +419,7 @@ public sealed partial class DocumentPrinter
             float pdfWidth = m_printsettings.Size.Width;
             float pdfHeight = m_printsettings.Size.Height;
             using (MemoryStream stream = new MemoryStream())
-            using (Canvas2 primitive = m_BrushFactory.ReadSizedDrawing(stream, pdfWidth, pdfHeight))
+            using (Canvas2 primitive = m_BrushFactory.CreateSvgCanvas(stream, pdfWidth, pdfHeight))
             {
                 DrawListKringPdfPage(primitive, doc, footageSection, knoop, curPageIndex);
                 primitive.Dispose();
@@ -448,7 +448,7 @@ public sealed partial class DocumentPrinter
             float pdfWidth = m_printsettings.Size.Width;
             float pdfHeight = m_printsettings.Size.Height;
             using (MemoryStream stream = new MemoryStream())
-            using (Canvas2 primitive = m_BrushFactory.ReadSizedDrawing(stream, pdfWidth, pdfHeight))
+            using (Canvas2 primitive = m_BrushFactory.CreateSvgCanvas(stream, pdfWidth, pdfHeight))
             {
                 DrawMateriaalLijstPdfPage(primitive, doc, footageSection, knoop, curPageIndex);
                 primitive.Dispose();
@@ -492,7 +492,7 @@ public sealed partial class DocumentPrinter
         float fScale = NativeGeometry.GetRenderingScale(maxHeight, bounds.Top, bounds.Height);
 
         List<float> forcedBreaks = new List<float>();
-        IEnumerable<LayoutEntry> entries = layout.IterateNodeItems(doc.RootNodes[0], context, true);
+        IEnumerable<LayoutEntry> entries = layout.GetManualPageBreakSections(doc.RootNodes[0], context, true);
         if (entries != null)
         {
             foreach (LayoutEntry entry in entries)
@@ -517,7 +517,7 @@ public sealed partial class DocumentPrinter
         // clipped at the page edge; the final span always ends at bounds.Right.
         float start = bounds.Left - 2f * fScale;
         float candidate = bounds.Left;
-        foreach (float position in layout.IterateNodeValues(doc.RootNodes[0], context, true))
+        foreach (float position in layout.GetPossiblePageBreaks(doc.RootNodes[0], context, true))
         {
             // Forced breaks that lie before the current node position are emitted first, in
             // ascending order, so a forced break always closes a page even when the content would
@@ -563,7 +563,7 @@ public sealed partial class DocumentPrinter
         Rectangle2D bounds = AppUtilities.GetSubtreeBounds(doc.RootNodes[0], doc.NaamKringOpEendraadschema ? 25f : 0f);
 
         List<float> breaks = new List<float>();
-        IEnumerable<LayoutEntry> entries = layout.IterateNodeItems(doc.RootNodes[0], context, true);
+        IEnumerable<LayoutEntry> entries = layout.GetManualPageBreakSections(doc.RootNodes[0], context, true);
         if (entries != null)
         {
             foreach (LayoutEntry entry in entries)

@@ -11,13 +11,13 @@ public abstract class DrawableBase : IDisposable
 {
     private IDrawingSurface Surface => (IDrawingSurface)this;
 
-    public RasterImage2 Render(Color? color) => Surface.CreateSurfaceBrush(color);
+    public RasterImage2 Render(Color? color) => Surface.GetFullBitmap(color);
 
-    public RasterImage2 Render(Rectangle2D area, Size2D size, Color? color) => Surface.CreateSurfacePen(area, size, color);
+    public RasterImage2 Render(Rectangle2D area, Size2D size, Color? color) => Surface.GetPartialBitmap(area, size, color);
 
-    public Rectangle2D ModelToFrame(Rectangle2D area) => Surface.InflateArea(area);
+    public Rectangle2D ModelToFrame(Rectangle2D area) => Surface.ConvertModelToBitmapSpace(area);
 
-    public Rectangle2D FrameToModel(Rectangle2D area) => Surface.ClipArea(area);
+    public Rectangle2D FrameToModel(Rectangle2D area) => Surface.ConvertBitmapToModelSpace(area);
 
     public abstract void ClearSurface();
 

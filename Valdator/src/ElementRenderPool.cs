@@ -11,7 +11,7 @@ public sealed class ElementRenderPool<T0> : INodeEditorFactory where T0 : Grondp
 {
     Func<ElementHolder<T0>> renderTypeFunc;
     List<ElementHolder<T0>> objectRenderTypes = new List<ElementHolder<T0>>();
-    public Type GetNodeType() => typeof(T0);
+    public Type GetElementType() => typeof(T0);
     public void RegisterRenderType<RenderType>() where RenderType : ElementHolder<T0>, new()
     {
         lock (objectRenderTypes)
@@ -30,7 +30,7 @@ public sealed class ElementRenderPool<T0> : INodeEditorFactory where T0 : Grondp
             objectRenderTypes.Add(renderType);
         }
     }
-    public IRenderSession CreateElementEditor(GrondplanElement node)
+    public IRenderSession GetRenderer(GrondplanElement node)
     {
         lock (objectRenderTypes)
         {
@@ -68,7 +68,7 @@ public sealed class ElementRenderPool<T0> : INodeEditorFactory where T0 : Grondp
     {
         lock (objectRenderTypes)
         {
-            // At least one renderer always stays in the pool, so CreateElementEditor never sees an
+            // At least one renderer always stays in the pool, so GetRenderer never sees an
             // empty pool after registration.
             if (objectRenderTypes.Count <= 1)
             {

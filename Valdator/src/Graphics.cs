@@ -13,16 +13,16 @@ using Valdator.Ixdevik.Model;
 public interface IBrushFactory
 {
     StrokeStyle CreatePen(Color color, float width);
-    StrokeStyle CreateBrush(Color color, float width);
-    StrokeStyle CreateOutline(Color color, float width);
-    StrokeStyle CreateHighlight(Color color, float width);
-    StrokeStyle CreateShadow(Color color, float width);
-    StrokeStyle CreateStroke(Color color, float width);
-    StrokeStyle CreateTint(Color color, float width);
+    StrokeStyle CreatePenDashed(Color color, float width);
+    StrokeStyle CreatePenRoundRound(Color color, float width);
+    StrokeStyle CreatePenRoundFlat(Color color, float width);
+    StrokeStyle CreatePenFlatFlat(Color color, float width);
+    StrokeStyle CreatePenRoundRoundDotted(Color color, float width);
+    StrokeStyle CreatePenInset(Color color, float width);
     BrushHandle CreateBrushHandle(Color color);
     TextFont CreateFontFromName(string name, float size);
     TextFont CreateFontBold(string name, float size);
-    TextFont CreateFontVariant(string name, float size);
+    TextFont CreateFontItalic(string name, float size);
     /// <summary>
     /// Each bitmap member returns a RasterImage2. The crop, scale and tint members take an existing
     /// image and also return one.
@@ -44,13 +44,13 @@ public interface IBrushFactory
     /// </summary>
     RasterImage2 ScaleBitmap(RasterImage2 image, int size);
     RasterImage2 TintBitmap(RasterImage2 image, Color color);
-    IPathContainer CreateCanvas();
-    Canvas2 ReadMatrix(IMatrix matrix);
-    Canvas2 ReadSizedDrawing(Stream stream, float width, float height);
+    IPathContainer CreatePath();
+    Canvas2 CreateCanvasForBitmap(IMatrix matrix);
+    Canvas2 CreateSvgCanvas(Stream stream, float width, float height);
     /// <summary>
-    /// Measures against a drawing context and returns one float. No string is passed in.
+    /// The DPI scale for drawing on the context, as one float; the Skia factory always gives 1.
     /// </summary>
-    float MeasureText(IDrawingContext context);
+    float GetDpiScale(IDrawingContext context);
 }
 
 /// <summary>
@@ -59,30 +59,30 @@ public interface IBrushFactory
 /// </summary>
 public interface IByteTransformer
 {
-    byte[] ReadAllBytes(Stream stream);
+    byte[] ConvertToPathedSvg(Stream stream);
     byte[] RecolorBytes(byte[] data, Color color);
 }
 
 /// <summary>
-/// Progress is a double. Listeners are added and removed through paired methods, so each added
+/// The panel width is a double. Listeners are added and removed through paired methods, so each added
 /// handler needs its matching removal.
 /// </summary>
 public interface IAnimationSource
 {
-    double GetProgress();
-    void SetProgress(double progress);
-    void AddProgressListener(EventHandler handler);
-    void RemoveProgressListener(EventHandler handler);
+    double GetPanelWidth();
+    void SetPanelWidth(double width);
+    void AddPanelWidthListener(EventHandler handler);
+    void RemovePanelWidthListener(EventHandler handler);
 }
 
 public interface INodeIterator
 {
     /// <summary>
-    /// With includeChildren set to true the iteration also covers the node's children. The same
-    /// flag appears on IterateNodeValues.
+    /// With printer set to true the node labels are measured with the print fonts. The same
+    /// flag appears on GetPossiblePageBreaks.
     /// </summary>
-    IEnumerable<LayoutEntry> IterateNodeItems(Node node, IDrawingContext context, bool includeChildren);
-    IEnumerable<float> IterateNodeValues(Node node, IDrawingContext context, bool includeChildren);
+    IEnumerable<LayoutEntry> GetManualPageBreakSections(Node node, IDrawingContext context, bool printer);
+    IEnumerable<float> GetPossiblePageBreaks(Node node, IDrawingContext context, bool printer);
 }
 
 /// <summary>
@@ -112,26 +112,26 @@ public interface IBoxGeometry
 }
 
 /// <summary>
-/// Pairs a node Type with a factory for element editors, so a registry can choose the factory by
-/// comparing GetNodeType.
+/// Pairs an element Type with a pool of element renderers, so a registry can choose the pool by
+/// comparing GetElementType.
 /// </summary>
 public interface INodeEditorFactory
 {
-    Type GetNodeType();
-    IRenderSession CreateElementEditor(GrondplanElement element);
+    Type GetElementType();
+    IRenderSession GetRenderer(GrondplanElement element);
 }
 
 public interface IDrawingSurface
 {
-    void DrawText(string text);
-    void DrawImageStream(Stream stream);
+    void InitWithDocument(string text);
+    void InitWithStream(Stream stream);
     void ClearSurface();
-    Rectangle2D InflateArea(Rectangle2D area);
-    Rectangle2D ClipArea(Rectangle2D area);
-    void DrawSizedBox(IDrawingContext context, Rectangle2D area, Size2D size, Color? color);
-    void DrawBoxBetween(IDrawingContext context, Rectangle2D area, Rectangle2D target, Color? color);
-    RasterImage2 CreateSurfaceBrush(Color? color);
-    RasterImage2 CreateSurfacePen(Rectangle2D area, Size2D size, Color? color);
+    Rectangle2D ConvertModelToBitmapSpace(Rectangle2D area);
+    Rectangle2D ConvertBitmapToModelSpace(Rectangle2D area);
+    void Render(IDrawingContext context, Rectangle2D area, Size2D size, Color? color);
+    void Render(IDrawingContext context, Rectangle2D area, Rectangle2D target, Color? color);
+    RasterImage2 GetFullBitmap(Color? color);
+    RasterImage2 GetPartialBitmap(Rectangle2D area, Size2D size, Color? color);
 }
 
 public interface IStyleProvider
@@ -155,12 +155,12 @@ public interface IMatrix : ICloneable, IImage
 }
 
 /// <summary>
-/// Pairs an adapter Type with a factory that creates an INodeRenderer for a node.
+/// Pairs a node Type with a pool that hands out an INodeRenderer for a node.
 /// </summary>
 public interface INodeAdapterFactory
 {
-    Type GetAdapterType();
-    INodeRenderer CreateAdapter(Node node);
+    Type GetNodeType();
+    INodeRenderer GetRenderer(Node node);
 }
 
 public interface IDesignableAdapterFactory

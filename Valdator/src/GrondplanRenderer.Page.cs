@@ -41,7 +41,7 @@ public sealed partial class TrapRenderer
 
         // The page is drawn once into a small bitmap so that its content bounds are up to date.
         using (RasterImage2 probe = factory.CreateBitmapSized(100, 100))
-        using (Canvas2 probeCanvas = factory.ReadMatrix(probe))
+        using (Canvas2 probeCanvas = factory.CreateCanvasForBitmap(probe))
         {
             RenderGrondplan(probeCanvas, 0.1f, page.GrondplanElementen, page.GrondplanNodes, document.RootNodes, page.IterateDesignablesOnPage, page.SymbolenBeletteren, page.SymbolenNummeren, false, new RenderOptions(), palette);
         }
@@ -76,7 +76,7 @@ public sealed partial class TrapRenderer
             bitmap = factory.CreateBitmapSized((int)(required.Width * scale), (int)(required.Height * scale));
         }
 
-        using (Canvas2 canvas = factory.ReadMatrix(bitmap))
+        using (Canvas2 canvas = factory.CreateCanvasForBitmap(bitmap))
         {
             if (background.HasValue)
             {

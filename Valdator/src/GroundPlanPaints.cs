@@ -76,7 +76,7 @@ public sealed class GroundPlanPaints(IBrushFactory brushFactory)
 
     public StrokeStyle DarkNavyStroke()
     {
-        // Made with CreateOutline rather than CreatePen, unlike the other strokes.
-        return brushFactory.CreateOutline(darkNavyColor, 2 * UndoEngineProvider.GetScaleY());
+        // Made with CreatePenRoundRound rather than CreatePen, unlike the other strokes.
+        return brushFactory.CreatePenRoundRound(darkNavyColor, 2 * UndoEngineProvider.GetScaleY());
     }
 }

@@ -102,7 +102,7 @@ internal sealed class PageImageExporter
                     // A throwaway render on a 100×100 bitmap at scale 0.1 runs before
                     // ContentBoundingBoxWorld is read below. Keep that order.
                     using (RasterImage2 warmupBitmap = graphicsFactory.CreateBitmapSized(100, 100))
-                    using (Canvas2 warmupCanvas = graphicsFactory.ReadMatrix(warmupBitmap))
+                    using (Canvas2 warmupCanvas = graphicsFactory.CreateCanvasForBitmap(warmupBitmap))
                     {
                         renderer.RenderGrondplan(warmupCanvas, 0.1f, grondplanPage.GrondplanElementen, grondplanPage.GrondplanNodes, document.RootNodes, grondplanPage.IterateDesignablesOnPage, grondplanPage.SymbolenBeletteren, grondplanPage.SymbolenNummeren, renderAsToggled: true, options, palette);
                     }
@@ -118,7 +118,7 @@ internal sealed class PageImageExporter
                     using RasterImage2 pageBitmap = graphicsFactory.CreateBitmapSized(width, height);
                     float offsetX = 0f;
                     float offsetY = 0f;
-                    using (Canvas2 canvas = graphicsFactory.ReadMatrix(pageBitmap))
+                    using (Canvas2 canvas = graphicsFactory.CreateCanvasForBitmap(pageBitmap))
                     {
                         GraphicsState state = canvas.SaveState();
                         if (contentBoundingBoxWorld != null)

@@ -23,7 +23,7 @@ public sealed partial class NodeTreeBuilder
                 const float scale = 3.5f;
                 var area = node.WorldArea;
                 RasterImage2 bitmap = owner.brushFactory.CreateBitmapSized((int)(area.Width * scale + 0.5f) + 8, (int)(area.Height * scale + 0.5f) + 8);
-                using (Canvas2 canvas = owner.brushFactory.ReadMatrix(bitmap))
+                using (Canvas2 canvas = owner.brushFactory.CreateCanvasForBitmap(bitmap))
                 {
                     canvas.Clear(Color.Transparent);
                     canvas.Translate(bitmap.GetWidth() / 2, bitmap.GetHeight() / 2);

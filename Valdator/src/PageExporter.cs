@@ -76,7 +76,7 @@ internal sealed class PageExporter
 		foreach (var page in doc.Grondplan.Pages)
 		{
 			using var bitmap = this._bitmapFactory.CreateBitmapSized(100, 100);
-			using var canvas = this._bitmapFactory.ReadMatrix(bitmap);
+			using var canvas = this._bitmapFactory.CreateCanvasForBitmap(bitmap);
 			gpManager.RenderGrondplan(
 				canvas,
 				0.1f,
@@ -161,7 +161,7 @@ internal sealed class PageExporter
 				if (w <= config.MaxPixelsW && h <= config.MaxPixelsH && 1L * w * h < config.MaxPixelsTotal)
 				{
 					using var bitmapFinal = this._bitmapFactory.CreateBitmapSized(w, h);
-					using (var canvasFinal = this._bitmapFactory.ReadMatrix(bitmapFinal))
+					using (var canvasFinal = this._bitmapFactory.CreateCanvasForBitmap(bitmapFinal))
 					{
 						this.DrawBorderlineNhcGrondplan(
 							options,

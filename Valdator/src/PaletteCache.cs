@@ -66,14 +66,14 @@ public sealed class PaletteCache : IRenderPalette
     private static Dictionary<Valdator.Drawing.Color, Brush2> cache_TextPens = new Dictionary<Valdator.Drawing.Color, Brush2>();
 
     /// <summary>
-    /// With the hover effect off, the factor is fixed at 0.96. Otherwise the factory measures it
-    /// from the drawing context.
+    /// With the hover effect off, the factor is fixed at 0.96. Otherwise it is the factory's DPI
+    /// scale for the drawing context.
     /// </summary>
     private float SchaalOpdracht(IDrawingContext d, bool geenHoverEffect)
     {
         if (geenHoverEffect) return 0.96f;
 
-        float schaalOpdrachtToepassen = resources.MeasureText(d);
+        float schaalOpdrachtToepassen = resources.GetDpiScale(d);
 
         return schaalOpdrachtToepassen;
 
@@ -130,7 +130,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     private TextStyle GetLightTextStyle(IDrawingContext d, bool geenHoverEffect, float benodigdeDikte)
     {
-        Func<string, float, TextStyle> maakFont = resources.CreateFontVariant;
+        Func<string, float, TextStyle> maakFont = resources.CreateFontItalic;
         return GetCachedFont(lightFontCache, d, IRenderPalette.TextStyleOne, benodigdeDikte, geenHoverEffect, maakFont);
     }
 
@@ -214,7 +214,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     private IStyleProvider OutlinePen(Valdator.Drawing.Color k, float dikte)
     {
-        Func<Valdator.Drawing.Color, float, IStyleProvider> maakPen = resources.CreateOutline;
+        Func<Valdator.Drawing.Color, float, IStyleProvider> maakPen = resources.CreatePenRoundRound;
         return GetCachedPen(outlinePenCache, k, dikte, maakPen);
     }
     /// <summary>
@@ -223,17 +223,17 @@ public sealed class PaletteCache : IRenderPalette
     /// </summary>
     private IStyleProvider AltOutlinePen(Valdator.Drawing.Color k, float dikte)
     {
-        Func<Valdator.Drawing.Color, float, IStyleProvider> maakPen = resources.CreateOutline;
+        Func<Valdator.Drawing.Color, float, IStyleProvider> maakPen = resources.CreatePenRoundRound;
         return GetCachedPen(altOutlinePenCache, k, dikte, maakPen);
     }
     private IStyleProvider HighlightPen(Valdator.Drawing.Color k, float dikte)
     {
-        Func<Valdator.Drawing.Color, float, IStyleProvider> maakPen = resources.CreateHighlight;
+        Func<Valdator.Drawing.Color, float, IStyleProvider> maakPen = resources.CreatePenRoundFlat;
         return GetCachedPen(highlightPenCache, k, dikte, maakPen);
     }
     private IStyleProvider ShadowPen(Valdator.Drawing.Color k, float dikte)
     {
-        Func<Valdator.Drawing.Color, float, IStyleProvider> maakPen = resources.CreateShadow;
+        Func<Valdator.Drawing.Color, float, IStyleProvider> maakPen = resources.CreatePenFlatFlat;
         return GetCachedPen(shadowPenCache, k, dikte, maakPen);
     }
 
@@ -256,7 +256,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     public StrokeStyle BrushWithOpacity(Valdator.Drawing.Color k, float schaal)
     {
-        return resources.CreateBrush(k, 0.25f / schaal);
+        return resources.CreatePenDashed(k, 0.25f / schaal);
     }
     public StrokeStyle LightBrush(Valdator.Drawing.Color k)
     {
@@ -264,7 +264,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     public StrokeStyle DarkBrush(Valdator.Drawing.Color k)
     {
-        return resources.CreateBrush(k, 0.25f);
+        return resources.CreatePenDashed(k, 0.25f);
     }
     public IStyleProvider FillPaint(Valdator.Drawing.Color k)
     {
@@ -276,7 +276,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     public StrokeStyle MutedBrush(Valdator.Drawing.Color k)
     {
-        return resources.CreateBrush(k, 0.35f);
+        return resources.CreatePenDashed(k, 0.35f);
     }
     public IStyleProvider OutlinePaint(Valdator.Drawing.Color k)
     {
@@ -288,7 +288,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     public StrokeStyle FadedBrush(Valdator.Drawing.Color k, float schaal)
     {
-        return resources.CreateBrush(k, 1.5f / schaal);
+        return resources.CreatePenDashed(k, 1.5f / schaal);
     }
     public IStyleProvider ThinPaint(Valdator.Drawing.Color k)
     {
@@ -296,7 +296,7 @@ public sealed class PaletteCache : IRenderPalette
     }
     public StrokeStyle BrushForWidth(float schaal)
     {
-        return resources.CreateBrush(IRenderPalette.FillBase, 2f / schaal);
+        return resources.CreatePenDashed(IRenderPalette.FillBase, 2f / schaal);
     }
     public StrokeStyle BrushForSize(float schaal)
     {
@@ -320,15 +320,15 @@ public sealed class PaletteCache : IRenderPalette
     {
         // The width follows the inverse of the scale: schaal 4 gives 0.25. Each call creates a
         // new pen.
-        return resources.CreateOutline(IRenderPalette.ShadowStroke, 1f / schaal);
+        return resources.CreatePenRoundRound(IRenderPalette.ShadowStroke, 1f / schaal);
     }
     public IStyleProvider PaintForSize(float schaal)
     {
-        return resources.CreateOutline(IRenderPalette.ShadowStroke, 2f / schaal);
+        return resources.CreatePenRoundRound(IRenderPalette.ShadowStroke, 2f / schaal);
     }
     public IStyleProvider PaintForLevel(float schaal)
     {
-        return resources.CreateOutline(IRenderPalette.ShadowStroke, 4f / schaal);
+        return resources.CreatePenRoundRound(IRenderPalette.ShadowStroke, 4f / schaal);
     }
     public BrushHandle BaseOutline()
     {
@@ -391,12 +391,12 @@ public sealed class PaletteCache : IRenderPalette
     public StrokeStyle BrushForSegment(Valdator.Drawing.Color k, TwoPointGrondplanElement den, float schaal)
     {
         float sqsDkt = 1.5f / schaal;
-        return resources.CreateStroke(k, sqsDkt);
+        return resources.CreatePenRoundRoundDotted(k, sqsDkt);
     }
     public IStyleProvider PaintForSegmentWidth(Valdator.Drawing.Color k, TwoPointGrondplanElement den, float schaal)
     {
         float sqsDkt = 2f / schaal;
-        return resources.CreateOutline(k, sqsDkt);
+        return resources.CreatePenRoundRound(k, sqsDkt);
     }
     public BrushHandle OutlineForSegment(Valdator.Drawing.Color k, TwoPointGrondplanElement den)
     {
@@ -416,7 +416,7 @@ public sealed class PaletteCache : IRenderPalette
             schaal = 1f;
         }
         float dikte = 0.25f / schaal;
-        return resources.CreateOutline(k, dikte);
+        return resources.CreatePenRoundRound(k, dikte);
     }
     public IStyleProvider PaintForEdge(Valdator.Drawing.Color k, TwoPointGrondplanElement den)
     {
@@ -478,7 +478,7 @@ public sealed class PaletteCache : IRenderPalette
     /// </summary>
     public StrokeStyle BrushForRadius(float schaal)
     {
-        return resources.CreateTint(IRenderPalette.WarmAccent, 0.7f / schaal);
+        return resources.CreatePenInset(IRenderPalette.WarmAccent, 0.7f / schaal);
     }
     public StrokeStyle EmptyBrush()
     {

@@ -73,7 +73,7 @@ public sealed class PlatformGraphicsFactory : IBrushFactory
         });
     }
 
-    public TextFont CreateFontVariant(string name, float size)
+    public TextFont CreateFontItalic(string name, float size)
     {
         return SkiaInterop.WrapFontOwned(new SKFont
         {
@@ -97,7 +97,7 @@ public sealed class PlatformGraphicsFactory : IBrushFactory
     /// <summary>
     /// This differs from CreatePen only in its dash pattern, which scales with the stroke width.
     /// </summary>
-    public StrokeStyle CreateBrush(Color color, float width)
+    public StrokeStyle CreatePenDashed(Color color, float width)
     {
         SKPaint paint = new()
         {
@@ -110,7 +110,7 @@ public sealed class PlatformGraphicsFactory : IBrushFactory
         return SkiaInterop.ToStyleAdapterOwned(paint, color);
     }
 
-    public StrokeStyle CreateShadow(Color color, float width)
+    public StrokeStyle CreatePenFlatFlat(Color color, float width)
     {
         PaintWrapper pen = SkiaInterop.ToStyleAdapterOwned(new SKPaint
         {
@@ -127,7 +127,7 @@ public sealed class PlatformGraphicsFactory : IBrushFactory
         return pen;
     }
 
-    public StrokeStyle CreateTint(Color color, float width)
+    public StrokeStyle CreatePenInset(Color color, float width)
     {
         PaintWrapper pen = SkiaInterop.ToStyleAdapterOwned(new SKPaint
         {
@@ -136,12 +136,12 @@ public sealed class PlatformGraphicsFactory : IBrushFactory
             Style = SKPaintStyle.Stroke,
             IsAntialias = true
         }, color);
-        // Only the marked flag sets a tint apart from a plain pen.
+        // Only the marked flag sets an inset pen apart from a plain pen.
         pen.SetMarked(true);
         return pen;
     }
 
-    public StrokeStyle CreateHighlight(Color color, float width)
+    public StrokeStyle CreatePenRoundFlat(Color color, float width)
     {
         PaintWrapper pen = SkiaInterop.ToStyleAdapterOwned(new SKPaint
         {
@@ -158,7 +158,7 @@ public sealed class PlatformGraphicsFactory : IBrushFactory
         return pen;
     }
 
-    public StrokeStyle CreateOutline(Color color, float width)
+    public StrokeStyle CreatePenRoundRound(Color color, float width)
     {
         PaintWrapper pen = SkiaInterop.ToStyleAdapterOwned(new SKPaint
         {
@@ -173,7 +173,7 @@ public sealed class PlatformGraphicsFactory : IBrushFactory
         return pen;
     }
 
-    public StrokeStyle CreateStroke(Color color, float width)
+    public StrokeStyle CreatePenRoundRoundDotted(Color color, float width)
     {
         PaintWrapper pen = SkiaInterop.ToStyleAdapterOwned(new SKPaint
         {
@@ -198,17 +198,17 @@ public sealed class PlatformGraphicsFactory : IBrushFactory
         }, color);
     }
 
-    public float MeasureText(IDrawingContext context)
+    public float GetDpiScale(IDrawingContext context)
     {
         return 1f;
     }
 
-    public Canvas2 ReadMatrix(IMatrix matrix)
+    public Canvas2 CreateCanvasForBitmap(IMatrix matrix)
     {
         return SkiaCanvasRenderer.ForBitmap(((IServiceLocator)matrix).GetService<SKBitmap>());
     }
 
-    public IPathContainer CreateCanvas()
+    public IPathContainer CreatePath()
     {
         return new PlatformPath();
     }
@@ -321,7 +321,7 @@ public sealed class PlatformGraphicsFactory : IBrushFactory
     /// </summary>
     private SKPathEffect CreateDotEffect(float width) => SKPathEffect.CreateDash([0f, 2f * width], 0f);
 
-    public Canvas2 ReadSizedDrawing(Stream stream, float width, float height)
+    public Canvas2 CreateSvgCanvas(Stream stream, float width, float height)
     {
         return SkiaInterop.WrapCanvas(SKSvgCanvas.Create(new SkiaSharp.SKRect(0f, 0f, width, height), stream));
     }

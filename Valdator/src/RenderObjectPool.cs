@@ -23,7 +23,7 @@ public sealed class RenderObjectPool<T> : INodeAdapterFactory where T : Node
         _pool = pool;
     }
 
-    public Type GetAdapterType() => typeof(T);
+    public Type GetNodeType() => typeof(T);
 
     /// <summary>
     /// Registers a type of renderer.
@@ -34,13 +34,13 @@ public sealed class RenderObjectPool<T> : INodeAdapterFactory where T : Node
         var factory = () => new RenderType();
         lock (_lock)
         {
-            // Replacing the factory under the lock keeps a concurrent CreateAdapter from seeing it
+            // Replacing the factory under the lock keeps a concurrent GetRenderer from seeing it
             // half set.
             _pool.SetFactory(factory);
         }
     }
 
-    public INodeRenderer CreateAdapter(Node node)
+    public INodeRenderer GetRenderer(Node node)
     {
         lock (_lock)
         {

@@ -202,7 +202,7 @@ public sealed class RendererRegistry
         Type nodeType = node.GetType();
         // Throws KeyNotFoundException for a node type with no registered renderer; no lookup by
         // base type is made.
-        return objectRenderTypes[nodeType].CreateAdapter(node);
+        return objectRenderTypes[nodeType].GetRenderer(node);
     }
 
     /// <summary>
@@ -213,7 +213,7 @@ public sealed class RendererRegistry
     {
         Type type = grondplanelement.GetType();
         // Like GetNodeRenderer, only the exact runtime type is looked up.
-        return grondplanelementRenderTypes[type].CreateElementEditor(grondplanelement);
+        return grondplanelementRenderTypes[type].GetRenderer(grondplanelement);
     }
 
     INodeAdapterFactory CreateObjectRenderType(Type a, Type b)

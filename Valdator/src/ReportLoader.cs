@@ -11,14 +11,14 @@ public sealed class ReportLoader : IModelFactory
     public DrawableBase Load(string text)
     {
         SvgImage image = new SvgImage();
-        image.DrawText(text);
+        image.InitWithDocument(text);
         return image;
     }
 
     public DrawableBase Load(Stream stream)
     {
         SvgImage image = new SvgImage();
-        image.DrawImageStream(stream);
+        image.InitWithStream(stream);
         return image;
     }
 }

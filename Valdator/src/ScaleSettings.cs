@@ -3,55 +3,55 @@ using System.Threading;
 
 public sealed class ScaleSettings : IAnimationSource
 {
-	private EventHandler progressChanged;
+	private EventHandler widthChanged;
 
 	/// <summary>
 	/// Starts at 370 until it is first set.
 	/// </summary>
-	private double progress = 370d;
+	private double width = 370d;
 
-	public double GetProgress()
+	public double GetPanelWidth()
 	{
-		return progress;
+		return width;
 	}
 
-	public void SetProgress(double value)
+	public void SetPanelWidth(double value)
 	{
 		// Setting an equal value does nothing, so listeners hear only real changes.
-		if (progress.Equals(value))
+		if (width.Equals(value))
 		{
 			return;
 		}
-		progress = value;
-		progressChanged?.Invoke(this, EventArgs.Empty);
+		width = value;
+		widthChanged?.Invoke(this, EventArgs.Empty);
 	}
 
 	/// <summary>
 	/// The lock-free compare-and-swap loop retries until no other thread has replaced the delegate
 	/// in between.
 	/// </summary>
-	public void AddProgressListener(EventHandler value)
+	public void AddPanelWidthListener(EventHandler value)
 	{
-		EventHandler current = progressChanged;
+		EventHandler current = widthChanged;
 		EventHandler previous;
 		do
 		{
 			previous = current;
 			EventHandler combined = (EventHandler)Delegate.Combine(previous, value);
-			current = Interlocked.CompareExchange(ref progressChanged, combined, previous);
+			current = Interlocked.CompareExchange(ref widthChanged, combined, previous);
 		}
 		while (current != previous);
 	}
 
-	public void RemoveProgressListener(EventHandler value)
+	public void RemovePanelWidthListener(EventHandler value)
 	{
-		EventHandler current = progressChanged;
+		EventHandler current = widthChanged;
 		EventHandler previous;
 		do
 		{
 			previous = current;
 			EventHandler remaining = (EventHandler)Delegate.Remove(previous, value);
-			current = Interlocked.CompareExchange(ref progressChanged, remaining, previous);
+			current = Interlocked.CompareExchange(ref widthChanged, remaining, previous);
 		}
 		while (current != previous);
 	}

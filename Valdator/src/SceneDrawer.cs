@@ -34,7 +34,7 @@ public sealed class SceneDrawer
 			// first root is laid out.
 			if (selection.RootNodes != null && selection.RootNodes.Count > 0)
 			{
-				entries = layouter.IterateNodeItems(selection.RootNodes[0], context, false);
+				entries = layouter.GetManualPageBreakSections(selection.RootNodes[0], context, false);
 			}
 			if (entries != null)
 			{
@@ -137,7 +137,7 @@ public sealed class SceneDrawer
 			if (selection.Layouter is INodeIterator guideLayouter && selection.RootNodes != null && selection.RootNodes.Count > 0)
 			{
 				// Guides are drawn only when there is at least one root node; only the first root is used.
-				IEnumerable<float> guidePositions = guideLayouter.IterateNodeValues(selection.RootNodes[0], context, false);
+				IEnumerable<float> guidePositions = guideLayouter.GetPossiblePageBreaks(selection.RootNodes[0], context, false);
 				using (StrokeStyle guideLineStyle = palette.EmptyBrush())
 				{
 					foreach (float position in guidePositions)

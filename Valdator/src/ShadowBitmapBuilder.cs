@@ -86,7 +86,7 @@ public sealed class ShadowBitmapBuilder
             float factorH = 500 / (float)(result.GetHeight());
             float factor = Math.Min(factorW, factorH);
             SourceImage resultBitmap = _brushFactory.CreateBitmapSized((int)((result.GetWidth() * factor) + 0.5f), (int)((result.GetHeight() * factor) + 0.5f));
-            ((IDrawingContext)_brushFactory.ReadMatrix(resultBitmap)).DrawBitmap(result, 0, 0, resultBitmap.GetWidth(), resultBitmap.GetHeight());
+            ((IDrawingContext)_brushFactory.CreateCanvasForBitmap(resultBitmap)).DrawBitmap(result, 0, 0, resultBitmap.GetWidth(), resultBitmap.GetHeight());
             // The full-size intermediate bitmap is released once copied into the smaller one.
             result.Dispose();
             _result = resultBitmap;

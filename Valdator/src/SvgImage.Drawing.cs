@@ -5,7 +5,7 @@ using SkiaSharp;
 public sealed partial class SvgImage
 {
 	//Renders the unitSize part of the picture into a bitmap of the target's size and draws it at the target on the context.
-    public void DrawBoxBetween(IDrawingContext context, Rectangle2D unitSize, Rectangle2D target, Color? color = null)
+    public void Render(IDrawingContext context, Rectangle2D unitSize, Rectangle2D target, Color? color = null)
     {
         if (GetRenderer() is null)
             return;

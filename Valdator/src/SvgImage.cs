@@ -77,16 +77,16 @@ public sealed partial class SvgImage : DrawableBase, IDrawingSurface, IDisposabl
     #region Public Methods
     #region Load
     #region Load Picture Bytes
-	//Decodes a Base64 string into bytes, creates a temporary MemoryStream over the decoded bytes, and forwards the stream to DrawImageStream(Stream).
-    public void DrawText(string content)
+	//Decodes a Base64 string into bytes, creates a temporary MemoryStream over the decoded bytes, and forwards the stream to InitWithStream(Stream).
+    public void InitWithDocument(string content)
     {
-        // A second call is ignored once bytes exist, unlike DrawImageStream, which always replaces
+        // A second call is ignored once bytes exist, unlike InitWithStream, which always replaces
         // them.
         if (loadedBytes != null) return;//Don't load twice
         using var memoryStream = new MemoryStream(Convert.FromBase64String(content));
-        DrawImageStream(memoryStream);
+        InitWithStream(memoryStream);
     }
-    public void DrawImageStream(Stream stream)
+    public void InitWithStream(Stream stream)
     {
         // The cached renderer is dropped so the next GetRenderer parses the new bytes instead of
         // returning the old picture.
@@ -95,7 +95,7 @@ public sealed partial class SvgImage : DrawableBase, IDrawingSurface, IDisposabl
             renderer.Dispose();
             renderer = null;
         }//disposes old loadings
-        loadedBytes = transformer.ReadAllBytes(stream);//Load the bytes from the stream
+        loadedBytes = transformer.ConvertToPathedSvg(stream);//Load the bytes from the stream
     }
     #endregion
     #region Dispose
@@ -111,7 +111,7 @@ public sealed partial class SvgImage : DrawableBase, IDrawingSurface, IDisposabl
     #region Get Bounds
     #region Get Base Bounds
 	//Uses SVG cull rect, returns null if renderer unavailable or bounds are non-positive, and constructs a Rectangle2D from left/top/right/bottom. Time: O(1).
-    public Rectangle2D? InflateArea(Rectangle2D unitSize)
+    public Rectangle2D? ConvertModelToBitmapSpace(Rectangle2D unitSize)
     {
         // Returns null when nothing is loaded or the picture has an empty or negative cull rect;
         // otherwise the given rectangle is returned as is.
@@ -125,7 +125,7 @@ public sealed partial class SvgImage : DrawableBase, IDrawingSurface, IDisposabl
         return new Rectangle2D(x, y, x2 - x, y2 - y);
     }
     #endregion
-    public Rectangle2D? ClipArea(Rectangle2D unitSize)
+    public Rectangle2D? ConvertBitmapToModelSpace(Rectangle2D unitSize)
     {
         if (GetRenderer() is null || GetRenderer()!.Picture.CullRect.Width <= 0 || GetRenderer()!.Picture.CullRect.Height <= 0)
             return null;
@@ -140,11 +140,11 @@ public sealed partial class SvgImage : DrawableBase, IDrawingSurface, IDisposabl
     }
     #endregion
     #region Render To Stream
-	//Forwards to DrawBoxBetween with a target box of the given size at the origin.
-    public void DrawSizedBox(IDrawingContext context, Rectangle2D unitSize, Size2D size, Color? color = null)
+	//Forwards to the other Render with a target box of the given size at the origin.
+    public void Render(IDrawingContext context, Rectangle2D unitSize, Size2D size, Color? color = null)
     {
         var unitSizeForScaling = new Rectangle2D(0, 0, size.Width, size.Height);
-        DrawBoxBetween(context, unitSize, unitSizeForScaling, color);
+        Render(context, unitSize, unitSizeForScaling, color);
     }
     #endregion
     #region Render To Picture
@@ -152,7 +152,7 @@ public sealed partial class SvgImage : DrawableBase, IDrawingSurface, IDisposabl
     /// Renders at the cull rect size, with each side at least one pixel. GetRenderer is assumed
     /// non-null, so bytes must be loaded first.
     /// </summary>
-    public RasterImage2 CreateSurfaceBrush(Color? color = null)
+    public RasterImage2 GetFullBitmap(Color? color = null)
     {
 
         var pixelWidth = ToPixels(GetRenderer()!.Picture.CullRect.Width);
@@ -178,7 +178,7 @@ public sealed partial class SvgImage : DrawableBase, IDrawingSurface, IDisposabl
         // The bitmap is not disposed here because ownership passes to the returned image.
         return SkiaInterop.WrapBitmapOwned(bitmap);
     }
-    public RasterImage2 CreateSurfacePen(Rectangle2D unitSize, Size2D size, Color? color = null)
+    public RasterImage2 GetPartialBitmap(Rectangle2D unitSize, Size2D size, Color? color = null)
     {
         var scaledPictureSize = unitSize.Size;
         // The source area keeps its aspect ratio when fitted into the target size; the zoom comes

@@ -8,7 +8,7 @@ public sealed partial class SvgProcessor : IByteTransformer
 {
     private static readonly XNamespace _svgNamespace = ResourceStrings.GetString(-1794985305);
 
-    public byte[] ReadAllBytes(Stream stream)
+    public byte[] ConvertToPathedSvg(Stream stream)
     {
         var xDocument = LoadXDocument(stream);
         // Text is turned into paths first, so any attributes copied onto the new paths are in

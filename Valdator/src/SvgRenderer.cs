@@ -68,7 +68,7 @@ internal class SvgRenderer<T> : EmbeddedFileRenderer<T> where T : SvgBaseNode<T>
             {
                 Size2D viewDimensions = new Size2D(viewWidth, viewHeight);
                 var sw2 = System.Diagnostics.Stopwatch.StartNew();
-                ((IDrawingSurface)reader).DrawSizedBox(dc, rectangle2D, viewDimensions, color);
+                ((IDrawingSurface)reader).Render(dc, rectangle2D, viewDimensions, color);
                 Logger.Debug($"xsvg to image conversion time: {sw2.ElapsedMilliseconds} ms");
             }
             finally

@@ -75,7 +75,7 @@ public class PrintJobsTests : IDisposable
         int pages = 0;
 
         // Unlicensed, as the preview's worker thread draws it: the title block names no licence installer.
-        new DocumentPrinter(new PrintSettings().ApplyPaperFormat(document.Papierformaat)).Print(document, (w, h) => factory.ReadMatrix(factory.CreateBitmapSized((int)w, (int)h)), () => pages++);
+        new DocumentPrinter(new PrintSettings().ApplyPaperFormat(document.Papierformaat)).Print(document, (w, h) => factory.CreateCanvasForBitmap(factory.CreateBitmapSized((int)w, (int)h)), () => pages++);
 
         Assert.True(pages > 0);
         Assert.False(Valdator.Ixdevik.Globals.UndoEngine.CanUndo);

@@ -22,7 +22,7 @@ namespace Valdator.Ixdevik.ViewModels
         public static IMatrix Render(IBrushFactory factory, Valdator.Ixdevik.Model.Node node)
         {
             RasterImage2 bitmap = factory.CreateBitmapSized(TabWidth, TabHeight);
-            using (Canvas2 canvas = factory.ReadMatrix(bitmap))
+            using (Canvas2 canvas = factory.CreateCanvasForBitmap(bitmap))
             {
                 canvas.Translate(TabWidth / 2, TabHeight / 2);
                 canvas.Scale(IconScale, IconScale);

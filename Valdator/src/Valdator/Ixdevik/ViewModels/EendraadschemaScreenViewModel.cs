@@ -27,7 +27,7 @@ namespace Valdator.Ixdevik.ViewModels
         public EendraadschemaScreenViewModel(EendraadschemaRenderTargetViewModel renderTargetViewModel, EendraadschemaToolboxViewModel eendraadschemaToolboxViewModel, IPropertyAdapterStore propertyAdapterStore, ITextStore resourceStore, IFileDialogService fileDialogService, IMessageBoxService messageDialogService, IApplicationDialogService applicationDialogService, Instellingen instellingen, ILicenseState authCenter, IAnimationSource? panelWidthStore = null)
         {
             _panelWidthStore = panelWidthStore ?? new ScaleSettings();
-            _panelWidthStore.AddProgressListener(PanelWidthStore_WidthChanged);
+            _panelWidthStore.AddPanelWidthListener(PanelWidthStore_WidthChanged);
             m_renderTargetViewModel = renderTargetViewModel;
             m_propertyAdapterStore = propertyAdapterStore;
             // The command properties used by the DrawingMode setter are generated lazily. The
@@ -300,7 +300,7 @@ namespace Valdator.Ixdevik.ViewModels
 
             // The listener is removed from the store as well, because a store supplied from
             // outside may outlive this view model.
-            _panelWidthStore.RemoveProgressListener(PanelWidthStore_WidthChanged);
+            _panelWidthStore.RemovePanelWidthListener(PanelWidthStore_WidthChanged);
 
             if (ResourceStore is not null)
             {
@@ -407,7 +407,7 @@ namespace Valdator.Ixdevik.ViewModels
                     return;
                 }
 
-                _panelWidthStore.SetProgress(value);
+                _panelWidthStore.SetPanelWidth(value);
             }
         }
 
@@ -419,7 +419,7 @@ namespace Valdator.Ixdevik.ViewModels
 
             try
             {
-                PanelWidth = _panelWidthStore.GetProgress();
+                PanelWidth = _panelWidthStore.GetPanelWidth();
             }
             finally
             {

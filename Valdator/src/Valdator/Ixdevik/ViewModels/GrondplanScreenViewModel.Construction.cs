@@ -24,7 +24,7 @@ namespace Valdator.Ixdevik.ViewModels
             IAnimationSource? panelWidthStore = null)
         {
             _panelWidthStore = panelWidthStore ?? new ScaleSettings();
-            _panelWidthStore.AddProgressListener(PanelWidthStore_WidthChanged);
+            _panelWidthStore.AddPanelWidthListener(PanelWidthStore_WidthChanged);
             _resourceStore = resourceStore;
             _fileDialogService = fileDialogService;
             _messageDialogService = messageDialogService;

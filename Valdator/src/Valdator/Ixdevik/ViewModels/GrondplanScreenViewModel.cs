@@ -75,7 +75,7 @@ namespace Valdator.Ixdevik.ViewModels
                 _subscribedBib.PropertyChanged -= _bibPropertyChangedHandler;
             }
 
-            _panelWidthStore.RemoveProgressListener(PanelWidthStore_WidthChanged);
+            _panelWidthStore.RemovePanelWidthListener(PanelWidthStore_WidthChanged);
             GrondplanToolboxViewModel?.Dispose();
         }
 
@@ -1237,7 +1237,7 @@ namespace Valdator.Ixdevik.ViewModels
                 // store's own change into it again.
                 if (!_isSyncingPanelWidthFromStore)
                 {
-                    _panelWidthStore.SetProgress(value);
+                    _panelWidthStore.SetPanelWidth(value);
                 }
             }
         }
@@ -1249,7 +1249,7 @@ namespace Valdator.Ixdevik.ViewModels
             _isSyncingPanelWidthFromStore = true;
             try
             {
-                PanelWidth = _panelWidthStore.GetProgress();
+                PanelWidth = _panelWidthStore.GetPanelWidth();
             }
             finally
             {

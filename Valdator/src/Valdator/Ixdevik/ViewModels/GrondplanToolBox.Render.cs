@@ -63,7 +63,7 @@ namespace Valdator.Ixdevik.ViewModels
         private void RenderInto(IMatrix target, Node node, float scale, float dx, float dy)
         {
             IBrushFactory factory = ServiceHost.GetServiceLocator().GetRequiredService<IBrushFactory>();
-            using Canvas2 canvas = factory.ReadMatrix(target);
+            using Canvas2 canvas = factory.CreateCanvasForBitmap(target);
             canvas.Clear(Color.Transparent);
             canvas.Translate(dx, dy);
             canvas.Scale(scale, scale);
@@ -97,7 +97,7 @@ namespace Valdator.Ixdevik.ViewModels
 
             IBrushFactory factory = ServiceHost.GetServiceLocator().GetRequiredService<IBrushFactory>();
             RasterImage2 image = factory.CreateBitmapSized(width, height);
-            using (Canvas2 canvas = factory.ReadMatrix(image))
+            using (Canvas2 canvas = factory.CreateCanvasForBitmap(image))
             {
                 canvas.Clear(Color.Transparent);
                 canvas.DrawBitmap(source, 0f, 0f, width, height);

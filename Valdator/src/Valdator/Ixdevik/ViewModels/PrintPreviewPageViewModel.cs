@@ -286,7 +286,7 @@ namespace Valdator.Ixdevik.ViewModels
 				// The bitmap is PreviewSupersample times the page size and the canvas is scaled to
 				// match, so drawing stays in page units; a 400×300 page gives an 800×600 bitmap.
 				currentBitmap = drawingFactory.CreateBitmapSized((int)(w * PreviewSupersample), (int)(h * PreviewSupersample));
-				var g = drawingFactory.ReadMatrix(currentBitmap);
+				var g = drawingFactory.CreateCanvasForBitmap(currentBitmap);
 				g.Scale(PreviewSupersample, PreviewSupersample);
 				return g;
 			};

@@ -120,7 +120,7 @@ namespace Valdator.Ixdevik.ViewModels
             // Handtekening.
             var handtekeningImage = m_drawingResourceFactory.CreateBitmapSized(canvasWidth, canvasHeight);
 
-            using (var canvas = m_drawingResourceFactory.ReadMatrix(handtekeningImage))
+            using (var canvas = m_drawingResourceFactory.CreateCanvasForBitmap(handtekeningImage))
             using (var bg = m_drawingResourceFactory.CreateBrushHandle(Color.FromArgb(255, 255, 255, 255)))
             {
                 IDrawingContext ctx = canvas;
@@ -129,9 +129,9 @@ namespace Valdator.Ixdevik.ViewModels
                 // The signature colour is the model's declared default, so the produced
                 // bitmap matches a Handtekening constructed with its defaults.
                 var colour = Handtekening.DefaultColor;
-                using (var glowBrush = m_drawingResourceFactory.CreateOutline(
+                using (var glowBrush = m_drawingResourceFactory.CreatePenRoundRound(
                     Color.FromArgb(200, colour), 4))
-                using (var strokeBrush = m_drawingResourceFactory.CreateOutline(
+                using (var strokeBrush = m_drawingResourceFactory.CreatePenRoundRound(
                     colour, 2))
                 {
                     // All strokes are drawn with the wide translucent pen first, then with the

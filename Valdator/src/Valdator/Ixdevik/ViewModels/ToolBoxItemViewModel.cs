@@ -104,7 +104,7 @@ namespace Valdator.Ixdevik.ViewModels
             int height = System.Math.Max(1, (int)(ToolboxCategoryIcon.TabHeight * s));
             IBrushFactory factory = ServiceHost.GetServiceLocator().GetRequiredService<IBrushFactory>();
             RasterImage2 image = factory.CreateBitmapSized(width, height);
-            using (Canvas2 canvas = factory.ReadMatrix(image))
+            using (Canvas2 canvas = factory.CreateCanvasForBitmap(image))
             using (TextFont font = factory.CreateFontBold("Arial", 11f * s))
             using (BrushHandle brush = factory.CreateBrushHandle(kringInfo.AlleNodesOpGrondplan ? Color.DarkGray : Color.Black))
             {

@@ -13,7 +13,7 @@ namespace Valdator.Ixdevik.ViewModels
         /// </summary>
         private void RenderInto(IMatrix target, Rectangle2D area, float scale, float dx, float dy)
         {
-            using Canvas2 canvas = m_drawingResourceFactory.ReadMatrix(target);
+            using Canvas2 canvas = m_drawingResourceFactory.CreateCanvasForBitmap(target);
             canvas.Clear(Color.Transparent);
             canvas.Translate(dx, dy);
             new NodeRenderer(new Collection<Node> { m_node }, drawNodeNames: false)

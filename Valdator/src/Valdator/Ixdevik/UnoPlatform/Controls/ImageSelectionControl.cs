@@ -283,7 +283,7 @@ public sealed partial class ImageSelectionControl : UserControl
         float vw = viewportPx.Width;
 
         using BrushHandle overlayBrush = m_resourceFactory.CreateBrushHandle(new Drawing.Color(0xC0, 105, 105, 105));
-        using StrokeStyle borderBrush = m_resourceFactory.CreateBrush(new Drawing.Color(0xCC, 0x00, 0x78, 0xD7), 1.5f);
+        using StrokeStyle borderBrush = m_resourceFactory.CreatePenDashed(new Drawing.Color(0xCC, 0x00, 0x78, 0xD7), 1.5f);
         using StrokeStyle borderPen = m_resourceFactory.CreatePen(new Drawing.Color(0xCC, 0x00, 0x78, 0xD7), 1.5f);
         using StrokeStyle handleStroke = m_resourceFactory.CreatePen(new Drawing.Color(0xFF, 0x00, 0x78, 0xD7), 1.5f);
 
