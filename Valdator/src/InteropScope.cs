@@ -447,7 +447,7 @@ public sealed class InteropScope : IUndoEngine2 , INotifyPropertyChanged
 	/// </summary>
 	private void OnRedoStackModified()
 	{
-		OnPropertyChanged("UndoStackCount");
+		OnPropertyChanged("RedoStackCount");
 	}
 	/// <summary>
 	/// This function is called whenever there has been a change to the
@@ -455,7 +455,7 @@ public sealed class InteropScope : IUndoEngine2 , INotifyPropertyChanged
 	/// </summary>
 	private void OnUndoStackModified()
 	{
-		OnPropertyChanged("RedoStackCount");
+		OnPropertyChanged("UndoStackCount");
 	}
 	/// <summary>
 	/// This function is called whenever there has been a undo

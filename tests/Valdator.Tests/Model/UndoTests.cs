@@ -55,4 +55,15 @@ public class UndoTests
 
         Assert.False(m_engine.CanRedo);
     }
+
+    [Fact]
+    public void AnEditAnnouncesTheUndoCount()
+    {
+        var changed = new List<string>();
+        ((System.ComponentModel.INotifyPropertyChanged)m_engine).PropertyChanged += (_, e) => changed.Add(e.PropertyName);
+
+        new Relais().Type = RelaisType.Dimmer;
+
+        Assert.Contains(nameof(InteropScope.UndoStackCount), changed);
+    }
 }
