@@ -42,50 +42,45 @@ public sealed class ApiClient : ApiClientBase
         };
     }
 
-    private void ApplyHeaders(HttpClient httpClient, string knownLanguages, string bearerToken)
+    private void ApplyHeaders(HttpRequestMessage request, string knownLanguages, string bearerToken)
     {
-        // These headers sit on the one shared client, so they are reset on every call. Otherwise a
-        // token or language from an earlier call would carry over to this one.
-        httpClient.DefaultRequestHeaders.AcceptLanguage.Clear();
-
+        // These headers sit on this request alone, not on the one shared client, so calls running
+        // at the same time each send their own token and language.
         if (!String.IsNullOrEmpty(knownLanguages))
         {
             // The whole string becomes one Accept-Language value with no quality factor.
-            httpClient.DefaultRequestHeaders.AcceptLanguage.Add(new StringWithQualityHeaderValue(knownLanguages));
+            request.Headers.AcceptLanguage.Add(new StringWithQualityHeaderValue(knownLanguages));
         }
-
-        httpClient.DefaultRequestHeaders.Authorization = null;
 
         if (!String.IsNullOrEmpty(bearerToken))
         {
-            httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
+            request.Headers.Authorization = new AuthenticationHeaderValue("Bearer", bearerToken);
         }
     }
 
     public async Task<ResourceHandle<T>> GetAsync<T>(string uri, string bearerToken = null, string knownLanguages = null, CancellationToken cancellationToken = default) where T : class
     {
-        ApplyHeaders(client, knownLanguages, bearerToken);
+        using var request = new HttpRequestMessage(HttpMethod.Get, uri);
+        ApplyHeaders(request, knownLanguages, bearerToken);
 
-        var response = await client.GetAsync(uri, cancellationToken);
+        var response = await client.SendAsync(request, cancellationToken);
 
         return await ParseResponseAsync<T>(response, cancellationToken);
     }
 
     public async Task<ResourceHandle<T>> PostAsync<T>(string uri, object obj, string bearerToken = null, string knownLanguages = null, CancellationToken cancellationToken = default) where T : class
     {
-        ApplyHeaders(client, knownLanguages, bearerToken);
-
         using var jsonObject = CreateJsonContent(obj);
+        using var request = new HttpRequestMessage(HttpMethod.Post, uri) { Content = jsonObject };
+        ApplyHeaders(request, knownLanguages, bearerToken);
 
-        var response = await client.PostAsync(uri, jsonObject, cancellationToken);
+        var response = await client.SendAsync(request, cancellationToken);
 
         return await ParseResponseAsync<T>(response, cancellationToken);
     }
 
     public async Task<ResourceHandle<string>> PostWithHandlerAsync(string uri, object obj, Func<string, CancellationToken, Task> receiver, string bearerToken = null, string knownLanguages = null, CancellationToken cancellationToken = default)
     {
-        ApplyHeaders(client, knownLanguages, bearerToken);
-
         using var jsonObject = CreateJsonContent(obj);
 
         HttpResponseMessage? response = null;
@@ -102,6 +97,7 @@ public sealed class ApiClient : ApiClientBase
             {
                 Content = jsonObject
             };
+            ApplyHeaders(request, knownLanguages, bearerToken);
 
             // ResponseHeadersRead makes SendAsync return once the headers arrive, so lines reach
             // the receiver while the body is still arriving.
@@ -167,11 +163,11 @@ public sealed class ApiClient : ApiClientBase
 
     public async Task<ResourceHandle<string>> PostRawAsync(string uri, object obj, string bearerToken = null, string knownLanguages = null, CancellationToken cancellationToken = default)
     {
-        ApplyHeaders(client, knownLanguages, bearerToken);
-
         using var jsonObject = CreateJsonContent(obj);
+        using var request = new HttpRequestMessage(HttpMethod.Post, uri) { Content = jsonObject };
+        ApplyHeaders(request, knownLanguages, bearerToken);
 
-        var response = await client.PostAsync(uri, jsonObject, cancellationToken);
+        var response = await client.SendAsync(request, cancellationToken);
 
         return ParseResponse(response);
     }

@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using ClosedXML.Excel;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
 using Valdator.Ixdevik.Export;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.Rendering.Printing;
@@ -151,5 +154,28 @@ public class PrintJobsTests : IDisposable
         var list = new ItemGraphStyles(new Rectangle2D(0f, 0f, 100f, 50f), lines);
 
         Assert.Equal(3, list.GetItemCount());
+    }
+
+    [Fact]
+    public async Task CallsAtTheSameTimeEachSendTheirOwnLicenceSummary()
+    {
+        // A server that answers each call with the bearer token it was sent.
+        (WebApplication server, string url) = (WebApplication.Create(), "http://127.0.0.1:0");
+        server.Urls.Add(url);
+        server.MapGet("/token", (HttpRequest request) => Results.Json(new { token = request.Headers.Authorization.ToString() }));
+        await server.StartAsync();
+        try
+        {
+            var client = new ApiClient(new Uri(server.Urls.First()));
+            string[] summaries = Enumerable.Range(0, 1000).Select(i => "summary" + i).ToArray();
+
+            ResourceHandle<Dictionary<string, string>>[] answers = await Task.WhenAll(summaries.Select(s => Task.Run(() => client.GetAsync<Dictionary<string, string>>("/token", s))));
+
+            Assert.Equal(summaries.Select(s => "Bearer " + s), answers.Select(a => a.GetTarget()["token"]));
+        }
+        finally
+        {
+            await server.DisposeAsync();
+        }
     }
 }
