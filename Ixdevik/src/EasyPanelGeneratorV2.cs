@@ -64,7 +64,7 @@ internal sealed class CombiNodeRenderer : NodeRenderer< Model.CombiNode >
 		List< CombiNodeRow > rows = Node.Rows.ToList ();
 		List< CombiNodeColumn > columns = Node.Columns.ToList ();
 		bool firstRow = true;
-		Color dimmedColor = color;
+		Color dimmedColor = Color.FromArgb ( color.A / 2, color );
 		for ( int rowIndex = 0; rowIndex < rows.Count; rowIndex++ )
 		{
 			CombiNodeRow row = rows[rowIndex];

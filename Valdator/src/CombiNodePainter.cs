@@ -22,7 +22,7 @@ internal sealed class CombiNodePainter : NodeElement<CombiNode>
         // indexed by row number, so every column needs at least as many cells as there are rows.
         var rij = cn.Rows.ToList();
         var kolom = cn.Columns.ToList();
-        Valdator.Drawing.Color gedimdeKleur = kleur;
+        Valdator.Drawing.Color gedimdeKleur = Valdator.Drawing.Color.FromArgb(kleur.A / 2, kleur);
 
         for (int r = 0; r < rij.Count; r++)
         {

@@ -134,6 +134,30 @@ public class SingleLineDiagramTests
     }
 
     [Fact]
+    public void ADimmedCellOfACombiNodeIsDrawnPaler()
+    {
+        RenderingFixture.EnsureRegistered();
+        SKBitmap Draw(JaNee gedimd)
+        {
+            var combi = new CombiNode();
+            combi.AddCell(new CombiNodeCell { Row = 0, Node = new Schakelaar(), Gedimd = gedimd });
+            var bitmap = new SKBitmap(100, 100);
+            using var canvas = new SKCanvas(bitmap);
+            canvas.Clear(SKColors.White);
+            canvas.Translate(50f, 50f);
+            canvas.Scale(4f);
+            using var renderer = RendererRegistry.GetInstance().GetNodeRenderer(combi);
+            renderer.RenderNode(SkiaInterop.WrapCanvas(canvas), Valdator.Drawing.Color.Black, NodeRenderContext.Eendraadschema, false, null, null, null, new PaletteCache(new PlatformGraphicsFactory()));
+            return bitmap;
+        }
+
+        using SKBitmap plain = Draw(JaNee.Nee);
+        using SKBitmap dimmed = Draw(JaNee.Ja);
+
+        Assert.NotEqual(plain.Bytes, dimmed.Bytes);
+    }
+
+    [Fact]
     public void ANoteOnADomoticaModuleWithNamedOutputsGetsASubCircuit()
     {
         var root = new StartNode();
