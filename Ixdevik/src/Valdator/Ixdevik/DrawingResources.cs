@@ -408,8 +408,8 @@ namespace Valdator.Ixdevik
 
         public IPenDisposable CreateFiguurPenOuter(Color color, TwoPointGrondplanElement element, float screenScale)
         {
-            // Screen-scaled and created fresh each time, unlike the cached pen without dashes
-            // below, which is 2.0 / scale wide.
+            // Screen-scaled and created fresh each time, like the pen without dashes below, which
+            // is 2.0 / scale wide.
             float width = 1.5f / screenScale;
             return _drawingResourceFactory.CreatePenRoundRoundDotted(color, width);
         }
@@ -417,7 +417,7 @@ namespace Valdator.Ixdevik
         public IPen GetFiguurPenOuterNoDash(Color color, TwoPointGrondplanElement element, float screenScale)
         {
             float width = 2.0f / screenScale;
-            return GetPen(color, width);
+            return _drawingResourceFactory.CreatePenRoundRound(color, width);
         }
 
         public IBrushDisposable CreateFiguurBrushSelected(Color color, TwoPointGrondplanElement element)

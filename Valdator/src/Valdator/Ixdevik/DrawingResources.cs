@@ -361,21 +361,22 @@ namespace Valdator.Ixdevik
 
         /// <summary>
         /// The width is divided by the view scale so the grid keeps a constant on-screen thickness.
-        /// A scale of 4 gives 1 / 4 = 0.25. Every distinct scale adds a new cached pen.
+        /// A scale of 4 gives 1 / 4 = 0.25. As the scale varies continuously, these pens are made
+        /// anew and not cached, so zooming does not pile up a cached pen per scale.
         /// </summary>
         public static Pen GetGrondplanGridPenThin(float scale)
         {
-            return GetOrCreatePenRoundRound(Color.LightGray, 1 / scale);
+            return new Pen(Color.LightGray, 1 / scale) { StartCap = LineCap.Round, EndCap = LineCap.Round, LineJoin = LineJoin.Round };
         }
 
         public static Pen GetGrondplanGridPenThick(float scale)
         {
-            return GetOrCreatePenRoundRound(Color.LightGray, 2 / scale);
+            return new Pen(Color.LightGray, 2 / scale) { StartCap = LineCap.Round, EndCap = LineCap.Round, LineJoin = LineJoin.Round };
         }
 
         public static Pen GetGrondplanSuggestedAreaPen(float scale)
         {
-            return GetOrCreatePenRoundRound(Color.LightGray, 4 / scale);
+            return new Pen(Color.LightGray, 4 / scale) { StartCap = LineCap.Round, EndCap = LineCap.Round, LineJoin = LineJoin.Round };
         }
 
         /// <summary>
@@ -442,7 +443,8 @@ namespace Valdator.Ixdevik
         }
         public static Pen GetFiguurPenOuterNoDash(Color color, TwoPointGrondplanElement element, float screenScale)
         {
-            return GetOrCreatePenRoundRound(color, 2f / screenScale);
+            // Not cached either, as its width follows the screen scale.
+            return new Pen(color, 2f / screenScale) { StartCap = LineCap.Round, EndCap = LineCap.Round, LineJoin = LineJoin.Round };
         }
 
         public static Brush BuildRechthoekBrushInner(Color? color, TwoPointGrondplanElement element)
