@@ -28,7 +28,7 @@ internal sealed class RectangleRenderer2 : ElementHolder<Vlak>
             b.Translate(GetElement().Center.X, GetElement().Center.Y);
             b.Rotate(GetElement().Hoek);
             b.FillRectangle(brush, -breedte / 2, -hoogte / 2, breedte, hoogte);
-            // The selection ellipse is skipped when e is set, even for a selected element.
+            // The selection outline is skipped when e is set, even for a selected element.
             if (!e && this.GetElement().Selected)
             {
                 b.DrawRectangle(selectionPen, -breedte / 2, -hoogte / 2, breedte, hoogte);
