@@ -177,9 +177,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls
 			{
 				__that._component_19 = __p1;
 				global::Microsoft.UI.Xaml.Controls.Grid.SetColumn( __p1, 0);
-				// This column-0 label tracks the same InstallateurCodeLocalLibelle path as the
-				// column-4 label, so both show the same text and refresh together.
-				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, __that, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, _ => (_ as InstallateurDetailsView) is { } instance && InstallateurDetailsView.TryGetInstance_xBind_31(instance, out var res) ? (true, res) : (false, default), null, new[]{"InstallateurCodeLocalLibelle"})));
+				// The next row's column-0 label tracks its own ExtraField4Label.
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.TextBlock.TextProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding{Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay}, __that, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, _ => (_ as InstallateurDetailsView) is { } instance && InstallateurDetailsView.TryGetInstance_xBind_31(instance, out var res) ? (true, res) : (false, default), null, new[]{"ExtraField4Label"})));
 				global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(__p1, global::Microsoft.UI.Xaml.FrameworkElement.StyleProperty, "IxdevikTableTextBlockStyle", isThemeResourceExtension: false, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "Valdator.Ixdevik/Ixdevik/UnoPlatform/Controls/InstallateurDetailsView.xaml");
 				__p1.CreationComplete();
