@@ -37,10 +37,10 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 				// The name is registered before the field is assigned, so both routes reach the
 				// same repeater.
 				__that.CategoryList = __p1;
-				// The items come from the control's CategorySetList path in one-way mode. When the
+				// The items come from the MenuBehaviour.Categories path in one-way mode. When the
 				// value cannot be resolved, the provider reports false and the binding keeps its
 				// default instead of showing a wrong value.
-				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ItemsRepeater.ItemsSourceProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay }, __that, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => { if(___ctx is not FlyOutNodeSelectionMenu ___tctx) return new System.ValueTuple<bool, object?>(false, default); if(!TryGetInstance_xBind_4(___tctx, out var ___error_value)) { return new System.ValueTuple<bool, object?>(false, default); } return new System.ValueTuple<bool, object?>(true, ___error_value); }, default, new string[]{"(using:Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu)FlyOutNodeSelectionMenu.CategorySetList"})));
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ItemsRepeater.ItemsSourceProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay }, __that, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => { if(___ctx is not FlyOutNodeSelectionMenu ___tctx) return new System.ValueTuple<bool, object?>(false, default); if(!TryGetInstance_xBind_4(___tctx, out var ___error_value)) { return new System.ValueTuple<bool, object?>(false, default); } return new System.ValueTuple<bool, object?>(true, ___error_value); }, default, new string[]{"(using:Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu)FlyOutNodeSelectionMenu.MenuBehaviour.Categories"})));
 				global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, "ms-appx:///Valdator.Ixdevik/UnoPlatform/Controls/NodeSelectionMenu/FlyOutNodeSelectionMenu.xaml");
 				// CreationComplete comes last, after bindings, attached properties and handlers
 				// are all in place. Moving it earlier would let the element finish initializing
@@ -67,15 +67,15 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
 
 			/// <summary>
 			/// This repeater is registered under the name "CategorySetList" and is also assigned to
-			/// the CategorySetList field. Its ItemsSource binds to the path CategorySetList, which
-			/// resolves against the control, so a change to that field flows into the binding.
+			/// the CategorySetList field. Its ItemsSource binds to the path MenuBehaviour.CategorySets,
+			/// which resolves against the control, so a change of the category sets flows into the binding.
 			/// </summary>
 			internal void BindCategorySetList(global::Microsoft.UI.Xaml.Controls.ItemsRepeater __p1)
 			{
 				this.__that._component_6 = __p1;
 				Owner7.__nameScope.RegisterName("CategorySetList", __p1);
 				__that.CategorySetList = __p1;
-				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ItemsRepeater.ItemsSourceProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay }, __that, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => { if(___ctx is not FlyOutNodeSelectionMenu ___tctx) return new System.ValueTuple<bool, object?>(false, default); if(!TryGetInstance_xBind_7(___tctx, out var ___error_value)) { return new System.ValueTuple<bool, object?>(false, default); } return new System.ValueTuple<bool, object?>(true, ___error_value); }, default, new string[]{"(using:Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu)FlyOutNodeSelectionMenu.CategorySetList"})));
+				__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.ItemsRepeater.ItemsSourceProperty, global::Uno.UI.Helpers.Xaml.ApplyExtensions.BindingApply(new global::Microsoft.UI.Xaml.Data.Binding { Mode = global::Microsoft.UI.Xaml.Data.BindingMode.OneWay }, __that, (___b, ___t) => global::Uno.UI.Xaml.BindingHelper.SetBindingXBindProvider(___b, ___t, ___ctx => { if(___ctx is not FlyOutNodeSelectionMenu ___tctx) return new System.ValueTuple<bool, object?>(false, default); if(!TryGetInstance_xBind_7(___tctx, out var ___error_value)) { return new System.ValueTuple<bool, object?>(false, default); } return new System.ValueTuple<bool, object?>(true, ___error_value); }, default, new string[]{"(using:Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu)FlyOutNodeSelectionMenu.MenuBehaviour.CategorySets"})));
 				// Size-change handlers hold the owner only through a weak reference, so the
 				// subscription does not keep the control alive after it is discarded.
 				__p1.SizeChanged += new __FlyOutNodeSelectionMenu_2492e3402513cd94445699483f7783d5.__UseConΞ0_GriΞ4_GriΞ0_ScrVieΞ0_GriΞ0_IteRep_SizCha_SizeChanged_Handler(((global::Uno.UI.DataBinding.IWeakReferenceProvider)Owner7).WeakReference).Invoke;
