@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using Valdator.Ixdevik.Model;
 using Valdator.Ixdevik.UnoPlatform;
+using Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu;
 using Valdator.Ixdevik.ViewModels;
 using Valdator.Tests.Model;
 using Valdator.Tests.Rendering;
@@ -77,6 +78,42 @@ public class FavoritesTests
             Assert.Equal(3, stored.Count);
             Assert.Equal(2, stored.SelectMany(s => s.Nodes).OfType<Mark>().Count());
             Assert.IsType<Lichtpunt>(stored[0].ActiveNode);
+        }
+        finally
+        {
+            Directory.Delete(AppUtilities.GetDataDirectory(), true);
+            AppUtilities.SetDataDirectory(previous);
+        }
+    }
+
+    [Fact]
+    public void ThePickersNodeLosesItsSelectedLookWhenANodeOfAnotherSetIsChosen()
+    {
+        string previous = AppUtilities.GetDataDirectory();
+        AppUtilities.SetDataDirectory(Path.Combine(Path.GetTempPath(), "valdator-favorites-" + Guid.NewGuid().ToString("N")));
+        Directory.CreateDirectory(AppUtilities.GetDataDirectory());
+        try
+        {
+            RenderingFixture.EnsureRegistered();
+            DIContainer.ServiceRegistrar.Register<Valdator.Util.IObjectCloner, DeepCloner>(new DeepCloner());
+            UndoEngineProvider.SetScaled(true);
+            var toolbox = new EendraadschemaToolboxViewModel(new LooseNodeSelectorViewModel(new GrondplanRenderTargetViewModel(null, null)), new DerivedMarker(), new ImageResourceStore(), new PlatformGraphicsFactory());
+            toolbox.BuildCategories();
+            var scheme = new NodeSelectionColorScheme();
+            var menu = new FlyOutNodeselectionMenuBehaviour(scheme);
+            menu.Categories = toolbox.Categories.Select(c => new UnoNodeMenuCategory(Guid.NewGuid().ToString(), c, menu, scheme)).ToList();
+            var sets = menu.Categories.First(c => c.NodeSets.Count > 1).NodeSets;
+
+            // The first node of the first set is chosen, then the diagram selects a node of the second set.
+            menu.SetSelectedNode(sets[0].Nodes[0].Node.Node);
+            var first = sets[0].Nodes[0];
+            Assert.True(first.IsSelected);
+            var changed = new System.Collections.Generic.List<string>();
+            first.PropertyChanged += (_, e) => changed.Add(e.PropertyName);
+            menu.SetSelectedNode(sets[1].Nodes[0].Node.Node);
+
+            Assert.False(first.IsSelected);
+            Assert.Contains(nameof(UnoNodeMenuNode.Background), changed);
         }
         finally
         {

@@ -74,20 +74,23 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
         }
 
         /// <summary>
-        /// Only selection and hover changes are forwarded. The drop-before/after ids are not
-        /// listened for here, so drop marker visibility updates only when a binding re-reads it.
+        /// Only selection and hover changes are forwarded, each with the Background that follows
+        /// them. The drop-before/after ids are not listened for here, so drop marker visibility
+        /// updates only when a binding re-reads it.
         /// </summary>
         private void OnHierarchyPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             if (e.PropertyName == nameof(INodeMenuCurrentSelectionHierarchy.SelectedNodeId))
             {
                 OnPropertyChanged(nameof(IsSelected));
+                OnPropertyChanged(nameof(Background));
                 return;
             }
 
             if (e.PropertyName == nameof(INodeMenuCurrentSelectionHierarchy.HoveredElementId))
             {
                 OnPropertyChanged(nameof(this.IsHovered));
+                OnPropertyChanged(nameof(Background));
                 return;
             }
         }
