@@ -1,5 +1,6 @@
 using Valdator;
 using Valdator.Ixdevik.Model;
+using Valdator.Tests.Rendering;
 using Valdator.Util;
 using Xunit;
 
@@ -23,5 +24,17 @@ public class ClipboardTests
         Assert.Equal(RelaisType.Minuterie, relais.Type);
         Assert.Equal("trap", Assert.IsType<Nota>(Assert.Single(relais.Children)).Tekst);
         Assert.Same(copy, relais.Parent);
+    }
+
+    [Fact]
+    public void ACopiedMicrophoneKeepsItsAddress()
+    {
+        DIContainer.ServiceRegistrar.Register<IObjectCloner, DeepCloner>(new DeepCloner());
+        RenderingFixture.EnsureRegistered();
+        var microfoon = new Microfoon { Adres = "A1.3" };
+
+        Node copy = microfoon.Clone(true);
+
+        Assert.Equal("A1.3", Assert.IsType<Microfoon>(copy).Adres);
     }
 }

@@ -31,6 +31,7 @@ namespace Valdator.Ixdevik.Model
 
 		[GlobalCategory("Text.Model.Microfoon")]
 		[GlobalDisplayName("Text.Model.Adres")]
+		[ProtoMember(31004)]
 		public string Adres
 		{
 			get

@@ -18,6 +18,7 @@ namespace Valdator.Ixdevik.Model
         public Microfoon() { Width = 6; Height = 10; }
 
         private string m_adres;
+        [ProtoMember(31004)]
         [LocalizedCategory("Text.Model.Microfoon")       , TranslatedDisplayName("Text.Model.Adres")                     ]
         public string Adres
         {
