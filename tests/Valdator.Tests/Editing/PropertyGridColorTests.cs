@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using Valdator.Ixdevik.Model;
+using Valdator.Ixdevik.UnoPlatform.Controls.Propertygrid.Editors.StringCollection;
 using Valdator.Ixdevik.UnoPlatform.Controls.Propertygrid.Models;
 using Valdator.Tests.Model;
 using Xunit;
@@ -7,7 +8,8 @@ using Xunit;
 namespace Valdator.Tests.Editing;
 
 /// <summary>
-/// The property grid's colour cell reads and writes the node's colour.
+/// The property grid's colour cell reads and writes the node's colour; its string collection editor's
+/// result fits the edited property.
 /// </summary>
 [Collection(ModelCollection.Name)]
 public class PropertyGridColorTests
@@ -22,5 +24,21 @@ public class PropertyGridColorTests
 
         cell.PropertyValue = Valdator.Drawing.Color.FromArgb(255, 255, 0, 0);
         Assert.Equal(Valdator.Drawing.Color.FromArgb(255, 255, 0, 0), nota.Kleur);
+    }
+
+    [Fact]
+    public void AnEditedStringSetPropertyTakesTheEditorsStrings()
+    {
+        var holder = new Labels();
+        var property = TypeDescriptor.GetProperties(holder)[nameof(Labels.Names)];
+
+        property.SetValue(holder, StringCollectionConversion.ConvertToDeclaredType(["a", "b"], property.PropertyType));
+
+        Assert.Equal(new[] { "a", "b" }, holder.Names);
+    }
+
+    private class Labels
+    {
+        public HashSet<string> Names { get; set; } = [];
     }
 }

@@ -16,17 +16,21 @@ internal static class StringCollectionConversion
 
     /// <summary>
     /// Maps the editor's canonical <c>string[]</c> value to whatever the declared type
-    /// expects. <c>List&lt;string&gt;</c> gets a converted copy; all other declared types
-    /// receive the <c>string[]</c> itself.
+    /// expects. <c>List&lt;string&gt;</c> gets a converted copy, a concrete collection that a
+    /// <c>string[]</c> can't be assigned to (<c>HashSet&lt;string&gt;</c>, <c>ObservableCollection&lt;string&gt;</c>)
+    /// one built from it; all other declared types receive the <c>string[]</c> itself.
     /// </summary>
     public static object? ConvertToDeclaredType(string[]? value, Type declaredType)
     {
         // A null value becomes an empty array, so the result is never null.
         var arr = value ?? [];
-        // Only an exact List<string> gets a list copy; any other declared type, including other
-        // IEnumerable<string> types, receives the string[] unchanged.
+        // An exact List<string> gets a list copy; a declared type that the string[] can't be
+        // assigned to is built from it through its IEnumerable<string> constructor; any other
+        // declared type (string[], IEnumerable<string>, IList<string> ...) receives the string[] unchanged.
         if (declaredType == typeof(List<string>))
             return arr.ToList();
+        if (!declaredType.IsInstanceOfType(arr) && declaredType.GetConstructor([typeof(IEnumerable<string>)]) is { } ctor)
+            return ctor.Invoke([arr]);
         return arr;
     }
 }
