@@ -491,11 +491,11 @@ public partial class InstallateurDetailScreenViewModel
     public string LabelOndernemingsnummer => ResourceStore?.GetString("Text_Ondernemingsnummer") ?? string.Empty;
 
     public string LabelStraat => ResourceStore?.GetString("Text_StrNr_truncated") ?? string.Empty;
-    public string LabelNummer => ResourceStore?.GetString("Text_Bus_truncated") ?? string.Empty;
-    public string LabelBus => ResourceStore?.GetString("Text_Postcode_Gemeente") ?? string.Empty;
-    public string LabelPostcode => ResourceStore?.GetString("Text_Land") ?? string.Empty;
+    public string LabelNummer => ResourceStore?.GetString("WL_LABEL_NUMMER") ?? string.Empty;
+    public string LabelBus => ResourceStore?.GetString("Text_Bus_truncated") ?? string.Empty;
+    public string LabelPostcode => ResourceStore?.GetString("Text_Postcode_Gemeente") ?? string.Empty;
     public string LabelGemeente => ResourceStore?.GetString("Text_Location") ?? string.Empty;
-    public string LabelLand => ResourceStore?.GetString("Text_Telephone") ?? string.Empty;
+    public string LabelLand => ResourceStore?.GetString("Text_Land") ?? string.Empty;
 
     public string LabelTelefoon => ResourceStore?.GetString("Text_Telephone") ?? string.Empty;
     public string LabelGsm => ResourceStore?.GetString("Text_Mobile_Phone") ?? string.Empty;
