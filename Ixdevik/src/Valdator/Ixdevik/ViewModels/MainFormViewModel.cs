@@ -88,6 +88,8 @@ public partial class MainFormViewModel : ObservableObject {
 
 		_eendraadschemaScreen = eendraadschemaScreen;
 
+		_eendraadschemaTab = eendraadschemaScreen.ToolboxViewModel;
+
 		// Initial zoom of the wire-schema canvas.
 		_eendraadschemaScreen.RenderTargetViewModel.CanvasScale = 5.0;
 

@@ -62,6 +62,7 @@ namespace Valdator.Ixdevik.ViewModels
             InitUndoRedoNotifications();
 
             EendraadschemaScreen = eendraadschemaScreen;
+            EendraadSchemaTab = eendraadschemaScreen.ToolboxViewModel;
             SituationPlanTab = situationPlanTab;
             GrondplanScreen = grondplanScreen;
             ActivationScreen = activationScreen;
