@@ -306,9 +306,10 @@ internal class UserInterfaceService : IUnoUserInterfaceService, IMessageBoxServi
   public async Task<Handtekening?> ShowDrawSignatureDialog()
   {
     var vm = new StrokeDrawingPageViewModel(ServiceHost.GetServiceLocator().GetRequiredService<IBrushFactory>(), m_resourceStore);
-    // The result depends only on the message box; the view model is never shown, so on Ok its
-    // current signature value is returned as created.
-    var dialogResult = await this.ShowMessageAsync("GeometryDashboardPage_Message_AddNewFile", null);
+    var page = new StrokeDrawingPage { DataContext = vm };
+
+    var dialogResult = await DialogService.ShowDialogAsync(dialogContent: page,
+      title: m_resourceStore.GetString("UW_AddSignatureTitle"));
     if (dialogResult != MessageResult.Ok)
     {
       return null;
