@@ -290,11 +290,11 @@ public class HandtekeningForm : Form
         if (task is null)
             return;
 
-        // Awaiting first means task.Result below returns the finished value without blocking the
-        // UI thread.
-        await task;
         try
         {
+            // Awaiting first means task.Result below returns the finished value without blocking the
+            // UI thread.
+            await task;
             m_handtekening.ImageResult = task.Result;
             UpdatePreview();
             // OK becomes usable again only after a result has been stored and shown.
