@@ -237,6 +237,15 @@ namespace Valdator.Ixdevik
         {
             return GetOrCreatePen(m_cachedPensRoundRound, color, width, s_capsRoundRound);
         }
+        /// <summary>
+        /// A new, uncached pen in the round-round style, for widths that follow the view scale.
+        /// </summary>
+        private static Pen BuildPenRoundRound(Color color, float width)
+        {
+            var pen = new Pen(color, width);
+            s_capsRoundRound(pen);
+            return pen;
+        }
         private static Pen GetOrCreateDashedPenRoundRound(Color color, float width)
         {
             return GetOrCreatePen(m_cachedPensDashedRoundRound, color, width, s_capsDashedRoundRound);
@@ -366,17 +375,17 @@ namespace Valdator.Ixdevik
         /// </summary>
         public static Pen GetGrondplanGridPenThin(float scale)
         {
-            return new Pen(Color.LightGray, 1 / scale) { StartCap = LineCap.Round, EndCap = LineCap.Round, LineJoin = LineJoin.Round };
+            return BuildPenRoundRound(Color.LightGray, 1 / scale);
         }
 
         public static Pen GetGrondplanGridPenThick(float scale)
         {
-            return new Pen(Color.LightGray, 2 / scale) { StartCap = LineCap.Round, EndCap = LineCap.Round, LineJoin = LineJoin.Round };
+            return BuildPenRoundRound(Color.LightGray, 2 / scale);
         }
 
         public static Pen GetGrondplanSuggestedAreaPen(float scale)
         {
-            return new Pen(Color.LightGray, 4 / scale) { StartCap = LineCap.Round, EndCap = LineCap.Round, LineJoin = LineJoin.Round };
+            return BuildPenRoundRound(Color.LightGray, 4 / scale);
         }
 
         /// <summary>
@@ -444,7 +453,7 @@ namespace Valdator.Ixdevik
         public static Pen GetFiguurPenOuterNoDash(Color color, TwoPointGrondplanElement element, float screenScale)
         {
             // Not cached either, as its width follows the screen scale.
-            return new Pen(color, 2f / screenScale) { StartCap = LineCap.Round, EndCap = LineCap.Round, LineJoin = LineJoin.Round };
+            return BuildPenRoundRound(color, 2f / screenScale);
         }
 
         public static Brush BuildRechthoekBrushInner(Color? color, TwoPointGrondplanElement element)
