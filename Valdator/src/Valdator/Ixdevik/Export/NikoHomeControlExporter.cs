@@ -37,11 +37,11 @@ namespace Valdator.Ixdevik.Export
                 ColorClear = Color.FromArgb(0, 0, 0, 0),
                 CompositingModeClear = System.Drawing.Drawing2D.CompositingMode.SourceCopy,
                 RenderMaten = false,
-                ColorItemsFill = nhcVersion == NhcVersion.Version1_0 ? Properties.Settings.Default.NhcExportColorItemsFill : Properties.Settings.Default.Nhc2ExportColorItemsFill,
-                ColorItemsOutline = (nhcVersion == NhcVersion.Version1_0 ? Properties.Settings.Default.NhcExportColorItemsOutline : Properties.Settings.Default.Nhc2ExportColorItemsOutline),
-                ColorWallFill = (nhcVersion == NhcVersion.Version1_0 ? Properties.Settings.Default.NhcExportColorWallFill : Properties.Settings.Default.Nhc2ExportColorWallFill),
-                ColorWallOutline = (nhcVersion == NhcVersion.Version1_0 ? Properties.Settings.Default.NhcExportColorWallOutline : Properties.Settings.Default.Nhc2ExportColorWallOutline),
-                ColorDwg = (nhcVersion == NhcVersion.Version1_0 ? Properties.Settings.Default.NhcExportColorDwg : Properties.Settings.Default.Nhc2ExportColorDwg)
+                ColorItemsFill = nhcVersion == NhcVersion.Nhc1 ? Properties.Settings.Default.NhcExportColorItemsFill : Properties.Settings.Default.Nhc2ExportColorItemsFill,
+                ColorItemsOutline = (nhcVersion == NhcVersion.Nhc1 ? Properties.Settings.Default.NhcExportColorItemsOutline : Properties.Settings.Default.Nhc2ExportColorItemsOutline),
+                ColorWallFill = (nhcVersion == NhcVersion.Nhc1 ? Properties.Settings.Default.NhcExportColorWallFill : Properties.Settings.Default.Nhc2ExportColorWallFill),
+                ColorWallOutline = (nhcVersion == NhcVersion.Nhc1 ? Properties.Settings.Default.NhcExportColorWallOutline : Properties.Settings.Default.Nhc2ExportColorWallOutline),
+                ColorDwg = (nhcVersion == NhcVersion.Nhc1 ? Properties.Settings.Default.NhcExportColorDwg : Properties.Settings.Default.Nhc2ExportColorDwg)
             };
 
             // Each cell is as large as the widest and the tallest page, so pages of different
@@ -74,7 +74,7 @@ namespace Valdator.Ixdevik.Export
 
             // World-to-pixel factor: version 1.0 starts at 64/500 = 0.128 and the later version at
             // 100/500 = 0.2.
-            float targetUnits = (nhcVersion == NhcVersion.Version1_0 ? 64f : 100f);
+            float targetUnits = (nhcVersion == NhcVersion.Nhc1 ? 64f : 100f);
             float pixelPerW = targetUnits / 500f;
 
             float[] scales = new[] { 2f, 2.5f };                    // Reduceer het formaat ten einde de bitmap-grootte op te vangen in de limieten
@@ -84,10 +84,10 @@ namespace Valdator.Ixdevik.Export
 
             MemoryStream resultStream = null;
             int nrOfVisiblePages = document.Grondplan.Pages.Count;
-            int exportMaxPixelsW = nhcVersion == NhcVersion.Version1_0 ? Properties.Settings.Default.NhcExportMaxPixelsW : Properties.Settings.Default.Nhc2ExportMaxPixelsW;
-            int exportMaxPixelsH = nhcVersion == NhcVersion.Version1_0 ? Properties.Settings.Default.NhcExportMaxPixelsH : Properties.Settings.Default.Nhc2ExportMaxPixelsH;
-            int exportMaxPixelsTotal = nhcVersion == NhcVersion.Version1_0 ? Properties.Settings.Default.NhcExportMaxPixelsTotal : Properties.Settings.Default.Nhc2ExportMaxPixelsTotal;
-            int exportMaxBytes = nhcVersion == NhcVersion.Version1_0 ? Properties.Settings.Default.NhcExportMaxBytes : Properties.Settings.Default.Nhc2ExportMaxBytes;
+            int exportMaxPixelsW = nhcVersion == NhcVersion.Nhc1 ? Properties.Settings.Default.NhcExportMaxPixelsW : Properties.Settings.Default.Nhc2ExportMaxPixelsW;
+            int exportMaxPixelsH = nhcVersion == NhcVersion.Nhc1 ? Properties.Settings.Default.NhcExportMaxPixelsH : Properties.Settings.Default.Nhc2ExportMaxPixelsH;
+            int exportMaxPixelsTotal = nhcVersion == NhcVersion.Nhc1 ? Properties.Settings.Default.NhcExportMaxPixelsTotal : Properties.Settings.Default.Nhc2ExportMaxPixelsTotal;
+            int exportMaxBytes = nhcVersion == NhcVersion.Nhc1 ? Properties.Settings.Default.NhcExportMaxBytes : Properties.Settings.Default.Nhc2ExportMaxBytes;
             // Repeats with a smaller pixelPerW until the picture meets all four limits; only then
             // is a stream set.
             while (resultStream == null)
