@@ -101,12 +101,14 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
             if (e.PropertyName == nameof(INodeMenuCurrentSelectionHierarchy.SelectedNodeSetId))
             {
                 OnPropertyChanged(nameof(IsSelected));
+                OnPropertyChanged(nameof(Background));
                 return;
             }
 
             if (e.PropertyName == nameof(INodeMenuCurrentSelectionHierarchy.HoveredElementId))
             {
                 OnPropertyChanged(nameof(IsHovered));
+                OnPropertyChanged(nameof(Background));
                 return;
             }
 
