@@ -217,9 +217,9 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
             get
             {
                 // Converts the bitmap's physical pixel height to logical units at the current
-                // scale. This needs a non-null icon, so it reads UnoIconImage, which also rebuilds
-                // the icon if the scale changed.
-                return UndoEngineProvider.ToUnscaled(UnoIconImage.PixelHeight);
+                // scale. It reads UnoIconImage, which also rebuilds the icon if the scale changed;
+                // a node without an icon has height 0.
+                return UndoEngineProvider.ToUnscaled(UnoIconImage?.PixelHeight ?? 0);
             }
         }
 
