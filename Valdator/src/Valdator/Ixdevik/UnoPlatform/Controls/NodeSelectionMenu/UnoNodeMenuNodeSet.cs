@@ -306,8 +306,8 @@ namespace Valdator.Ixdevik.UnoPlatform.Controls.NodeSelectionMenu
         {
             get
             {
-                // Needs a non-null icon, so it fails if the active member has no icon.
-                return UndoEngineProvider.ToUnscaled(UnoIconImage.PixelHeight);
+                // An active member without an icon has height 0.
+                return UndoEngineProvider.ToUnscaled(UnoIconImage?.PixelHeight ?? 0);
             }
         }
 
