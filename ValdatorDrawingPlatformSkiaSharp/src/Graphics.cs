@@ -581,7 +581,8 @@ public class Graphics : AbstractGraphics<Graphics, SKCanvas>
             throw new NotSupportedException();
         }
         var skF = skFont.ToPlatform<SKFont>();
-        return GdiCompatibleMethods.MeasureStringGdiCompatible(text, skF) ;
+        // As in GDI+, the text wraps at the width and a width of 0 sets no limit.
+        return width == 0 ? GdiCompatibleMethods.MeasureStringGdiCompatible(text, skF) : GdiCompatibleMethods.MeasureStringGdiCompatible(text, skF, new Size2D(width, float.MaxValue));
     }
 
     public override Size2D MeasureString(string text, IFont font, Size2D size, StringFormating stringFormating)

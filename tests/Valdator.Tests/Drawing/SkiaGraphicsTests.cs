@@ -78,6 +78,20 @@ public class SkiaGraphicsTests
     }
 
     [Fact]
+    public void MeasuringWithAWidthWrapsTheTextAndAWidthOf0SetsNoLimit()
+    {
+        using var bitmap = Factory.CreateBitmap(10, 10);
+        using var font = Factory.CreateFont("DejaVu Sans", 12);
+        using IGraphicsDisposable g = Factory.GetGraphicsFromImage(bitmap);
+        var line = g.MeasureString("aaa bbb", font);
+
+        var wrapped = g.MeasureString("aaa bbb", font, (int)line.Width / 2);
+        Assert.True(wrapped.Width <= line.Width / 2, $"{wrapped}");
+        Assert.True(wrapped.Height > line.Height, $"{wrapped}");
+        Assert.Equal(line, g.MeasureString("aaa bbb", font, 0));
+    }
+
+    [Fact]
     public void ImagesSaveAsPngAndLoadBack()
     {
         using var bitmap = Factory.CreateBitmap(3, 2);
