@@ -193,11 +193,11 @@ namespace Valdator.Ixdevik.ViewModels
             {
                 return;
             }
-            await task;
-            // Reading the result of a task that did not succeed throws; that exception is
-            // swallowed and the previous image is kept.
+            // Awaiting a task that did not succeed throws; that exception is swallowed and the
+            // previous image is kept.
             try
             {
+                await task;
                 Handtekening.ImageResult = task.Result;
             }
             catch { }
