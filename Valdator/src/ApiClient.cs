@@ -114,10 +114,11 @@ public sealed class ApiClient : ApiClientBase
                     var chunkTrimmed = chunk.Trim();
 
                     // Only lines starting with "data:" are passed on, and blank or other lines are
-                    // skipped. Only the prefix itself is cut off.
+                    // skipped. The prefix is cut off, and one space after it, as the event-stream
+                    // format has it.
                     if (chunkTrimmed.StartsWith("data:"))
                     {
-                        var data = chunkTrimmed.Substring("data:".Length);
+                        var data = chunkTrimmed.Substring(chunkTrimmed.StartsWith("data: ") ? "data: ".Length : "data:".Length);
 
                         if (data == "[DONE]")
                         {

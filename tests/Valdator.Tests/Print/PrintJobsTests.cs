@@ -157,6 +157,33 @@ public class PrintJobsTests : IDisposable
     }
 
     [Fact]
+    public async Task StreamedEventLinesLoseTheSpaceAfterTheirPrefixAndEndAtDone()
+    {
+        // A server that streams its event lines with a space after "data:", as the format allows.
+        (WebApplication server, string url) = (WebApplication.Create(), "http://127.0.0.1:0");
+        server.Urls.Add(url);
+        server.MapPost("/render", () => Results.Text("data: page 1\ndata: [DONE]\nthe result", "text/event-stream"));
+        await server.StartAsync();
+        try
+        {
+            var received = new List<string>();
+
+            ResourceHandle<string> answer = await new ApiClient(new Uri(server.Urls.First())).PostWithHandlerAsync("/render", new { }, (data, token) =>
+            {
+                received.Add(data);
+                return Task.CompletedTask;
+            });
+
+            Assert.Equal(new[] { "page 1" }, received);
+            Assert.Equal("the result", answer.GetTarget());
+        }
+        finally
+        {
+            await server.DisposeAsync();
+        }
+    }
+
+    [Fact]
     public async Task CallsAtTheSameTimeEachSendTheirOwnLicenceSummary()
     {
         // A server that answers each call with the bearer token it was sent.
