@@ -319,8 +319,11 @@ public sealed partial class SkiaCanvasRenderer
 	public override Size2D MeasureText(string text, TextStyle font)
 		=> TextLayoutHelper.MeasureText(text, FontOf(font));
 
+	/// <summary>
+	/// As in GDI+, the text wraps at the width and a width of 0 sets no limit.
+	/// </summary>
 	public override Size2D MeasureText(string text, TextStyle font, int width)
-		=> TextLayoutHelper.MeasureWrappedText(text, FontOf(font), new Size2D(width, float.MaxValue));
+		=> width == 0 ? this.MeasureText(text, font) : TextLayoutHelper.MeasureWrappedText(text, FontOf(font), new Size2D(width, float.MaxValue));
 
 	public override Size2D MeasureText(string text, TextStyle font, Size2D size, TextAlignment alignment)
 		=> TextLayoutHelper.MeasureWrappedText(text, FontOf(font), size);

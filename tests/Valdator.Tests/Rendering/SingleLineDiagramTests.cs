@@ -158,6 +158,17 @@ public class SingleLineDiagramTests
     }
 
     [Fact]
+    public void AMeasureWithAWidthOf0SetsNoLimit()
+    {
+        // The automatic switch measures its short-circuit current so, for the bar behind it.
+        using var canvas = new SKCanvas(new SKBitmap(10, 10));
+        var context = SkiaInterop.WrapCanvas(canvas);
+        var font = new PaletteCache(new PlatformGraphicsFactory()).BodyShape(context, false);
+
+        Assert.Equal(context.MeasureText("10KA", font), context.MeasureText("10KA", font, 0));
+    }
+
+    [Fact]
     public void ANoteOnADomoticaModuleWithNamedOutputsGetsASubCircuit()
     {
         var root = new StartNode();
